@@ -1,0 +1,11 @@
+namespace CYVIVEX.CUI
+{
+	public enum ImportType
+	{
+		/// <summary>
+		/// Selects whether imports use standard values or display values.
+		/// </summary>
+		Standard,
+		DisplayValue
+	}
+}

@@ -1,0 +1,42 @@
+using System;
+using System.ComponentModel.Composition;
+using CYVIVEX.Injection;
+using CYVIVEX.Kernel;
+using CYVIVEX.DALVAVO.SystemDefinitions;
+
+namespace CYVIVEX.DALVAVO
+{
+    /// <summary>
+    /// Exported as a substitute for PunchPoint; this meta class UID makes the platform create
+    /// PunchPointC instances for category C punch points.
+    /// </summary>
+    [Export(typeof(ISubstitute))]
+    [SubstitudedBy(typeof(PunchPoint), Reason = "PunchPoints vom Typ PunchPointC")]
+    [ClassUID(GuidUtility.DALVAVO_PUNCHPOINT_C_UID)]
+    public class PunchPointC : PunchPoint
+    {
+
+        #region SystemMetaClass
+
+        public static MetaClass SystemMetaClass(CYVIVEXEnvironment environment)
+        {
+            if (environment != null)
+            {
+                return environment.CYVIVEXDataFactory().MetaClass(GuidUtility.DALVAVO_PUNCHPOINT_C_UID);
+            }
+            return null;
+        }
+
+        public static bool IsSystemMetaClass(MetaClass mc)
+        {
+            if (mc != null)
+            {
+                return mc.UID.Equals(GuidUtility.DALVAVO_PUNCHPOINT_C_UID);
+            }
+            return false;
+        }
+
+        #endregion
+
+    }
+}

@@ -1,0 +1,25 @@
+using System.Runtime.Serialization;
+using CYVIVEX.DALVAVO.Interface.JSON;
+
+namespace CYVIVEX.DALVAVO.Service
+{
+    /// <summary>
+    /// Imports materials from the job's JSON.
+    /// </summary>
+    [DataContract]
+    public class ImportMaterialJob : ImportJob
+    {
+        public ImportMaterialJob(TurnaroundProject project) : base(project)
+        { }
+
+        protected override DalvavoOrchestrator[] GetImportOrchestrator()
+        {
+            return new DalvavoOrchestrator[] { new MaterialImportOrchestrator() };
+        }
+
+        /// <summary>
+        /// The "01 " prefix lets ApplyImportedDataJob detect that this import ran.
+        /// </summary>
+        public override string JobName => "01 Import Material";
+    }
+}

@@ -1,0 +1,38 @@
+using System.Runtime.Serialization;
+using CYVIVEX.Kernel;
+
+namespace CYVIVEX.DALVAVO.Service
+{
+    /// <summary>
+    /// Stores the derived operation status. Nothing is saved here.
+    /// </summary>
+    [DataContract]
+    public class RecalculateOperationJob : DalvavoObjectBasedJob<Operation>
+    {
+        public const string RECALCULATE_OPERATION_NAME = "Recalculate Operation";
+
+        public RecalculateOperationJob(Operation operation) : base(operation)
+        { }
+
+        public Operation Operation => DalvavoObject;
+
+        public override bool Execute()
+        {
+            return RecalculateOperation();
+        }
+
+        protected bool RecalculateOperation()
+        {
+            if (Operation != null)
+            {
+                // The status enum is stored in the integer field MP_OP_STATUS.
+                Operation.MP_OP_STATUS = (int)Operation.GetOpStatus();
+                return true;
+            }
+
+            return false;
+        }        
+
+        public override string JobName => RECALCULATE_OPERATION_NAME;
+    }
+}

@@ -1,0 +1,69 @@
+using System;
+using System.Collections.Generic;
+
+using CYVIVEX.Kernel;
+
+namespace CYVIVEX.DALVAVO.SystemDefinitions
+{
+    /// <summary>
+    /// This class specifies the structure/design of a <see cref="cStandardActionMetaClass"/>.
+    /// <remarks>
+    /// The MetaClass is a basic component of the CYVIVEX system. It has to exist for all classes, 
+    /// which should be manageable in the environment.
+    /// <para/>
+    /// It defines the structure and the behaviour of a class. In the CYVIVEX system this structure is 
+    /// predefined and the user cann´t generate new structures. What the user can do is to use the defined 
+    /// structure. A class in fact is an instance of a defined structure (metaclass).
+    /// </remarks>
+    /// </summary>
+    public class StandardActionMetaClass : SystemDesignMetaClass
+    {
+        /// <summary>
+        /// The name, namespace and description are passed to InitStrings and identify this action
+        /// type to the host.
+        /// </summary>
+        private const string NAME = "STANDARD_ACTION";
+        private const string NAMESPACE = "System.Matap.Action";
+        private const string DESCRIPTION = "MATAP Standard Actions";
+        BaseActionMetaClass m_parent;
+
+        /// <summary>
+        /// This constructor construct a <see cref="cStandardActionMetaClass"/> 
+        ///  with the given environment.
+        /// </summary>
+        public StandardActionMetaClass(CYVIVEXEnvironment environment, BaseActionMetaClass parent)
+        {
+            // The parent is stored before the uid and environment are set; null is not rejected
+            // here, and Inheritance would then return null.
+            m_parent = parent;
+            this.InitUidAndEnvironment(GuidUtility.MATAP_STANDARD_ACTION, environment);
+            this.InitStrings(NAME, NAMESPACE, DESCRIPTION);
+            this.SetModuleId(MaTaPPlugin.ID);
+            // The list is empty, so this type adds no properties of its own and relies on what it
+            // inherits from its parent.
+            this.DefineMetaProperties(new List<Guid>() {});
+
+        }
+
+        #region Classifications
+
+        /// <summary>
+        /// The parent comes only from the constructor; the setter throws.
+        /// </summary>
+        public override MetaClass Inheritance
+        {
+            get { return m_parent; }
+            set { throw new NotImplementedException(); }
+        }
+
+        public override MetaClassTypes ClassType
+        {
+            // The action flag is combined with execution and notify, the same flags as the base
+            // action.
+            get { return MetaClassTypes.Action|MetaClassTypes.ExecutionMetaClass|MetaClassTypes.WithNotify; }
+            set { }
+        }
+
+        #endregion //-------------Classifications--------------
+    }
+}

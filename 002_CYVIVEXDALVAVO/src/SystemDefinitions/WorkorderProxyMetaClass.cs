@@ -1,0 +1,112 @@
+using System;
+using System.Collections.Generic;
+
+using CYVIVEX.Kernel;
+
+using CYVIVEX.Interface;
+using CYVIVEX.DALVAVO;
+
+
+namespace CYVIVEX.DALVAVO.SystemDefinitions
+    {
+    /// <summary>
+    /// Import proxy for work orders. Incoming columns are mapped onto properties of the
+    /// WorkorderMetaClass target.
+    /// </summary>
+    public class WorkorderProxyMetaClass : SystemDesignMetaProxy
+        {
+        #region CONSTANTS
+        public const String NAME = "PX_WORKORDER";
+        private const String NAMESPACE = "System.Matap.Import";
+        private const String DESCRIPTION = "Workorder Proxy";
+        #endregion
+
+        #region Fields
+
+        private DataProxyMetaClass _parent;
+
+        #endregion
+
+        #region Constructors
+
+        /// <summary>
+        /// The properties are defined before SetTargetType, which keeps the same order as the
+        /// sibling proxies.
+        /// </summary>
+        public WorkorderProxyMetaClass(CYVIVEXEnvironment environment, DataProxyMetaClass parent, WorkorderMetaClass target)
+            {
+            InitUidAndEnvironment(GuidUtility.PX_WORKORDER_UID, environment);
+            InitStrings(NAME, NAMESPACE, DESCRIPTION);
+
+            SetModuleId(MaTaPPlugin.ID);
+            _parent = parent;
+            
+
+            DefineMetaProxyProperties(environment);
+
+            SetTargetType(target);
+            }
+
+        protected virtual void DefineMetaProxyProperties(CYVIVEXEnvironment environment)
+            {
+            List<MetaProxyPropertyInfo> initPropertyMStructure = new List<MetaProxyPropertyInfo>();
+
+
+            // The ID is the sole key column, marked by true, and maps onto the key property.
+            initPropertyMStructure.Add(new MetaProxyPropertyInfo(environment, MaTaPMetaProxyProperties.PROPERTY_UID_ID, true, -1, ProxyUpdateModes.GridImport, MaTaPMetaProperties.PROPERTY_UID_KEY, ""));
+            initPropertyMStructure.Add(new MetaProxyPropertyInfo(environment, MaTaPMetaProxyProperties.PROPERTY_UID_WORKORDER, false, -1, ProxyUpdateModes.GridImport, MaTaPMetaProperties.PROPERTY_UID_WORKORDER_NUMBER, ""));
+            // Equipment ID, type and group each come in pairs. The plain column maps to Guid.Empty
+            // and is not written to the target, while the LK_ column carries the linked number,
+            // type or group onto the target.
+            initPropertyMStructure.Add(new MetaProxyPropertyInfo(environment, MaTaPMetaProxyProperties.PROPERTY_UID_EQUIPMENTID, false, -1, ProxyUpdateModes.GridImport, Guid.Empty, ""));
+            initPropertyMStructure.Add(new MetaProxyPropertyInfo(environment, MaTaPMetaProxyProperties.PROPERTY_UID_LK_EQUIPMENTID, false, -1, ProxyUpdateModes.GridImport, MaTaPMetaProperties.PROPERTY_UID_LK_EQUIPMENT_NUMBER, ""));
+            initPropertyMStructure.Add(new MetaProxyPropertyInfo(environment, MaTaPMetaProxyProperties.PROPERTY_UID_DESCRIPTION, false, -1, ProxyUpdateModes.GridImport, MaTaPMetaProperties.PROPERTY_UID_WO_DESCRIPTION, ""));
+            initPropertyMStructure.Add(new MetaProxyPropertyInfo(environment, MaTaPMetaProxyProperties.PROPERTY_UID_WBS, false, -1, ProxyUpdateModes.GridImport, MaTaPMetaProperties.PROPERTY_UID_WBS_ELEMENT, ""));
+            initPropertyMStructure.Add(new MetaProxyPropertyInfo(environment, MaTaPMetaProxyProperties.PROPERTY_UID_DRAINLIST_DOCUMENT, false, -1, ProxyUpdateModes.GridImport, MaTaPMetaProperties.PROPERTY_UID_DRAINLIST_DOCUMENT, ""));
+            initPropertyMStructure.Add(new MetaProxyPropertyInfo(environment, MaTaPMetaProxyProperties.PROPERTY_UID_COMMENT, false, -1, ProxyUpdateModes.GridImport, MaTaPMetaProperties.PROPERTY_UID_COMMENT, ""));
+            initPropertyMStructure.Add(new MetaProxyPropertyInfo(environment, MaTaPMetaProxyProperties.PROPERTY_UID_LONGTEXT, false, -1, ProxyUpdateModes.GridImport, MaTaPMetaProperties.PROPERTY_UID_LONGTEXT, ""));
+            initPropertyMStructure.Add(new MetaProxyPropertyInfo(environment, MaTaPMetaProxyProperties.PROPERTY_UID_EQUIPMENT_TYPE, false, -1, ProxyUpdateModes.GridImport, Guid.Empty, ""));
+            initPropertyMStructure.Add(new MetaProxyPropertyInfo(environment, MaTaPMetaProxyProperties.PROPERTY_UID_LK_EQUIPMENT_TYPE, false, -1, ProxyUpdateModes.GridImport, MaTaPMetaProperties.PROPERTY_UID_LK_EQUIPMENT_TYPE, ""));
+            initPropertyMStructure.Add(new MetaProxyPropertyInfo(environment, MaTaPMetaProxyProperties.PROPERTY_UID_EQUIPMENT_GROUP, false, -1, ProxyUpdateModes.GridImport, Guid.Empty, ""));
+            initPropertyMStructure.Add(new MetaProxyPropertyInfo(environment, MaTaPMetaProxyProperties.PROPERTY_UID_LK_EQUIPMENT_GROUP, false, -1, ProxyUpdateModes.GridImport, MaTaPMetaProperties.PROPERTY_UID_LK_EQUIPMENT_GROUP, ""));
+
+
+            // The whole mapping is registered once through the base overload. An entry added to
+            // the list later would not be picked up here.
+            DefineMetaProxyProperties(initPropertyMStructure);
+            }
+        #endregion
+
+        #region Properties
+
+        /// <summary>
+        /// The setter does nothing, and the parent from the constructor is returned.
+        /// </summary>
+        public override MetaClass Inheritance
+            {
+            set
+                {
+                }
+            get
+                {
+                return _parent;
+                }
+            }
+
+        /// <summary>
+        /// The class type is fixed as a design proxy meta class, and any set is ignored.
+        /// </summary>
+        public override MetaClassTypes ClassType
+            {
+            set
+                {
+                }
+            get
+                {
+                return MetaClassTypes.UTECH_DESIGN_PROXY_META_CLASS;
+                }
+            }
+
+        #endregion
+        }
+    }
