@@ -3,7 +3,6 @@ using System.Collections.Generic;
 using System.Linq;
 
 using CYVIVEX.Kernel;
-using CYVIVEX.Kernel.Classification;
 using CYVIVEX.Content;
 using CYVIVEX.Content.ACM;
 using CYVIVEX.Data.SystemDefinitions;

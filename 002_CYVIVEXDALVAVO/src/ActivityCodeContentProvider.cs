@@ -38,7 +38,7 @@ namespace CYVIVEX.DALVAVO
 
             // A single meta class serves every code below, so all the records are of one class and
             // differ only by Guid and by the values set on them.
-            MetaClass mc = environment.CYVIVEXDataFactory().MetaClass(GuidUtility.MATAP_ACTIVITY_CODE_UID);
+            MetaClass mc = environment.CYVIVEXDataFactory().MetaClass(GuidUtility.DALVAVO_ACTIVITY_CODE_UID);
 
 
             // The "as" cast gives null if the instance is not an ActivityCode, and the next

@@ -14,7 +14,7 @@ namespace CYVIVEX.DALVAVO
     /// </summary>
     [Export(typeof(ISubstitute))]
     [SubstitudedBy(typeof(Icon), Reason = "Unsere Company im DalvaVo braucht ein Icon")]
-    [ClassUID(GuidUtility.COMPANY_ICON_UID)]
+    [ClassUID("d7bf900b-f84e-44a6-9837-2bfd56362445")]
     public class CompanyIcon : Icon
     {
         #region SystemMetaClass

@@ -25,7 +25,7 @@ namespace CYVIVEX.DALVAVO
         /// Private so that Instance is the only way to obtain a provider; it registers exactly one
         /// definition set, version 4.0.
         /// </summary>
-        private DalvaVoSystemDefinitionsProvider() : base(new ISystemDefinitions[] { new DalvaVoSystemDefinitions_V400() })
+        private DalvaVoSystemDefinitionsProvider() : base(new ISystemDefinitions[] { new MaTaPSystemDefinitions_V400() })
         { }
 
         #endregion [ * Constructors * ]

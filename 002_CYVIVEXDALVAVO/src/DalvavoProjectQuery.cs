@@ -15,7 +15,7 @@ namespace CYVIVEX.DALVAVO
     /// </summary>
     [Export(typeof(ISubstitute))]
     [SubstitudedBy(typeof(Query), Reason = "StandardQuery braucht ein Substitude Query")]
-    [ClassUID(GuidUtility.DALVAVO_PROJECT_QUERY_UID)]
+    [ClassUID("a993e0f2-34c9-4af9-b9c3-3497f7b1f0b4")]
     public class DalvavoProjectQuery : Query, IProjectMember
     {
         #region SystemMetaClass

@@ -21,7 +21,7 @@ namespace CYVIVEX.DALVAVO
 
             // Every group below hangs off this one meta class, so a missing meta class skips the
             // whole catalogue rather than failing part way.
-            MetaClass eqpGrpMetaClass = environment.CYVIVEXDataFactory().MetaClass(GuidUtility.MATAP_EQUIPMENT_GROUP_UID);
+            MetaClass eqpGrpMetaClass = environment.CYVIVEXDataFactory().MetaClass(GuidUtility.DALVAVO_EQUIPMENT_GROUP_UID);
             if (eqpGrpMetaClass != null)
             {
                 #region BOREALIS

@@ -34,7 +34,7 @@ namespace CYVIVEX.DALVAVO
 			var result = new CYVIVEXClassList<EquipmentType>();
 			// The meta class is looked up once and reused for every entry, so all instances below
 			// belong to the same class.
-			var metaClass = environment.CYVIVEXDataFactory().MetaClass(GuidUtility.MATAP_EQUIPMENT_TYPE_UID);
+			var metaClass = environment.CYVIVEXDataFactory().MetaClass(GuidUtility.DALVAVO_EQUIPMENT_TYPE_UID);
 			// Without the meta class nothing is created or saved, and the caller gets an empty
 			// list instead of an exception.
 			if (metaClass != null)

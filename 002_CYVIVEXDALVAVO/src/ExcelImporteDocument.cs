@@ -2,11 +2,8 @@ using System;
 using CYVIVEX.Kernel;
 using CYVIVEX.Content;
 using CYVIVEX.DALVAVO.SystemDefinitions;
-using CYVIVEX.Excel;
 using CYVIVEX.Interface;
-using ExcelLanguage = CYVIVEX.Excel.Translations;
 using CYVIVEX.DALVAVO.Interface;
-using Syncfusion.XlsIO;
 using CYVIVEX.DALVAVO.Service;
 
 namespace CYVIVEX.DALVAVO

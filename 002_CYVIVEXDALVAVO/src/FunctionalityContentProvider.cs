@@ -1,6 +1,5 @@
 using System;
 using CYVIVEX.Kernel;
-using CYVIVEX.Kernel.NameVariant;
 using CYVIVEX.DALVAVO.SystemDefinitions;
 
 namespace CYVIVEX.DALVAVO

@@ -29,7 +29,7 @@ namespace CYVIVEX.DALVAVO
 
         /// <summary>
         /// Names given to the selective lists in DefineSystemSelectiveLists. Each list's UID comes
-        /// from MaTaPMetaProperties or MaTaPSystemMetaProperties, not from these strings, so
+        /// from DalvaVoMetaProperties or DalvaVoSystemMetaProperties, not from these strings, so
         /// changing a name here renames the list but does not change its identity.
         /// </summary>
         public const string WALLPAPER_SLOT = "SLL_WALLPAPER_SLOT";
@@ -225,7 +225,7 @@ namespace CYVIVEX.DALVAVO
         /// die die entsprechende Definition der Basisklasse enthält. 
         /// Nur bei speziellen Objektne werden neue Basisklassen am ende hinzugefügt (siehe MatapCompany ...)
         /// Der Bereich unterhalb dient der Definition der MatapBaseClass und deren Abkömmlings bis auf wenige Ausnahmen: 
-        /// MatapUser, MatapCompany und MatapCompanyIcon
+        /// DalvavoUser, MatapCompany und MatapCompanyIcon
         /// </summary>
         /// <param name="environment"></param>
         /// <returns></returns>
@@ -711,9 +711,9 @@ namespace CYVIVEX.DALVAVO
         {
             CYVIVEXClassList<MetaProperty> metaProperties = new CYVIVEXClassList<MetaProperty>();
            
-            metaProperties.AddRangeUnique(MaTaPMetaProperties.DefineSystemMetaProperties(environment));
-            metaProperties.AddRangeUnique(MaTaPSystemMetaProperties.DefineSystemMetaProperties(environment));
-            metaProperties.AddRangeUnique(MaTaPMetaProxyProperties.DefineSystemMetaProperties(environment));
+            metaProperties.AddRangeUnique(DalvaVoMetaProperties.DefineSystemMetaProperties(environment));
+            metaProperties.AddRangeUnique(DalvaVoSystemMetaProperties.DefineSystemMetaProperties(environment));
+            metaProperties.AddRangeUnique(DalvaVoMetaProxyProperties.DefineSystemMetaProperties(environment));
             return metaProperties;
         }
 
@@ -730,120 +730,120 @@ namespace CYVIVEX.DALVAVO
             SystemSelectiveList wallpaperSlotSLL = new SystemSelectiveList(environment, typeof(WallpaperSlot));
             // The UID gives the list its identity, so properties that reference this UID see this
             // list's items.
-            wallpaperSlotSLL.SetUID(MaTaPMetaProperties.SLL_WALLPAPER_SLOTS);
+            wallpaperSlotSLL.SetUID(DalvaVoMetaProperties.SLL_WALLPAPER_SLOTS);
             wallpaperSlotSLL.Name = WALLPAPER_SLOT;
           
             SystemSelectiveList milestoneStatusSLL = new SystemSelectiveList(environment, typeof(MilestoneStatus));
-            milestoneStatusSLL.SetUID(MaTaPMetaProperties.SLL_MILESTONE_STATUS);
+            milestoneStatusSLL.SetUID(DalvaVoMetaProperties.SLL_MILESTONE_STATUS);
             milestoneStatusSLL.Name = MILESTONE_STATUS;
             
             SystemSelectiveList operationStatusSLL = new SystemSelectiveList(environment, typeof(OperationStatus));
-            operationStatusSLL.SetUID(MaTaPMetaProperties.SLL_OPERATION_STATUS);
+            operationStatusSLL.SetUID(DalvaVoMetaProperties.SLL_OPERATION_STATUS);
             operationStatusSLL.Name = OPERATION_STATUS;
            
             SystemSelectiveList scopeChangeStatusSLL = new SystemSelectiveList(environment, typeof(ScopeChangeStatus));
-            scopeChangeStatusSLL.SetUID(MaTaPMetaProperties.SLL_SCOPECHANGE_STATUS);
+            scopeChangeStatusSLL.SetUID(DalvaVoMetaProperties.SLL_SCOPECHANGE_STATUS);
             scopeChangeStatusSLL.Name =  SCOPECHANGE_STATUS;
           
             SystemSelectiveList scopeChangeTypeSLL = new SystemSelectiveList(environment, typeof(ScopeChangeType));
             // The items come from the ScopeChangeType enum, but the list is registered under the
             // operation type UID and name. Properties bound to SLL_OPERATION_TYPE therefore offer
             // ScopeChangeType values.
-            scopeChangeTypeSLL.SetUID(MaTaPMetaProperties.SLL_OPERATION_TYPE);
+            scopeChangeTypeSLL.SetUID(DalvaVoMetaProperties.SLL_OPERATION_TYPE);
             scopeChangeTypeSLL.Name = OPERATION_TYPE;
 
             SystemSelectiveList templateTypeSLL = new SystemSelectiveList(environment, typeof(TemplateType));
-            templateTypeSLL.SetUID(MaTaPMetaProperties.SLL_IS_TEMPLATE);
+            templateTypeSLL.SetUID(DalvaVoMetaProperties.SLL_IS_TEMPLATE);
             templateTypeSLL.Name = IS_TEMPLATE;
 
             SystemSelectiveList functionalityTypeSLL = new SystemSelectiveList(environment, typeof(FunctionalityType));
-            functionalityTypeSLL.SetUID(MaTaPMetaProperties.SLL_FUNCTIONALITY_TYPE);
+            functionalityTypeSLL.SetUID(DalvaVoMetaProperties.SLL_FUNCTIONALITY_TYPE);
             functionalityTypeSLL.Name = FUNCTIONALITY_TYPE;
 
             SystemSelectiveList functionalityVisibilityDefaultSLL = new SystemSelectiveList(environment, typeof(FunctionalityVisibility));
-            functionalityVisibilityDefaultSLL.SetUID(MaTaPMetaProperties.SLL_FUNC_VISIBILITY);
+            functionalityVisibilityDefaultSLL.SetUID(DalvaVoMetaProperties.SLL_FUNC_VISIBILITY);
             functionalityVisibilityDefaultSLL.Name = FUNC_VISIBILITY;
 
             // The list is built from ValidityType; the variable name does not affect what is
             // registered.
             SystemSelectiveList proposedByMatrixSLL = new SystemSelectiveList(environment, typeof(ValidityType));
             // The UIDs for validity, user rights, user role, process, timesheet and document type
-            // come from MaTaPSystemMetaProperties. The other lists take theirs from
-            // MaTaPMetaProperties.
-            proposedByMatrixSLL.SetUID(MaTaPSystemMetaProperties.SLL_VALIDITY_TYPE);
+            // come from DalvaVoSystemMetaProperties. The other lists take theirs from
+            // DalvaVoMetaProperties.
+            proposedByMatrixSLL.SetUID(DalvaVoSystemMetaProperties.SLL_VALIDITY_TYPE);
             proposedByMatrixSLL.Name = VALIDITY_TYPE;
 
             SystemSelectiveList reportingUserRightsSLL = new SystemSelectiveList(environment, typeof(ReportingUserRights));
-            reportingUserRightsSLL.SetUID(MaTaPSystemMetaProperties.SLL_REPORTING_USERRIGHTS);
+            reportingUserRightsSLL.SetUID(DalvaVoSystemMetaProperties.SLL_REPORTING_USERRIGHTS);
             reportingUserRightsSLL.Name = REPORTING_USERRIGHTS;
 
             SystemSelectiveList PunchPointUserRights = new SystemSelectiveList(environment, typeof(PunchPointUserRights));
-            PunchPointUserRights.SetUID(MaTaPSystemMetaProperties.SLL_USER_RIGHTS_PP);
+            PunchPointUserRights.SetUID(DalvaVoSystemMetaProperties.SLL_USER_RIGHTS_PP);
             PunchPointUserRights.Name = USER_RIGHTS_PP;
 
             SystemSelectiveList ScopeChangeUserRights = new SystemSelectiveList(environment, typeof(ScopeChangeUserRights));
-            ScopeChangeUserRights.SetUID(MaTaPSystemMetaProperties.SLL_USER_RIGHTS_SC);
+            ScopeChangeUserRights.SetUID(DalvaVoSystemMetaProperties.SLL_USER_RIGHTS_SC);
             ScopeChangeUserRights.Name = USER_RIGHTS_SC;
 
             SystemSelectiveList SuperUserUserRights = new SystemSelectiveList(environment, typeof(SuperUserUserRights));
-            SuperUserUserRights.SetUID(MaTaPSystemMetaProperties.SLL_USER_RIGHTS_SU);
+            SuperUserUserRights.SetUID(DalvaVoSystemMetaProperties.SLL_USER_RIGHTS_SU);
             SuperUserUserRights.Name = USER_RIGHTS_SU;
 
             SystemSelectiveList turnaroundSystemStatusSLL = new SystemSelectiveList(environment, typeof(ProjectSystemStatus));
-            turnaroundSystemStatusSLL.SetUID(MaTaPMetaProperties.SLL_PROJECT_SYSTEM_STATUS);
+            turnaroundSystemStatusSLL.SetUID(DalvaVoMetaProperties.SLL_PROJECT_SYSTEM_STATUS);
             turnaroundSystemStatusSLL.Name = PROJECT_SYSTEM_STATUS;
 
             SystemSelectiveList reportingStatusSLL = new SystemSelectiveList(environment, typeof(ProgressReporting));
-            reportingStatusSLL.SetUID(MaTaPMetaProperties.SLL_PROGRESS_REPORTING);
+            reportingStatusSLL.SetUID(DalvaVoMetaProperties.SLL_PROGRESS_REPORTING);
             // Unlike the other enum-backed lists, progress reporting items are typed INT32
             // explicitly.
             reportingStatusSLL.SetItemValueType(PropertyTypes.INT32);
             reportingStatusSLL.Name = PROGRESS_REPORTING;
 
             SystemSelectiveList statusColorSLL = new SystemSelectiveList(environment, typeof(StatusColor));
-            statusColorSLL.SetUID(MaTaPMetaProperties.SLL_STATUSCOLOR);
+            statusColorSLL.SetUID(DalvaVoMetaProperties.SLL_STATUSCOLOR);
             statusColorSLL.Name = STATUSCOLOR;
 
             SystemSelectiveList commissioningTaskStatusSLL = new SystemSelectiveList(environment, typeof(CommissioningTaskValue));
-            commissioningTaskStatusSLL.SetUID(MaTaPMetaProperties.SLL_STATUSCOMMISSIONING);
+            commissioningTaskStatusSLL.SetUID(DalvaVoMetaProperties.SLL_STATUSCOMMISSIONING);
             commissioningTaskStatusSLL.Name = STATUSCOMMISSIONING;
 
             SystemSelectiveList schedulingOptionSLL = new SystemSelectiveList(environment, typeof(SchedulingOption));
-            schedulingOptionSLL.SetUID(MaTaPMetaProperties.SLL_SCHEDULING_OPTION);
+            schedulingOptionSLL.SetUID(DalvaVoMetaProperties.SLL_SCHEDULING_OPTION);
             schedulingOptionSLL.Name = SCHEDULING_OPTION;
 
             SystemSelectiveList colorSLL = new SystemSelectiveList(environment, typeof(Color));
-            colorSLL.SetUID(MaTaPMetaProperties.SLL_COLOR);
+            colorSLL.SetUID(DalvaVoMetaProperties.SLL_COLOR);
             colorSLL.Name = COLOR;
 
             SystemSelectiveList scopeChangeFlagSLL = new SystemSelectiveList(environment, typeof(ScopeChangeFlag));
-            scopeChangeFlagSLL.SetUID(MaTaPMetaProperties.SLL_SC_FLAG);
+            scopeChangeFlagSLL.SetUID(DalvaVoMetaProperties.SLL_SC_FLAG);
             scopeChangeFlagSLL.Name = SC_FLAG;
 
             SystemSelectiveList punchpointStatusSLL = new SystemSelectiveList(environment, typeof(PunchPointStatus));
-            punchpointStatusSLL.SetUID(MaTaPMetaProperties.SLL_PUNCHPOINT_STATUS);
+            punchpointStatusSLL.SetUID(DalvaVoMetaProperties.SLL_PUNCHPOINT_STATUS);
             punchpointStatusSLL.Name = PUNCHPOINT_STATUS;
 
             SystemSelectiveList userRoleSLL = new SystemSelectiveList(environment, typeof(UserRole));
-            userRoleSLL.SetUID(MaTaPSystemMetaProperties.SLL_USER_ROLE);
+            userRoleSLL.SetUID(DalvaVoSystemMetaProperties.SLL_USER_ROLE);
             userRoleSLL.Name = USER_ROLE;
 
             SystemSelectiveList processTypeSLL = new SystemSelectiveList(environment, typeof(ProcessType));
-            processTypeSLL.SetUID(MaTaPSystemMetaProperties.SLL_PROCESS_TYPE);
+            processTypeSLL.SetUID(DalvaVoSystemMetaProperties.SLL_PROCESS_TYPE);
             processTypeSLL.Name = PROCESS_TYPE;
 
             SystemSelectiveList processStatusSLL = new SystemSelectiveList(environment, typeof(ProcessStatus));
-            processStatusSLL.SetUID(MaTaPSystemMetaProperties.SLL_PROCESS_STATUS);
+            processStatusSLL.SetUID(DalvaVoSystemMetaProperties.SLL_PROCESS_STATUS);
             processStatusSLL.Name = PROCESS_STATUS;
 
             SystemSelectiveList timesheetStatusSLL = new SystemSelectiveList(environment, typeof(TimesheetStatus));
-            timesheetStatusSLL.SetUID(MaTaPSystemMetaProperties.SLL_TIMESHEET_STATUS);
+            timesheetStatusSLL.SetUID(DalvaVoSystemMetaProperties.SLL_TIMESHEET_STATUS);
             timesheetStatusSLL.Name = TIMESHEET_STATUS;
 
             SystemSelectiveList projectCreationStatusSLL = new SystemSelectiveList(environment, typeof(ProjectCreationStatus));
-            // Registered under SLL_CREATION_STATUS from MaTaPMetaProperties; the constant's name
+            // Registered under SLL_CREATION_STATUS from DalvaVoMetaProperties; the constant's name
             // differs from the list name PROJECT_CREATION_STATUS.
-            projectCreationStatusSLL.SetUID(MaTaPMetaProperties.SLL_CREATION_STATUS);
+            projectCreationStatusSLL.SetUID(DalvaVoMetaProperties.SLL_CREATION_STATUS);
             projectCreationStatusSLL.Name = PROJECT_CREATION_STATUS;
 
             // String lists are created with typeof(string) and also set their item value type to
@@ -851,7 +851,7 @@ namespace CYVIVEX.DALVAVO
             // choices.
             SystemSelectiveList SapSystemSLL = new SystemSelectiveList(environment, typeof(string));
             SapSystemSLL.AddSelectiveItem("P50", "P50");
-            SapSystemSLL.SetUID(MaTaPMetaProperties.SLL_SAP_SYSTEM);
+            SapSystemSLL.SetUID(DalvaVoMetaProperties.SLL_SAP_SYSTEM);
             SapSystemSLL.SetItemValueType(PropertyTypes.STRING);
             SapSystemSLL.Name = SAP_SYSTEM;
 
@@ -863,7 +863,7 @@ namespace CYVIVEX.DALVAVO
             materialReservationSLL.AddSelectiveItem("Immediately", "Immediately");
             materialReservationSLL.AddSelectiveItem("Never", "Never");
             materialReservationSLL.AddSelectiveItem("Undefined", "Undefined");
-            materialReservationSLL.SetUID(MaTaPMetaProperties.SLL_MATERIAL_RESERVATION);
+            materialReservationSLL.SetUID(DalvaVoMetaProperties.SLL_MATERIAL_RESERVATION);
             materialReservationSLL.SetItemValueType(PropertyTypes.STRING);
             materialReservationSLL.Name = MATERIAL_RESERVATION;
 
@@ -871,7 +871,7 @@ namespace CYVIVEX.DALVAVO
             projectTypeSLL.AddSelectiveItem("Engineering", "Engineering");
             projectTypeSLL.AddSelectiveItem("Shutdown", "Shutdown");
             projectTypeSLL.AddSelectiveItem("Turnaround", "Turnaround");
-            projectTypeSLL.SetUID(MaTaPMetaProperties.SLL_PROJECT_TYPE);
+            projectTypeSLL.SetUID(DalvaVoMetaProperties.SLL_PROJECT_TYPE);
             projectTypeSLL.SetItemValueType(PropertyTypes.STRING);
             projectTypeSLL.Name = PROJECT_TYPE;
 
@@ -880,7 +880,7 @@ namespace CYVIVEX.DALVAVO
             prioritySLL.AddSelectiveItem("B", "B");
             prioritySLL.AddSelectiveItem("C", "C");
             prioritySLL.AddSelectiveItem("D", "D");
-            prioritySLL.SetUID(MaTaPMetaProperties.SLL_PRIORITY);
+            prioritySLL.SetUID(DalvaVoMetaProperties.SLL_PRIORITY);
             prioritySLL.SetItemValueType(PropertyTypes.STRING);
             prioritySLL.Name = PRIORITY;
 
@@ -888,7 +888,7 @@ namespace CYVIVEX.DALVAVO
             pricTypesSLL.AddSelectiveItem("Fixprice", "Fixprice");
             pricTypesSLL.AddSelectiveItem("Hourly Rate", "Hourly Rate");
             pricTypesSLL.AddSelectiveItem("Unit Rate", "Unit Rate");
-            pricTypesSLL.SetUID(MaTaPMetaProperties.SLL_PRICE_TYPES);
+            pricTypesSLL.SetUID(DalvaVoMetaProperties.SLL_PRICE_TYPES);
             pricTypesSLL.SetItemValueType(PropertyTypes.STRING);
             pricTypesSLL.Name = PRICE_TYPES;
 
@@ -899,7 +899,7 @@ namespace CYVIVEX.DALVAVO
             documentTypeSLL.AddSelectiveItem("HSE", "HSE Document");
             documentTypeSLL.AddSelectiveItem("Rasterplan", "Plot Plan");
             documentTypeSLL.AddSelectiveItem("Preparation", "Preparation Document");
-            documentTypeSLL.SetUID(MaTaPSystemMetaProperties.SLL_DOCUMENT_TYPE);
+            documentTypeSLL.SetUID(DalvaVoSystemMetaProperties.SLL_DOCUMENT_TYPE);
             documentTypeSLL.SetItemValueType(PropertyTypes.STRING);
             documentTypeSLL.Name = DOCUMENT_TYPE;
             
@@ -1149,21 +1149,21 @@ namespace CYVIVEX.DALVAVO
                 }
                 else
 
-                if (MatapFilter.IsSystemMetaClass(metaClass))
+                if (DalvavoFilter.IsSystemMetaClass(metaClass))
                 {
-                    return typeof(MatapFilter).FullName;
+                    return typeof(DalvavoFilter).FullName;
                 }
                 else
 
-                if (MatapView.IsSystemMetaClass(metaClass))
+                if (DalvavoView.IsSystemMetaClass(metaClass))
                 {
-                    return typeof(MatapView).FullName;
+                    return typeof(DalvavoView).FullName;
                 }
                 else
 
-                if (MatapUser.IsSystemMetaClass(metaClass))
+                if (DalvavoUser.IsSystemMetaClass(metaClass))
                 {
-                    return typeof(MatapUser).FullName;
+                    return typeof(DalvavoUser).FullName;
                 }
                 else
                
@@ -1185,15 +1185,15 @@ namespace CYVIVEX.DALVAVO
                 }
                 else
 
-                if (MatapImportExecution.IsSystemMetaClass(metaClass))
+                if (DalvavoImportExecution.IsSystemMetaClass(metaClass))
                 {
-                    return typeof(MatapImportExecution).FullName;
+                    return typeof(DalvavoImportExecution).FullName;
                 }
                 else
 
-                if (MatapDispatchingExecution.IsSystemMetaClass(metaClass))
+                if (DalvavoDispatchingExecution.IsSystemMetaClass(metaClass))
                 {
-                    return typeof(MatapDispatchingExecution).FullName;
+                    return typeof(DalvavoDispatchingExecution).FullName;
                 }
                 else
 
@@ -1311,9 +1311,9 @@ namespace CYVIVEX.DALVAVO
                 }
                 else
 
-                if (MatapProjectQuery.IsSystemMetaClass(metaClass))
+                if (DalvavoProjectQuery.IsSystemMetaClass(metaClass))
                 {
-                    return typeof(MatapProjectQuery).FullName;
+                    return typeof(DalvavoProjectQuery).FullName;
                 }
                 else 
 
@@ -1335,39 +1335,39 @@ namespace CYVIVEX.DALVAVO
                 }
                 else
 
-                if (DefaultContent.MatapContentView.IsSystemMetaClass(metaClass)) 
+                if (DefaultContent.DalvavoContentView.IsSystemMetaClass(metaClass)) 
                 {
-                    return typeof(DefaultContent.MatapContentView).FullName;
+                    return typeof(DefaultContent.DalvavoContentView).FullName;
                 }
                 else 
                 
-                if (DefaultContent.MatapReferenceViewItem.IsSystemMetaClass(metaClass)) 
+                if (DefaultContent.DalvavoReferenceViewItem.IsSystemMetaClass(metaClass)) 
                 {
-                    return typeof(DefaultContent.MatapReferenceViewItem).FullName;
+                    return typeof(DefaultContent.DalvavoReferenceViewItem).FullName;
                 } 
                 else 
                 
-                if (DefaultContent.MatapFunctionalityReferenceViewItem.IsSystemMetaClass(metaClass)) 
+                if (DefaultContent.DalvavoFunctionalityReferenceViewItem.IsSystemMetaClass(metaClass)) 
                 {
-                    return typeof(DefaultContent.MatapFunctionalityReferenceViewItem).FullName;
+                    return typeof(DefaultContent.DalvavoFunctionalityReferenceViewItem).FullName;
                 } 
                 else 
                 
-                if (DefaultContent.MatapContext.IsSystemMetaClass(metaClass)) 
+                if (DefaultContent.DalvavoContext.IsSystemMetaClass(metaClass)) 
                 {
-                    return typeof(DefaultContent.MatapContext).FullName;
+                    return typeof(DefaultContent.DalvavoContext).FullName;
                 } 
                 else 
                 
-                if (DefaultContent.MatapMetaClassScope.IsSystemMetaClass(metaClass)) 
+                if (DefaultContent.DalvavoMetaClassScope.IsSystemMetaClass(metaClass)) 
                 {
-                    return typeof(DefaultContent.MatapMetaClassScope).FullName;
+                    return typeof(DefaultContent.DalvavoMetaClassScope).FullName;
                 } 
                 else 
                 
-                if (DefaultContent.MatapQueryScope.IsSystemMetaClass(metaClass)) 
+                if (DefaultContent.DalvavoQueryScope.IsSystemMetaClass(metaClass)) 
                 {
-                    return typeof(DefaultContent.MatapQueryScope).FullName;
+                    return typeof(DefaultContent.DalvavoQueryScope).FullName;
                 }
             }
             // Also reached when metaClass is non-null but none of the checks matched; callers have
@@ -1479,11 +1479,11 @@ namespace CYVIVEX.DALVAVO
                 }
                 else
 
-                if (MatapBaseDocumentProxy.IsSystemMetaClass(metaProxy)) 
+                if (DalvavoBaseDocumentProxy.IsSystemMetaClass(metaProxy)) 
                 {
                     // The document proxy base is checked before the preparation document proxy. If
                     // both checks accept the same proxy, the base type name is returned.
-                    return typeof(MatapBaseDocumentProxy).FullName;
+                    return typeof(DalvavoBaseDocumentProxy).FullName;
                 }
                 else         
                 if (PreparationDocumentProxy.IsSystemMetaClass(metaProxy)) 
@@ -1532,7 +1532,7 @@ namespace CYVIVEX.DALVAVO
         /// </summary>
         private void CreateInterfaceAdminDerivates(CYVIVEXEnvironment environment)
         {
-            var interfaceImportJson = InterfaceImportMetaClass.CreateNewDerivate(CYVIVEX.DALVAVO.SystemDefinitions.GuidUtility.INTERFACE_ADMIN_MATAP_JSON_IMPORT) as RelationalObject;
+            var interfaceImportJson = InterfaceImportMetaClass.CreateNewDerivate(CYVIVEX.DALVAVO.SystemDefinitions.GuidUtility.INTERFACE_ADMIN_DALVAVO_JSON_IMPORT) as RelationalObject;
             interfaceImportJson.Name = "JSON_IMPORTS";
             interfaceImportJson.Description = "Matap Json Imports";
 
@@ -1560,7 +1560,7 @@ namespace CYVIVEX.DALVAVO
 
             // Preparation documents get a separate import admin, whose only related proxy is
             // PreparationDocumentProxyMetaClass.
-            var interfaceImportJsonDocuments = InterfaceImportMetaClass.CreateNewDerivate(CYVIVEX.DALVAVO.SystemDefinitions.GuidUtility.INTERFACE_ADMIN_MATAP_DOCUMENT_JSON_IMPORT) as RelationalObject;
+            var interfaceImportJsonDocuments = InterfaceImportMetaClass.CreateNewDerivate(CYVIVEX.DALVAVO.SystemDefinitions.GuidUtility.INTERFACE_ADMIN_DALVAVO_DOCUMENT_JSON_IMPORT) as RelationalObject;
             interfaceImportJsonDocuments.Name = "JSON_DOCUMENT_IMPORTS";
             interfaceImportJsonDocuments.Description = "Matap Json Document Imports";
             
@@ -1581,7 +1581,7 @@ namespace CYVIVEX.DALVAVO
         /// </summary>
         private void CreatePunchpointDerivates(CYVIVEXEnvironment env)
         {
-            MetaClass punchPointA = PunchpointMetaClass.CreateNewDerivate(CYVIVEX.DALVAVO.SystemDefinitions.GuidUtility.MATAP_PUNCHPOINT_A_UID) as MetaClass;
+            MetaClass punchPointA = PunchpointMetaClass.CreateNewDerivate(CYVIVEX.DALVAVO.SystemDefinitions.GuidUtility.DALVAVO_PUNCHPOINT_A_UID) as MetaClass;
             punchPointA.Name = "PUNCHPOINT_A";
             punchPointA.Description = "Punchpoint A";
             punchPointA.Namespace = "System.Matap.Punchpoint";
@@ -1589,21 +1589,21 @@ namespace CYVIVEX.DALVAVO
             punchPointA.ClassType = MetaClassTypes.DYNAMIC | MetaClassTypes.MATAP_PUNCHPOINT;
             punchPointA.Save();
 
-            MetaClass punchPointB = PunchpointMetaClass.CreateNewDerivate(CYVIVEX.DALVAVO.SystemDefinitions.GuidUtility.MATAP_PUNCHPOINT_B_UID) as MetaClass;
+            MetaClass punchPointB = PunchpointMetaClass.CreateNewDerivate(CYVIVEX.DALVAVO.SystemDefinitions.GuidUtility.DALVAVO_PUNCHPOINT_B_UID) as MetaClass;
             punchPointB.Name = "PUNCHPOINT_B";
             punchPointB.Description = "Punchpoint B";
             punchPointB.Namespace = "System.Matap.Punchpoint";
             punchPointB.ClassType = MetaClassTypes.DYNAMIC | MetaClassTypes.MATAP_PUNCHPOINT;
             punchPointB.Save();
 
-            MetaClass punchPointC = PunchpointMetaClass.CreateNewDerivate(CYVIVEX.DALVAVO.SystemDefinitions.GuidUtility.MATAP_PUNCHPOINT_C_UID) as MetaClass;
+            MetaClass punchPointC = PunchpointMetaClass.CreateNewDerivate(CYVIVEX.DALVAVO.SystemDefinitions.GuidUtility.DALVAVO_PUNCHPOINT_C_UID) as MetaClass;
             punchPointC.Name = "PUNCHPOINT_C";
             punchPointC.Description = "Punchpoint C";
             punchPointC.Namespace = "System.Matap.Punchpoint";
             punchPointC.ClassType = MetaClassTypes.DYNAMIC | MetaClassTypes.MATAP_PUNCHPOINT;
             punchPointC.Save();
 
-            MetaClass punchPointD = PunchpointMetaClass.CreateNewDerivate(CYVIVEX.DALVAVO.SystemDefinitions.GuidUtility.MATAP_PUNCHPOINT_D_UID) as MetaClass;
+            MetaClass punchPointD = PunchpointMetaClass.CreateNewDerivate(CYVIVEX.DALVAVO.SystemDefinitions.GuidUtility.DALVAVO_PUNCHPOINT_D_UID) as MetaClass;
             punchPointD.Name = "PUNCHPOINT_D";
             punchPointD.Description = "Punchpoint D";
             punchPointD.Namespace = "System.Matap.Punchpoint";
@@ -1686,18 +1686,18 @@ namespace CYVIVEX.DALVAVO
         /// </summary>
         private void DefineMaTapCommissionningWorkPackageReference(MetaClass mc)
         {
-            var reference = mc.GetOrCreateInstance(CYVIVEX.DALVAVO.SystemDefinitions.GuidUtility.REF_MATAP_COMMISSIONING_WORKPACAGE_UID) as Reference;
+            var reference = mc.GetOrCreateInstance(CYVIVEX.DALVAVO.SystemDefinitions.GuidUtility.REF_DALVAVO_COMMISSIONING_WORKPACAGE_UID) as Reference;
             reference.Name = "REF_COMMISSIONING_WORKPACKAGE";
             // TrySetValue stores the target class UID under the platform's ReferenceClientClassUID
             // property.
-            reference.TrySetValue<Guid?>(SystemStrings.ReferenceClientClassUID, CYVIVEX.DALVAVO.SystemDefinitions.GuidUtility.MATAP_COMMISSIONING_WORKPACKAGE_UID);
+            reference.TrySetValue<Guid?>(SystemStrings.ReferenceClientClassUID, CYVIVEX.DALVAVO.SystemDefinitions.GuidUtility.DALVAVO_COMMISSIONING_WORKPACKAGE_UID);
             reference.Save();
         }
         private void DefineMaTapCommissionningCodeReference(MetaClass mc)
         {
             var reference = mc.GetOrCreateInstance(CYVIVEX.DALVAVO.SystemDefinitions.GuidUtility.REF_COMMISSIONNING_CODE_UID) as Reference;
             reference.Name = "REF_COMMISSIONING_CODE";
-            reference.TrySetValue<Guid?>(SystemStrings.ReferenceClientClassUID, CYVIVEX.DALVAVO.SystemDefinitions.GuidUtility.MATAP_COMMISSIONING_CODE_UID);
+            reference.TrySetValue<Guid?>(SystemStrings.ReferenceClientClassUID, CYVIVEX.DALVAVO.SystemDefinitions.GuidUtility.DALVAVO_COMMISSIONING_CODE_UID);
             reference.Save();
         }
 
@@ -1705,7 +1705,7 @@ namespace CYVIVEX.DALVAVO
         {
             var reference = mc.GetOrCreateInstance(CYVIVEX.DALVAVO.SystemDefinitions.GuidUtility.REF_QUERY_UID) as Reference;
             reference.Name = "REF_QUERY";
-            reference.TrySetValue<Guid?>(SystemStrings.ReferenceClientClassUID, CYVIVEX.DALVAVO.SystemDefinitions.GuidUtility.MATAP_QUERY_UID);
+            reference.TrySetValue<Guid?>(SystemStrings.ReferenceClientClassUID, CYVIVEX.DALVAVO.SystemDefinitions.GuidUtility.DALVAVO_QUERY_UID);
             reference.Save();
             // The user and both equipment references are also defined from DefineSystemReferences.
             // Because they are looked up by UID, the repeated calls update the same instances
@@ -1720,7 +1720,7 @@ namespace CYVIVEX.DALVAVO
             reference.Name = "REF_LOCATION";
             // The location reference targets the module base class UID, the same target as the
             // base object and base class references.
-            reference.TrySetValue<Guid?>(SystemStrings.ReferenceClientClassUID, CYVIVEX.DALVAVO.SystemDefinitions.GuidUtility.MATAP_BASECLASS_UID);
+            reference.TrySetValue<Guid?>(SystemStrings.ReferenceClientClassUID, CYVIVEX.DALVAVO.SystemDefinitions.GuidUtility.DALVAVO_BASECLASS_UID);
             reference.Save();
         }
         private void DefinePxMediumReference(MetaClass mc)
@@ -1780,7 +1780,7 @@ namespace CYVIVEX.DALVAVO
         {
             var reference = mc.GetOrCreateInstance(CYVIVEX.DALVAVO.SystemDefinitions.GuidUtility.REF_EQUIPMENT_UID) as Reference;
             reference.Name = "REF_EQUIPMENT";
-            reference.TrySetValue<Guid?>(SystemStrings.ReferenceClientClassUID, CYVIVEX.DALVAVO.SystemDefinitions.GuidUtility.MATAP_EQUIPMENT_UID);
+            reference.TrySetValue<Guid?>(SystemStrings.ReferenceClientClassUID, CYVIVEX.DALVAVO.SystemDefinitions.GuidUtility.DALVAVO_EQUIPMENT_UID);
             reference.Save();
         }
         /// <summary>
@@ -1843,7 +1843,7 @@ namespace CYVIVEX.DALVAVO
         {
             var reference = mc.GetOrCreateInstance(CYVIVEX.DALVAVO.SystemDefinitions.GuidUtility.REF_PUNCHPOINT_UID) as Reference;
             reference.Name = "REF_PUNCHPOINT";
-            reference.TrySetValue<Guid?>(SystemStrings.ReferenceClientClassUID, CYVIVEX.DALVAVO.SystemDefinitions.GuidUtility.MATAP_PUNCHPOINT_UID);
+            reference.TrySetValue<Guid?>(SystemStrings.ReferenceClientClassUID, CYVIVEX.DALVAVO.SystemDefinitions.GuidUtility.DALVAVO_PUNCHPOINT_UID);
             reference.Save();
         }
 
@@ -1851,7 +1851,7 @@ namespace CYVIVEX.DALVAVO
         {
             var reference = mc.GetOrCreateInstance(CYVIVEX.DALVAVO.SystemDefinitions.GuidUtility.REF_USER_UID) as Reference;
             reference.Name = "REF_USER";
-            reference.TrySetValue<Guid?>(SystemStrings.ReferenceClientClassUID, CYVIVEX.DALVAVO.SystemDefinitions.GuidUtility.MATAP_USER_UID);
+            reference.TrySetValue<Guid?>(SystemStrings.ReferenceClientClassUID, CYVIVEX.DALVAVO.SystemDefinitions.GuidUtility.DALVAVO_USER_UID);
             reference.Save();
         }
 
@@ -1877,7 +1877,7 @@ namespace CYVIVEX.DALVAVO
         {
             var reference = mc.GetOrCreateInstance(CYVIVEX.DALVAVO.SystemDefinitions.GuidUtility.REF_FUNCTIONALITY_UID) as Reference;
             reference.Name = "REF_FUNCTIONALITY";
-            reference.TrySetValue<Guid?>(SystemStrings.ReferenceClientClassUID, CYVIVEX.DALVAVO.SystemDefinitions.GuidUtility.MATAP_FUNCTIONALITY_UID);
+            reference.TrySetValue<Guid?>(SystemStrings.ReferenceClientClassUID, CYVIVEX.DALVAVO.SystemDefinitions.GuidUtility.DALVAVO_FUNCTIONALITY_UID);
             reference.Save();
         }
 
@@ -1885,7 +1885,7 @@ namespace CYVIVEX.DALVAVO
         {
             var reference = mc.GetOrCreateInstance(CYVIVEX.DALVAVO.SystemDefinitions.GuidUtility.REF_ENGINEERING_PROJECT_UID) as Reference;
             reference.Name = "REF_ENGINEERING_PROJECT";
-            reference.TrySetValue<Guid?>(SystemStrings.ReferenceClientClassUID, CYVIVEX.DALVAVO.SystemDefinitions.GuidUtility.MATAP_ENGINEERING_PROJECT_UID);
+            reference.TrySetValue<Guid?>(SystemStrings.ReferenceClientClassUID, CYVIVEX.DALVAVO.SystemDefinitions.GuidUtility.DALVAVO_ENGINEERING_PROJECT_UID);
             reference.Save();
         }
 
@@ -1893,15 +1893,15 @@ namespace CYVIVEX.DALVAVO
         {
             var reference = mc.GetOrCreateInstance(CYVIVEX.DALVAVO.SystemDefinitions.GuidUtility.REF_TA_PROJECT_UID) as Reference;
             reference.Name = "REF_TA_PROJECT";
-            reference.TrySetValue<Guid?>(SystemStrings.ReferenceClientClassUID, CYVIVEX.DALVAVO.SystemDefinitions.GuidUtility.MATAP_TA_PROJECT_UID);
+            reference.TrySetValue<Guid?>(SystemStrings.ReferenceClientClassUID, CYVIVEX.DALVAVO.SystemDefinitions.GuidUtility.DALVAVO_TA_PROJECT_UID);
             reference.Save();
         }
 
         private void DefineMatapBaseObjectReference(MetaClass mc)
         {
-            var reference = mc.GetOrCreateInstance(CYVIVEX.DALVAVO.SystemDefinitions.GuidUtility.REF_MATAP_BASE_OBJECT_UID) as Reference;
+            var reference = mc.GetOrCreateInstance(CYVIVEX.DALVAVO.SystemDefinitions.GuidUtility.REF_DALVAVO_BASE_OBJECT_UID) as Reference;
             reference.Name = "REF_MATAP_BASE_OBJECT";
-            reference.TrySetValue<Guid?>(SystemStrings.ReferenceClientClassUID, CYVIVEX.DALVAVO.SystemDefinitions.GuidUtility.MATAP_BASECLASS_UID);
+            reference.TrySetValue<Guid?>(SystemStrings.ReferenceClientClassUID, CYVIVEX.DALVAVO.SystemDefinitions.GuidUtility.DALVAVO_BASECLASS_UID);
             reference.Save();
         }
 
@@ -1909,7 +1909,7 @@ namespace CYVIVEX.DALVAVO
         {
             var reference = mc.GetOrCreateInstance(CYVIVEX.DALVAVO.SystemDefinitions.GuidUtility.REF_SYSTEM_UID) as Reference;
             reference.Name = "REF_SYSTEM";
-            reference.TrySetValue<Guid?>(SystemStrings.ReferenceClientClassUID, CYVIVEX.DALVAVO.SystemDefinitions.GuidUtility.MATAP_MAIN_SYSTEM_UID);
+            reference.TrySetValue<Guid?>(SystemStrings.ReferenceClientClassUID, CYVIVEX.DALVAVO.SystemDefinitions.GuidUtility.DALVAVO_MAIN_SYSTEM_UID);
             reference.Save();
         }
 
@@ -1917,7 +1917,7 @@ namespace CYVIVEX.DALVAVO
         {
             var reference = mc.GetOrCreateInstance(CYVIVEX.DALVAVO.SystemDefinitions.GuidUtility.REF_ZONE_UID) as Reference;
             reference.Name = "REF_ZONE";
-            reference.TrySetValue<Guid?>(SystemStrings.ReferenceClientClassUID, CYVIVEX.DALVAVO.SystemDefinitions.GuidUtility.MATAP_ZONE_UID);
+            reference.TrySetValue<Guid?>(SystemStrings.ReferenceClientClassUID, CYVIVEX.DALVAVO.SystemDefinitions.GuidUtility.DALVAVO_ZONE_UID);
             reference.Save();
         }
 
@@ -1934,7 +1934,7 @@ namespace CYVIVEX.DALVAVO
             var plantSectionReference = mc.GetOrCreateInstance(CYVIVEX.DALVAVO.SystemDefinitions.GuidUtility.REF_PLANT_SECTION_UID) as Reference;
             plantSectionReference.Name = "REF_PLANT_SECTION";
             // The plant section reference targets the plant meta class.
-            plantSectionReference.TrySetValue<Guid?>(SystemStrings.ReferenceClientClassUID, CYVIVEX.DALVAVO.SystemDefinitions.GuidUtility.MATAP_PLANT_UID);
+            plantSectionReference.TrySetValue<Guid?>(SystemStrings.ReferenceClientClassUID, CYVIVEX.DALVAVO.SystemDefinitions.GuidUtility.DALVAVO_PLANT_UID);
             plantSectionReference.Save(); 
         }
 
@@ -1942,7 +1942,7 @@ namespace CYVIVEX.DALVAVO
         {
             var reference = mc.GetOrCreateInstance(CYVIVEX.DALVAVO.SystemDefinitions.GuidUtility.REF_MEDIUM_UID) as Reference;
             reference.Name = "REF_MEDIUM";
-            reference.TrySetValue<Guid?>(SystemStrings.ReferenceClientClassUID, CYVIVEX.DALVAVO.SystemDefinitions.GuidUtility.MATAP_MEDIUM_UID);
+            reference.TrySetValue<Guid?>(SystemStrings.ReferenceClientClassUID, CYVIVEX.DALVAVO.SystemDefinitions.GuidUtility.DALVAVO_MEDIUM_UID);
             reference.Save();
         }
 
@@ -1950,7 +1950,7 @@ namespace CYVIVEX.DALVAVO
         {
             var reference = mc.GetOrCreateInstance(CYVIVEX.DALVAVO.SystemDefinitions.GuidUtility.REF_SUBSYSTEM_UID) as Reference;
             reference.Name = "REF_SUBSYSTEM";
-            reference.TrySetValue<Guid?>(SystemStrings.ReferenceClientClassUID, CYVIVEX.DALVAVO.SystemDefinitions.GuidUtility.MATAP_SUBSYSTEM_UID);
+            reference.TrySetValue<Guid?>(SystemStrings.ReferenceClientClassUID, CYVIVEX.DALVAVO.SystemDefinitions.GuidUtility.DALVAVO_SUBSYSTEM_UID);
             reference.Save();
         }
 
@@ -1958,7 +1958,7 @@ namespace CYVIVEX.DALVAVO
         {
             var reference = mc.GetOrCreateInstance(CYVIVEX.DALVAVO.SystemDefinitions.GuidUtility.REF_EQUIPMENT_TYPE_UID) as Reference;
             reference.Name = "REF_EQUIPMENT_TYPE";
-            reference.TrySetValue<Guid?>(SystemStrings.ReferenceClientClassUID, CYVIVEX.DALVAVO.SystemDefinitions.GuidUtility.MATAP_EQUIPMENT_TYPE_UID);
+            reference.TrySetValue<Guid?>(SystemStrings.ReferenceClientClassUID, CYVIVEX.DALVAVO.SystemDefinitions.GuidUtility.DALVAVO_EQUIPMENT_TYPE_UID);
             reference.Save();
         }
 
@@ -1966,7 +1966,7 @@ namespace CYVIVEX.DALVAVO
         {
             var reference = mc.GetOrCreateInstance(CYVIVEX.DALVAVO.SystemDefinitions.GuidUtility.REF_FUNCTIONAL_LOCATION_UID) as Reference;
             reference.Name = "REF_FUNCTIONAL_LOCATION";
-            reference.TrySetValue<Guid?>(SystemStrings.ReferenceClientClassUID, CYVIVEX.DALVAVO.SystemDefinitions.GuidUtility.MATAP_FUNCTIONAL_LOCATION_UID);
+            reference.TrySetValue<Guid?>(SystemStrings.ReferenceClientClassUID, CYVIVEX.DALVAVO.SystemDefinitions.GuidUtility.DALVAVO_FUNCTIONAL_LOCATION_UID);
             reference.Save();
         }
 
@@ -1974,7 +1974,7 @@ namespace CYVIVEX.DALVAVO
         {
             var reference = mc.GetOrCreateInstance(CYVIVEX.DALVAVO.SystemDefinitions.GuidUtility.REF_EQUIPMENT_GROUP_UID) as Reference;
             reference.Name = "REF_EQUIPMENT_GROUP";
-            reference.TrySetValue<Guid?>(SystemStrings.ReferenceClientClassUID, CYVIVEX.DALVAVO.SystemDefinitions.GuidUtility.MATAP_EQUIPMENT_GROUP_UID);
+            reference.TrySetValue<Guid?>(SystemStrings.ReferenceClientClassUID, CYVIVEX.DALVAVO.SystemDefinitions.GuidUtility.DALVAVO_EQUIPMENT_GROUP_UID);
             reference.Save();
         }
 
@@ -1982,7 +1982,7 @@ namespace CYVIVEX.DALVAVO
         {
             var reference = mc.GetOrCreateInstance(CYVIVEX.DALVAVO.SystemDefinitions.GuidUtility.REF_JOB_TYPE_UID) as Reference;
             reference.Name = "REF_JOB_TYPE";
-            reference.TrySetValue<Guid?>(SystemStrings.ReferenceClientClassUID, CYVIVEX.DALVAVO.SystemDefinitions.GuidUtility.MATAP_JOB_TYPE_UID);
+            reference.TrySetValue<Guid?>(SystemStrings.ReferenceClientClassUID, CYVIVEX.DALVAVO.SystemDefinitions.GuidUtility.DALVAVO_JOB_TYPE_UID);
             reference.Save();
         }
 
@@ -1990,7 +1990,7 @@ namespace CYVIVEX.DALVAVO
         {
             var reference = mc.GetOrCreateInstance(CYVIVEX.DALVAVO.SystemDefinitions.GuidUtility.REF_OPERATION_UID) as Reference;
             reference.Name = "REF_OPERATION";
-            reference.TrySetValue<Guid?>(SystemStrings.ReferenceClientClassUID, CYVIVEX.DALVAVO.SystemDefinitions.GuidUtility.MATAP_OPERATION_UID);
+            reference.TrySetValue<Guid?>(SystemStrings.ReferenceClientClassUID, CYVIVEX.DALVAVO.SystemDefinitions.GuidUtility.DALVAVO_OPERATION_UID);
             reference.Save();
         }
 
@@ -1998,7 +1998,7 @@ namespace CYVIVEX.DALVAVO
         {
             var reference = mc.GetOrCreateInstance(CYVIVEX.DALVAVO.SystemDefinitions.GuidUtility.REF_WORKORDER_UID) as Reference;
             reference.Name = "REF_WORKORDER";
-            reference.TrySetValue<Guid?>(SystemStrings.ReferenceClientClassUID, CYVIVEX.DALVAVO.SystemDefinitions.GuidUtility.MATAP_WORKORDER_UID);
+            reference.TrySetValue<Guid?>(SystemStrings.ReferenceClientClassUID, CYVIVEX.DALVAVO.SystemDefinitions.GuidUtility.DALVAVO_WORKORDER_UID);
             reference.Save();
         }
 
@@ -2006,7 +2006,7 @@ namespace CYVIVEX.DALVAVO
         {
             var reference = mc.GetOrCreateInstance(CYVIVEX.DALVAVO.SystemDefinitions.GuidUtility.REF_ACTIVITY_CODE_UID) as Reference;
             reference.Name = "REF_ACTIVITY_CODE";
-            reference.TrySetValue<Guid?>(SystemStrings.ReferenceClientClassUID, CYVIVEX.DALVAVO.SystemDefinitions.GuidUtility.MATAP_ACTIVITY_CODE_UID);
+            reference.TrySetValue<Guid?>(SystemStrings.ReferenceClientClassUID, CYVIVEX.DALVAVO.SystemDefinitions.GuidUtility.DALVAVO_ACTIVITY_CODE_UID);
             reference.Save();
         }
 
@@ -2014,7 +2014,7 @@ namespace CYVIVEX.DALVAVO
         {
             var reference = mc.GetOrCreateInstance(CYVIVEX.DALVAVO.SystemDefinitions.GuidUtility.REF_COMMISSIONING_TASK_UID) as Reference;
             reference.Name = "REF_ACTIVITY_CODE";
-            reference.TrySetValue<Guid?>(SystemStrings.ReferenceClientClassUID, CYVIVEX.DALVAVO.SystemDefinitions.GuidUtility.MATAP_COMMISSIONING_TASK_INSPECTION_UID);
+            reference.TrySetValue<Guid?>(SystemStrings.ReferenceClientClassUID, CYVIVEX.DALVAVO.SystemDefinitions.GuidUtility.DALVAVO_COMMISSIONING_TASK_INSPECTION_UID);
             reference.Save();
         }
         
@@ -2022,7 +2022,7 @@ namespace CYVIVEX.DALVAVO
         {
             var reference = mc.GetOrCreateInstance(CYVIVEX.DALVAVO.SystemDefinitions.GuidUtility.REF_BASECLASS_UID) as Reference;
             reference.Name = "REF_BASECLASS";
-            reference.TrySetValue<Guid?>(SystemStrings.ReferenceClientClassUID, CYVIVEX.DALVAVO.SystemDefinitions.GuidUtility.MATAP_BASECLASS_UID);
+            reference.TrySetValue<Guid?>(SystemStrings.ReferenceClientClassUID, CYVIVEX.DALVAVO.SystemDefinitions.GuidUtility.DALVAVO_BASECLASS_UID);
             reference.Save();
         }
 
@@ -2030,7 +2030,7 @@ namespace CYVIVEX.DALVAVO
         {
             var reference = mc.GetOrCreateInstance(CYVIVEX.DALVAVO.SystemDefinitions.GuidUtility.REF_PROJECT_UID) as Reference;
             reference.Name = "REF_PROJECT";
-            reference.TrySetValue<Guid?>(SystemStrings.ReferenceClientClassUID, CYVIVEX.DALVAVO.SystemDefinitions.GuidUtility.MATAP_PROJECT_UID);
+            reference.TrySetValue<Guid?>(SystemStrings.ReferenceClientClassUID, CYVIVEX.DALVAVO.SystemDefinitions.GuidUtility.DALVAVO_PROJECT_UID);
             reference.Save();
         }
 

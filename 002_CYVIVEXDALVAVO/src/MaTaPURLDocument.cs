@@ -12,7 +12,7 @@ namespace CYVIVEX.DALVAVO
     /// Base type for project-scoped URL documents; Report, SCurveDoc and QuickAccessItem derive
     /// from it and may override ManageProjectRelatedLinks.
     /// </summary>
-    [ClassUID(GuidUtility.DALVAVO_URL_DOCUMENT_UID)]
+    [ClassUID("412c544c-abfb-4b21-b523-42a274bae90a")]
     [Export(typeof(ISubstitute))]
     [SubstitudedBy(typeof(DocumentClass), Reason = "Dalvavo braucht eigenes URL Document")]
     public class MaTaPURLDocument : DocumentClass,IProjectMember

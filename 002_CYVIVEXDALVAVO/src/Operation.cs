@@ -5,7 +5,6 @@ using CYVIVEX.Data;
 using CYVIVEX.Kernel;
 using CYVIVEX.Kernel.Utility;
 using CYVIVEX.DALVAVO.Configuration;
-using CYVIVEX.DALVAVO.Conversion;
 using CYVIVEX.DALVAVO.Interface;
 using CYVIVEX.DALVAVO.SystemDefinitions;
 using CYVIVEX.MRO;

@@ -3,8 +3,6 @@ using System.Collections.Generic;
 
 using CYVIVEX.Kernel;
 using CYVIVEX.DALVAVO.SystemDefinitions;
-using CYVIVEX.Kernel.ObjectTile;
-using CYVIVEX.Kernel.ActivityStream;
 
 namespace CYVIVEX.DALVAVO
 {

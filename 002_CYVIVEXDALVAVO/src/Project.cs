@@ -7,17 +7,11 @@ using CYVIVEX.Content;
 using CYVIVEX.Content.ACM;
 using CYVIVEX.Interface;
 using CYVIVEX.Kernel;
-using CYVIVEX.Kernel.ActivityStream;
 using CYVIVEX.DALVAVO.Interface;
 using CYVIVEX.DALVAVO.SystemDefinitions;
 using CYVIVEX.Service;
-using CYVIVEX.Service.Bus.Messages;
 using CYVIVEX.Service.DTO.V240;
-using CYVIVEX.Service.Response;
 using CYVIVEX.DALVAVO.Configuration;
-using CYVIVEX.Kernel.ObjectTile;
-using CYVIVEX.Service.Bus.Messages.Tasks;
-using CYVIVEX.Service.Bus;
 using System.ComponentModel.Composition.Hosting;
 using System.ComponentModel.Composition;
 

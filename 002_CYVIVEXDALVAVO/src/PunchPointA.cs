@@ -13,7 +13,7 @@ namespace CYVIVEX.DALVAVO
     /// </summary>
     [Export(typeof(ISubstitute))]
     [SubstitudedBy(typeof(PunchPoint), Reason = "PunchPoints vom Typ PunchPointA")]
-    [ClassUID(GuidUtility.DALVAVO_PUNCHPOINT_A_UID)]
+    [ClassUID("59d229e3-58cc-4b7f-84fc-339ee855c6ed")]
     public class PunchPointA : PunchPoint
     {
 

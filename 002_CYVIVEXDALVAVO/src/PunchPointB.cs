@@ -13,7 +13,7 @@ namespace CYVIVEX.DALVAVO
     /// </summary>
     [Export(typeof(ISubstitute))]
     [SubstitudedBy(typeof(PunchPoint), Reason = "PunchPoints vom Typ PunchPointB")]
-    [ClassUID(GuidUtility.DALVAVO_PUNCHPOINT_B_UID)]
+    [ClassUID("fe199320-276b-45a3-891b-42d179374c5a")]
     public class PunchPointB : PunchPoint
     {
 

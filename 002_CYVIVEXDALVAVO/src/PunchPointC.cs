@@ -12,7 +12,7 @@ namespace CYVIVEX.DALVAVO
     /// </summary>
     [Export(typeof(ISubstitute))]
     [SubstitudedBy(typeof(PunchPoint), Reason = "PunchPoints vom Typ PunchPointC")]
-    [ClassUID(GuidUtility.DALVAVO_PUNCHPOINT_C_UID)]
+    [ClassUID("f5ceb2dd-9af8-441d-a708-edab394bcaf1")]
     public class PunchPointC : PunchPoint
     {
 

@@ -13,7 +13,7 @@ namespace CYVIVEX.DALVAVO
     /// </summary>
     [Export(typeof(ISubstitute))]
     [SubstitudedBy(typeof(PunchPoint), Reason = "PunchPoints vom Typ PunchPointD")]
-    [ClassUID(GuidUtility.DALVAVO_PUNCHPOINT_D_UID)]
+    [ClassUID("62cd19c7-9f1d-4503-a78e-fbf5f2d7ff13")]
     public class PunchPointD : PunchPoint
     {
 

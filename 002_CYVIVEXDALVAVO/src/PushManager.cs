@@ -4,9 +4,7 @@ using System.Reflection;
 using System.Text;
 using CYVIVEX.Kernel;
 using CYVIVEX.Service;
-using CYVIVEX.Service.DTO.V211;
 using CYVIVEX.Service.DTO.V223;
-using CYVIVEX.Utility;
 
 namespace CYVIVEX.DALVAVO
 {

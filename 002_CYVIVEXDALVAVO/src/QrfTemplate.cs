@@ -3,15 +3,10 @@ using System.Xml.Serialization;
 using System.Xml.Xsl;
 using System.Security.Permissions;
 using CYVIVEX.Kernel;
-using CYVIVEX.Kernel.Content;
-using CYVIVEX.DataService;
-using CYVIVEX.DataService.Interface;
 using CYVIVEX.Service;
-using CYVIVEX.Service.Interface;
 using CYVIVEX.Service.DTO.V240;
 using CYVIVEX.ServiceTask;
 using CYVIVEX.Kernel.Utility;
-using CYVIVEX.EMRO;
 
  
 namespace CYVIVEX.DALVAVO

@@ -4,7 +4,7 @@ using CYVIVEX.DALVAVO.SystemDefinitions;
 namespace CYVIVEX.DALVAVO
 {
 
-    [ClassUID(GuidUtility.QUICK_ACCESS_ITEM_UID)]
+    [ClassUID("c48f9119-d100-43bf-a6cb-4452477c5e9e")]
     public class QuickAccessItem : MaTaPURLDocument
     {
 

@@ -6,7 +6,7 @@ namespace CYVIVEX.DALVAVO
     /// <summary>
     /// Identified by the report meta class UID; all link handling comes from MaTaPURLDocument.
     /// </summary>
-    [ClassUID(GuidUtility.REPORT_UID)]
+    [ClassUID("d2a7963c-1dc7-46ba-9ac2-609c13bc7c40")]
     public class Report : MaTaPURLDocument
     {
 

@@ -4,7 +4,7 @@ using CYVIVEX.DALVAVO.SystemDefinitions;
 namespace CYVIVEX.DALVAVO
 {
 
-    [ClassUID(GuidUtility.S_CURVE_DOC_UID)]
+    [ClassUID("4db27402-208a-4b7d-8ad1-99d5fd65cefb")]
     public class SCurveDoc : MaTaPURLDocument
     {
         #region SystemMetaClass

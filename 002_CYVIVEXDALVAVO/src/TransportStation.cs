@@ -2,7 +2,6 @@ using System;
 using System.Dynamic;
 using CYVIVEX.Kernel;
 using CYVIVEX.Interface;
-using CYVIVEX.Interface.Services;
 
 namespace CYVIVEX.DALVAVO
 {

@@ -3,7 +3,6 @@ using System.Dynamic;
 using System.Linq;
 using System.Text;
 using CYVIVEX.Interface;
-using CYVIVEX.Interface.Services;
 using CYVIVEX.Kernel;
 using CYVIVEX.DALVAVO.Interface;
 

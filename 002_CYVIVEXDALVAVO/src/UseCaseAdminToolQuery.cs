@@ -14,7 +14,7 @@ namespace CYVIVEX.DALVAVO
     /// </summary>
     [Export(typeof(ISubstitute))]
     [SubstitudedBy(typeof(Query), Reason = "Braucht ein Substitude Query")]
-    [ClassUID(GuidUtility.DALVAVO_USE_CASE_ADMIN_TOOL_QUERY_UID)]
+    [ClassUID("6cafea0a-7278-48c5-8028-2f9233f2a431")]
     public class UseCaseAdminToolQuery : Query, IProjectMember
     {
 

@@ -1,6 +1,5 @@
 using System;
 using CYVIVEX.Kernel;
-using CYVIVEX.Interface.Services;
 using System.Dynamic;
 
 namespace CYVIVEX.DALVAVO

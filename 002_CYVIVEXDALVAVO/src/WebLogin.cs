@@ -8,7 +8,7 @@ namespace CYVIVEX.DALVAVO
     /// <summary>
     /// Identified by the web login meta class UID; behaviour comes entirely from DalvavoLogin.
     /// </summary>
-    [ClassUID(GuidUtility.WEB_LOGIN_UID)]
+    [ClassUID("f8afdb6a-dd93-4f3b-a94c-91a893fed4cd")]
     public class WebLogin :DalvavoLogin
     {
         #region SystemMetaClass

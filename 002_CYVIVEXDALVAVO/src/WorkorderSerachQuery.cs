@@ -12,7 +12,7 @@ namespace CYVIVEX.DALVAVO
     /// </summary>
     [Export(typeof(ISubstitute))]
     [SubstitudedBy(typeof(Query), Reason = "Braucht ein Substitude Query")]
-    [ClassUID(GuidUtility.WORKORDER_SEARCH_QUERY_UID)]
+    [ClassUID("dac585e6-e973-44f5-a34e-3e19d0d964fc")]
     public class WorkorderSerachQuery : Query
     {
         #region SystemMetaClass

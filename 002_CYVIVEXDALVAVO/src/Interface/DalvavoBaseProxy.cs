@@ -2,7 +2,6 @@ using System;
 using System.Linq;
 using CYVIVEX.Interface;
 using CYVIVEX.Kernel;
-using CYVIVEX.Kernel.Utilities;
 using CYVIVEX.DALVAVO.SystemDefinitions;
 
 namespace CYVIVEX.DALVAVO.Interface

@@ -2,8 +2,6 @@ using System;
 using System.Linq;
 
 using CYVIVEX.Kernel;
-using CYVIVEX.Kernel.Access;
-using CYVIVEX.Kernel.Content;
 
 using CYVIVEX.DALVAVO.SystemDefinitions;
 

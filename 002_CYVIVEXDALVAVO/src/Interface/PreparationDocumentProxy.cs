@@ -1,7 +1,6 @@
 using System;
 using CYVIVEX.Interface;
 using CYVIVEX.Kernel;
-using CYVIVEX.Kernel.Utilities;
 using CYVIVEX.DALVAVO.SystemDefinitions;
 
 namespace CYVIVEX.DALVAVO.Interface

@@ -1,8 +1,5 @@
 using CYVIVEX.Injection;
 using CYVIVEX.Kernel;
-using CYVIVEX.Kernel.Access;
-using CYVIVEX.Kernel.Content;
-using CYVIVEX.Kernel.UbiquitousLanguage;
 
 
 namespace CYVIVEX.DALVAVO.Interface

@@ -23,19 +23,19 @@ namespace CYVIVEX.DALVAVO.Service
         public ReplicationJob(TurnaroundProject project) : base(project) { }
 
         /// <summary>
-        /// Replicates items using the given <see cref="DALVAVOInstanceReplication"/>
+        /// Replicates items using the given <see cref="MATAPInstanceReplication"/>
         /// </summary>
         /// <typeparam name="T"></typeparam>
         /// <param name="replication"></param>
         /// <param name="items"></param>
         /// <returns></returns>
-        protected virtual List<ReplicationResult> Replicate<T>(DALVAVOInstanceReplication replication, CYVIVEXClassList<T> items) where T : RelationalObject
+        protected virtual List<ReplicationResult> Replicate<T>(MATAPInstanceReplication replication, CYVIVEXClassList<T> items) where T : RelationalObject
         {
             // Both arguments are checked up front so that nothing is replicated when either is
             // missing.
             if (replication == null)
             {
-                throw new ArgumentNullException("DALVAVOInstanceReplication must not be null!");
+                throw new ArgumentNullException("MATAPInstanceReplication must not be null!");
             }
 
             if (items == null)

@@ -277,7 +277,7 @@ namespace CYVIVEX.DALVAVO.Service
         /// <returns></returns>
         protected virtual bool ReplicateDalvavoUsers()
         {
-            var result = Replicate(new DalvavoUserReplication(Project.Environment), Template.DalvavoUsers());
+            var result = Replicate(new MatapUserReplication(Project.Environment), Template.DalvavoUsers());
             var newUsers = ExtractUbiqules<DalvavoUser>(result);
             foreach (var user in newUsers)
             {

@@ -2,8 +2,6 @@ using System;
 using System.Collections.Generic;
 using System.ComponentModel.Composition;
 using CYVIVEX.Kernel;
-using CYVIVEX.Kernel.Content;
-using CYVIVEX.DALVAVO.Properties;
 
 namespace CYVIVEX.DALVAVO.SystemDefinitions
 {
@@ -24,18 +22,18 @@ namespace CYVIVEX.DALVAVO.SystemDefinitions
         {
             // The fixed UID keeps the identity of this class constant across environments, so it
             // must not change once content exists.
-            this.InitUidAndEnvironment(GuidUtility.MATAP_ACTIVITY_CODE_UID, environment);
+            this.InitUidAndEnvironment(GuidUtility.DALVAVO_ACTIVITY_CODE_UID, environment);
             this.InitStrings(NAME, NAMESPACE, DESCRIPTION);
 
             _parent = parent;
-            this.SetModuleId(MaTaPPlugin.ID);
+            this.SetModuleId(DalvaVoPlugin.ID);
 
             this.DefineMetaProperties(new List<Guid>
             {
-                MaTaPMetaProperties.PROPERTY_UID_AC_CHRONOLOGY,
-                MaTaPMetaProperties.PROPERTY_UID_LK_PROJECT_ENGINEERING,
-                MaTaPMetaProperties.PROPERTY_UID_LK_PROJECT_TURNAROUND,
-                MaTaPMetaProperties.PROPERTY_UID_LK_FUNCTIONALITY
+                DalvaVoMetaProperties.PROPERTY_UID_AC_CHRONOLOGY,
+                DalvaVoMetaProperties.PROPERTY_UID_LK_PROJECT_ENGINEERING,
+                DalvaVoMetaProperties.PROPERTY_UID_LK_PROJECT_TURNAROUND,
+                DalvaVoMetaProperties.PROPERTY_UID_LK_FUNCTIONALITY
             });
         }
 

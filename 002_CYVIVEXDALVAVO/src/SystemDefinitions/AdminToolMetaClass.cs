@@ -2,8 +2,6 @@ using System;
 using System.Collections.Generic;
 using System.ComponentModel.Composition;
 using CYVIVEX.Kernel;
-using CYVIVEX.Kernel.Content;
-using CYVIVEX.DALVAVO.Properties;
 
 namespace CYVIVEX.DALVAVO.SystemDefinitions
 {
@@ -23,16 +21,16 @@ namespace CYVIVEX.DALVAVO.SystemDefinitions
         {
             // The UID is fixed in GuidUtility, so every environment resolves the same class
             // identity.
-            this.InitUidAndEnvironment(GuidUtility.MATAP_ADMINTOOL_UID, environment);
+            this.InitUidAndEnvironment(GuidUtility.DALVAVO_ADMINTOOL_UID, environment);
             this.InitStrings(NAME, NAMESPACE, DESCRIPTION);
 
             _parent = parent;
-            this.SetModuleId(MaTaPPlugin.ID);
+            this.SetModuleId(DalvaVoPlugin.ID);
 
             this.DefineMetaProperties(new List<Guid>
             {
-                MaTaPMetaProperties.PROPERTY_UID_LK_PROJECT_TURNAROUND,
-                MaTaPMetaProperties.PROPERTY_UID_LK_PROJECT_ENGINEERING,
+                DalvaVoMetaProperties.PROPERTY_UID_LK_PROJECT_TURNAROUND,
+                DalvaVoMetaProperties.PROPERTY_UID_LK_PROJECT_ENGINEERING,
             });
         }
 

@@ -13,9 +13,9 @@ namespace CYVIVEX.DALVAVO.SystemDefinitions
 
         public ApplicationMetaClass(CYVIVEXEnvironment environment)
         {
-            InitUidAndEnvironment(GuidUtility.MATAP_APPLICATION_UID, environment);
+            InitUidAndEnvironment(GuidUtility.DALVAVO_APPLICATION_UID, environment);
             InitStrings(NAME, NAMESPACE, DESCRIPTION);
-            SetModuleId(MaTaPPlugin.ID);
+            SetModuleId(DalvaVoPlugin.ID);
         }
 
         public override MetaClass Inheritance

@@ -34,9 +34,9 @@ namespace CYVIVEX.DALVAVO.SystemDefinitions
         {
             // Only the environment is taken, because the parent is looked up from the environment
             // rather than passed in.
-            this.InitUidAndEnvironment(GuidUtility.MATAP_BASE_ACTION, environment);
+            this.InitUidAndEnvironment(GuidUtility.DALVAVO_BASE_ACTION, environment);
             this.InitStrings(NAME, NAMESPACE, DESCRIPTION);
-            this.SetModuleId(MaTaPPlugin.ID);
+            this.SetModuleId(DalvaVoPlugin.ID);
             this.DefineMetaProperties(new List<Guid>() {});
 
         }

@@ -2,7 +2,6 @@ using System;
 using System.Collections.Generic;
 using System.ComponentModel.Composition;
 using CYVIVEX.Kernel;
-using CYVIVEX.Kernel.Content;
 
 namespace CYVIVEX.DALVAVO.SystemDefinitions
 {
@@ -20,25 +19,25 @@ namespace CYVIVEX.DALVAVO.SystemDefinitions
         {
             // The UID is fixed; other classes reference this identity through the parent they are
             // given.
-            this.InitUidAndEnvironment(GuidUtility.MATAP_BASECLASS_UID, environment);
+            this.InitUidAndEnvironment(GuidUtility.DALVAVO_BASECLASS_UID, environment);
             this.InitStrings(NAME, NAMESPACE, DESCRIPTION);
 
-            this.SetModuleId(MaTaPPlugin.ID);
+            this.SetModuleId(DalvaVoPlugin.ID);
 
             this.DefineMetaProperties(new List<Guid>
             {
-                MaTaPMetaProperties.PROPERTY_UID_CHILDAREATEMPLATE,
-                MaTaPMetaProperties.PROPERTY_UID_LK_LOCATION,
-                MaTaPMetaProperties.PROPERTY_UID_ORDERID,
-                MaTaPMetaProperties.PROPERTY_UID_MATAP_ID,
-                MaTaPMetaProperties.PROPERTY_UID_GROUPID,
-                MaTaPMetaProperties.PROPERTY_UID_IS_TEMPLATE,
-                MaTaPMetaProperties.PROPERTY_UID_FILTER_CONTRACTOR,
-                MaTaPMetaProperties.PROPERTY_UID_STATUSCOLOR,
-                MaTaPMetaProperties.PROPERTY_UID_CHILDITEMTEMPLATE,
-                MaTaPMetaProperties.PROPERTY_UID_MP_UDF_001,
-                MaTaPMetaProperties.PROPERTY_UID_MP_UDF_002,
-                MaTaPMetaProperties.PROPERTY_UID_KEY
+                DalvaVoMetaProperties.PROPERTY_UID_CHILDAREATEMPLATE,
+                DalvaVoMetaProperties.PROPERTY_UID_LK_LOCATION,
+                DalvaVoMetaProperties.PROPERTY_UID_ORDERID,
+                DalvaVoMetaProperties.PROPERTY_UID_MATAP_ID,
+                DalvaVoMetaProperties.PROPERTY_UID_GROUPID,
+                DalvaVoMetaProperties.PROPERTY_UID_IS_TEMPLATE,
+                DalvaVoMetaProperties.PROPERTY_UID_FILTER_CONTRACTOR,
+                DalvaVoMetaProperties.PROPERTY_UID_STATUSCOLOR,
+                DalvaVoMetaProperties.PROPERTY_UID_CHILDITEMTEMPLATE,
+                DalvaVoMetaProperties.PROPERTY_UID_MP_UDF_001,
+                DalvaVoMetaProperties.PROPERTY_UID_MP_UDF_002,
+                DalvaVoMetaProperties.PROPERTY_UID_KEY
             });
         }
 

@@ -41,15 +41,15 @@ namespace CYVIVEX.DALVAVO.SystemDefinitions
             this.InitUidAndEnvironment(GuidUtility.CALCULATION_DOCUMENT_UID, environment);
             this.InitStrings(NAME, NAMESPACE, DESCRIPTION);
             m_parent = parent;
-            this.SetModuleId(MaTaPPlugin.ID);
+            this.SetModuleId(DalvaVoPlugin.ID);
             // The process start, status, duration, type and end properties together make up one
             // queue entry's run record.
             this.DefineMetaProperties(new List<Guid>() {
-            MaTaPSystemMetaProperties.PROPERTY_UID_MP_PROCESS_START,
-            MaTaPSystemMetaProperties.PROPERTY_UID_MP_PROCESS_STATUS,
-            MaTaPSystemMetaProperties.PROPERTY_UID_MP_PROCESS_DURATION,
-            MaTaPSystemMetaProperties.PROPERTY_UID_MP_PROCESS_TYPE,
-            MaTaPSystemMetaProperties.PROPERTY_UID_MP_PROCESS_END});
+            DalvaVoSystemMetaProperties.PROPERTY_UID_MP_PROCESS_START,
+            DalvaVoSystemMetaProperties.PROPERTY_UID_MP_PROCESS_STATUS,
+            DalvaVoSystemMetaProperties.PROPERTY_UID_MP_PROCESS_DURATION,
+            DalvaVoSystemMetaProperties.PROPERTY_UID_MP_PROCESS_TYPE,
+            DalvaVoSystemMetaProperties.PROPERTY_UID_MP_PROCESS_END});
 
         }
         #region Classifications

@@ -36,12 +36,12 @@ namespace CYVIVEX.DALVAVO.SystemDefinitions
 
             m_parent = parent;
 
-            this.SetModuleId(MaTaPPlugin.ID);
+            this.SetModuleId(DalvaVoPlugin.ID);
 
             // The one added property is a preload property.
             DefineMetaProperties(new List<Guid>
             {
-                MaTaPMetaProperties.PROPERTY_UID_PRELOAD
+                DalvaVoMetaProperties.PROPERTY_UID_PRELOAD
             });
         }
         #endregion

@@ -2,8 +2,6 @@ using System;
 using System.Collections.Generic;
 using System.ComponentModel.Composition;
 using CYVIVEX.Kernel;
-using CYVIVEX.Kernel.Content;
-using CYVIVEX.DALVAVO.Properties;
 
 namespace CYVIVEX.DALVAVO.SystemDefinitions
 {
@@ -23,16 +21,16 @@ namespace CYVIVEX.DALVAVO.SystemDefinitions
         {
             // The fixed UID keeps the class identity stable; changing it would produce a different
             // class.
-            this.InitUidAndEnvironment(GuidUtility.MATAP_COMMISSIONING_CODE_UID, environment);
+            this.InitUidAndEnvironment(GuidUtility.DALVAVO_COMMISSIONING_CODE_UID, environment);
             this.InitStrings(NAME, NAMESPACE, DESCRIPTION);
 
             _parent = parent;
-            this.SetModuleId(MaTaPPlugin.ID);
+            this.SetModuleId(DalvaVoPlugin.ID);
 
             this.DefineMetaProperties(new List<Guid>
             {
-                MaTaPMetaProperties.PROPERTY_UID_AC_CHRONOLOGY,
-                MaTaPMetaProperties.PROPERTY_UID_COMMISSIONING_PHASE
+                DalvaVoMetaProperties.PROPERTY_UID_AC_CHRONOLOGY,
+                DalvaVoMetaProperties.PROPERTY_UID_COMMISSIONING_PHASE
             });
         }
 

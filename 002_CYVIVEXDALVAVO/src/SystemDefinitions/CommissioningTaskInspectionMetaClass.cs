@@ -3,8 +3,6 @@ using System.Collections.Generic;
 using System.ComponentModel.Composition;
 using System.Threading.Tasks;
 using CYVIVEX.Kernel;
-using CYVIVEX.Kernel.Content;
-using CYVIVEX.DALVAVO.Properties;
 
 namespace CYVIVEX.DALVAVO.SystemDefinitions
 {
@@ -27,22 +25,22 @@ namespace CYVIVEX.DALVAVO.SystemDefinitions
         public CommissioningTaskInspectionMetaClass(CYVIVEXEnvironment environment, DynamicObjectMetaClass parent)
         {
             // The fixed UID keeps the class identity stable across environments.
-            this.InitUidAndEnvironment(GuidUtility.MATAP_COMMISSIONING_TASK_INSPECTION_UID, environment);
+            this.InitUidAndEnvironment(GuidUtility.DALVAVO_COMMISSIONING_TASK_INSPECTION_UID, environment);
             this.InitStrings(NAME, NAMESPACE, DESCRIPTION);
 
             _parent = parent;
-            this.SetModuleId(MaTaPPlugin.ID);
+            this.SetModuleId(DalvaVoPlugin.ID);
 
             this.DefineMetaProperties(new List<Guid>
             {
-                MaTaPMetaProperties.PROPERTY_UID_COMMISSIONING_CODE,
-                MaTaPMetaProperties.PROPERTY_UID_SUBSYSTEM_KEY,
-                MaTaPMetaProperties.PROPERTY_UID_SYSTEM_KEY,
-                MaTaPMetaProperties.PROPERTY_UID_PLANT_KEY,
-                MaTaPMetaProperties.PROPERTY_UID_LK_COMMISSIONING_WORKPACKAGE,
-                MaTaPMetaProperties.PROPERTY_UID_JSON,
-                MaTaPMetaProperties.PROPERTY_UID_LK_CONTRACTOR,
-                MaTaPMetaProperties.PROPERTY_UID_COMM_TASK_VALUE
+                DalvaVoMetaProperties.PROPERTY_UID_COMMISSIONING_CODE,
+                DalvaVoMetaProperties.PROPERTY_UID_SUBSYSTEM_KEY,
+                DalvaVoMetaProperties.PROPERTY_UID_SYSTEM_KEY,
+                DalvaVoMetaProperties.PROPERTY_UID_PLANT_KEY,
+                DalvaVoMetaProperties.PROPERTY_UID_LK_COMMISSIONING_WORKPACKAGE,
+                DalvaVoMetaProperties.PROPERTY_UID_JSON,
+                DalvaVoMetaProperties.PROPERTY_UID_LK_CONTRACTOR,
+                DalvaVoMetaProperties.PROPERTY_UID_COMM_TASK_VALUE
             });
 
             // Both the inspection task and the general task classifications are attached, so this

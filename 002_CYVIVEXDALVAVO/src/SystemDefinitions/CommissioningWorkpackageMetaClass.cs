@@ -2,8 +2,6 @@ using System;
 using System.Collections.Generic;
 using System.ComponentModel.Composition;
 using CYVIVEX.Kernel;
-using CYVIVEX.Kernel.Content;
-using CYVIVEX.DALVAVO.Properties;
 
 namespace CYVIVEX.DALVAVO.SystemDefinitions
 {
@@ -22,30 +20,30 @@ namespace CYVIVEX.DALVAVO.SystemDefinitions
         public CommissioningWorkpackageMetaClass(CYVIVEXEnvironment environment, DynamicObjectMetaClass parent)
         {
             // The fixed UID keeps the class identity stable across environments.
-            this.InitUidAndEnvironment(GuidUtility.MATAP_COMMISSIONING_WORKPACKAGE_UID, environment);
+            this.InitUidAndEnvironment(GuidUtility.DALVAVO_COMMISSIONING_WORKPACKAGE_UID, environment);
             this.InitStrings(NAME, NAMESPACE, DESCRIPTION);
 
             _parent = parent;
-            this.SetModuleId(MaTaPPlugin.ID);
+            this.SetModuleId(DalvaVoPlugin.ID);
 
             // The three medium links are separate properties, so a workpackage can reference up to
             // three media, not an open list.
             this.DefineMetaProperties(new List<Guid>
             {
-                MaTaPMetaProperties.PROPERTY_UID_LK_SUBSYSTEM,
-                MaTaPMetaProperties.PROPERTY_UID_LK_MEDIUM_1,
-                MaTaPMetaProperties.PROPERTY_UID_LK_MEDIUM_2,
-                MaTaPMetaProperties.PROPERTY_UID_LK_MEDIUM_3,
-                MaTaPMetaProperties.PROPERTY_UID_PLANT_KEY,
-                MaTaPMetaProperties.PROPERTY_UID_SUBSYSTEM_KEY,
-                MaTaPMetaProperties.PROPERTY_UID_AMOUNT_OF_PUNCHPOINTS,
-                MaTaPMetaProperties.PROPERTY_UID_SYSTEM_KEY,
-                MaTaPMetaProperties.PROPERTY_UID_COMMISSIONING_STATUS,
-                MaTaPMetaProperties.PROPERTY_UID_COMMENT,
-                MaTaPMetaProperties.PROPERTY_UID_LK_PLANT_SECTION,
-                MaTaPMetaProperties.PROPERTY_UID_OP_STATUS_XML,
-                MaTaPMetaProperties.PROPERTY_UID_LK_SYSTEM,
-                MaTaPMetaProperties.PROPERTY_UID_LK_ZONE
+                DalvaVoMetaProperties.PROPERTY_UID_LK_SUBSYSTEM,
+                DalvaVoMetaProperties.PROPERTY_UID_LK_MEDIUM_1,
+                DalvaVoMetaProperties.PROPERTY_UID_LK_MEDIUM_2,
+                DalvaVoMetaProperties.PROPERTY_UID_LK_MEDIUM_3,
+                DalvaVoMetaProperties.PROPERTY_UID_PLANT_KEY,
+                DalvaVoMetaProperties.PROPERTY_UID_SUBSYSTEM_KEY,
+                DalvaVoMetaProperties.PROPERTY_UID_AMOUNT_OF_PUNCHPOINTS,
+                DalvaVoMetaProperties.PROPERTY_UID_SYSTEM_KEY,
+                DalvaVoMetaProperties.PROPERTY_UID_COMMISSIONING_STATUS,
+                DalvaVoMetaProperties.PROPERTY_UID_COMMENT,
+                DalvaVoMetaProperties.PROPERTY_UID_LK_PLANT_SECTION,
+                DalvaVoMetaProperties.PROPERTY_UID_OP_STATUS_XML,
+                DalvaVoMetaProperties.PROPERTY_UID_LK_SYSTEM,
+                DalvaVoMetaProperties.PROPERTY_UID_LK_ZONE
             });
         }
 

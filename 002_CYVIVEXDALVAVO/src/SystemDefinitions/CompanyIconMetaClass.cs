@@ -15,7 +15,7 @@ namespace CYVIVEX.DALVAVO.SystemDefinitions
         {
             InitUidAndEnvironment(GuidUtility.COMPANY_ICON_UID, environment);
             InitStrings(NAME, NAMESPACE, DESCRIPTION);
-            SetModuleId(MaTaPPlugin.ID);
+            SetModuleId(DalvaVoPlugin.ID);
         }
 
         public override MetaClass Inheritance

@@ -2,8 +2,6 @@ using System;
 using System.Collections.Generic;
 
 using CYVIVEX.Kernel;
-using CYVIVEX.Kernel.Classification;
-using CYVIVEX.Kernel.UserAccess;
 
 
 namespace CYVIVEX.DALVAVO.SystemDefinitions
@@ -44,23 +42,23 @@ namespace CYVIVEX.DALVAVO.SystemDefinitions
             this.InitUidAndEnvironment(GuidUtility.COMPANY_UID, environment);
             this.InitStrings(NAME, NAMESPACE, DESCRIPTION);
             m_parent = parent;
-            this.SetModuleId(MaTaPPlugin.ID);
+            this.SetModuleId(DalvaVoPlugin.ID);
             // Address, contact, group, logo, key and user count properties sit on top of the user
             // group properties this type inherits.
             this.DefineMetaProperties(new List<Guid>() {
-                MaTaPSystemMetaProperties.PROPERTY_UID_MP_CITY, 
-                MaTaPSystemMetaProperties.PROPERTY_UID_LK_CONTACT_PERSON, 
-                MaTaPSystemMetaProperties.PROPERTY_UID_MP_COMPANY_PHONE,
-                MaTaPSystemMetaProperties.PROPERTY_UID_MP_COUNTRY, 
-                MaTaPSystemMetaProperties.PROPERTY_UID_MP_STREET, 
-                MaTaPSystemMetaProperties.PROPERTY_UID_MP_COMPANY_GROUP, 
-                MaTaPSystemMetaProperties.PROPERTY_UID_MP_CONTACT_PERSON, 
-                MaTaPSystemMetaProperties.PROPERTY_UID_MP_POSTAL_CODE,
-                MaTaPSystemMetaProperties.PROPERTY_UID_LK_COMPANY,
-                MaTaPSystemMetaProperties.PROPERTY_UID_MP_HOUSE,
-                MaTaPSystemMetaProperties.PROPERTY_UID_LK_LOGO,
-                MaTaPMetaProperties.PROPERTY_UID_KEY,
-                MaTaPSystemMetaProperties.PROPERTY_UID_MP_NBR_OF_USERS});
+                DalvaVoSystemMetaProperties.PROPERTY_UID_MP_CITY, 
+                DalvaVoSystemMetaProperties.PROPERTY_UID_LK_CONTACT_PERSON, 
+                DalvaVoSystemMetaProperties.PROPERTY_UID_MP_COMPANY_PHONE,
+                DalvaVoSystemMetaProperties.PROPERTY_UID_MP_COUNTRY, 
+                DalvaVoSystemMetaProperties.PROPERTY_UID_MP_STREET, 
+                DalvaVoSystemMetaProperties.PROPERTY_UID_MP_COMPANY_GROUP, 
+                DalvaVoSystemMetaProperties.PROPERTY_UID_MP_CONTACT_PERSON, 
+                DalvaVoSystemMetaProperties.PROPERTY_UID_MP_POSTAL_CODE,
+                DalvaVoSystemMetaProperties.PROPERTY_UID_LK_COMPANY,
+                DalvaVoSystemMetaProperties.PROPERTY_UID_MP_HOUSE,
+                DalvaVoSystemMetaProperties.PROPERTY_UID_LK_LOGO,
+                DalvaVoMetaProperties.PROPERTY_UID_KEY,
+                DalvaVoSystemMetaProperties.PROPERTY_UID_MP_NBR_OF_USERS});
 
             // The icon, child item template and child area template classifications are added
             // here; any properties they bring come with them.

@@ -33,9 +33,9 @@ namespace CYVIVEX.DALVAVO.SystemDefinitions
         {
             // The uid and environment are set first; the parent is assigned afterwards and is not
             // checked for null.
-            this.InitUidAndEnvironment(GuidUtility.MATAP_CONTENT_SCOPE_UID, environment);
+            this.InitUidAndEnvironment(GuidUtility.DALVAVO_CONTENT_SCOPE_UID, environment);
             this.InitStrings(NAME, NAMESPACE, DESCRIPTION);
-            this.SetModuleId(MaTaPPlugin.ID);
+            this.SetModuleId(DalvaVoPlugin.ID);
             m_parent = parent;
             // The list is empty, so the content scope adds no properties of its own.
             this.DefineMetaProperties(new List<Guid>() { });

@@ -31,14 +31,14 @@ namespace CYVIVEX.DALVAVO.SystemDefinitions
         /// </summary>
         public ContentViewMetaClass(CYVIVEXEnvironment environment)
         {
-            this.InitUidAndEnvironment(GuidUtility.MATAP_CONTENT_VIEW_UID, environment);
+            this.InitUidAndEnvironment(GuidUtility.DALVAVO_CONTENT_VIEW_UID, environment);
             this.InitStrings(NAME, NAMESPACE, DESCRIPTION);
-            this.SetModuleId(MaTaPPlugin.ID);
+            this.SetModuleId(DalvaVoPlugin.ID);
             // The wallpaper flag is the only property this type adds; the icon query uses the same
             // property.
             List<Guid> metaProps = new List<Guid>()
             {
-                MaTaPMetaProperties.PROPERTY_UID_SHOW_ON_WALLPAPER
+                DalvaVoMetaProperties.PROPERTY_UID_SHOW_ON_WALLPAPER
             };
             this.DefineMetaProperties(metaProps);
         

@@ -2,7 +2,6 @@ using System;
 using System.Collections.Generic;
 using System.ComponentModel.Composition;
 using CYVIVEX.Kernel;
-using CYVIVEX.Kernel.Content;
 
 namespace CYVIVEX.DALVAVO.SystemDefinitions
 {
@@ -20,14 +19,14 @@ namespace CYVIVEX.DALVAVO.SystemDefinitions
         public ContextMetaClass(CYVIVEXEnvironment environment)
         {
             // The fixed UID keeps this context class identity stable.
-            this.InitUidAndEnvironment(GuidUtility.MATAP_CONTEXT_UID, environment);
+            this.InitUidAndEnvironment(GuidUtility.DALVAVO_CONTEXT_UID, environment);
             this.InitStrings(NAME, NAMESPACE, DESCRIPTION);
 
-            this.SetModuleId(MaTaPPlugin.ID);
+            this.SetModuleId(DalvaVoPlugin.ID);
 
             var list = new List<Guid>
             {
-                MaTaPMetaProperties.PROPERTY_UID_SHOW_ON_WALLPAPER
+                DalvaVoMetaProperties.PROPERTY_UID_SHOW_ON_WALLPAPER
             };
             this.DefineMetaProperties(list);
         }

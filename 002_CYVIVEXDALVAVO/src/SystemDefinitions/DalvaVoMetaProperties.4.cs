@@ -1,5 +1,4 @@
 using CYVIVEX.Data;
-using CYVIVEX.Meta;
 using System;
 using CYVIVEX.Kernel;
 

@@ -21,9 +21,9 @@ namespace CYVIVEX.DALVAVO.SystemDefinitions
     
         public DataProxyMetaClass(CYVIVEXEnvironment environment, RootProxyMetaClass parent) : base()
         {
-            InitUidAndEnvironment(GuidUtility.PX_MATAP_DATA_UID, environment);
+            InitUidAndEnvironment(GuidUtility.PX_DALVAVO_DATA_UID, environment);
             InitStrings(NAME, NAMESPACE, DESCRIPTION);
-            SetModuleId(MaTaPPlugin.ID);
+            SetModuleId(DalvaVoPlugin.ID);
 
             // Properties are defined here before the parent is stored, so the parent field is
             // still null while that runs.
@@ -38,8 +38,8 @@ namespace CYVIVEX.DALVAVO.SystemDefinitions
 
             // These are the only properties in this set with a non-empty last argument, a fixed
             // name for each project column. Unlike the other columns, these pass no empty string.
-            proxyProperties.Add(new MetaProxyPropertyInfo(environment, MaTaPMetaProxyProperties.PROPERTY_UID_PROJECT_TURNAROUND, false, MetaProxyPropertyInfo.NO_ASSOCIATED_SYSTEM_ATTRIBUT, ProxyUpdateModes.UsingIdentificationKey, MaTaPMetaProperties.PROPERTY_UID_LK_PROJECT_TURNAROUND, "PRJ_TURNAROUND"));
-            proxyProperties.Add(new MetaProxyPropertyInfo(environment, MaTaPMetaProxyProperties.PROPERTY_UID_PROJECT_ENGINEERING, false, MetaProxyPropertyInfo.NO_ASSOCIATED_SYSTEM_ATTRIBUT, ProxyUpdateModes.UsingIdentificationKey, MaTaPMetaProperties.PROPERTY_UID_LK_PROJECT_ENGINEERING,  "PRJ_ENGINEERING"));
+            proxyProperties.Add(new MetaProxyPropertyInfo(environment, DalvaVoMetaProxyProperties.PROPERTY_UID_PROJECT_TURNAROUND, false, MetaProxyPropertyInfo.NO_ASSOCIATED_SYSTEM_ATTRIBUT, ProxyUpdateModes.UsingIdentificationKey, DalvaVoMetaProperties.PROPERTY_UID_LK_PROJECT_TURNAROUND, "PRJ_TURNAROUND"));
+            proxyProperties.Add(new MetaProxyPropertyInfo(environment, DalvaVoMetaProxyProperties.PROPERTY_UID_PROJECT_ENGINEERING, false, MetaProxyPropertyInfo.NO_ASSOCIATED_SYSTEM_ATTRIBUT, ProxyUpdateModes.UsingIdentificationKey, DalvaVoMetaProperties.PROPERTY_UID_LK_PROJECT_ENGINEERING,  "PRJ_ENGINEERING"));
        
       
             base.DefineMetaProxyProperties(proxyProperties);
@@ -71,9 +71,9 @@ namespace CYVIVEX.DALVAVO.SystemDefinitions
 
         public RootProxyMetaClass(CYVIVEXEnvironment environment) : base()
         {
-            InitUidAndEnvironment(GuidUtility.PX_MATAP_ROOT_UID, environment);
+            InitUidAndEnvironment(GuidUtility.PX_DALVAVO_ROOT_UID, environment);
             InitStrings(NAME, NAMESPACE, DESCRIPTION);
-            SetModuleId(MaTaPPlugin.ID);
+            SetModuleId(DalvaVoPlugin.ID);
         }
 
         public override MetaClass Inheritance

@@ -2,8 +2,6 @@ using System;
 using System.Collections.Generic;
 using System.ComponentModel.Composition;
 using CYVIVEX.Kernel;
-using CYVIVEX.Kernel.Content;
-using CYVIVEX.DALVAVO.Properties;
 
 namespace CYVIVEX.DALVAVO.SystemDefinitions
 {
@@ -25,28 +23,28 @@ namespace CYVIVEX.DALVAVO.SystemDefinitions
         public DeliveryMetaClass(CYVIVEXEnvironment environment, DynamicObjectMetaClass parent)
         {
             // The fixed UID keeps the class identity stable across environments.
-            this.InitUidAndEnvironment(GuidUtility.MATAP_DELIVERY_UID, environment);
+            this.InitUidAndEnvironment(GuidUtility.DALVAVO_DELIVERY_UID, environment);
             this.InitStrings(NAME, NAMESPACE, DESCRIPTION);
 
             _parent = parent;
-            this.SetModuleId(MaTaPPlugin.ID);
+            this.SetModuleId(DalvaVoPlugin.ID);
 
             // Equipment defines many of these same delivery properties, so both classes share
             // property definitions by UID.
             this.DefineMetaProperties(new List<Guid>
             {
-                MaTaPMetaProperties.PROPERTY_UID_DELIVERY_STATUS,
-                MaTaPMetaProperties.PROPERTY_UID_RECEIVER,
-                MaTaPMetaProperties.PROPERTY_UID_SENDER,
-                MaTaPMetaProperties.PROPERTY_UID_DANGER_CATEGORY,
-                MaTaPMetaProperties.PROPERTY_UID_DELIVERY_NUMBER,
-                MaTaPMetaProperties.PROPERTY_UID_DELIVERY_TYPE,
-                MaTaPMetaProperties.PROPERTY_UID_TARGET_ADRESS,
-                MaTaPMetaProperties.PROPERTY_UID_NUMBER_PLATE_TRUCK,
-                MaTaPMetaProperties.PROPERTY_UID_DELIVERY_MEDIUM,
-                MaTaPMetaProperties.PROPERTY_UID_LK_TRANSPORT_STATION,
-                MaTaPMetaProperties.PROPERTY_UID_TRANSPORT_CONTACT,
-                MaTaPMetaProperties.PROPERTY_UID_TRANSPORT_NUMBER
+                DalvaVoMetaProperties.PROPERTY_UID_DELIVERY_STATUS,
+                DalvaVoMetaProperties.PROPERTY_UID_RECEIVER,
+                DalvaVoMetaProperties.PROPERTY_UID_SENDER,
+                DalvaVoMetaProperties.PROPERTY_UID_DANGER_CATEGORY,
+                DalvaVoMetaProperties.PROPERTY_UID_DELIVERY_NUMBER,
+                DalvaVoMetaProperties.PROPERTY_UID_DELIVERY_TYPE,
+                DalvaVoMetaProperties.PROPERTY_UID_TARGET_ADRESS,
+                DalvaVoMetaProperties.PROPERTY_UID_NUMBER_PLATE_TRUCK,
+                DalvaVoMetaProperties.PROPERTY_UID_DELIVERY_MEDIUM,
+                DalvaVoMetaProperties.PROPERTY_UID_LK_TRANSPORT_STATION,
+                DalvaVoMetaProperties.PROPERTY_UID_TRANSPORT_CONTACT,
+                DalvaVoMetaProperties.PROPERTY_UID_TRANSPORT_NUMBER
             });
 
         }

@@ -8,7 +8,7 @@ namespace CYVIVEX.DALVAVO.SystemDefinitions
     /// </summary>
     public class DispatchingMetaClass : SystemDesignMetaClass
     {
-        public static System.Guid UID = GuidUtility.MATAP_DISPATCHING_UID;
+        public static System.Guid UID = GuidUtility.DALVAVO_DISPATCHING_UID;
         private const string NAME = "MATAP_DISPATCHING";
         private const string NAMESPACE = "System.Matap.Interface.Administration";
         private const string DESCRIPTION = "Matap Dispatching objects";
@@ -17,7 +17,7 @@ namespace CYVIVEX.DALVAVO.SystemDefinitions
         {
             InitUidAndEnvironment(UID, environment);
             InitStrings(NAME, NAMESPACE, DESCRIPTION);
-            SetModuleId(MaTaPPlugin.ID);
+            SetModuleId(DalvaVoPlugin.ID);
             // Only the name, project turnaround link and base object link properties are declared.
             DefineMetaProperties(MetaProperties);
         }
@@ -59,8 +59,8 @@ namespace CYVIVEX.DALVAVO.SystemDefinitions
         private List<System.Guid> MetaProperties => new List<System.Guid>
             {
                 GuidUtility.NAME_METAPROPERTY_UID,
-                MaTaPMetaProperties.PROPERTY_UID_LK_PROJECT_TURNAROUND,
-                MaTaPMetaProperties.PROPERTY_UID_LK_MATAP_BASE_OBJECT
+                DalvaVoMetaProperties.PROPERTY_UID_LK_PROJECT_TURNAROUND,
+                DalvaVoMetaProperties.PROPERTY_UID_LK_DALVAVO_BASE_OBJECT
             };
     }
 }

@@ -32,9 +32,9 @@ namespace CYVIVEX.DALVAVO.SystemDefinitions
         public DocumentScopeMetaClass(CYVIVEXEnvironment environment, MetaClassScopeMetaClass parent)
         {
             // The uid and environment are set first; the parent is not checked for null.
-            this.InitUidAndEnvironment(GuidUtility.MATAP_DOCUMENT_SCOPE_UID, environment);
+            this.InitUidAndEnvironment(GuidUtility.DALVAVO_DOCUMENT_SCOPE_UID, environment);
             this.InitStrings(NAME, NAMESPACE, DESCRIPTION);
-            this.SetModuleId(MaTaPPlugin.ID);
+            this.SetModuleId(DalvaVoPlugin.ID);
             m_parent = parent;
             // The list is empty, so the document scope adds no properties of its own.
             this.DefineMetaProperties(new List<Guid>() { });

@@ -2,8 +2,6 @@ using System;
 using System.Collections.Generic;
 using System.ComponentModel.Composition;
 using CYVIVEX.Kernel;
-using CYVIVEX.Kernel.Content;
-using CYVIVEX.DALVAVO.Properties;
 
 namespace CYVIVEX.DALVAVO.SystemDefinitions
 {
@@ -24,21 +22,21 @@ namespace CYVIVEX.DALVAVO.SystemDefinitions
         public DynamicObjectMetaClass(CYVIVEXEnvironment environment, BaseMetaClass parent)
         {
             //Init Fields
-            this.InitUidAndEnvironment(GuidUtility.MATAP_DYNAMIC_OBJECT_UID, environment);
+            this.InitUidAndEnvironment(GuidUtility.DALVAVO_DYNAMIC_OBJECT_UID, environment);
             this.InitStrings(NAME, NAMESPACE, DESCRIPTION);
 
             _parent = parent;
 
             //Init MetaProperties (List)
-            this.SetModuleId(MaTaPPlugin.ID);
+            this.SetModuleId(DalvaVoPlugin.ID);
 
             this.DefineMetaProperties(new List<Guid>
             {
-                MaTaPMetaProperties.PROPERTY_UID_AC_CHRONOLOGY,
-                MaTaPMetaProperties.PROPERTY_UID_LK_PROJECT_ENGINEERING,
-                MaTaPMetaProperties.PROPERTY_UID_LK_PROJECT_TURNAROUND,
-                MaTaPMetaProperties.PROPERTY_UID_WEIGHT,
-                MaTaPMetaProperties.PROPERTY_UID_TECH_STATUS
+                DalvaVoMetaProperties.PROPERTY_UID_AC_CHRONOLOGY,
+                DalvaVoMetaProperties.PROPERTY_UID_LK_PROJECT_ENGINEERING,
+                DalvaVoMetaProperties.PROPERTY_UID_LK_PROJECT_TURNAROUND,
+                DalvaVoMetaProperties.PROPERTY_UID_WEIGHT,
+                DalvaVoMetaProperties.PROPERTY_UID_TECH_STATUS
             });
         }
 

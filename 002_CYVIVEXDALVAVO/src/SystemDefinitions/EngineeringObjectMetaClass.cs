@@ -1,8 +1,6 @@
 using System;
 using System.ComponentModel.Composition;
 using CYVIVEX.Kernel;
-using CYVIVEX.Kernel.Content;
-using CYVIVEX.DALVAVO.Properties;
 
 namespace CYVIVEX.DALVAVO.SystemDefinitions
 {
@@ -21,11 +19,11 @@ namespace CYVIVEX.DALVAVO.SystemDefinitions
         public EngineeringObjectMetaClass(CYVIVEXEnvironment environment, BaseMetaClass parent)
         {
             // The fixed UID keeps the class identity stable across environments.
-            this.InitUidAndEnvironment(GuidUtility.MATAP_ENGINEERING_OBJECT_UID, environment);
+            this.InitUidAndEnvironment(GuidUtility.DALVAVO_ENGINEERING_OBJECT_UID, environment);
             this.InitStrings(NAME, NAMESPACE, DESCRIPTION);
 
             _parent = parent;
-            this.SetModuleId(MaTaPPlugin.ID);
+            this.SetModuleId(DalvaVoPlugin.ID);
         }
 
         /// <summary>

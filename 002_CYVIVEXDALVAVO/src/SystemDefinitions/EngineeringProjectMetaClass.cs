@@ -1,7 +1,5 @@
 using System.ComponentModel.Composition;
 using CYVIVEX.Kernel;
-using CYVIVEX.Kernel.Content;
-using CYVIVEX.DALVAVO.Properties;
 
 namespace CYVIVEX.DALVAVO.SystemDefinitions
 {
@@ -20,11 +18,11 @@ namespace CYVIVEX.DALVAVO.SystemDefinitions
         public EngineeringProjectMetaClass(CYVIVEXEnvironment environment, ProjectMetaClass parent)
         {
             // The fixed UID keeps the class identity stable across environments.
-            this.InitUidAndEnvironment(GuidUtility.MATAP_ENGINEERING_PROJECT_UID, environment);
+            this.InitUidAndEnvironment(GuidUtility.DALVAVO_ENGINEERING_PROJECT_UID, environment);
             this.InitStrings(NAME, NAMESPACE, DESCRIPTION);
 
             _parent = parent;
-            this.SetModuleId(MaTaPPlugin.ID);
+            this.SetModuleId(DalvaVoPlugin.ID);
         }
 
         /// <summary>

@@ -2,8 +2,6 @@ using System;
 using System.Collections.Generic;
 using System.ComponentModel.Composition;
 using CYVIVEX.Kernel;
-using CYVIVEX.Kernel.Content;
-using CYVIVEX.DALVAVO.Properties;
 
 namespace CYVIVEX.DALVAVO.SystemDefinitions
 {
@@ -24,16 +22,16 @@ namespace CYVIVEX.DALVAVO.SystemDefinitions
         public EquipmentGroupMetaClass(CYVIVEXEnvironment environment, StaticObjectMetaClass parent)
         {
             // The fixed UID keeps the class identity stable across environments.
-            this.InitUidAndEnvironment(GuidUtility.MATAP_EQUIPMENT_GROUP_UID, environment);
+            this.InitUidAndEnvironment(GuidUtility.DALVAVO_EQUIPMENT_GROUP_UID, environment);
             this.InitStrings(NAME, NAMESPACE, DESCRIPTION);
 
             _parent = parent;
-            this.SetModuleId(MaTaPPlugin.ID);
+            this.SetModuleId(DalvaVoPlugin.ID);
 
             //Init MetaProperties (List)
             this.DefineMetaProperties(new List<Guid>
             {
-                MaTaPMetaProperties.PROPERTY_UID_WBS_CODE,
+                DalvaVoMetaProperties.PROPERTY_UID_WBS_CODE,
             });
         }
 

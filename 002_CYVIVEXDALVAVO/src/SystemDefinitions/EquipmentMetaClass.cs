@@ -2,8 +2,6 @@ using System;
 using System.Collections.Generic;
 using System.ComponentModel.Composition;
 using CYVIVEX.Kernel;
-using CYVIVEX.Kernel.Content;
-using CYVIVEX.DALVAVO.Properties;
 
 namespace CYVIVEX.DALVAVO.SystemDefinitions
 {
@@ -26,54 +24,54 @@ namespace CYVIVEX.DALVAVO.SystemDefinitions
         public EquipmentMetaClass(CYVIVEXEnvironment environment, DynamicObjectMetaClass parent)
         {
             // The fixed UID keeps the class identity stable across environments.
-            this.InitUidAndEnvironment(GuidUtility.MATAP_EQUIPMENT_UID, environment);
+            this.InitUidAndEnvironment(GuidUtility.DALVAVO_EQUIPMENT_UID, environment);
             this.InitStrings(NAME, NAMESPACE, DESCRIPTION);
 
             _parent = parent;
-            this.SetModuleId(MaTaPPlugin.ID);
+            this.SetModuleId(DalvaVoPlugin.ID);
 
             //Init MetaProperties (List)
             this.DefineMetaProperties(new List<Guid>
             {
-                MaTaPMetaProperties.PROPERTY_UID_SYSTEM_KEY,
-                MaTaPMetaProperties.PROPERTY_UID_GEO,
-                MaTaPMetaProperties.PROPERTY_UID_LK_MEDIUM_2,
-                MaTaPMetaProperties.PROPERTY_UID_TRANSPORT_CONTACT,
-                MaTaPMetaProperties.PROPERTY_UID_EQUIPMENT_NUMBER,
-                MaTaPMetaProperties.PROPERTY_UID_LK_PLANT_SECTION,
-                MaTaPMetaProperties.PROPERTY_UID_GRID_CODE,
-                MaTaPMetaProperties.PROPERTY_UID_LK_SYSTEM,
-                MaTaPMetaProperties.PROPERTY_UID_EQUIPMENT_DESCRIPTION,
-                MaTaPMetaProperties.PROPERTY_UID_SORTFIELD,
-                MaTaPMetaProperties.PROPERTY_UID_LK_MEDIUM_1,
-                MaTaPMetaProperties.PROPERTY_UID_DRAINLIST_DOCUMENT,
-                MaTaPMetaProperties.PROPERTY_UID_LK_EQUIPMENT_TYPE,
-                MaTaPMetaProperties.PROPERTY_UID_DANGER_CATEGORY,
-                MaTaPMetaProperties.PROPERTY_UID_LK_TRANSPORT_STATION,
-                MaTaPMetaProperties.PROPERTY_UID_DELIVERY_TYPE,
-                MaTaPMetaProperties.PROPERTY_UID_DELIVERY_STATUS,
-                MaTaPMetaProperties.PROPERTY_UID_LK_FUNCTIONAL_LOCATION,
-                MaTaPMetaProperties.PROPERTY_UID_DELIVERY_MEDIUM,
-                MaTaPMetaProperties.PROPERTY_UID_PLANT_KEY,
-                MaTaPMetaProperties.PROPERTY_UID_SUBSYSTEM_KEY,
-                MaTaPMetaProperties.PROPERTY_UID_LK_ZONE,
-                MaTaPMetaProperties.PROPERTY_UID_TARGET_ADRESS,
-                MaTaPMetaProperties.PROPERTY_UID_LOCATION_HEIGHT,
-                MaTaPMetaProperties.PROPERTY_UID_LOCATION_STAGE,
-                MaTaPMetaProperties.PROPERTY_UID_LK_PLOT_PLANT_NUMBER,
-                MaTaPMetaProperties.PROPERTY_UID_TRANSPORT_NUMBER,
-                MaTaPMetaProperties.PROPERTY_UID_LK_SUBSYSTEM,
-                MaTaPMetaProperties.PROPERTY_UID_LK_MEDIUM_3,
-                MaTaPMetaProperties.PROPERTY_UID_SENDER,
-                MaTaPMetaProperties.PROPERTY_UID_MP_MAINT_PLANT,
-                MaTaPMetaProperties.PROPERTY_UID_DELAY_STATUS,
-                MaTaPMetaProperties.PROPERTY_UID_DELIVERY_NUMBER,
-                MaTaPMetaProperties.PROPERTY_UID_LK_DELIVERY,
-                MaTaPMetaProperties.PROPERTY_UID_PRIORITY_SAP,
-                MaTaPMetaProperties.PROPERTY_UID_RECEIVER,
-                MaTaPMetaProperties.PROPERTY_UID_LOCATION,
-                MaTaPMetaProperties.PROPERTY_UID_LK_EQUIPMENT_GROUP,
-                MaTaPMetaProperties.PROPERTY_UID_PID
+                DalvaVoMetaProperties.PROPERTY_UID_SYSTEM_KEY,
+                DalvaVoMetaProperties.PROPERTY_UID_GEO,
+                DalvaVoMetaProperties.PROPERTY_UID_LK_MEDIUM_2,
+                DalvaVoMetaProperties.PROPERTY_UID_TRANSPORT_CONTACT,
+                DalvaVoMetaProperties.PROPERTY_UID_EQUIPMENT_NUMBER,
+                DalvaVoMetaProperties.PROPERTY_UID_LK_PLANT_SECTION,
+                DalvaVoMetaProperties.PROPERTY_UID_GRID_CODE,
+                DalvaVoMetaProperties.PROPERTY_UID_LK_SYSTEM,
+                DalvaVoMetaProperties.PROPERTY_UID_EQUIPMENT_DESCRIPTION,
+                DalvaVoMetaProperties.PROPERTY_UID_SORTFIELD,
+                DalvaVoMetaProperties.PROPERTY_UID_LK_MEDIUM_1,
+                DalvaVoMetaProperties.PROPERTY_UID_DRAINLIST_DOCUMENT,
+                DalvaVoMetaProperties.PROPERTY_UID_LK_EQUIPMENT_TYPE,
+                DalvaVoMetaProperties.PROPERTY_UID_DANGER_CATEGORY,
+                DalvaVoMetaProperties.PROPERTY_UID_LK_TRANSPORT_STATION,
+                DalvaVoMetaProperties.PROPERTY_UID_DELIVERY_TYPE,
+                DalvaVoMetaProperties.PROPERTY_UID_DELIVERY_STATUS,
+                DalvaVoMetaProperties.PROPERTY_UID_LK_FUNCTIONAL_LOCATION,
+                DalvaVoMetaProperties.PROPERTY_UID_DELIVERY_MEDIUM,
+                DalvaVoMetaProperties.PROPERTY_UID_PLANT_KEY,
+                DalvaVoMetaProperties.PROPERTY_UID_SUBSYSTEM_KEY,
+                DalvaVoMetaProperties.PROPERTY_UID_LK_ZONE,
+                DalvaVoMetaProperties.PROPERTY_UID_TARGET_ADRESS,
+                DalvaVoMetaProperties.PROPERTY_UID_LOCATION_HEIGHT,
+                DalvaVoMetaProperties.PROPERTY_UID_LOCATION_STAGE,
+                DalvaVoMetaProperties.PROPERTY_UID_LK_PLOT_PLANT_NUMBER,
+                DalvaVoMetaProperties.PROPERTY_UID_TRANSPORT_NUMBER,
+                DalvaVoMetaProperties.PROPERTY_UID_LK_SUBSYSTEM,
+                DalvaVoMetaProperties.PROPERTY_UID_LK_MEDIUM_3,
+                DalvaVoMetaProperties.PROPERTY_UID_SENDER,
+                DalvaVoMetaProperties.PROPERTY_UID_MP_MAINT_PLANT,
+                DalvaVoMetaProperties.PROPERTY_UID_DELAY_STATUS,
+                DalvaVoMetaProperties.PROPERTY_UID_DELIVERY_NUMBER,
+                DalvaVoMetaProperties.PROPERTY_UID_LK_DELIVERY,
+                DalvaVoMetaProperties.PROPERTY_UID_PRIORITY_SAP,
+                DalvaVoMetaProperties.PROPERTY_UID_RECEIVER,
+                DalvaVoMetaProperties.PROPERTY_UID_LOCATION,
+                DalvaVoMetaProperties.PROPERTY_UID_LK_EQUIPMENT_GROUP,
+                DalvaVoMetaProperties.PROPERTY_UID_PID
             });
         }
 

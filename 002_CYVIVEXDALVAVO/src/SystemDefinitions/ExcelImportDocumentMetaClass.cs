@@ -40,15 +40,15 @@ namespace CYVIVEX.DALVAVO.SystemDefinitions
             this.InitUidAndEnvironment(GuidUtility.EXCEL_IMPORT_DOCUMENT_UID, environment);
             this.InitStrings(NAME, NAMESPACE, DESCRIPTION);
             m_parent = parent;
-            this.SetModuleId(MaTaPPlugin.ID);
+            this.SetModuleId(DalvaVoPlugin.ID);
             // These are the same start and end properties as the calculation document, but with
             // import-specific duration, status and type properties.
             this.DefineMetaProperties(new List<Guid>() {
-                        MaTaPSystemMetaProperties.PROPERTY_UID_MP_PROCESS_START,
-                        MaTaPSystemMetaProperties.PROPERTY_UID_MP_IMPORT_DURATION_TXT,
-                        MaTaPSystemMetaProperties.PROPERTY_UID_EXCEL_IMPORT_STATUS,
-                        MaTaPSystemMetaProperties.PROPERTY_UID_EXCEL_IMPORT_TYPE,
-                        MaTaPSystemMetaProperties.PROPERTY_UID_MP_PROCESS_END});
+                        DalvaVoSystemMetaProperties.PROPERTY_UID_MP_PROCESS_START,
+                        DalvaVoSystemMetaProperties.PROPERTY_UID_MP_IMPORT_DURATION_TXT,
+                        DalvaVoSystemMetaProperties.PROPERTY_UID_EXCEL_IMPORT_STATUS,
+                        DalvaVoSystemMetaProperties.PROPERTY_UID_EXCEL_IMPORT_TYPE,
+                        DalvaVoSystemMetaProperties.PROPERTY_UID_MP_PROCESS_END});
 
         }
         #region Classifications

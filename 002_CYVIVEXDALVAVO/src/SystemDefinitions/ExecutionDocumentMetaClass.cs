@@ -40,11 +40,11 @@ namespace CYVIVEX.DALVAVO.SystemDefinitions
             this.InitUidAndEnvironment(GuidUtility.EXECUTION_DOCUMENT_UID, environment);
             this.InitStrings(NAME, NAMESPACE, DESCRIPTION);
             m_parent = parent;
-            this.SetModuleId(MaTaPPlugin.ID);
+            this.SetModuleId(DalvaVoPlugin.ID);
             // The work order number link is the only property this type adds beyond the file
             // document properties.
             this.DefineMetaProperties(new List<Guid>() {
-                MaTaPMetaProperties.PROPERTY_UID_LK_WORKORDER_NUMBER});
+                DalvaVoMetaProperties.PROPERTY_UID_LK_WORKORDER_NUMBER});
         }
         #region Classifications
 

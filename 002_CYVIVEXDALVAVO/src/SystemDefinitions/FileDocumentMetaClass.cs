@@ -2,8 +2,6 @@ using System;
 using System.Collections.Generic;
 
 using CYVIVEX.Kernel;
-using CYVIVEX.Kernel.Classification;
-using CYVIVEX.Kernel.Content;
 using Common = CYVIVEX.Data.DynamicLiveMode.Constants;
 
 namespace CYVIVEX.DALVAVO.SystemDefinitions
@@ -23,10 +21,10 @@ namespace CYVIVEX.DALVAVO.SystemDefinitions
         #region Constructors
         public FileDocumentMetaClass(CYVIVEXEnvironment environment) : base()
         {
-            InitUidAndEnvironment(GuidUtility.MATAP_FILE_DOCUMENT_UID, environment);
+            InitUidAndEnvironment(GuidUtility.DALVAVO_FILE_DOCUMENT_UID, environment);
             InitStrings(NAME, NAMESPACE, DESCRIPTION);
 
-            this.SetModuleId(MaTaPPlugin.ID);
+            this.SetModuleId(DalvaVoPlugin.ID);
 
             // Properties listed here are shared by every document type derived from this one. The
             // template ids of the child item and child area classifications and the property the
@@ -34,20 +32,20 @@ namespace CYVIVEX.DALVAVO.SystemDefinitions
             DefineMetaProperties(new List<Guid>
             {
                 Common.NAME_METAPROPERTY_UID,
-                MaTaPMetaProperties.PROPERTY_UID_ORDERID,
-                MaTaPMetaProperties.PROPERTY_UID_GROUPID,
+                DalvaVoMetaProperties.PROPERTY_UID_ORDERID,
+                DalvaVoMetaProperties.PROPERTY_UID_GROUPID,
                 ChildItemTemplateClassification.TEMPLATE_UID,
-                MaTaPSystemMetaProperties.PROPERTY_UID_UNIQUE_FILENAME,
-                MaTaPMetaProperties.PROPERTY_UID_LK_FUNCTIONALITY,
-                MaTaPSystemMetaProperties.PROPERTY_UID_VALIDITY,
-                MaTaPSystemMetaProperties.PROPERTY_UID_ANNOTATIONS,
-                MaTaPSystemMetaProperties.PROPERTY_UID_MP_DOCUMENT_TYPE,
+                DalvaVoSystemMetaProperties.PROPERTY_UID_UNIQUE_FILENAME,
+                DalvaVoMetaProperties.PROPERTY_UID_LK_FUNCTIONALITY,
+                DalvaVoSystemMetaProperties.PROPERTY_UID_VALIDITY,
+                DalvaVoSystemMetaProperties.PROPERTY_UID_ANNOTATIONS,
+                DalvaVoSystemMetaProperties.PROPERTY_UID_MP_DOCUMENT_TYPE,
                 ChildAreaTemplateClassification.TEMPLATE_UID,
                 DocumentFitModeClassification.REQUIRED_PROP_UID,
-                MaTaPMetaProperties.PROPERTY_UID_LK_PROJECT_TURNAROUND,
-                MaTaPMetaProperties.PROPERTY_UID_LK_PROJECT_ENGINEERING,
-                MaTaPMetaProperties.PROPERTY_UID_IS_TEMPLATE,
-                MaTaPMetaProperties.PROPERTY_UID_KEY
+                DalvaVoMetaProperties.PROPERTY_UID_LK_PROJECT_TURNAROUND,
+                DalvaVoMetaProperties.PROPERTY_UID_LK_PROJECT_ENGINEERING,
+                DalvaVoMetaProperties.PROPERTY_UID_IS_TEMPLATE,
+                DalvaVoMetaProperties.PROPERTY_UID_KEY
             });
 
             // Documents are sorted items, and the derived types take that over.

@@ -2,8 +2,6 @@ using System;
 using System.Collections.Generic;
 using System.ComponentModel.Composition;
 using CYVIVEX.Kernel;
-using CYVIVEX.Kernel.Content;
-using CYVIVEX.DALVAVO.Properties;
 
 namespace CYVIVEX.DALVAVO.SystemDefinitions
 {
@@ -22,29 +20,29 @@ namespace CYVIVEX.DALVAVO.SystemDefinitions
         public FilterMetaClass(CYVIVEXEnvironment environment, WallpaperViewMetaClass parent)
         {
             // The fixed UID keeps the class identity stable across environments.
-            this.InitUidAndEnvironment(GuidUtility.MATAP_FILTER_UID, environment);
+            this.InitUidAndEnvironment(GuidUtility.DALVAVO_FILTER_UID, environment);
             this.InitStrings(NAME, NAMESPACE, DESCRIPTION);
 
             _parent = parent;
-            this.SetModuleId(MaTaPPlugin.ID);
+            this.SetModuleId(DalvaVoPlugin.ID);
 
             this.DefineMetaProperties(new List<Guid>
             {
-                MaTaPMetaProperties.PROPERTY_UID_EQUIPMENTGROUP_FILTER,
-                MaTaPMetaProperties.PROPERTY_UID_PLANNERS_FILTER,
-                MaTaPMetaProperties.PROPERTY_UID_PUNCHPOINTS_FILTER,
-                MaTaPMetaProperties.PROPERTY_UID_EQUIPMENTTYPE_FILTER,
-                MaTaPMetaProperties.PROPERTY_UID_SYSTEM_FILTER,
-                MaTaPMetaProperties.PROPERTY_UID_SUBSYSTEM_FILTER,
-                MaTaPMetaProperties.PROPERTY_UID_PLANT_FILTER,
-                MaTaPMetaProperties.PROPERTY_UID_WORKORDERDESCR_FILTER,
-                MaTaPMetaProperties.PROPERTY_UID_OPERATION_FILTER,
-                MaTaPMetaProperties.PROPERTY_UID_CONTRACTOR_FILTER,
-                MaTaPMetaProperties.PROPERTY_UID_LK_PROJECT,
-                MaTaPMetaProperties.PROPERTY_UID_TAGNAME_FILTER,
-                MaTaPMetaProperties.PROPERTY_UID_ZONE_FILTER,
-                MaTaPMetaProperties.PROPERTY_UID_WORKORDERMILESTONE_FILTER,
-                MaTaPMetaProperties.PROPERTY_UID_WORKORDER_FILTER,
+                DalvaVoMetaProperties.PROPERTY_UID_EQUIPMENTGROUP_FILTER,
+                DalvaVoMetaProperties.PROPERTY_UID_PLANNERS_FILTER,
+                DalvaVoMetaProperties.PROPERTY_UID_PUNCHPOINTS_FILTER,
+                DalvaVoMetaProperties.PROPERTY_UID_EQUIPMENTTYPE_FILTER,
+                DalvaVoMetaProperties.PROPERTY_UID_SYSTEM_FILTER,
+                DalvaVoMetaProperties.PROPERTY_UID_SUBSYSTEM_FILTER,
+                DalvaVoMetaProperties.PROPERTY_UID_PLANT_FILTER,
+                DalvaVoMetaProperties.PROPERTY_UID_WORKORDERDESCR_FILTER,
+                DalvaVoMetaProperties.PROPERTY_UID_OPERATION_FILTER,
+                DalvaVoMetaProperties.PROPERTY_UID_CONTRACTOR_FILTER,
+                DalvaVoMetaProperties.PROPERTY_UID_LK_PROJECT,
+                DalvaVoMetaProperties.PROPERTY_UID_TAGNAME_FILTER,
+                DalvaVoMetaProperties.PROPERTY_UID_ZONE_FILTER,
+                DalvaVoMetaProperties.PROPERTY_UID_WORKORDERMILESTONE_FILTER,
+                DalvaVoMetaProperties.PROPERTY_UID_WORKORDER_FILTER,
             });
         }
 

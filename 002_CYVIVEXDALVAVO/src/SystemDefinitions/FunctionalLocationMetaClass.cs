@@ -20,29 +20,29 @@ namespace CYVIVEX.DALVAVO.SystemDefinitions {
         /// unchanged.
         /// </summary>
         public FunctionalLocationMetaClass( CYVIVEXEnvironment environment, StaticObjectMetaClass parent ) {
-            this.InitUidAndEnvironment( GuidUtility.MATAP_FUNCTIONAL_LOCATION_UID, environment );
+            this.InitUidAndEnvironment( GuidUtility.DALVAVO_FUNCTIONAL_LOCATION_UID, environment );
             this.InitStrings( NAME, NAMESPACE, DESCRIPTION );
             _parent = parent;
-            SetModuleId( MaTaPPlugin.ID );
+            SetModuleId( DalvaVoPlugin.ID );
             // Registers the property UIDs this class carries; each UID in the list becomes a
             // property of the class.
             DefineMetaProperties( new System.Collections.Generic.List<Guid> {
-                MaTaPMetaProperties.PROPERTY_UID_LK_SYSTEM,
-MaTaPMetaProperties.PROPERTY_UID_FL_DESCRIPTION,
-MaTaPMetaProperties.PROPERTY_UID_LK_ZONE,
-MaTaPMetaProperties.PROPERTY_UID_DRAINLIST_DOCUMENT,
-MaTaPMetaProperties.PROPERTY_UID_SORTFIELD,
-MaTaPMetaProperties.PROPERTY_UID_LK_PLOT_PLANT_NUMBER,
-MaTaPMetaProperties.PROPERTY_UID_LOCATION,
-MaTaPMetaProperties.PROPERTY_UID_LK_PLANT_SECTION,
-MaTaPMetaProperties.PROPERTY_UID_LK_MEDIUM_1,
-MaTaPMetaProperties.PROPERTY_UID_MP_MAINT_PLANT,
-MaTaPMetaProperties.PROPERTY_UID_PID_NUMBER,
-MaTaPMetaProperties.PROPERTY_UID_FL_NAME,
-MaTaPMetaProperties.PROPERTY_UID_LK_MEDIUM_2,
-MaTaPMetaProperties.PROPERTY_UID_EQUIPMENT_DESCRIPTION,
-MaTaPMetaProperties.PROPERTY_UID_LK_MEDIUM_3,
-MaTaPMetaProperties.PROPERTY_UID_LK_SUBSYSTEM
+                DalvaVoMetaProperties.PROPERTY_UID_LK_SYSTEM,
+DalvaVoMetaProperties.PROPERTY_UID_FL_DESCRIPTION,
+DalvaVoMetaProperties.PROPERTY_UID_LK_ZONE,
+DalvaVoMetaProperties.PROPERTY_UID_DRAINLIST_DOCUMENT,
+DalvaVoMetaProperties.PROPERTY_UID_SORTFIELD,
+DalvaVoMetaProperties.PROPERTY_UID_LK_PLOT_PLANT_NUMBER,
+DalvaVoMetaProperties.PROPERTY_UID_LOCATION,
+DalvaVoMetaProperties.PROPERTY_UID_LK_PLANT_SECTION,
+DalvaVoMetaProperties.PROPERTY_UID_LK_MEDIUM_1,
+DalvaVoMetaProperties.PROPERTY_UID_MP_MAINT_PLANT,
+DalvaVoMetaProperties.PROPERTY_UID_PID_NUMBER,
+DalvaVoMetaProperties.PROPERTY_UID_FL_NAME,
+DalvaVoMetaProperties.PROPERTY_UID_LK_MEDIUM_2,
+DalvaVoMetaProperties.PROPERTY_UID_EQUIPMENT_DESCRIPTION,
+DalvaVoMetaProperties.PROPERTY_UID_LK_MEDIUM_3,
+DalvaVoMetaProperties.PROPERTY_UID_LK_SUBSYSTEM
  } );
         }
         #endregion

@@ -2,9 +2,6 @@ using System;
 using System.Collections.Generic;
 using System.ComponentModel.Composition;
 using CYVIVEX.Kernel;
-using CYVIVEX.Kernel.Classification;
-using CYVIVEX.Kernel.Content;
-using CYVIVEX.DALVAVO.Properties;
 
 namespace CYVIVEX.DALVAVO.SystemDefinitions
 {
@@ -26,30 +23,30 @@ namespace CYVIVEX.DALVAVO.SystemDefinitions
         public FunctionalityMetaClass(CYVIVEXEnvironment environment, BaseMetaClass parent)
         {
             // The fixed UID keeps the class identity stable across environments.
-            this.InitUidAndEnvironment(GuidUtility.MATAP_FUNCTIONALITY_UID, environment);
+            this.InitUidAndEnvironment(GuidUtility.DALVAVO_FUNCTIONALITY_UID, environment);
             this.InitStrings(NAME, NAMESPACE, DESCRIPTION);
 
             _parent = parent;
-            this.SetModuleId(MaTaPPlugin.ID);
+            this.SetModuleId(DalvaVoPlugin.ID);
             // Sublevels, configuration and child depth come from the offline sync classifications,
             // so they match the two offline sync classifications attached below.
             this.DefineMetaProperties(new List<Guid>
             {
-                MaTaPMetaProperties.PROPERTY_UID_LK_COMPANY_QUERY,
-                MaTaPMetaProperties.PROPERTY_UID_LK_EQUIPMENT_GROUP_QUERY,
-                MaTaPMetaProperties.PROPERTY_UID_LK_SUBSYSTEM_QUERY,
-                MaTaPMetaProperties.PROPERTY_UID_LK_PROJECT_ENGINEERING,
-                MaTaPMetaProperties.PROPERTY_UID_LK_MEDIUM_QUERY,
-                MaTaPMetaProperties.PROPERTY_UID_LK_ZONE_QUERY,
-                MaTaPMetaProperties.PROPERTY_UID_LK_PLANT_QUERY,
-                MaTaPMetaProperties.PROPERTY_UID_DETAIL_INFO,
-                MaTaPMetaProperties.PROPERTY_UID_LK_SYSTEM_QUERY,
-                MaTaPMetaProperties.PROPERTY_UID_FUNCTIONALITY_ID,
-                MaTaPMetaProperties.PROPERTY_UID_LK_PROJECT_TURNAROUND,
-                MaTaPMetaProperties.PROPERTY_UID_FUNC_VISIBILITY,
-                MaTaPMetaProperties.PROPERTY_UID_LK_EQUIPMENT_TYPE_QUERY,
-                MaTaPMetaProperties.PROPERTY_UID_JSON,
-                MaTaPMetaProperties.PROPERTY_UID_FUNCTIONALITY_TYPE,
+                DalvaVoMetaProperties.PROPERTY_UID_LK_COMPANY_QUERY,
+                DalvaVoMetaProperties.PROPERTY_UID_LK_EQUIPMENT_GROUP_QUERY,
+                DalvaVoMetaProperties.PROPERTY_UID_LK_SUBSYSTEM_QUERY,
+                DalvaVoMetaProperties.PROPERTY_UID_LK_PROJECT_ENGINEERING,
+                DalvaVoMetaProperties.PROPERTY_UID_LK_MEDIUM_QUERY,
+                DalvaVoMetaProperties.PROPERTY_UID_LK_ZONE_QUERY,
+                DalvaVoMetaProperties.PROPERTY_UID_LK_PLANT_QUERY,
+                DalvaVoMetaProperties.PROPERTY_UID_DETAIL_INFO,
+                DalvaVoMetaProperties.PROPERTY_UID_LK_SYSTEM_QUERY,
+                DalvaVoMetaProperties.PROPERTY_UID_FUNCTIONALITY_ID,
+                DalvaVoMetaProperties.PROPERTY_UID_LK_PROJECT_TURNAROUND,
+                DalvaVoMetaProperties.PROPERTY_UID_FUNC_VISIBILITY,
+                DalvaVoMetaProperties.PROPERTY_UID_LK_EQUIPMENT_TYPE_QUERY,
+                DalvaVoMetaProperties.PROPERTY_UID_JSON,
+                DalvaVoMetaProperties.PROPERTY_UID_FUNCTIONALITY_TYPE,
                 OfflineSyncConfigClassification.SUBLEVELS_UID,
                 OfflineSyncConfigClassification.CONFIGURATION_UID,
                 OfflineSyncLevelClassification.PROPERTY_UID_CHILD_DEPTH

@@ -34,13 +34,13 @@ namespace CYVIVEX.DALVAVO.SystemDefinitions
         {
             // The uid and environment are set first; the parent is assigned later and is not
             // checked for null.
-            this.InitUidAndEnvironment(GuidUtility.MATAP_FUNC_REFERENCE_VIEW_ITEM_UID, environment);
+            this.InitUidAndEnvironment(GuidUtility.DALVAVO_FUNC_REFERENCE_VIEW_ITEM_UID, environment);
             this.InitStrings(NAME, NAMESPACE, DESCRIPTION);
-            this.SetModuleId(MaTaPPlugin.ID);
+            this.SetModuleId(DalvaVoPlugin.ID);
             m_parent = parent;
             // The functionality type is the only property this view item adds; it is what sets it
             // apart from the standard reference view item.
-            List<Guid> metaProps = new List<Guid>() { MaTaPMetaProperties.PROPERTY_UID_FUNCTIONALITY_TYPE };
+            List<Guid> metaProps = new List<Guid>() { DalvaVoMetaProperties.PROPERTY_UID_FUNCTIONALITY_TYPE };
             this.DefineMetaProperties(metaProps);
         }
 

@@ -40,7 +40,7 @@ namespace CYVIVEX.DALVAVO.SystemDefinitions
             this.InitUidAndEnvironment(GuidUtility.HSE_DOCUMENT_UID, environment);
             this.InitStrings(NAME, NAMESPACE, DESCRIPTION);
             m_parent = parent;
-            this.SetModuleId(MaTaPPlugin.ID);
+            this.SetModuleId(DalvaVoPlugin.ID);
             // The list is empty, so this type carries only the file document properties.
             this.DefineMetaProperties(new List<Guid>() {});
             

@@ -34,11 +34,11 @@ namespace CYVIVEX.DALVAVO.SystemDefinitions
             // host's area icon view.
             this.InitUidAndEnvironment(GuidUtility.ICON_QUERY_UID, environment);
 	        this.InitStrings(NAME, NAMESPACE, DESCRIPTION);
-            this.SetModuleId(MaTaPPlugin.ID);
+            this.SetModuleId(DalvaVoPlugin.ID);
             // The wallpaper flag is the same property the content view uses.
             this.DefineMetaProperties(new List<Guid>() 
             {
-                MaTaPMetaProperties.PROPERTY_UID_SHOW_ON_WALLPAPER
+                DalvaVoMetaProperties.PROPERTY_UID_SHOW_ON_WALLPAPER
             });
 	    }
         #region Classifications

@@ -35,9 +35,9 @@ namespace CYVIVEX.DALVAVO.SystemDefinitions
             // The parent is stored first and is not checked for null; a null parent leaves
             // Inheritance returning null.
             m_parent = parent;
-            this.InitUidAndEnvironment(GuidUtility.MATAP_IMPORT_ACTION, environment);
+            this.InitUidAndEnvironment(GuidUtility.DALVAVO_IMPORT_ACTION, environment);
             this.InitStrings(NAME, NAMESPACE, DESCRIPTION);
-            this.SetModuleId(MaTaPPlugin.ID);
+            this.SetModuleId(DalvaVoPlugin.ID);
             // The list is empty, so this type adds no properties beyond those it inherits.
             this.DefineMetaProperties(new List<Guid>() {});
 

@@ -33,9 +33,9 @@ namespace CYVIVEX.DALVAVO.SystemDefinitions
         {
             // The uid and environment are set before the parent is stored; the parent is not
             // checked for null.
-            this.InitUidAndEnvironment(GuidUtility.MATAP_INFRA_SCOPE_UID, environment);
+            this.InitUidAndEnvironment(GuidUtility.DALVAVO_INFRA_SCOPE_UID, environment);
             this.InitStrings(NAME, NAMESPACE, DESCRIPTION);
-            this.SetModuleId(MaTaPPlugin.ID);
+            this.SetModuleId(DalvaVoPlugin.ID);
             m_parent = parent;
             // The list is empty, so properties come only from the scope parent.
             this.DefineMetaProperties(new List<Guid>() { });

@@ -2,7 +2,6 @@ using System;
 using System.Collections.Generic;
 
 using CYVIVEX.Kernel;
-using CYVIVEX.Interface.Module.MRO;
 
 
 namespace CYVIVEX.DALVAVO.SystemDefinitions
@@ -31,7 +30,7 @@ namespace CYVIVEX.DALVAVO.SystemDefinitions
         /// This is a public static field, not a constant, so reassigning it changes the uid used by
         /// every later instance.
         /// </summary>
-        public static Guid UID = GuidUtility.INTERFACE_ADMIN_MATAP;
+        public static Guid UID = GuidUtility.INTERFACE_ADMIN_DALVAVO;
         /// <summary>
         /// This constructor construct a <see cref="cInterfaceExecutionMetaClass"/> 
         ///  with the given environment.
@@ -41,7 +40,7 @@ namespace CYVIVEX.DALVAVO.SystemDefinitions
             // The uid comes from the static field, so it is read at construction time.
             this.InitUidAndEnvironment(InterfaceExecutionMetaClass.UID, environment);
             this.InitStrings(NAME, NAMESPACE, DESCRIPTION);
-            this.SetModuleId(MaTaPPlugin.ID);
+            this.SetModuleId(DalvaVoPlugin.ID);
             List<Guid> metaProps = new List<Guid>()
             {
 

@@ -2,7 +2,6 @@ using System;
 using System.Collections.Generic;
 
 using CYVIVEX.Kernel;
-using CYVIVEX.Interface.Module.MRO;
 
 namespace CYVIVEX.DALVAVO.SystemDefinitions
 {
@@ -32,7 +31,7 @@ namespace CYVIVEX.DALVAVO.SystemDefinitions
         /// This is a public static field rather than a constant, so other code can read the uid,
         /// and any assignment to it changes the uid every later instance registers under.
         /// </summary>
-        public static Guid UID = GuidUtility.INTERFACE_ADMIN_MATAP_IMPORT;
+        public static Guid UID = GuidUtility.INTERFACE_ADMIN_DALVAVO_IMPORT;
 
         /// <summary>
         /// This constructor construct a <see cref="cInterfaceImportMetaClass"/> 
@@ -43,7 +42,7 @@ namespace CYVIVEX.DALVAVO.SystemDefinitions
             // The static UID is read when each instance is constructed, not fixed at compile time.
             this.InitUidAndEnvironment(InterfaceImportMetaClass.UID, environment);
             this.InitStrings(NAME, NAMESPACE, DESCRIPTION);
-            this.SetModuleId(MaTaPPlugin.ID);
+            this.SetModuleId(DalvaVoPlugin.ID);
             m_parent = parent;
             // The list is empty, so this type adds no properties of its own.
             List<Guid> metaProps = new List<Guid>()

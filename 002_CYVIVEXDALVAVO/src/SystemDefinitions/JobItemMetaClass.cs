@@ -15,22 +15,22 @@ namespace CYVIVEX.DALVAVO.SystemDefinitions {
 
         #region CONSTRUCTOR
         public JobItemMetaClass( CYVIVEXEnvironment environment, DynamicObjectMetaClass parent ) {
-            this.InitUidAndEnvironment( GuidUtility.MATAP_JOB_ITEM_UID, environment );
+            this.InitUidAndEnvironment( GuidUtility.DALVAVO_JOB_ITEM_UID, environment );
             this.InitStrings( NAME, NAMESPACE, DESCRIPTION );
             _parent = parent;
-            SetModuleId( MaTaPPlugin.ID);
+            SetModuleId( DalvaVoPlugin.ID);
             // Property UIDs carried by job items, including the parent group, contractor, job type
             // and geo references.
             DefineMetaProperties( new System.Collections.Generic.List<Guid>{
-                MaTaPMetaProperties.PROPERTY_UID_PARENT_POI_GROUP_ID,
-MaTaPMetaProperties.PROPERTY_UID_LK_CONTRACTOR,
-MaTaPMetaProperties.PROPERTY_UID_LK_JOB_TYPE,
-MaTaPMetaProperties.PROPERTY_UID_GEO,
-MaTaPMetaProperties.PROPERTY_UID_COLOR,
-MaTaPMetaProperties.PROPERTY_UID_FREETEXT,
-MaTaPMetaProperties.PROPERTY_UID_LK_COMPANY_QUERY_JOB_ITEM,
-MaTaPMetaProperties.PROPERTY_UID_LK_JOB_TYPE_QUERY,
-MaTaPMetaProperties.PROPERTY_UID_DESCRIPTION
+                DalvaVoMetaProperties.PROPERTY_UID_PARENT_POI_GROUP_ID,
+DalvaVoMetaProperties.PROPERTY_UID_LK_CONTRACTOR,
+DalvaVoMetaProperties.PROPERTY_UID_LK_JOB_TYPE,
+DalvaVoMetaProperties.PROPERTY_UID_GEO,
+DalvaVoMetaProperties.PROPERTY_UID_COLOR,
+DalvaVoMetaProperties.PROPERTY_UID_FREETEXT,
+DalvaVoMetaProperties.PROPERTY_UID_LK_COMPANY_QUERY_JOB_ITEM,
+DalvaVoMetaProperties.PROPERTY_UID_LK_JOB_TYPE_QUERY,
+DalvaVoMetaProperties.PROPERTY_UID_DESCRIPTION
  } );
             // Classifications tag job items as geo objects, group items and objects with an icon,
             // and these tags decide which shared behaviour applies.

@@ -15,14 +15,14 @@ namespace CYVIVEX.DALVAVO.SystemDefinitions {
 
         #region CONSTRUCTOR
         public JobTypeMetaClass( CYVIVEXEnvironment environment, DynamicObjectMetaClass parent ) {
-            this.InitUidAndEnvironment( GuidUtility.MATAP_JOB_TYPE_UID, environment );
+            this.InitUidAndEnvironment( GuidUtility.DALVAVO_JOB_TYPE_UID, environment );
             this.InitStrings( NAME, NAMESPACE, DESCRIPTION );
             _parent = parent;
-            SetModuleId( MaTaPPlugin.ID);
+            SetModuleId( DalvaVoPlugin.ID);
             // Only two properties are registered; everything else comes from the parent class.
             DefineMetaProperties( new System.Collections.Generic.List<Guid>{
-                MaTaPMetaProperties.PROPERTY_UID_COLOR,
-MaTaPMetaProperties.PROPERTY_UID_DESCRIPTION
+                DalvaVoMetaProperties.PROPERTY_UID_COLOR,
+DalvaVoMetaProperties.PROPERTY_UID_DESCRIPTION
  } );
         }
         #endregion

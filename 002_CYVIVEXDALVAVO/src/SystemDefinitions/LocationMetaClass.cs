@@ -16,10 +16,10 @@ namespace CYVIVEX.DALVAVO.SystemDefinitions {
 
         #region CONSTRUCTOR
         public LocationMetaClass( CYVIVEXEnvironment environment, StaticObjectMetaClass parent ) {
-            this.InitUidAndEnvironment( GuidUtility.MATAP_LOCATION_UID, environment );
+            this.InitUidAndEnvironment( GuidUtility.DALVAVO_LOCATION_UID, environment );
             this.InitStrings( NAME, NAMESPACE, DESCRIPTION );
             _parent = parent;
-            SetModuleId( MaTaPPlugin.ID);
+            SetModuleId( DalvaVoPlugin.ID);
         }
         #endregion
 

@@ -14,15 +14,15 @@ namespace CYVIVEX.DALVAVO.SystemDefinitions {
 
         #region CONSTRUCTOR
         public LoginMetaClass( CYVIVEXEnvironment environment ) {
-            this.InitUidAndEnvironment( GuidUtility.MATAP_LOGIN_UID, environment );
+            this.InitUidAndEnvironment( GuidUtility.DALVAVO_LOGIN_UID, environment );
             this.InitStrings( NAME, NAMESPACE, DESCRIPTION );
-            SetModuleId( MaTaPPlugin.ID);
+            SetModuleId( DalvaVoPlugin.ID);
             // Adds project links and an admin-rights property; the admin UID comes from the system
             // property set rather than the module set.
             DefineMetaProperties( new System.Collections.Generic.List<Guid> {
-                MaTaPMetaProperties.PROPERTY_UID_LK_PROJECT_ENGINEERING,
-MaTaPMetaProperties.PROPERTY_UID_LK_PROJECT_TURNAROUND,
-MaTaPSystemMetaProperties.PROPERTY_UID_ADMINRIGHTS
+                DalvaVoMetaProperties.PROPERTY_UID_LK_PROJECT_ENGINEERING,
+DalvaVoMetaProperties.PROPERTY_UID_LK_PROJECT_TURNAROUND,
+DalvaVoSystemMetaProperties.PROPERTY_UID_ADMINRIGHTS
  } );
         }
         #endregion

@@ -15,13 +15,13 @@ namespace CYVIVEX.DALVAVO.SystemDefinitions {
 
         #region CONSTRUCTOR
         public MainSystemMetaClass( CYVIVEXEnvironment environment, StaticObjectMetaClass parent ) {
-            this.InitUidAndEnvironment( GuidUtility.MATAP_MAIN_SYSTEM_UID, environment );
+            this.InitUidAndEnvironment( GuidUtility.DALVAVO_MAIN_SYSTEM_UID, environment );
             this.InitStrings( NAME, NAMESPACE, DESCRIPTION );
             _parent = parent;
-            SetModuleId( MaTaPPlugin.ID);
+            SetModuleId( DalvaVoPlugin.ID);
             // The plant section is the only property registered on this class itself.
             DefineMetaProperties( new System.Collections.Generic.List<Guid>{
-                MaTaPMetaProperties.PROPERTY_UID_LK_PLANT_SECTION
+                DalvaVoMetaProperties.PROPERTY_UID_LK_PLANT_SECTION
  } );
         }
         #endregion

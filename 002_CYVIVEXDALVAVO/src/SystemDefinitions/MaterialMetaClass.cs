@@ -15,22 +15,22 @@ namespace CYVIVEX.DALVAVO.SystemDefinitions {
 
         #region CONSTRUCTOR
         public MaterialMetaClass( CYVIVEXEnvironment environment, DynamicObjectMetaClass parent ) {
-            this.InitUidAndEnvironment( GuidUtility.MATAP_MATERIAL_UID, environment );
+            this.InitUidAndEnvironment( GuidUtility.DALVAVO_MATERIAL_UID, environment );
             this.InitStrings( NAME, NAMESPACE, DESCRIPTION );
             _parent = parent;
-            SetModuleId( MaTaPPlugin.ID);
+            SetModuleId( DalvaVoPlugin.ID);
             // Links to an operation number and a work order number tie each material to an
             // operation and a work order.
             DefineMetaProperties( new System.Collections.Generic.List<Guid>{
-                MaTaPMetaProperties.PROPERTY_UID_SHORT_TEXT,
-MaTaPMetaProperties.PROPERTY_UID_REQUIREMENT_QUANTITY,
-MaTaPMetaProperties.PROPERTY_UID_BASE_UNIT_OF_MEASURE,
-MaTaPMetaProperties.PROPERTY_UID_ITEM_NUMBER,
-MaTaPMetaProperties.PROPERTY_UID_MATERIAL_NUMBER,
-MaTaPMetaProperties.PROPERTY_UID_ITEM_CATEGORY,
-MaTaPMetaProperties.PROPERTY_UID_LK_OPERATION_NUMBER,
-MaTaPMetaProperties.PROPERTY_UID_LK_WORKORDER_NUMBER,
-MaTaPMetaProperties.PROPERTY_UID_MATERIAL_DESCRIPTION
+                DalvaVoMetaProperties.PROPERTY_UID_SHORT_TEXT,
+DalvaVoMetaProperties.PROPERTY_UID_REQUIREMENT_QUANTITY,
+DalvaVoMetaProperties.PROPERTY_UID_BASE_UNIT_OF_MEASURE,
+DalvaVoMetaProperties.PROPERTY_UID_ITEM_NUMBER,
+DalvaVoMetaProperties.PROPERTY_UID_MATERIAL_NUMBER,
+DalvaVoMetaProperties.PROPERTY_UID_ITEM_CATEGORY,
+DalvaVoMetaProperties.PROPERTY_UID_LK_OPERATION_NUMBER,
+DalvaVoMetaProperties.PROPERTY_UID_LK_WORKORDER_NUMBER,
+DalvaVoMetaProperties.PROPERTY_UID_MATERIAL_DESCRIPTION
  } );
         }
         #endregion

@@ -15,10 +15,10 @@ namespace CYVIVEX.DALVAVO.SystemDefinitions {
 
         #region CONSTRUCTOR
         public MediumMetaClass( CYVIVEXEnvironment environment, StaticObjectMetaClass parent ) {
-            this.InitUidAndEnvironment( GuidUtility.MATAP_MEDIUM_UID, environment );
+            this.InitUidAndEnvironment( GuidUtility.DALVAVO_MEDIUM_UID, environment );
             this.InitStrings( NAME, NAMESPACE, DESCRIPTION );
             _parent = parent;
-            SetModuleId( MaTaPPlugin.ID);
+            SetModuleId( DalvaVoPlugin.ID);
         }
         #endregion
 

@@ -34,7 +34,7 @@ namespace CYVIVEX.DALVAVO.SystemDefinitions
             // host's metaclass scope.
             this.InitUidAndEnvironment(GuidUtility.MATAPMETASCOPE_UID, environment);
             this.InitStrings(NAME, NAMESPACE, DESCRIPTION);
-            this.SetModuleId(MaTaPPlugin.ID);
+            this.SetModuleId(DalvaVoPlugin.ID);
             // The list is empty, so this type adds no properties to the scopes that inherit from
             // it.
             this.DefineMetaProperties(new List<Guid>() { });

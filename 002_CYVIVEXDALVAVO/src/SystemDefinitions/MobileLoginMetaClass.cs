@@ -26,7 +26,7 @@ namespace CYVIVEX.DALVAVO.SystemDefinitions
             InitUidAndEnvironment(GuidUtility.MOBILE_LOGIN_UID, environment);
             InitStrings(NAME, NAMESPACE, DESCRIPTION);
 
-            this.SetModuleId(MaTaPPlugin.ID);
+            this.SetModuleId(DalvaVoPlugin.ID);
 
             // An empty list adds no properties of its own, so all properties come from the login
             // parent.

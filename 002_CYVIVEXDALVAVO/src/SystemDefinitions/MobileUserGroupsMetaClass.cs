@@ -35,14 +35,14 @@ namespace CYVIVEX.DALVAVO.SystemDefinitions
 
             m_parent = parent;
 
-            this.SetModuleId(MaTaPPlugin.ID);
+            this.SetModuleId(DalvaVoPlugin.ID);
 
             // Adds a company lookup and a group type to what the user group parent already
             // defines.
             DefineMetaProperties(new List<Guid>
             {
-                MaTaPSystemMetaProperties.PROPERTY_UID_LK_COMPANY,
-                MaTaPSystemMetaProperties.PROPERTY_UID_GROUP_TYPE
+                DalvaVoSystemMetaProperties.PROPERTY_UID_LK_COMPANY,
+                DalvaVoSystemMetaProperties.PROPERTY_UID_GROUP_TYPE
             });
         }
         #endregion

@@ -15,15 +15,15 @@ namespace CYVIVEX.DALVAVO.SystemDefinitions {
 
         #region CONSTRUCTOR
         public NotificationMetaClass( CYVIVEXEnvironment environment, DynamicObjectMetaClass parent ) {
-            this.InitUidAndEnvironment( GuidUtility.MATAP_NOTIFICATION_UID, environment );
+            this.InitUidAndEnvironment( GuidUtility.DALVAVO_NOTIFICATION_UID, environment );
             this.InitStrings( NAME, NAMESPACE, DESCRIPTION );
             _parent = parent;
-            SetModuleId( MaTaPPlugin.ID);
+            SetModuleId( DalvaVoPlugin.ID);
             // The work order number link connects a notification to a work order.
             DefineMetaProperties( new System.Collections.Generic.List<Guid>{
-                MaTaPMetaProperties.PROPERTY_UID_NOTIFICATION_SHORT_TEXT,
-MaTaPMetaProperties.PROPERTY_UID_LK_WORKORDER_NUMBER,
-MaTaPMetaProperties.PROPERTY_UID_NOTIFICATION_NUMBER
+                DalvaVoMetaProperties.PROPERTY_UID_NOTIFICATION_SHORT_TEXT,
+DalvaVoMetaProperties.PROPERTY_UID_LK_WORKORDER_NUMBER,
+DalvaVoMetaProperties.PROPERTY_UID_NOTIFICATION_NUMBER
  } );
         }
         #endregion

@@ -1,7 +1,6 @@
 using System;
 using System.Collections.Generic;
 using CYVIVEX.Kernel;
-using CYVIVEX.Kernel.Classification;
 
 namespace CYVIVEX.DALVAVO.SystemDefinitions
 {
@@ -27,9 +26,9 @@ namespace CYVIVEX.DALVAVO.SystemDefinitions
         {
             // The uid is set first so the strings, module id and property list that follow are
             // recorded against this type.
-            this.InitUidAndEnvironment(GuidUtility.MATAP_OFFLINE_QUERY_UID, environment);
+            this.InitUidAndEnvironment(GuidUtility.DALVAVO_OFFLINE_QUERY_UID, environment);
             this.InitStrings(NAME, NAMESPACE, DESCRIPTION);
-            this.SetModuleId(MaTaPPlugin.ID);
+            this.SetModuleId(DalvaVoPlugin.ID);
             _parent = parent;
             this.DefineMetaProperties(new List<Guid>() {
                 OfflineQueryClassification.METAPROP_GUID

@@ -15,15 +15,15 @@ namespace CYVIVEX.DALVAVO.SystemDefinitions {
 
         #region CONSTRUCTOR
         public PlantMetaClass( CYVIVEXEnvironment environment, StaticObjectMetaClass parent ) {
-            this.InitUidAndEnvironment( GuidUtility.MATAP_PLANT_UID, environment );
+            this.InitUidAndEnvironment( GuidUtility.DALVAVO_PLANT_UID, environment );
             this.InitStrings( NAME, NAMESPACE, DESCRIPTION );
             _parent = parent;
-            SetModuleId( MaTaPPlugin.ID);
+            SetModuleId( DalvaVoPlugin.ID);
             // MP_MAINT_PLANT is also registered on functional locations, so the two classes share
             // that property.
             DefineMetaProperties( new System.Collections.Generic.List<Guid> {
-                MaTaPMetaProperties.PROPERTY_UID_MP_MAINT_PLANT,
-MaTaPMetaProperties.PROPERTY_UID_WBS_CODE
+                DalvaVoMetaProperties.PROPERTY_UID_MP_MAINT_PLANT,
+DalvaVoMetaProperties.PROPERTY_UID_WBS_CODE
  } );
         }
         #endregion

@@ -24,7 +24,7 @@ namespace CYVIVEX.DALVAVO.SystemDefinitions
         {
             InitUidAndEnvironment(GuidUtility.PX_PLANT_UID, environment);
             InitStrings(NAME, NAMESPACE, DESCRIPTION);
-            SetModuleId(MaTaPPlugin.ID);
+            SetModuleId(DalvaVoPlugin.ID);
 
             _parent = parent;
 
@@ -38,11 +38,11 @@ namespace CYVIVEX.DALVAVO.SystemDefinitions
         {
             List<MetaProxyPropertyInfo> proxyProperties = new List<MetaProxyPropertyInfo>();
             
-            proxyProperties.Add(new MetaProxyPropertyInfo(environment, MaTaPMetaProxyProperties.PROPERTY_UID_ID, true, MetaProxyPropertyInfo.NO_ASSOCIATED_SYSTEM_ATTRIBUT, ProxyUpdateModes.UsingIdentificationKey, MaTaPMetaProperties.PROPERTY_UID_KEY, ""));
+            proxyProperties.Add(new MetaProxyPropertyInfo(environment, DalvaVoMetaProxyProperties.PROPERTY_UID_ID, true, MetaProxyPropertyInfo.NO_ASSOCIATED_SYSTEM_ATTRIBUT, ProxyUpdateModes.UsingIdentificationKey, DalvaVoMetaProperties.PROPERTY_UID_KEY, ""));
             // The description column is the only one here bound to a system attribute, the
             // target's name.
-            proxyProperties.Add(new MetaProxyPropertyInfo(environment, MaTaPMetaProxyProperties.PROPERTY_UID_PX_DESCR, false, MainSystemObjectMetaClass.PROPERTY_UID_NAME, ProxyUpdateModes.UsingIdentificationKey, MainSystemMetaProperties.PROPERTY_UID_DESCR, ""));
-            proxyProperties.Add(new MetaProxyPropertyInfo(environment, MaTaPMetaProxyProperties.PROPERTY_UID_PLANT, false, MetaProxyPropertyInfo.NO_ASSOCIATED_SYSTEM_ATTRIBUT, ProxyUpdateModes.UsingIdentificationKey, GuidUtility.NAME_METAPROPERTY_UID, ""));
+            proxyProperties.Add(new MetaProxyPropertyInfo(environment, DalvaVoMetaProxyProperties.PROPERTY_UID_PX_DESCR, false, MainSystemObjectMetaClass.PROPERTY_UID_NAME, ProxyUpdateModes.UsingIdentificationKey, MainSystemMetaProperties.PROPERTY_UID_DESCR, ""));
+            proxyProperties.Add(new MetaProxyPropertyInfo(environment, DalvaVoMetaProxyProperties.PROPERTY_UID_PLANT, false, MetaProxyPropertyInfo.NO_ASSOCIATED_SYSTEM_ATTRIBUT, ProxyUpdateModes.UsingIdentificationKey, GuidUtility.NAME_METAPROPERTY_UID, ""));
 
             base.DefineMetaProxyProperties(proxyProperties);
         }
@@ -79,7 +79,7 @@ namespace CYVIVEX.DALVAVO.SystemDefinitions
         {
             InitUidAndEnvironment(GuidUtility.PX_EQUIPMENT_UID, environment);
             InitStrings(NAME, NAMESPACE, DESCRIPTION);
-            SetModuleId(MaTaPPlugin.ID);
+            SetModuleId(DalvaVoPlugin.ID);
 
             _parent = parent;
 
@@ -96,57 +96,57 @@ namespace CYVIVEX.DALVAVO.SystemDefinitions
             // Two properties pass true in the third argument: this ID and the equipment ID further
             // down. Both take part in identification, so changing either flag changes how incoming
             // rows match existing objects.
-            proxyProperties.Add(new MetaProxyPropertyInfo(environment, MaTaPMetaProxyProperties.PROPERTY_UID_ID, true, MetaProxyPropertyInfo.NO_ASSOCIATED_SYSTEM_ATTRIBUT, ProxyUpdateModes.UsingIdentificationKey, MaTaPMetaProperties.PROPERTY_UID_KEY, ""));
+            proxyProperties.Add(new MetaProxyPropertyInfo(environment, DalvaVoMetaProxyProperties.PROPERTY_UID_ID, true, MetaProxyPropertyInfo.NO_ASSOCIATED_SYSTEM_ATTRIBUT, ProxyUpdateModes.UsingIdentificationKey, DalvaVoMetaProperties.PROPERTY_UID_KEY, ""));
 
             // These columns pass Guid.Empty as their target property, so they are declared for the
             // proxy but written to no target property.
-            proxyProperties.Add(new MetaProxyPropertyInfo(environment, MaTaPMetaProxyProperties.PROPERTY_UID_ASSISTINGSYSTEM1, false, MetaProxyPropertyInfo.NO_ASSOCIATED_SYSTEM_ATTRIBUT, ProxyUpdateModes.UsingIdentificationKey, Guid.Empty, ""));
-            proxyProperties.Add(new MetaProxyPropertyInfo(environment, MaTaPMetaProxyProperties.PROPERTY_UID_ASSISTINGSYSTEM2, false, MetaProxyPropertyInfo.NO_ASSOCIATED_SYSTEM_ATTRIBUT, ProxyUpdateModes.UsingIdentificationKey, Guid.Empty, ""));
-            proxyProperties.Add(new MetaProxyPropertyInfo(environment, MaTaPMetaProxyProperties.PROPERTY_UID_SYSTEMDESCRIPTION, false, MetaProxyPropertyInfo.NO_ASSOCIATED_SYSTEM_ATTRIBUT, ProxyUpdateModes.UsingIdentificationKey, Guid.Empty, ""));
-            proxyProperties.Add(new MetaProxyPropertyInfo(environment, MaTaPMetaProxyProperties.PROPERTY_UID_SUBSYSTEMDESCRIPTION, false, MetaProxyPropertyInfo.NO_ASSOCIATED_SYSTEM_ATTRIBUT, ProxyUpdateModes.UsingIdentificationKey, Guid.Empty, ""));
+            proxyProperties.Add(new MetaProxyPropertyInfo(environment, DalvaVoMetaProxyProperties.PROPERTY_UID_ASSISTINGSYSTEM1, false, MetaProxyPropertyInfo.NO_ASSOCIATED_SYSTEM_ATTRIBUT, ProxyUpdateModes.UsingIdentificationKey, Guid.Empty, ""));
+            proxyProperties.Add(new MetaProxyPropertyInfo(environment, DalvaVoMetaProxyProperties.PROPERTY_UID_ASSISTINGSYSTEM2, false, MetaProxyPropertyInfo.NO_ASSOCIATED_SYSTEM_ATTRIBUT, ProxyUpdateModes.UsingIdentificationKey, Guid.Empty, ""));
+            proxyProperties.Add(new MetaProxyPropertyInfo(environment, DalvaVoMetaProxyProperties.PROPERTY_UID_SYSTEMDESCRIPTION, false, MetaProxyPropertyInfo.NO_ASSOCIATED_SYSTEM_ATTRIBUT, ProxyUpdateModes.UsingIdentificationKey, Guid.Empty, ""));
+            proxyProperties.Add(new MetaProxyPropertyInfo(environment, DalvaVoMetaProxyProperties.PROPERTY_UID_SUBSYSTEMDESCRIPTION, false, MetaProxyPropertyInfo.NO_ASSOCIATED_SYSTEM_ATTRIBUT, ProxyUpdateModes.UsingIdentificationKey, Guid.Empty, ""));
 
             // The coordinates likewise map to Guid.Empty and feed no target property.
-            proxyProperties.Add(new MetaProxyPropertyInfo(environment, MaTaPMetaProxyProperties.PROPERTY_UID_COORDINATELONG, false, MetaProxyPropertyInfo.NO_ASSOCIATED_SYSTEM_ATTRIBUT, ProxyUpdateModes.UsingIdentificationKey, Guid.Empty, ""));
-            proxyProperties.Add(new MetaProxyPropertyInfo(environment, MaTaPMetaProxyProperties.PROPERTY_UID_COORDINATELAT, false, MetaProxyPropertyInfo.NO_ASSOCIATED_SYSTEM_ATTRIBUT, ProxyUpdateModes.UsingIdentificationKey, Guid.Empty, ""));
-            proxyProperties.Add(new MetaProxyPropertyInfo(environment, MaTaPMetaProxyProperties.PROPERTY_UID_COORDINATEALTITUDE, false, MetaProxyPropertyInfo.NO_ASSOCIATED_SYSTEM_ATTRIBUT, ProxyUpdateModes.UsingIdentificationKey, Guid.Empty, ""));
+            proxyProperties.Add(new MetaProxyPropertyInfo(environment, DalvaVoMetaProxyProperties.PROPERTY_UID_COORDINATELONG, false, MetaProxyPropertyInfo.NO_ASSOCIATED_SYSTEM_ATTRIBUT, ProxyUpdateModes.UsingIdentificationKey, Guid.Empty, ""));
+            proxyProperties.Add(new MetaProxyPropertyInfo(environment, DalvaVoMetaProxyProperties.PROPERTY_UID_COORDINATELAT, false, MetaProxyPropertyInfo.NO_ASSOCIATED_SYSTEM_ATTRIBUT, ProxyUpdateModes.UsingIdentificationKey, Guid.Empty, ""));
+            proxyProperties.Add(new MetaProxyPropertyInfo(environment, DalvaVoMetaProxyProperties.PROPERTY_UID_COORDINATEALTITUDE, false, MetaProxyPropertyInfo.NO_ASSOCIATED_SYSTEM_ATTRIBUT, ProxyUpdateModes.UsingIdentificationKey, Guid.Empty, ""));
 
             // From here on each column writes straight into a property of the same meaning on the
             // equipment target.
-            proxyProperties.Add(new MetaProxyPropertyInfo(environment, MaTaPMetaProxyProperties.PROPERTY_UID_MAINT_PLANT, false, MetaProxyPropertyInfo.NO_ASSOCIATED_SYSTEM_ATTRIBUT, ProxyUpdateModes.UsingIdentificationKey, MaTaPMetaProperties.PROPERTY_UID_MP_MAINT_PLANT, ""));
-            proxyProperties.Add(new MetaProxyPropertyInfo(environment, MaTaPMetaProxyProperties.PROPERTY_UID_EQUIPMENTDESCRIPTION, false, MetaProxyPropertyInfo.NO_ASSOCIATED_SYSTEM_ATTRIBUT, ProxyUpdateModes.UsingIdentificationKey, MaTaPMetaProperties.PROPERTY_UID_EQUIPMENT_DESCRIPTION, ""));
+            proxyProperties.Add(new MetaProxyPropertyInfo(environment, DalvaVoMetaProxyProperties.PROPERTY_UID_MAINT_PLANT, false, MetaProxyPropertyInfo.NO_ASSOCIATED_SYSTEM_ATTRIBUT, ProxyUpdateModes.UsingIdentificationKey, DalvaVoMetaProperties.PROPERTY_UID_MP_MAINT_PLANT, ""));
+            proxyProperties.Add(new MetaProxyPropertyInfo(environment, DalvaVoMetaProxyProperties.PROPERTY_UID_EQUIPMENTDESCRIPTION, false, MetaProxyPropertyInfo.NO_ASSOCIATED_SYSTEM_ATTRIBUT, ProxyUpdateModes.UsingIdentificationKey, DalvaVoMetaProperties.PROPERTY_UID_EQUIPMENT_DESCRIPTION, ""));
             // The tag number feeds the sort field, not a tag property.
-            proxyProperties.Add(new MetaProxyPropertyInfo(environment, MaTaPMetaProxyProperties.PROPERTY_UID_TAG_NR, false, MetaProxyPropertyInfo.NO_ASSOCIATED_SYSTEM_ATTRIBUT, ProxyUpdateModes.UsingIdentificationKey, MaTaPMetaProperties.PROPERTY_UID_SORTFIELD, ""));
-            proxyProperties.Add(new MetaProxyPropertyInfo(environment, MaTaPMetaProxyProperties.PROPERTY_UID_PRIORITYSAP, false, MetaProxyPropertyInfo.NO_ASSOCIATED_SYSTEM_ATTRIBUT, ProxyUpdateModes.UsingIdentificationKey, MaTaPMetaProperties.PROPERTY_UID_PRIORITY_SAP, ""));
-            proxyProperties.Add(new MetaProxyPropertyInfo(environment, MaTaPMetaProxyProperties.PROPERTY_UID_LOCATIONHEIGHT, false, MetaProxyPropertyInfo.NO_ASSOCIATED_SYSTEM_ATTRIBUT, ProxyUpdateModes.UsingIdentificationKey, MaTaPMetaProperties.PROPERTY_UID_LOCATION_HEIGHT, ""));
-            proxyProperties.Add(new MetaProxyPropertyInfo(environment, MaTaPMetaProxyProperties.PROPERTY_UID_LOCATIONSTAGE, false, MetaProxyPropertyInfo.NO_ASSOCIATED_SYSTEM_ATTRIBUT, ProxyUpdateModes.UsingIdentificationKey, MaTaPMetaProperties.PROPERTY_UID_LOCATION_STAGE, ""));
-            proxyProperties.Add(new MetaProxyPropertyInfo(environment, MaTaPMetaProxyProperties.PROPERTY_UID_LOCATION, false, MetaProxyPropertyInfo.NO_ASSOCIATED_SYSTEM_ATTRIBUT, ProxyUpdateModes.UsingIdentificationKey, MaTaPMetaProperties.PROPERTY_UID_LOCATION, ""));
-            proxyProperties.Add(new MetaProxyPropertyInfo(environment, MaTaPMetaProxyProperties.PROPERTY_UID_GRIDCODE, false, MetaProxyPropertyInfo.NO_ASSOCIATED_SYSTEM_ATTRIBUT, ProxyUpdateModes.UsingIdentificationKey, MaTaPMetaProperties.PROPERTY_UID_GRID_CODE, ""));
-            proxyProperties.Add(new MetaProxyPropertyInfo(environment, MaTaPMetaProxyProperties.PROPERTY_UID_PIDNUMBER, false, MetaProxyPropertyInfo.NO_ASSOCIATED_SYSTEM_ATTRIBUT, ProxyUpdateModes.UsingIdentificationKey, MaTaPMetaProperties.PROPERTY_UID_PID, ""));
+            proxyProperties.Add(new MetaProxyPropertyInfo(environment, DalvaVoMetaProxyProperties.PROPERTY_UID_TAG_NR, false, MetaProxyPropertyInfo.NO_ASSOCIATED_SYSTEM_ATTRIBUT, ProxyUpdateModes.UsingIdentificationKey, DalvaVoMetaProperties.PROPERTY_UID_SORTFIELD, ""));
+            proxyProperties.Add(new MetaProxyPropertyInfo(environment, DalvaVoMetaProxyProperties.PROPERTY_UID_PRIORITYSAP, false, MetaProxyPropertyInfo.NO_ASSOCIATED_SYSTEM_ATTRIBUT, ProxyUpdateModes.UsingIdentificationKey, DalvaVoMetaProperties.PROPERTY_UID_PRIORITY_SAP, ""));
+            proxyProperties.Add(new MetaProxyPropertyInfo(environment, DalvaVoMetaProxyProperties.PROPERTY_UID_LOCATIONHEIGHT, false, MetaProxyPropertyInfo.NO_ASSOCIATED_SYSTEM_ATTRIBUT, ProxyUpdateModes.UsingIdentificationKey, DalvaVoMetaProperties.PROPERTY_UID_LOCATION_HEIGHT, ""));
+            proxyProperties.Add(new MetaProxyPropertyInfo(environment, DalvaVoMetaProxyProperties.PROPERTY_UID_LOCATIONSTAGE, false, MetaProxyPropertyInfo.NO_ASSOCIATED_SYSTEM_ATTRIBUT, ProxyUpdateModes.UsingIdentificationKey, DalvaVoMetaProperties.PROPERTY_UID_LOCATION_STAGE, ""));
+            proxyProperties.Add(new MetaProxyPropertyInfo(environment, DalvaVoMetaProxyProperties.PROPERTY_UID_LOCATION, false, MetaProxyPropertyInfo.NO_ASSOCIATED_SYSTEM_ATTRIBUT, ProxyUpdateModes.UsingIdentificationKey, DalvaVoMetaProperties.PROPERTY_UID_LOCATION, ""));
+            proxyProperties.Add(new MetaProxyPropertyInfo(environment, DalvaVoMetaProxyProperties.PROPERTY_UID_GRIDCODE, false, MetaProxyPropertyInfo.NO_ASSOCIATED_SYSTEM_ATTRIBUT, ProxyUpdateModes.UsingIdentificationKey, DalvaVoMetaProperties.PROPERTY_UID_GRID_CODE, ""));
+            proxyProperties.Add(new MetaProxyPropertyInfo(environment, DalvaVoMetaProxyProperties.PROPERTY_UID_PIDNUMBER, false, MetaProxyPropertyInfo.NO_ASSOCIATED_SYSTEM_ATTRIBUT, ProxyUpdateModes.UsingIdentificationKey, DalvaVoMetaProperties.PROPERTY_UID_PID, ""));
             // The second key-flagged column: the equipment ID feeds the equipment number property.
-            proxyProperties.Add(new MetaProxyPropertyInfo(environment, MaTaPMetaProxyProperties.PROPERTY_UID_EQUIPMENTID, true, MetaProxyPropertyInfo.NO_ASSOCIATED_SYSTEM_ATTRIBUT, ProxyUpdateModes.UsingIdentificationKey, MaTaPMetaProperties.PROPERTY_UID_EQUIPMENT_NUMBER, ""));
+            proxyProperties.Add(new MetaProxyPropertyInfo(environment, DalvaVoMetaProxyProperties.PROPERTY_UID_EQUIPMENTID, true, MetaProxyPropertyInfo.NO_ASSOCIATED_SYSTEM_ATTRIBUT, ProxyUpdateModes.UsingIdentificationKey, DalvaVoMetaProperties.PROPERTY_UID_EQUIPMENT_NUMBER, ""));
 
             // These come in pairs: the plain column maps to Guid.Empty and is not written, while
             // the LK_ column of the same name feeds the matching lookup property. A new reference
             // should follow the same pattern, plain column unmapped and LK_ column mapped.
-            proxyProperties.Add(new MetaProxyPropertyInfo(environment, MaTaPMetaProxyProperties.PROPERTY_UID_EQUIPMENT_TYPE               , false, MetaProxyPropertyInfo.NO_ASSOCIATED_SYSTEM_ATTRIBUT, ProxyUpdateModes.UsingIdentificationKey, Guid.Empty                                         , ""));
-            proxyProperties.Add(new MetaProxyPropertyInfo(environment, MaTaPMetaProxyProperties.PROPERTY_UID_LK_EQUIPMENT_TYPE            , false, MetaProxyPropertyInfo.NO_ASSOCIATED_SYSTEM_ATTRIBUT, ProxyUpdateModes.UsingIdentificationKey, MaTaPMetaProperties.PROPERTY_UID_LK_EQUIPMENT_TYPE , ""));
-            proxyProperties.Add(new MetaProxyPropertyInfo(environment, MaTaPMetaProxyProperties.PROPERTY_UID_EQUIPMENT_GROUP              , false, MetaProxyPropertyInfo.NO_ASSOCIATED_SYSTEM_ATTRIBUT, ProxyUpdateModes.UsingIdentificationKey, Guid.Empty                                         , ""));
-            proxyProperties.Add(new MetaProxyPropertyInfo(environment, MaTaPMetaProxyProperties.PROPERTY_UID_LK_EQUIPMENT_GROUP           , false, MetaProxyPropertyInfo.NO_ASSOCIATED_SYSTEM_ATTRIBUT, ProxyUpdateModes.UsingIdentificationKey, MaTaPMetaProperties.PROPERTY_UID_LK_EQUIPMENT_GROUP, ""));           
-            proxyProperties.Add(new MetaProxyPropertyInfo(environment, MaTaPMetaProxyProperties.PROPERTY_UID_PLANT                       , false, MetaProxyPropertyInfo.NO_ASSOCIATED_SYSTEM_ATTRIBUT, ProxyUpdateModes.UsingIdentificationKey, Guid.Empty                                         , ""));
+            proxyProperties.Add(new MetaProxyPropertyInfo(environment, DalvaVoMetaProxyProperties.PROPERTY_UID_EQUIPMENT_TYPE               , false, MetaProxyPropertyInfo.NO_ASSOCIATED_SYSTEM_ATTRIBUT, ProxyUpdateModes.UsingIdentificationKey, Guid.Empty                                         , ""));
+            proxyProperties.Add(new MetaProxyPropertyInfo(environment, DalvaVoMetaProxyProperties.PROPERTY_UID_LK_EQUIPMENT_TYPE            , false, MetaProxyPropertyInfo.NO_ASSOCIATED_SYSTEM_ATTRIBUT, ProxyUpdateModes.UsingIdentificationKey, DalvaVoMetaProperties.PROPERTY_UID_LK_EQUIPMENT_TYPE , ""));
+            proxyProperties.Add(new MetaProxyPropertyInfo(environment, DalvaVoMetaProxyProperties.PROPERTY_UID_EQUIPMENT_GROUP              , false, MetaProxyPropertyInfo.NO_ASSOCIATED_SYSTEM_ATTRIBUT, ProxyUpdateModes.UsingIdentificationKey, Guid.Empty                                         , ""));
+            proxyProperties.Add(new MetaProxyPropertyInfo(environment, DalvaVoMetaProxyProperties.PROPERTY_UID_LK_EQUIPMENT_GROUP           , false, MetaProxyPropertyInfo.NO_ASSOCIATED_SYSTEM_ATTRIBUT, ProxyUpdateModes.UsingIdentificationKey, DalvaVoMetaProperties.PROPERTY_UID_LK_EQUIPMENT_GROUP, ""));           
+            proxyProperties.Add(new MetaProxyPropertyInfo(environment, DalvaVoMetaProxyProperties.PROPERTY_UID_PLANT                       , false, MetaProxyPropertyInfo.NO_ASSOCIATED_SYSTEM_ATTRIBUT, ProxyUpdateModes.UsingIdentificationKey, Guid.Empty                                         , ""));
             // The plant lookup feeds the plant section property, not a property named plant.
-            proxyProperties.Add(new MetaProxyPropertyInfo(environment, MaTaPMetaProxyProperties.PROPERTY_UID_LK_PLANT                    , false, MetaProxyPropertyInfo.NO_ASSOCIATED_SYSTEM_ATTRIBUT, ProxyUpdateModes.UsingIdentificationKey, MaTaPMetaProperties.PROPERTY_UID_LK_PLANT_SECTION, ""));      
-            proxyProperties.Add(new MetaProxyPropertyInfo(environment, MaTaPMetaProxyProperties.PROPERTY_UID_ZONE                        , false, MetaProxyPropertyInfo.NO_ASSOCIATED_SYSTEM_ATTRIBUT, ProxyUpdateModes.UsingIdentificationKey, Guid.Empty                                         , ""));
-            proxyProperties.Add(new MetaProxyPropertyInfo(environment, MaTaPMetaProxyProperties.PROPERTY_UID_LK_ZONE                     , false, MetaProxyPropertyInfo.NO_ASSOCIATED_SYSTEM_ATTRIBUT, ProxyUpdateModes.UsingIdentificationKey, MaTaPMetaProperties.PROPERTY_UID_LK_ZONE         , ""));
-            proxyProperties.Add(new MetaProxyPropertyInfo(environment, MaTaPMetaProxyProperties.PROPERTY_UID_PLANNUMBER                 , false, MetaProxyPropertyInfo.NO_ASSOCIATED_SYSTEM_ATTRIBUT, ProxyUpdateModes.UsingIdentificationKey, Guid.Empty                                         , ""));
+            proxyProperties.Add(new MetaProxyPropertyInfo(environment, DalvaVoMetaProxyProperties.PROPERTY_UID_LK_PLANT                    , false, MetaProxyPropertyInfo.NO_ASSOCIATED_SYSTEM_ATTRIBUT, ProxyUpdateModes.UsingIdentificationKey, DalvaVoMetaProperties.PROPERTY_UID_LK_PLANT_SECTION, ""));      
+            proxyProperties.Add(new MetaProxyPropertyInfo(environment, DalvaVoMetaProxyProperties.PROPERTY_UID_ZONE                        , false, MetaProxyPropertyInfo.NO_ASSOCIATED_SYSTEM_ATTRIBUT, ProxyUpdateModes.UsingIdentificationKey, Guid.Empty                                         , ""));
+            proxyProperties.Add(new MetaProxyPropertyInfo(environment, DalvaVoMetaProxyProperties.PROPERTY_UID_LK_ZONE                     , false, MetaProxyPropertyInfo.NO_ASSOCIATED_SYSTEM_ATTRIBUT, ProxyUpdateModes.UsingIdentificationKey, DalvaVoMetaProperties.PROPERTY_UID_LK_ZONE         , ""));
+            proxyProperties.Add(new MetaProxyPropertyInfo(environment, DalvaVoMetaProxyProperties.PROPERTY_UID_PLANNUMBER                 , false, MetaProxyPropertyInfo.NO_ASSOCIATED_SYSTEM_ATTRIBUT, ProxyUpdateModes.UsingIdentificationKey, Guid.Empty                                         , ""));
             // The plan number lookup feeds the plot plant number property.
-            proxyProperties.Add(new MetaProxyPropertyInfo(environment, MaTaPMetaProxyProperties.PROPERTY_UID_LK_PLANNUMBER              , false, MetaProxyPropertyInfo.NO_ASSOCIATED_SYSTEM_ATTRIBUT, ProxyUpdateModes.UsingIdentificationKey, MaTaPMetaProperties.PROPERTY_UID_LK_PLOT_PLANT_NUMBER, ""));     
-            proxyProperties.Add(new MetaProxyPropertyInfo(environment, MaTaPMetaProxyProperties.PROPERTY_UID_SUBSYSTEM                  , false, MetaProxyPropertyInfo.NO_ASSOCIATED_SYSTEM_ATTRIBUT, ProxyUpdateModes.UsingIdentificationKey, Guid.Empty                                         , ""));
-            proxyProperties.Add(new MetaProxyPropertyInfo(environment, MaTaPMetaProxyProperties.PROPERTY_UID_LK_SUBSYSTEM               , false, MetaProxyPropertyInfo.NO_ASSOCIATED_SYSTEM_ATTRIBUT, ProxyUpdateModes.UsingIdentificationKey, MaTaPMetaProperties.PROPERTY_UID_LK_SUBSYSTEM   , ""));
-            proxyProperties.Add(new MetaProxyPropertyInfo(environment, MaTaPMetaProxyProperties.PROPERTY_UID_SYSTEM                     , false, MetaProxyPropertyInfo.NO_ASSOCIATED_SYSTEM_ATTRIBUT, ProxyUpdateModes.UsingIdentificationKey, Guid.Empty                                         , ""));
-            proxyProperties.Add(new MetaProxyPropertyInfo(environment, MaTaPMetaProxyProperties.PROPERTY_UID_LK_SYSTEM                  , false, MetaProxyPropertyInfo.NO_ASSOCIATED_SYSTEM_ATTRIBUT, ProxyUpdateModes.UsingIdentificationKey, MaTaPMetaProperties.PROPERTY_UID_LK_SYSTEM     , ""));
-            proxyProperties.Add(new MetaProxyPropertyInfo(environment, MaTaPMetaProxyProperties.PROPERTY_UID_MEDIUM                     , false, MetaProxyPropertyInfo.NO_ASSOCIATED_SYSTEM_ATTRIBUT, ProxyUpdateModes.UsingIdentificationKey, Guid.Empty                                         , ""));
+            proxyProperties.Add(new MetaProxyPropertyInfo(environment, DalvaVoMetaProxyProperties.PROPERTY_UID_LK_PLANNUMBER              , false, MetaProxyPropertyInfo.NO_ASSOCIATED_SYSTEM_ATTRIBUT, ProxyUpdateModes.UsingIdentificationKey, DalvaVoMetaProperties.PROPERTY_UID_LK_PLOT_PLANT_NUMBER, ""));     
+            proxyProperties.Add(new MetaProxyPropertyInfo(environment, DalvaVoMetaProxyProperties.PROPERTY_UID_SUBSYSTEM                  , false, MetaProxyPropertyInfo.NO_ASSOCIATED_SYSTEM_ATTRIBUT, ProxyUpdateModes.UsingIdentificationKey, Guid.Empty                                         , ""));
+            proxyProperties.Add(new MetaProxyPropertyInfo(environment, DalvaVoMetaProxyProperties.PROPERTY_UID_LK_SUBSYSTEM               , false, MetaProxyPropertyInfo.NO_ASSOCIATED_SYSTEM_ATTRIBUT, ProxyUpdateModes.UsingIdentificationKey, DalvaVoMetaProperties.PROPERTY_UID_LK_SUBSYSTEM   , ""));
+            proxyProperties.Add(new MetaProxyPropertyInfo(environment, DalvaVoMetaProxyProperties.PROPERTY_UID_SYSTEM                     , false, MetaProxyPropertyInfo.NO_ASSOCIATED_SYSTEM_ATTRIBUT, ProxyUpdateModes.UsingIdentificationKey, Guid.Empty                                         , ""));
+            proxyProperties.Add(new MetaProxyPropertyInfo(environment, DalvaVoMetaProxyProperties.PROPERTY_UID_LK_SYSTEM                  , false, MetaProxyPropertyInfo.NO_ASSOCIATED_SYSTEM_ATTRIBUT, ProxyUpdateModes.UsingIdentificationKey, DalvaVoMetaProperties.PROPERTY_UID_LK_SYSTEM     , ""));
+            proxyProperties.Add(new MetaProxyPropertyInfo(environment, DalvaVoMetaProxyProperties.PROPERTY_UID_MEDIUM                     , false, MetaProxyPropertyInfo.NO_ASSOCIATED_SYSTEM_ATTRIBUT, ProxyUpdateModes.UsingIdentificationKey, Guid.Empty                                         , ""));
             // The medium lookup targets the first medium property only.
-            proxyProperties.Add(new MetaProxyPropertyInfo(environment, MaTaPMetaProxyProperties.PROPERTY_UID_LK_MEDIUM                  , false, MetaProxyPropertyInfo.NO_ASSOCIATED_SYSTEM_ATTRIBUT, ProxyUpdateModes.UsingIdentificationKey, MaTaPMetaProperties.PROPERTY_UID_LK_MEDIUM_1   , ""));
+            proxyProperties.Add(new MetaProxyPropertyInfo(environment, DalvaVoMetaProxyProperties.PROPERTY_UID_LK_MEDIUM                  , false, MetaProxyPropertyInfo.NO_ASSOCIATED_SYSTEM_ATTRIBUT, ProxyUpdateModes.UsingIdentificationKey, DalvaVoMetaProperties.PROPERTY_UID_LK_MEDIUM_1   , ""));
 
             base.DefineMetaProxyProperties(proxyProperties);
         }
@@ -183,7 +183,7 @@ namespace CYVIVEX.DALVAVO.SystemDefinitions
         {
             InitUidAndEnvironment(GuidUtility.PX_COMPANY_UID, environment);
             InitStrings(NAME, NAMESPACE, DESCRIPTION);
-            SetModuleId(MaTaPPlugin.ID);
+            SetModuleId(DalvaVoPlugin.ID);
 
             _parent = parent;
 
@@ -197,9 +197,9 @@ namespace CYVIVEX.DALVAVO.SystemDefinitions
         {
             List<MetaProxyPropertyInfo> proxyProperties = new List<MetaProxyPropertyInfo>();
 
-            proxyProperties.Add(new MetaProxyPropertyInfo(environment, MaTaPMetaProxyProperties.PROPERTY_UID_ID, true, MetaProxyPropertyInfo.NO_ASSOCIATED_SYSTEM_ATTRIBUT, ProxyUpdateModes.UsingIdentificationKey, MaTaPMetaProperties.PROPERTY_UID_KEY, ""));
-            proxyProperties.Add(new MetaProxyPropertyInfo(environment, MaTaPMetaProxyProperties.PROPERTY_UID_COMPANY, false, MainSystemObjectMetaClass.PROPERTY_UID_NAME, ProxyUpdateModes.UsingIdentificationKey, MainSystemMetaProperties.PROPERTY_UID_DESCR, ""));
-            proxyProperties.Add(new MetaProxyPropertyInfo(environment, MaTaPMetaProxyProperties.PROPERTY_UID_COMPANYCODE, false, MetaProxyPropertyInfo.NO_ASSOCIATED_SYSTEM_ATTRIBUT, ProxyUpdateModes.UsingIdentificationKey, GuidUtility.NAME_METAPROPERTY_UID, ""));
+            proxyProperties.Add(new MetaProxyPropertyInfo(environment, DalvaVoMetaProxyProperties.PROPERTY_UID_ID, true, MetaProxyPropertyInfo.NO_ASSOCIATED_SYSTEM_ATTRIBUT, ProxyUpdateModes.UsingIdentificationKey, DalvaVoMetaProperties.PROPERTY_UID_KEY, ""));
+            proxyProperties.Add(new MetaProxyPropertyInfo(environment, DalvaVoMetaProxyProperties.PROPERTY_UID_COMPANY, false, MainSystemObjectMetaClass.PROPERTY_UID_NAME, ProxyUpdateModes.UsingIdentificationKey, MainSystemMetaProperties.PROPERTY_UID_DESCR, ""));
+            proxyProperties.Add(new MetaProxyPropertyInfo(environment, DalvaVoMetaProxyProperties.PROPERTY_UID_COMPANYCODE, false, MetaProxyPropertyInfo.NO_ASSOCIATED_SYSTEM_ATTRIBUT, ProxyUpdateModes.UsingIdentificationKey, GuidUtility.NAME_METAPROPERTY_UID, ""));
 
             base.DefineMetaProxyProperties(proxyProperties);
         }

@@ -35,18 +35,18 @@ namespace CYVIVEX.DALVAVO.SystemDefinitions
 
             m_parent = parent;
 
-            this.SetModuleId(MaTaPPlugin.ID);
+            this.SetModuleId(DalvaVoPlugin.ID);
 
             // Adds access keys and their acknowledgement, an annotation copy, hotspots, a geo
             // property and a POI group id to the shared file document properties.
             DefineMetaProperties(new List<Guid>
             {
-                MaTaPSystemMetaProperties.PROPERTY_UID_ACCESS_KEY,
-                MaTaPSystemMetaProperties.PROPERTY_UID_ANNOTATION_COPY,
-                MaTaPMetaProperties.PROPERTY_UID_POI_GROUP_ID,
-                MaTaPSystemMetaProperties.PROPERTY_UID_HOTSPOTS,
-                MaTaPSystemMetaProperties.PROPERTY_UID_ACCESS_KEY_ACK,
-                MaTaPSystemMetaProperties.PROPERTY_UID_GEO
+                DalvaVoSystemMetaProperties.PROPERTY_UID_ACCESS_KEY,
+                DalvaVoSystemMetaProperties.PROPERTY_UID_ANNOTATION_COPY,
+                DalvaVoMetaProperties.PROPERTY_UID_POI_GROUP_ID,
+                DalvaVoSystemMetaProperties.PROPERTY_UID_HOTSPOTS,
+                DalvaVoSystemMetaProperties.PROPERTY_UID_ACCESS_KEY_ACK,
+                DalvaVoSystemMetaProperties.PROPERTY_UID_GEO
             });
         }
         #endregion

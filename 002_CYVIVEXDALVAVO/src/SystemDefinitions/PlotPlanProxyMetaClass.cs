@@ -23,7 +23,7 @@ namespace CYVIVEX.DALVAVO.SystemDefinitions
         {
             InitUidAndEnvironment(GuidUtility.PX_PLOT_PLAN_UID, environment);
             InitStrings(NAME, NAMESPACE, DESCRIPTION);
-            SetModuleId(MaTaPPlugin.ID);
+            SetModuleId(DalvaVoPlugin.ID);
 
             _parent = parent;
 
@@ -38,8 +38,8 @@ namespace CYVIVEX.DALVAVO.SystemDefinitions
         {
             List<MetaProxyPropertyInfo> proxyProperties = new List<MetaProxyPropertyInfo>();
             
-            proxyProperties.Add(new MetaProxyPropertyInfo(environment, MaTaPMetaProxyProperties.PROPERTY_UID_ID, true, MetaProxyPropertyInfo.NO_ASSOCIATED_SYSTEM_ATTRIBUT, ProxyUpdateModes.UsingIdentificationKey, MaTaPMetaProperties.PROPERTY_UID_KEY, ""));
-            proxyProperties.Add(new MetaProxyPropertyInfo(environment, MaTaPMetaProxyProperties.PROPERTY_UID_PLANNUMBER, false, MetaProxyPropertyInfo.NO_ASSOCIATED_SYSTEM_ATTRIBUT, ProxyUpdateModes.UsingIdentificationKey, GuidUtility.NAME_METAPROPERTY_UID, ""));
+            proxyProperties.Add(new MetaProxyPropertyInfo(environment, DalvaVoMetaProxyProperties.PROPERTY_UID_ID, true, MetaProxyPropertyInfo.NO_ASSOCIATED_SYSTEM_ATTRIBUT, ProxyUpdateModes.UsingIdentificationKey, DalvaVoMetaProperties.PROPERTY_UID_KEY, ""));
+            proxyProperties.Add(new MetaProxyPropertyInfo(environment, DalvaVoMetaProxyProperties.PROPERTY_UID_PLANNUMBER, false, MetaProxyPropertyInfo.NO_ASSOCIATED_SYSTEM_ATTRIBUT, ProxyUpdateModes.UsingIdentificationKey, GuidUtility.NAME_METAPROPERTY_UID, ""));
           
             base.DefineMetaProxyProperties(proxyProperties);
         }

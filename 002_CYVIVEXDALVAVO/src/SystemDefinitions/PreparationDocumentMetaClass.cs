@@ -34,13 +34,13 @@ namespace CYVIVEX.DALVAVO.SystemDefinitions
 
             m_parent = parent;
 
-            this.SetModuleId(MaTaPPlugin.ID);
+            this.SetModuleId(DalvaVoPlugin.ID);
 
             // The one added property is a lookup to a work order number, which links each
             // preparation document to a work order.
             DefineMetaProperties(new List<Guid>
             {
-                MaTaPMetaProperties.PROPERTY_UID_LK_WORKORDER_NUMBER
+                DalvaVoMetaProperties.PROPERTY_UID_LK_WORKORDER_NUMBER
             });
         }
         #endregion

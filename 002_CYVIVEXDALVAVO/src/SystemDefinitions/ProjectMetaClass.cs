@@ -16,49 +16,49 @@ namespace CYVIVEX.DALVAVO.SystemDefinitions {
 
         #region CONSTRUCTOR
         public ProjectMetaClass( CYVIVEXEnvironment environment, BaseMetaClass parent ) {
-            this.InitUidAndEnvironment( GuidUtility.MATAP_PROJECT_UID, environment );
+            this.InitUidAndEnvironment( GuidUtility.DALVAVO_PROJECT_UID, environment );
             this.InitStrings( NAME, NAMESPACE, DESCRIPTION );
             _parent = parent;
-            SetModuleId( MaTaPPlugin.ID);
+            SetModuleId( DalvaVoPlugin.ID);
             // Holds the project settings: export paths, SAP import state, code orders, cultural
             // and currency settings, limits and a JSON property. The engineering and turnaround
             // project links are also registered on logins.
             DefineMetaProperties( new System.Collections.Generic.List<Guid>{
-                MaTaPMetaProperties.PROPERTY_UID_PLANNED_END,
-MaTaPMetaProperties.PROPERTY_UID_PRECOM_COM_CODE_ORDER,
-MaTaPMetaProperties.PROPERTY_UID_H2C_COM_CODE,
-MaTaPMetaProperties.PROPERTY_UID_SAP_IMPORT_LOG,
-MaTaPMetaProperties.PROPERTY_UID_H2C_COM_CODE_ORDER,
-MaTaPMetaProperties.PROPERTY_UID_BACKUP_EXPORT_PATH,
-MaTaPMetaProperties.PROPERTY_UID_LK_PROJECT_ENGINEERING,
-MaTaPMetaProperties.PROPERTY_UID_PROJECT_CURRENCY_SETTING,
-MaTaPMetaProperties.PROPERTY_UID_MATAP_PROJECT_ID,
-MaTaPMetaProperties.PROPERTY_UID_PROJECT_TYPE,
-MaTaPMetaProperties.PROPERTY_UID_PRECOM_COM_CODE,
-MaTaPMetaProperties.PROPERTY_UID_LK_PROJECT_TURNAROUND,
-MaTaPMetaProperties.PROPERTY_UID_PRECOM_ACT_CODE_ORDER,
-MaTaPMetaProperties.PROPERTY_UID_SCHEDULING_OPTION,
-MaTaPMetaProperties.PROPERTY_UID_PROJECT_CREATION,
-MaTaPMetaProperties.PROPERTY_UID_PLANNED_START,
-MaTaPMetaProperties.PROPERTY_UID_PROJECT_SYSTEM_STATUS,
-MaTaPMetaProperties.PROPERTY_UID_PRECOM_ACT_CODE,
-MaTaPMetaProperties.PROPERTY_UID_PROJECT_CRITICAL_DELAY,
-MaTaPMetaProperties.PROPERTY_UID_DOCUMENT_EXPORT_PATH,
-MaTaPMetaProperties.PROPERTY_UID_H2C_ACT_CODE,
-MaTaPMetaProperties.PROPERTY_UID_PROJECT_CULTURAL_SETTING,
-MaTaPMetaProperties.PROPERTY_UID_PRIMAVERA_EXPORT_PATH,
-MaTaPMetaProperties.PROPERTY_UID_ISACTIVE,
-MaTaPMetaProperties.PROPERTY_UID_H2C_ACT_CODE_ORDER,
-MaTaPMetaProperties.PROPERTY_UID_PROJECT_TIMESHEET_LIMIT,
-MaTaPMetaProperties.PROPERTY_UID_PLANNING_PLANT,
-MaTaPMetaProperties.PROPERTY_UID_REVISION_CODES,
-MaTaPMetaProperties.PROPERTY_UID_ICONID,
-MaTaPMetaProperties.PROPERTY_UID_SHOW_ON_WALLPAPER,
-MaTaPMetaProperties.PROPERTY_UID_SAP_SYSTEM,
-MaTaPMetaProperties.PROPERTY_UID_SAP_IMPORT_STATUS,
-MaTaPMetaProperties.PROPERTY_UID_ARCHIVED,
-MaTaPMetaProperties.PROPERTY_UID_JSON,
-MaTaPMetaProperties.PROPERTY_UID_CREATION_STATUS
+                DalvaVoMetaProperties.PROPERTY_UID_PLANNED_END,
+DalvaVoMetaProperties.PROPERTY_UID_PRECOM_COM_CODE_ORDER,
+DalvaVoMetaProperties.PROPERTY_UID_H2C_COM_CODE,
+DalvaVoMetaProperties.PROPERTY_UID_SAP_IMPORT_LOG,
+DalvaVoMetaProperties.PROPERTY_UID_H2C_COM_CODE_ORDER,
+DalvaVoMetaProperties.PROPERTY_UID_BACKUP_EXPORT_PATH,
+DalvaVoMetaProperties.PROPERTY_UID_LK_PROJECT_ENGINEERING,
+DalvaVoMetaProperties.PROPERTY_UID_PROJECT_CURRENCY_SETTING,
+DalvaVoMetaProperties.PROPERTY_UID_MATAP_PROJECT_ID,
+DalvaVoMetaProperties.PROPERTY_UID_PROJECT_TYPE,
+DalvaVoMetaProperties.PROPERTY_UID_PRECOM_COM_CODE,
+DalvaVoMetaProperties.PROPERTY_UID_LK_PROJECT_TURNAROUND,
+DalvaVoMetaProperties.PROPERTY_UID_PRECOM_ACT_CODE_ORDER,
+DalvaVoMetaProperties.PROPERTY_UID_SCHEDULING_OPTION,
+DalvaVoMetaProperties.PROPERTY_UID_PROJECT_CREATION,
+DalvaVoMetaProperties.PROPERTY_UID_PLANNED_START,
+DalvaVoMetaProperties.PROPERTY_UID_PROJECT_SYSTEM_STATUS,
+DalvaVoMetaProperties.PROPERTY_UID_PRECOM_ACT_CODE,
+DalvaVoMetaProperties.PROPERTY_UID_PROJECT_CRITICAL_DELAY,
+DalvaVoMetaProperties.PROPERTY_UID_DOCUMENT_EXPORT_PATH,
+DalvaVoMetaProperties.PROPERTY_UID_H2C_ACT_CODE,
+DalvaVoMetaProperties.PROPERTY_UID_PROJECT_CULTURAL_SETTING,
+DalvaVoMetaProperties.PROPERTY_UID_PRIMAVERA_EXPORT_PATH,
+DalvaVoMetaProperties.PROPERTY_UID_ISACTIVE,
+DalvaVoMetaProperties.PROPERTY_UID_H2C_ACT_CODE_ORDER,
+DalvaVoMetaProperties.PROPERTY_UID_PROJECT_TIMESHEET_LIMIT,
+DalvaVoMetaProperties.PROPERTY_UID_PLANNING_PLANT,
+DalvaVoMetaProperties.PROPERTY_UID_REVISION_CODES,
+DalvaVoMetaProperties.PROPERTY_UID_ICONID,
+DalvaVoMetaProperties.PROPERTY_UID_SHOW_ON_WALLPAPER,
+DalvaVoMetaProperties.PROPERTY_UID_SAP_SYSTEM,
+DalvaVoMetaProperties.PROPERTY_UID_SAP_IMPORT_STATUS,
+DalvaVoMetaProperties.PROPERTY_UID_ARCHIVED,
+DalvaVoMetaProperties.PROPERTY_UID_JSON,
+DalvaVoMetaProperties.PROPERTY_UID_CREATION_STATUS
  } );
             // The child-area and child-item template classifications let a project act as a
             // template for child objects. The other classifications tag it as an icon object, a

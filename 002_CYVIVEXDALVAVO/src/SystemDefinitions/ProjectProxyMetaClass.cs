@@ -22,7 +22,7 @@ namespace CYVIVEX.DALVAVO.SystemDefinitions
         {
             InitUidAndEnvironment(GuidUtility.PX_PROJECT_UID, environment);
             InitStrings(NAME, NAMESPACE, DESCRIPTION);
-            SetModuleId(MaTaPPlugin.ID);
+            SetModuleId(DalvaVoPlugin.ID);
 
             _parent = parent;
 
@@ -34,7 +34,7 @@ namespace CYVIVEX.DALVAVO.SystemDefinitions
             List<MetaProxyPropertyInfo> proxyProperties = new List<MetaProxyPropertyInfo>();
 
             // The ID property for this meta class is: NOT the UID => 'CODE', the corresponding project code is in Matap the FK.
-            proxyProperties.Add(new MetaProxyPropertyInfo(environment, MaTaPMetaProxyProperties.PROPERTY_UID_ID, true, MetaProxyPropertyInfo.NO_ASSOCIATED_SYSTEM_ATTRIBUT, ProxyUpdateModes.UsingIdentificationKey, GuidUtility.NAME_METAPROPERTY_UID, ""));
+            proxyProperties.Add(new MetaProxyPropertyInfo(environment, DalvaVoMetaProxyProperties.PROPERTY_UID_ID, true, MetaProxyPropertyInfo.NO_ASSOCIATED_SYSTEM_ATTRIBUT, ProxyUpdateModes.UsingIdentificationKey, GuidUtility.NAME_METAPROPERTY_UID, ""));
 
             // The single ID column is the key, so matching for projects rests entirely on the name
             // property.

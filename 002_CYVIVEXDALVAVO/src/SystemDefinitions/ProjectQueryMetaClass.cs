@@ -34,19 +34,19 @@ namespace CYVIVEX.DALVAVO.SystemDefinitions
         /// </summary>
         public ProjectQueryMetaClass(CYVIVEXEnvironment environment, QueryMetaClass parent)
         {
-            this.InitUidAndEnvironment(GuidUtility.MATAP_PROJECT_QUERY_UID, environment);
+            this.InitUidAndEnvironment(GuidUtility.DALVAVO_PROJECT_QUERY_UID, environment);
             this.InitStrings(NAME, NAMESPACE, DESCRIPTION);
-            this.SetModuleId(MaTaPPlugin.ID);
+            this.SetModuleId(DalvaVoPlugin.ID);
             _parent = parent;
             // The template flag, the child area template and the limit sit alongside the
             // engineering and turnaround project links, so every project query carries all five
             // properties.
             this.DefineMetaProperties(new List<Guid>() {
-                MaTaPMetaProperties.PROPERTY_UID_LK_PROJECT_ENGINEERING,
-                MaTaPMetaProperties.PROPERTY_UID_LK_PROJECT_TURNAROUND,
-                 MaTaPMetaProperties.PROPERTY_UID_CHILDAREATEMPLATE
-                ,MaTaPMetaProperties.PROPERTY_UID_IS_TEMPLATE 
-                ,MaTaPMetaProperties.PROPERTY_UID_LIMIT 
+                DalvaVoMetaProperties.PROPERTY_UID_LK_PROJECT_ENGINEERING,
+                DalvaVoMetaProperties.PROPERTY_UID_LK_PROJECT_TURNAROUND,
+                 DalvaVoMetaProperties.PROPERTY_UID_CHILDAREATEMPLATE
+                ,DalvaVoMetaProperties.PROPERTY_UID_IS_TEMPLATE 
+                ,DalvaVoMetaProperties.PROPERTY_UID_LIMIT 
             });
 
             // The child area template classification matches PROPERTY_UID_CHILDAREATEMPLATE in the

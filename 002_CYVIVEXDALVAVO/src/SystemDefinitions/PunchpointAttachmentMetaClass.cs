@@ -34,15 +34,15 @@ namespace CYVIVEX.DALVAVO.SystemDefinitions
 
             m_parent = parent;
 
-            this.SetModuleId(MaTaPPlugin.ID);
+            this.SetModuleId(DalvaVoPlugin.ID);
 
             // These lookups tie an attachment to a piece of equipment, a punchpoint and a work
             // order. The lookups are to the objects themselves, not to their number fields.
             DefineMetaProperties(new List<Guid>
             {
-                MaTaPMetaProperties.PROPERTY_UID_LK_EQUIPMENT,
-                MaTaPSystemMetaProperties.PROPERTY_UID_LK_PUNCHPOINT,
-                MaTaPMetaProperties.PROPERTY_UID_LK_WORKORDER
+                DalvaVoMetaProperties.PROPERTY_UID_LK_EQUIPMENT,
+                DalvaVoSystemMetaProperties.PROPERTY_UID_LK_PUNCHPOINT,
+                DalvaVoMetaProperties.PROPERTY_UID_LK_WORKORDER
             });
         }
         #endregion

@@ -22,51 +22,51 @@ namespace CYVIVEX.DALVAVO.SystemDefinitions
         {
             // The UID and environment are set before the strings and properties because later
             // calls run against this identity.
-            this.InitUidAndEnvironment(GuidUtility.MATAP_PUNCHPOINT_UID, environment);
+            this.InitUidAndEnvironment(GuidUtility.DALVAVO_PUNCHPOINT_UID, environment);
             this.InitStrings(NAME, NAMESPACE, DESCRIPTION);
 
             this._parent = parent;
 
             // Tags the class as belonging to the MaTaP plugin, so it is loaded and owned with that
             // module.
-            this.SetModuleId(MaTaPPlugin.ID);
+            this.SetModuleId(DalvaVoPlugin.ID);
 
 
             // Each GUID here becomes a property of every punch point. The order of the list is not
             // used by any shown code, so entries can be regrouped freely.
             this.DefineMetaProperties(new List<Guid>
             {
-                     MaTaPMetaProperties.PROPERTY_UID_ACCEPTED,
-                     MaTaPMetaProperties.PROPERTY_UID_LK_SYSTEM,
-                     MaTaPMetaProperties.PROPERTY_UID_CONTRACTORS,
-                     MaTaPMetaProperties.PROPERTY_UID_LK_EQUIPMENT_NUMBER,
-                     MaTaPMetaProperties.PROPERTY_UID_SORTFIELD,
-                     MaTaPMetaProperties.PROPERTY_UID_WO_DESCRIPTION,
-                     MaTaPMetaProperties.PROPERTY_UID_LK_FUNCTIONAL_LOCATION,
-                     MaTaPMetaProperties.PROPERTY_UID_LK_RESPONSIBILITY,
-                     MaTaPMetaProperties.PROPERTY_UID_ICONID,
-                     MaTaPMetaProperties.PROPERTY_UID_COMMENT,
-                     MaTaPMetaProperties.PROPERTY_UID_EQUIPMENT_DESCRIPTION,
-                     MaTaPMetaProperties.PROPERTY_UID_WORKORDER_NUMBER,
-                     MaTaPMetaProperties.PROPERTY_UID_LK_COMPANY_QUERY,
-                     MaTaPMetaProperties.PROPERTY_UID_PP_STATUS,
-                     MaTaPMetaProperties.PROPERTY_UID_LK_PLANT_SECTION,
-                     MaTaPMetaProperties.PROPERTY_UID_ISSUED,
-                     MaTaPMetaProperties.PROPERTY_UID_LK_OWNER,
-                     MaTaPMetaProperties.PROPERTY_UID_RESOLVED,
-                     MaTaPMetaProperties.PROPERTY_UID_PRIORITY,
-                     MaTaPMetaProperties.PROPERTY_UID_PP_DUEDATE,
-                     MaTaPMetaProperties.PROPERTY_UID_LK_EQUIPMENT,
-                     MaTaPMetaProperties.PROPERTY_UID_PP_DESCRIPTION,
-                     MaTaPMetaProperties.PROPERTY_UID_LK_ACTIVITY,
-                     MaTaPMetaProperties.PROPERTY_UID_LK_WORKORDER,
-                     MaTaPMetaProperties.PROPERTY_UID_LK_ZONE,
-                     MaTaPMetaProperties.PROPERTY_UID_LK_EQUIPMENT_TYPE,
-                     MaTaPMetaProperties.PROPERTY_UID_PP_NUMBER,
-                     MaTaPMetaProperties.PROPERTY_UID_LK_SUBSYSTEM,
-                     MaTaPMetaProperties.PROPERTY_UID_LK_EQUIPMENT_GROUP,
-                     MaTaPMetaProperties.PROPERTY_UID_LK_FUNCTIONALITY,
-                     MaTaPMetaProperties.PROPERTY_UID_SEQUENCE,
+                     DalvaVoMetaProperties.PROPERTY_UID_ACCEPTED,
+                     DalvaVoMetaProperties.PROPERTY_UID_LK_SYSTEM,
+                     DalvaVoMetaProperties.PROPERTY_UID_CONTRACTORS,
+                     DalvaVoMetaProperties.PROPERTY_UID_LK_EQUIPMENT_NUMBER,
+                     DalvaVoMetaProperties.PROPERTY_UID_SORTFIELD,
+                     DalvaVoMetaProperties.PROPERTY_UID_WO_DESCRIPTION,
+                     DalvaVoMetaProperties.PROPERTY_UID_LK_FUNCTIONAL_LOCATION,
+                     DalvaVoMetaProperties.PROPERTY_UID_LK_RESPONSIBILITY,
+                     DalvaVoMetaProperties.PROPERTY_UID_ICONID,
+                     DalvaVoMetaProperties.PROPERTY_UID_COMMENT,
+                     DalvaVoMetaProperties.PROPERTY_UID_EQUIPMENT_DESCRIPTION,
+                     DalvaVoMetaProperties.PROPERTY_UID_WORKORDER_NUMBER,
+                     DalvaVoMetaProperties.PROPERTY_UID_LK_COMPANY_QUERY,
+                     DalvaVoMetaProperties.PROPERTY_UID_PP_STATUS,
+                     DalvaVoMetaProperties.PROPERTY_UID_LK_PLANT_SECTION,
+                     DalvaVoMetaProperties.PROPERTY_UID_ISSUED,
+                     DalvaVoMetaProperties.PROPERTY_UID_LK_OWNER,
+                     DalvaVoMetaProperties.PROPERTY_UID_RESOLVED,
+                     DalvaVoMetaProperties.PROPERTY_UID_PRIORITY,
+                     DalvaVoMetaProperties.PROPERTY_UID_PP_DUEDATE,
+                     DalvaVoMetaProperties.PROPERTY_UID_LK_EQUIPMENT,
+                     DalvaVoMetaProperties.PROPERTY_UID_PP_DESCRIPTION,
+                     DalvaVoMetaProperties.PROPERTY_UID_LK_ACTIVITY,
+                     DalvaVoMetaProperties.PROPERTY_UID_LK_WORKORDER,
+                     DalvaVoMetaProperties.PROPERTY_UID_LK_ZONE,
+                     DalvaVoMetaProperties.PROPERTY_UID_LK_EQUIPMENT_TYPE,
+                     DalvaVoMetaProperties.PROPERTY_UID_PP_NUMBER,
+                     DalvaVoMetaProperties.PROPERTY_UID_LK_SUBSYSTEM,
+                     DalvaVoMetaProperties.PROPERTY_UID_LK_EQUIPMENT_GROUP,
+                     DalvaVoMetaProperties.PROPERTY_UID_LK_FUNCTIONALITY,
+                     DalvaVoMetaProperties.PROPERTY_UID_SEQUENCE,
                      
                     }
              );
@@ -74,10 +74,10 @@ namespace CYVIVEX.DALVAVO.SystemDefinitions
             // These four SELECTABLE flags match the four properties that
             // DetermineValueChangeLogActive logs. If a property is added to or removed from one
             // place, it should be changed in the other as well.
-            this.SetRelationPropertyValue(MaTaPMetaProperties.PROPERTY_UID_PP_DESCRIPTION, SystemStrings.SELECTABLE, true);
-            this.SetRelationPropertyValue(MaTaPMetaProperties.PROPERTY_UID_PRIORITY, SystemStrings.SELECTABLE, true);
-            this.SetRelationPropertyValue(MaTaPMetaProperties.PROPERTY_UID_LK_RESPONSIBILITY, SystemStrings.SELECTABLE, true);
-            this.SetRelationPropertyValue(MaTaPMetaProperties.PROPERTY_UID_PP_STATUS, SystemStrings.SELECTABLE, true);
+            this.SetRelationPropertyValue(DalvaVoMetaProperties.PROPERTY_UID_PP_DESCRIPTION, SystemStrings.SELECTABLE, true);
+            this.SetRelationPropertyValue(DalvaVoMetaProperties.PROPERTY_UID_PRIORITY, SystemStrings.SELECTABLE, true);
+            this.SetRelationPropertyValue(DalvaVoMetaProperties.PROPERTY_UID_LK_RESPONSIBILITY, SystemStrings.SELECTABLE, true);
+            this.SetRelationPropertyValue(DalvaVoMetaProperties.PROPERTY_UID_PP_STATUS, SystemStrings.SELECTABLE, true);
 
             // The classifications add status colour, child item and area templates, an icon and
             // sort order. The icon and sort order rely on ICONID and SORTFIELD being defined
@@ -131,10 +131,10 @@ namespace CYVIVEX.DALVAVO.SystemDefinitions
         {            
             if
             (
-                mProperty.UID == MaTaPMetaProperties.PROPERTY_UID_PP_DESCRIPTION ||
-                mProperty.UID == MaTaPMetaProperties.PROPERTY_UID_PRIORITY ||
-                mProperty.UID == MaTaPMetaProperties.PROPERTY_UID_LK_RESPONSIBILITY ||
-                mProperty.UID == MaTaPMetaProperties.PROPERTY_UID_PP_STATUS 
+                mProperty.UID == DalvaVoMetaProperties.PROPERTY_UID_PP_DESCRIPTION ||
+                mProperty.UID == DalvaVoMetaProperties.PROPERTY_UID_PRIORITY ||
+                mProperty.UID == DalvaVoMetaProperties.PROPERTY_UID_LK_RESPONSIBILITY ||
+                mProperty.UID == DalvaVoMetaProperties.PROPERTY_UID_PP_STATUS 
                 
             )
             {

@@ -21,12 +21,12 @@ namespace CYVIVEX.DALVAVO.SystemDefinitions
         {
             // The UID is set first, because the string and module setup below apply to this
             // identity.
-            this.InitUidAndEnvironment(GuidUtility.MATAP_QRF_ITEM_UID, environment);
+            this.InitUidAndEnvironment(GuidUtility.DALVAVO_QRF_ITEM_UID, environment);
             this.InitStrings(NAME, NAMESPACE, DESCRIPTION);
 
             this._parent = parent;
 
-            this.SetModuleId(MaTaPPlugin.ID);
+            this.SetModuleId(DalvaVoPlugin.ID);
         }
 
 

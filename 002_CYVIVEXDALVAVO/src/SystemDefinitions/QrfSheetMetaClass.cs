@@ -20,12 +20,12 @@ namespace CYVIVEX.DALVAVO.SystemDefinitions
         public QrfSheetMetaClass(CYVIVEXEnvironment environment, EngineeringObjectMetaClass parent)
         {
             // The UID is set first, so the strings and module id that follow belong to this class.
-            this.InitUidAndEnvironment(GuidUtility.MATAP_QRF_SHEET_UID, environment);
+            this.InitUidAndEnvironment(GuidUtility.DALVAVO_QRF_SHEET_UID, environment);
             this.InitStrings(NAME, NAMESPACE, DESCRIPTION);
 
             this._parent = parent;
 
-            this.SetModuleId(MaTaPPlugin.ID);
+            this.SetModuleId(DalvaVoPlugin.ID);
         }
 
 

@@ -20,12 +20,12 @@ namespace CYVIVEX.DALVAVO.SystemDefinitions
         public QrfTemplateMetaClass(CYVIVEXEnvironment environment, EngineeringObjectMetaClass parent)
         {
             // The UID is set before the strings and module id, which attach to this identity.
-            this.InitUidAndEnvironment(GuidUtility.MATAP_QRF_TEMPLATE_UID, environment);
+            this.InitUidAndEnvironment(GuidUtility.DALVAVO_QRF_TEMPLATE_UID, environment);
             this.InitStrings(NAME, NAMESPACE, DESCRIPTION);
 
             this._parent = parent;
 
-            this.SetModuleId(MaTaPPlugin.ID);
+            this.SetModuleId(DalvaVoPlugin.ID);
         }
 
 

@@ -14,9 +14,9 @@ namespace CYVIVEX.DALVAVO.SystemDefinitions
 
         public QueryMetaClass(CYVIVEXEnvironment environment)
         {
-            InitUidAndEnvironment(GuidUtility.MATAP_QUERY_MC_UID, environment);
+            InitUidAndEnvironment(GuidUtility.DALVAVO_QUERY_MC_UID, environment);
             InitStrings(NAME, NAMESPACE, DESCRIPTION);
-            SetModuleId(MaTaPPlugin.ID);
+            SetModuleId(DalvaVoPlugin.ID);
             // An empty list is passed, so the class declares no extra properties.
             DefineMetaProperties(new List<System.Guid>());
         }

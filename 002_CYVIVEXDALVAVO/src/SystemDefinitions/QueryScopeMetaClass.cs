@@ -31,9 +31,9 @@ namespace CYVIVEX.DALVAVO.SystemDefinitions
         public QueryScopeMetaClass(CYVIVEXEnvironment environment){
             // The environment must be set here, because Inheritance reads it later to find the
             // parent.
-            this.InitUidAndEnvironment(GuidUtility.MATAP_QUERY_SCOPE_UID, environment);
+            this.InitUidAndEnvironment(GuidUtility.DALVAVO_QUERY_SCOPE_UID, environment);
 	        this.InitStrings(NAME, NAMESPACE, DESCRIPTION);
-            this.SetModuleId(MaTaPPlugin.ID);
+            this.SetModuleId(DalvaVoPlugin.ID);
             // The list is empty, so this type adds no properties of its own.
             this.DefineMetaProperties(new List<Guid>() {});
 	    }

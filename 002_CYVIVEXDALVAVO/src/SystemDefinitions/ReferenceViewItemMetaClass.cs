@@ -34,9 +34,9 @@ namespace CYVIVEX.DALVAVO.SystemDefinitions
         {
             // The environment must be set here, because Inheritance reads it later to find the
             // host's view item object.
-            this.InitUidAndEnvironment(GuidUtility.MATAP_REFERENCE_VIEW_ITEM_UID, environment);
+            this.InitUidAndEnvironment(GuidUtility.DALVAVO_REFERENCE_VIEW_ITEM_UID, environment);
             this.InitStrings(NAME, NAMESPACE, DESCRIPTION);
-            this.SetModuleId(MaTaPPlugin.ID);
+            this.SetModuleId(DalvaVoPlugin.ID);
             this.DefineMetaProperties(new List<Guid>() { });
         }
         #region Classifications

@@ -18,10 +18,10 @@ namespace CYVIVEX.DALVAVO.SystemDefinitions
 
         public RelationDataMetaClass(CYVIVEXEnvironment environment)
         {
-            this.InitUidAndEnvironment(GuidUtility.MATAP_RELATIONDATA_UID, environment);
+            this.InitUidAndEnvironment(GuidUtility.DALVAVO_RELATIONDATA_UID, environment);
             this.InitStrings(NAME, NAMESPACE, DESCRIPTION);
 
-            this.SetModuleId(MaTaPPlugin.ID);
+            this.SetModuleId(DalvaVoPlugin.ID);
 
             // The property list is deliberately empty. Every property this class has comes from
             // the custom relation data base class.

@@ -25,7 +25,7 @@ namespace CYVIVEX.DALVAVO.SystemDefinitions
 
             this._parent = parent;
 
-            this.SetModuleId(MaTaPPlugin.ID);
+            this.SetModuleId(DalvaVoPlugin.ID);
         }
 
 

@@ -34,15 +34,15 @@ namespace CYVIVEX.DALVAVO.SystemDefinitions
 
             m_parent = parent;
 
-            this.SetModuleId(MaTaPPlugin.ID);
+            this.SetModuleId(DalvaVoPlugin.ID);
 
             // Links the attachment by equipment, operation and work order number lookups, not by
             // direct object links as punchpoint attachments do.
             DefineMetaProperties(new List<Guid>
             {
-                MaTaPMetaProperties.PROPERTY_UID_LK_EQUIPMENT_NUMBER,
-                MaTaPMetaProperties.PROPERTY_UID_LK_OPERATION_NUMBER,
-                MaTaPMetaProperties.PROPERTY_UID_LK_WORKORDER_NUMBER
+                DalvaVoMetaProperties.PROPERTY_UID_LK_EQUIPMENT_NUMBER,
+                DalvaVoMetaProperties.PROPERTY_UID_LK_OPERATION_NUMBER,
+                DalvaVoMetaProperties.PROPERTY_UID_LK_WORKORDER_NUMBER
             });
         }
         #endregion

@@ -36,9 +36,9 @@ namespace CYVIVEX.DALVAVO.SystemDefinitions
             // The parent is stored before the uid and environment are set; null is not rejected
             // here, and Inheritance would then return null.
             m_parent = parent;
-            this.InitUidAndEnvironment(GuidUtility.MATAP_STANDARD_ACTION, environment);
+            this.InitUidAndEnvironment(GuidUtility.DALVAVO_STANDARD_ACTION, environment);
             this.InitStrings(NAME, NAMESPACE, DESCRIPTION);
-            this.SetModuleId(MaTaPPlugin.ID);
+            this.SetModuleId(DalvaVoPlugin.ID);
             // The list is empty, so this type adds no properties of its own and relies on what it
             // inherits from its parent.
             this.DefineMetaProperties(new List<Guid>() {});

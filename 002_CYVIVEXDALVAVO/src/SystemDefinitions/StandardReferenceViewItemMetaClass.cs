@@ -33,9 +33,9 @@ namespace CYVIVEX.DALVAVO.SystemDefinitions
         public StandardReferenceViewItemMetaClass(CYVIVEXEnvironment environment, ReferenceViewItemMetaClass parent)
         {
             // The uid and environment are set first; the parent is not checked for null.
-            this.InitUidAndEnvironment(GuidUtility.MATAP_STD_REFERENCE_VIEW_ITEM_UID, environment);
+            this.InitUidAndEnvironment(GuidUtility.DALVAVO_STD_REFERENCE_VIEW_ITEM_UID, environment);
             this.InitStrings(NAME, NAMESPACE, DESCRIPTION);
-            this.SetModuleId(MaTaPPlugin.ID);
+            this.SetModuleId(DalvaVoPlugin.ID);
             m_parent = parent;
             // The list is empty, so this type carries only the properties it inherits from the
             // reference view item.

@@ -19,19 +19,19 @@ namespace CYVIVEX.DALVAVO.SystemDefinitions
 
         public StaticObjectMetaClass(CYVIVEXEnvironment environment, BaseMetaClass parent)
         {
-            this.InitUidAndEnvironment(GuidUtility.MATAP_STATIC_OBJECT_UID, environment);
+            this.InitUidAndEnvironment(GuidUtility.DALVAVO_STATIC_OBJECT_UID, environment);
             this.InitStrings(NAME, NAMESPACE, DESCRIPTION);
 
             this._parent = parent;
 
-            this.SetModuleId(MaTaPPlugin.ID);
+            this.SetModuleId(DalvaVoPlugin.ID);
 
             // Every static object, and so every subsystem as well, can link to both an engineering
             // project and a turnaround project.
             this.DefineMetaProperties(new List<Guid>
             {
-                    MaTaPMetaProperties.PROPERTY_UID_LK_PROJECT_ENGINEERING,
-                    MaTaPMetaProperties.PROPERTY_UID_LK_PROJECT_TURNAROUND,
+                    DalvaVoMetaProperties.PROPERTY_UID_LK_PROJECT_ENGINEERING,
+                    DalvaVoMetaProperties.PROPERTY_UID_LK_PROJECT_TURNAROUND,
                 }
              );
         }

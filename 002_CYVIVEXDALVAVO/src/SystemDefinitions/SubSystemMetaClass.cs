@@ -20,21 +20,21 @@ namespace CYVIVEX.DALVAVO.SystemDefinitions
 
         public SubSystemMetaClass(CYVIVEXEnvironment environment, StaticObjectMetaClass parent)
         {
-            this.InitUidAndEnvironment(GuidUtility.MATAP_SUBSYSTEM_UID, environment);
+            this.InitUidAndEnvironment(GuidUtility.DALVAVO_SUBSYSTEM_UID, environment);
             this.InitStrings(NAME, NAMESPACE, DESCRIPTION);
 
             this._parent = parent;
 
-            this.SetModuleId(MaTaPPlugin.ID);
+            this.SetModuleId(DalvaVoPlugin.ID);
 
             // Adds the precommissioning flag and links to a plant section, a system and a
             // functionality on top of the inherited project links.
             this.DefineMetaProperties(new List<Guid>
             {
-                     MaTaPMetaProperties.PROPERTY_UID_SHOW_ON_PRECOM,
-                     MaTaPMetaProperties.PROPERTY_UID_LK_PLANT_SECTION,
-                     MaTaPMetaProperties.PROPERTY_UID_LK_SYSTEM,
-                     MaTaPMetaProperties.PROPERTY_UID_LK_FUNCTIONALITY
+                     DalvaVoMetaProperties.PROPERTY_UID_SHOW_ON_PRECOM,
+                     DalvaVoMetaProperties.PROPERTY_UID_LK_PLANT_SECTION,
+                     DalvaVoMetaProperties.PROPERTY_UID_LK_SYSTEM,
+                     DalvaVoMetaProperties.PROPERTY_UID_LK_FUNCTIONALITY
 
                 }
              );

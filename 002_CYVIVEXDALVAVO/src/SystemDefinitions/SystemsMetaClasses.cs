@@ -33,7 +33,7 @@ namespace CYVIVEX.DALVAVO.SystemDefinitions
         {
             InitUidAndEnvironment(GuidUtility.PX_EQUIPMENTTYPE_UID, environment);
             InitStrings(NAME, NAMESPACE, DESCRIPTION);
-            SetModuleId(MaTaPPlugin.ID);
+            SetModuleId(DalvaVoPlugin.ID);
             _parent = parent;
             // This is a virtual call made from the constructor. A derived override runs before the
             // derived constructor body, so it must not rely on fields that constructor sets.
@@ -55,11 +55,11 @@ namespace CYVIVEX.DALVAVO.SystemDefinitions
             // pass -1. Every entry uses proxyModeNoUpdate.
             var metaProxyProperties = new List<MetaProxyPropertyInfo>
             {
-                new MetaProxyPropertyInfo(environment, MaTaPMetaProxyProperties.PROPERTY_UID_ID, true, -1,
-                    ProxyUpdateModes.proxyModeNoUpdate, MaTaPMetaProperties.PROPERTY_UID_KEY, ""),
-                new MetaProxyPropertyInfo(environment, MaTaPMetaProxyProperties.PROPERTY_UID_EQUIPMENT_TYPE, false, -1,
+                new MetaProxyPropertyInfo(environment, DalvaVoMetaProxyProperties.PROPERTY_UID_ID, true, -1,
+                    ProxyUpdateModes.proxyModeNoUpdate, DalvaVoMetaProperties.PROPERTY_UID_KEY, ""),
+                new MetaProxyPropertyInfo(environment, DalvaVoMetaProxyProperties.PROPERTY_UID_EQUIPMENT_TYPE, false, -1,
                     ProxyUpdateModes.proxyModeNoUpdate, GuidUtility.NAME_METAPROPERTY_UID, ""),
-                new MetaProxyPropertyInfo(environment, MaTaPMetaProxyProperties.PROPERTY_UID_PX_DESCR, false, 1,
+                new MetaProxyPropertyInfo(environment, DalvaVoMetaProxyProperties.PROPERTY_UID_PX_DESCR, false, 1,
                     ProxyUpdateModes.proxyModeNoUpdate,
                     CYVIVEX.Data.SystemDefinitions.MainSystemMetaProperties.PROPERTY_UID_DESCR, "")
             };
@@ -120,7 +120,7 @@ namespace CYVIVEX.DALVAVO.SystemDefinitions
         {
             InitUidAndEnvironment(GuidUtility.PX_EQUIPMENTGROUP_UID, environment);
             InitStrings(NAME, NAMESPACE, DESCRIPTION);
-            SetModuleId(MaTaPPlugin.ID);
+            SetModuleId(DalvaVoPlugin.ID);
             _parent = parent;
             DefineMetaProxyProperties(environment);
             SetTargetType(target);
@@ -135,11 +135,11 @@ namespace CYVIVEX.DALVAVO.SystemDefinitions
             // argument where the others carry -1.
             var metaProxyProperties = new List<MetaProxyPropertyInfo>
             {
-                new MetaProxyPropertyInfo(environment, MaTaPMetaProxyProperties.PROPERTY_UID_ID, true, -1,
-                    ProxyUpdateModes.proxyModeNoUpdate, MaTaPMetaProperties.PROPERTY_UID_KEY, ""),
-                new MetaProxyPropertyInfo(environment, MaTaPMetaProxyProperties.PROPERTY_UID_EQUIPMENT_GROUP, false, -1,
+                new MetaProxyPropertyInfo(environment, DalvaVoMetaProxyProperties.PROPERTY_UID_ID, true, -1,
+                    ProxyUpdateModes.proxyModeNoUpdate, DalvaVoMetaProperties.PROPERTY_UID_KEY, ""),
+                new MetaProxyPropertyInfo(environment, DalvaVoMetaProxyProperties.PROPERTY_UID_EQUIPMENT_GROUP, false, -1,
                     ProxyUpdateModes.proxyModeNoUpdate, GuidUtility.NAME_METAPROPERTY_UID, ""),
-                new MetaProxyPropertyInfo(environment, MaTaPMetaProxyProperties.PROPERTY_UID_PX_DESCR, false, 1,
+                new MetaProxyPropertyInfo(environment, DalvaVoMetaProxyProperties.PROPERTY_UID_PX_DESCR, false, 1,
                     ProxyUpdateModes.proxyModeNoUpdate,
                     CYVIVEX.Data.SystemDefinitions.MainSystemMetaProperties.PROPERTY_UID_DESCR, "")
             };
@@ -203,7 +203,7 @@ namespace CYVIVEX.DALVAVO.SystemDefinitions
         {
             InitUidAndEnvironment(GuidUtility.PX_DOCUMENT_UID, environment);
             InitStrings(NAME, NAMESPACE, DESCRIPTION);
-            SetModuleId(MaTaPPlugin.ID);
+            SetModuleId(DalvaVoPlugin.ID);
             _parent = parent;
             DefineMetaProxyProperties(environment);
         }
@@ -218,13 +218,13 @@ namespace CYVIVEX.DALVAVO.SystemDefinitions
             // Each is paired with its own lookup property.
             var metaProxyProperties = new List<MetaProxyPropertyInfo>
             {
-                new MetaProxyPropertyInfo(environment, MaTaPMetaProxyProperties.PROPERTY_UID_TARGET_NAME, false, -1,
+                new MetaProxyPropertyInfo(environment, DalvaVoMetaProxyProperties.PROPERTY_UID_TARGET_NAME, false, -1,
                     ProxyUpdateModes.proxyModeNoUpdate,
                     CYVIVEX.Data.SystemDefinitions.MainSystemMetaProperties.PROPERTY_UID_DESCR, ""),
-                new MetaProxyPropertyInfo(environment, MaTaPMetaProxyProperties.PROPERTY_UID_PROJECT_TURNAROUND, false, -1,
-                    ProxyUpdateModes.proxyModeNoUpdate, MaTaPMetaProperties.PROPERTY_UID_LK_PROJECT_TURNAROUND, "PRJ_TURNAROUND"),
-                new MetaProxyPropertyInfo(environment, MaTaPMetaProxyProperties.PROPERTY_UID_PROJECT_ENGINEERING, false, -1,
-                    ProxyUpdateModes.proxyModeNoUpdate, MaTaPMetaProperties.PROPERTY_UID_LK_PROJECT_ENGINEERING, "PRJ_ENGINEERING")
+                new MetaProxyPropertyInfo(environment, DalvaVoMetaProxyProperties.PROPERTY_UID_PROJECT_TURNAROUND, false, -1,
+                    ProxyUpdateModes.proxyModeNoUpdate, DalvaVoMetaProperties.PROPERTY_UID_LK_PROJECT_TURNAROUND, "PRJ_TURNAROUND"),
+                new MetaProxyPropertyInfo(environment, DalvaVoMetaProxyProperties.PROPERTY_UID_PROJECT_ENGINEERING, false, -1,
+                    ProxyUpdateModes.proxyModeNoUpdate, DalvaVoMetaProperties.PROPERTY_UID_LK_PROJECT_ENGINEERING, "PRJ_ENGINEERING")
             };
 
             DefineMetaProxyProperties(metaProxyProperties);
@@ -281,7 +281,7 @@ namespace CYVIVEX.DALVAVO.SystemDefinitions
         {
             InitUidAndEnvironment(GuidUtility.PX_PREPARATION_DOCUMENT_UID, environment);
             InitStrings(NAME, NAMESPACE, DESCRIPTION);
-            SetModuleId(MaTaPPlugin.ID);
+            SetModuleId(DalvaVoPlugin.ID);
             _parent = parent;
             DefineMetaProxyProperties(environment);
             SetTargetType(target);
@@ -297,9 +297,9 @@ namespace CYVIVEX.DALVAVO.SystemDefinitions
             // number.
             var metaProxyProperties = new List<MetaProxyPropertyInfo>
             {
-                new MetaProxyPropertyInfo(environment, MaTaPMetaProxyProperties.PROPERTY_UID_LK_WORKORDER, false, -1, ProxyUpdateModes.proxyModeNoUpdate,
-                    MaTaPMetaProperties.PROPERTY_UID_LK_WORKORDER_NUMBER, ""),
-                new MetaProxyPropertyInfo(environment, MaTaPMetaProxyProperties.PROPERTY_UID_WORKORDER, false, -1,
+                new MetaProxyPropertyInfo(environment, DalvaVoMetaProxyProperties.PROPERTY_UID_LK_WORKORDER, false, -1, ProxyUpdateModes.proxyModeNoUpdate,
+                    DalvaVoMetaProperties.PROPERTY_UID_LK_WORKORDER_NUMBER, ""),
+                new MetaProxyPropertyInfo(environment, DalvaVoMetaProxyProperties.PROPERTY_UID_WORKORDER, false, -1,
                     ProxyUpdateModes.proxyModeNoUpdate, System.Guid.Empty, "")
             };
             DefineMetaProxyProperties(metaProxyProperties);
@@ -354,7 +354,7 @@ namespace CYVIVEX.DALVAVO.SystemDefinitions
         {
             InitUidAndEnvironment(GuidUtility.PX_USER_UID, environment);
             InitStrings(NAME, NAMESPACE, DESCRIPTION);
-            SetModuleId(MaTaPPlugin.ID);
+            SetModuleId(DalvaVoPlugin.ID);
             _parent = parent;
             DefineMetaProxyProperties(environment);
             SetTargetType(target);
@@ -371,25 +371,25 @@ namespace CYVIVEX.DALVAVO.SystemDefinitions
             // paired with its own target.
             var metaProxyProperties = new List<MetaProxyPropertyInfo>
             {
-                new MetaProxyPropertyInfo(environment, MaTaPMetaProxyProperties.PROPERTY_UID_ID, true, -1, ProxyUpdateModes.proxyModeNoUpdate, MaTaPMetaProperties.PROPERTY_UID_KEY, ""),
-                new MetaProxyPropertyInfo(environment, MaTaPMetaProxyProperties.PROPERTY_UID_NAME, false, -1, ProxyUpdateModes.proxyModeNoUpdate, CYVIVEX.Data.SystemDefinitions.SessionMetaProperties.PROPERTY_UID_DOMAINNAME, ""),
-                new MetaProxyPropertyInfo(environment, MaTaPMetaProxyProperties.PROPERTY_UID_NFC, false, -1, ProxyUpdateModes.proxyModeNoUpdate, MaTaPSystemMetaProperties.PROPERTY_UID_NFC_ID, ""),
-                new MetaProxyPropertyInfo(environment, MaTaPMetaProxyProperties.PROPERTY_UID_DESKTOP_LOGIN, false, -1, ProxyUpdateModes.proxyModeNoUpdate, MaTaPSystemMetaProperties.PROPERTY_UID_LOGINNAME, ""),
-                new MetaProxyPropertyInfo(environment, MaTaPMetaProxyProperties.PROPERTY_UID_MOBILE_LOGIN, false, -1, ProxyUpdateModes.proxyModeNoUpdate, MaTaPSystemMetaProperties.PROPERTY_UID_MOBILE_LOGINNAME, ""),
-                new MetaProxyPropertyInfo(environment, MaTaPMetaProxyProperties.PROPERTY_UID_PASSWORD, false, -1, ProxyUpdateModes.proxyModeNoUpdate, CYVIVEX.Data.SystemDefinitions.SessionMetaProperties.PROPERTY_UID_PASSWORD, ""),
-                new MetaProxyPropertyInfo(environment, MaTaPMetaProxyProperties.PROPERTY_UID_COMPANYCODE, false, -1, ProxyUpdateModes.proxyModeNoUpdate, System.Guid.Empty, ""),
-                new MetaProxyPropertyInfo(environment, MaTaPMetaProxyProperties.PROPERTY_UID_LK_COMPANY, false, -1, ProxyUpdateModes.proxyModeNoUpdate, MaTaPSystemMetaProperties.PROPERTY_UID_LK_COMPANY, ""),
-                new MetaProxyPropertyInfo(environment, MaTaPMetaProxyProperties.PROPERTY_UID_REPORTING_USERRIGHTS, false, -1, ProxyUpdateModes.proxyModeNoUpdate, MaTaPSystemMetaProperties.PROPERTY_UID_USER_RIGHTS, ""),
-                new MetaProxyPropertyInfo(environment, MaTaPMetaProxyProperties.PROPERTY_UID_PUNCHPOINT_USERRIGHTS, false, -1, ProxyUpdateModes.proxyModeNoUpdate, MaTaPSystemMetaProperties.PROPERTY_UID_USER_RIGHTS_PP, ""),
-                new MetaProxyPropertyInfo(environment, MaTaPMetaProxyProperties.PPROPERTY_UID_SCOPECHANGE_USERRIGHTS, false, -1, ProxyUpdateModes.proxyModeNoUpdate, MaTaPSystemMetaProperties.PROPERTY_UID_USER_RIGHT_SC,""),
-                new MetaProxyPropertyInfo(environment, MaTaPMetaProxyProperties.PPROPERTY_UID_SUPERUSER_USERRIGHTS, false, -1, ProxyUpdateModes.proxyModeNoUpdate, MaTaPSystemMetaProperties.PROPERTY_UID_USER_RIGHTS_SU, ""),
-                new MetaProxyPropertyInfo(environment, MaTaPMetaProxyProperties.PROPERTY_UID_COMMENT, false, -1, ProxyUpdateModes.proxyModeNoUpdate, MaTaPSystemMetaProperties.PROPERTY_UID_MP_USER_COMMENT, ""),
-                new MetaProxyPropertyInfo(environment, MaTaPMetaProxyProperties.PROPERTY_UID_MP_POSITION, false, -1, ProxyUpdateModes.proxyModeNoUpdate, MaTaPSystemMetaProperties.PROPERTY_UID_MP_POSITION, ""),
-                new MetaProxyPropertyInfo(environment, MaTaPMetaProxyProperties.PROPERTY_UID_MP_AVAILABLITY, false, -1, ProxyUpdateModes.proxyModeNoUpdate, MaTaPSystemMetaProperties.PROPERTY_UID_MP_AVAILABLITY, ""),
-                new MetaProxyPropertyInfo(environment, MaTaPMetaProxyProperties.PROPERTY_UID_MP_ADRESS, false, -1, ProxyUpdateModes.proxyModeNoUpdate, MaTaPSystemMetaProperties.PROPERTY_UID_MP_ADRESS, ""),
-                new MetaProxyPropertyInfo(environment, MaTaPMetaProxyProperties.PROPERTY_UID_MP_SKYPE, false, -1, ProxyUpdateModes.proxyModeNoUpdate, MaTaPSystemMetaProperties.PROPERTY_UID_MP_SKYPE_CONTACT, ""),
-                new MetaProxyPropertyInfo(environment, MaTaPMetaProxyProperties.PROPERTY_UID_MP_TELEPHONE_NUMBER, false, -1, ProxyUpdateModes.proxyModeNoUpdate, MaTaPSystemMetaProperties.PROPERTY_UID_MP_TELEPHONE_NUMER, ""),
-                new MetaProxyPropertyInfo(environment, MaTaPMetaProxyProperties.PROPERTY_UID_MP_EMAIL, false, -1, ProxyUpdateModes.proxyModeNoUpdate, MaTaPSystemMetaProperties.PROPERTY_UID_MP_EMAIL, "")
+                new MetaProxyPropertyInfo(environment, DalvaVoMetaProxyProperties.PROPERTY_UID_ID, true, -1, ProxyUpdateModes.proxyModeNoUpdate, DalvaVoMetaProperties.PROPERTY_UID_KEY, ""),
+                new MetaProxyPropertyInfo(environment, DalvaVoMetaProxyProperties.PROPERTY_UID_NAME, false, -1, ProxyUpdateModes.proxyModeNoUpdate, CYVIVEX.Data.SystemDefinitions.SessionMetaProperties.PROPERTY_UID_DOMAINNAME, ""),
+                new MetaProxyPropertyInfo(environment, DalvaVoMetaProxyProperties.PROPERTY_UID_NFC, false, -1, ProxyUpdateModes.proxyModeNoUpdate, DalvaVoSystemMetaProperties.PROPERTY_UID_NFC_ID, ""),
+                new MetaProxyPropertyInfo(environment, DalvaVoMetaProxyProperties.PROPERTY_UID_DESKTOP_LOGIN, false, -1, ProxyUpdateModes.proxyModeNoUpdate, DalvaVoSystemMetaProperties.PROPERTY_UID_LOGINNAME, ""),
+                new MetaProxyPropertyInfo(environment, DalvaVoMetaProxyProperties.PROPERTY_UID_MOBILE_LOGIN, false, -1, ProxyUpdateModes.proxyModeNoUpdate, DalvaVoSystemMetaProperties.PROPERTY_UID_MOBILE_LOGINNAME, ""),
+                new MetaProxyPropertyInfo(environment, DalvaVoMetaProxyProperties.PROPERTY_UID_PASSWORD, false, -1, ProxyUpdateModes.proxyModeNoUpdate, CYVIVEX.Data.SystemDefinitions.SessionMetaProperties.PROPERTY_UID_PASSWORD, ""),
+                new MetaProxyPropertyInfo(environment, DalvaVoMetaProxyProperties.PROPERTY_UID_COMPANYCODE, false, -1, ProxyUpdateModes.proxyModeNoUpdate, System.Guid.Empty, ""),
+                new MetaProxyPropertyInfo(environment, DalvaVoMetaProxyProperties.PROPERTY_UID_LK_COMPANY, false, -1, ProxyUpdateModes.proxyModeNoUpdate, DalvaVoSystemMetaProperties.PROPERTY_UID_LK_COMPANY, ""),
+                new MetaProxyPropertyInfo(environment, DalvaVoMetaProxyProperties.PROPERTY_UID_REPORTING_USERRIGHTS, false, -1, ProxyUpdateModes.proxyModeNoUpdate, DalvaVoSystemMetaProperties.PROPERTY_UID_USER_RIGHTS, ""),
+                new MetaProxyPropertyInfo(environment, DalvaVoMetaProxyProperties.PROPERTY_UID_PUNCHPOINT_USERRIGHTS, false, -1, ProxyUpdateModes.proxyModeNoUpdate, DalvaVoSystemMetaProperties.PROPERTY_UID_USER_RIGHTS_PP, ""),
+                new MetaProxyPropertyInfo(environment, DalvaVoMetaProxyProperties.PPROPERTY_UID_SCOPECHANGE_USERRIGHTS, false, -1, ProxyUpdateModes.proxyModeNoUpdate, DalvaVoSystemMetaProperties.PROPERTY_UID_USER_RIGHT_SC,""),
+                new MetaProxyPropertyInfo(environment, DalvaVoMetaProxyProperties.PPROPERTY_UID_SUPERUSER_USERRIGHTS, false, -1, ProxyUpdateModes.proxyModeNoUpdate, DalvaVoSystemMetaProperties.PROPERTY_UID_USER_RIGHTS_SU, ""),
+                new MetaProxyPropertyInfo(environment, DalvaVoMetaProxyProperties.PROPERTY_UID_COMMENT, false, -1, ProxyUpdateModes.proxyModeNoUpdate, DalvaVoSystemMetaProperties.PROPERTY_UID_MP_USER_COMMENT, ""),
+                new MetaProxyPropertyInfo(environment, DalvaVoMetaProxyProperties.PROPERTY_UID_MP_POSITION, false, -1, ProxyUpdateModes.proxyModeNoUpdate, DalvaVoSystemMetaProperties.PROPERTY_UID_MP_POSITION, ""),
+                new MetaProxyPropertyInfo(environment, DalvaVoMetaProxyProperties.PROPERTY_UID_MP_AVAILABLITY, false, -1, ProxyUpdateModes.proxyModeNoUpdate, DalvaVoSystemMetaProperties.PROPERTY_UID_MP_AVAILABLITY, ""),
+                new MetaProxyPropertyInfo(environment, DalvaVoMetaProxyProperties.PROPERTY_UID_MP_ADRESS, false, -1, ProxyUpdateModes.proxyModeNoUpdate, DalvaVoSystemMetaProperties.PROPERTY_UID_MP_ADRESS, ""),
+                new MetaProxyPropertyInfo(environment, DalvaVoMetaProxyProperties.PROPERTY_UID_MP_SKYPE, false, -1, ProxyUpdateModes.proxyModeNoUpdate, DalvaVoSystemMetaProperties.PROPERTY_UID_MP_SKYPE_CONTACT, ""),
+                new MetaProxyPropertyInfo(environment, DalvaVoMetaProxyProperties.PROPERTY_UID_MP_TELEPHONE_NUMBER, false, -1, ProxyUpdateModes.proxyModeNoUpdate, DalvaVoSystemMetaProperties.PROPERTY_UID_MP_TELEPHONE_NUMER, ""),
+                new MetaProxyPropertyInfo(environment, DalvaVoMetaProxyProperties.PROPERTY_UID_MP_EMAIL, false, -1, ProxyUpdateModes.proxyModeNoUpdate, DalvaVoSystemMetaProperties.PROPERTY_UID_MP_EMAIL, "")
 
             };
 
@@ -445,7 +445,7 @@ namespace CYVIVEX.DALVAVO.SystemDefinitions
         {
             InitUidAndEnvironment(GuidUtility.PX_MATERIAL_UID, environment);
             InitStrings(NAME, NAMESPACE, DESCRIPTION);
-            SetModuleId(MaTaPPlugin.ID);
+            SetModuleId(DalvaVoPlugin.ID);
             _parent = parent;
             DefineMetaProxyProperties(environment);
             SetTargetType(target);
@@ -461,26 +461,26 @@ namespace CYVIVEX.DALVAVO.SystemDefinitions
             // remaining entries map field to field with no update.
             var metaProxyProperties = new List<MetaProxyPropertyInfo>
             {
-                new MetaProxyPropertyInfo(environment, MaTaPMetaProxyProperties.PROPERTY_UID_ID, true, -1,
-                    ProxyUpdateModes.proxyModeNoUpdate, MaTaPMetaProperties.PROPERTY_UID_KEY, ""),
-                new MetaProxyPropertyInfo(environment, MaTaPMetaProxyProperties.PROPERTY_UID_OPERATIONID,
+                new MetaProxyPropertyInfo(environment, DalvaVoMetaProxyProperties.PROPERTY_UID_ID, true, -1,
+                    ProxyUpdateModes.proxyModeNoUpdate, DalvaVoMetaProperties.PROPERTY_UID_KEY, ""),
+                new MetaProxyPropertyInfo(environment, DalvaVoMetaProxyProperties.PROPERTY_UID_OPERATIONID,
                     false, -1, ProxyUpdateModes.proxyModeNoUpdate, System.Guid.Empty, ""),
-                new MetaProxyPropertyInfo(environment, MaTaPMetaProxyProperties.PROPERTY_UID_LK_OPERATION_NUMBER, false,
-                    -1, ProxyUpdateModes.proxyModeNoUpdate, MaTaPMetaProperties.PROPERTY_UID_LK_OPERATION_NUMBER, ""),
-                new MetaProxyPropertyInfo(environment, MaTaPMetaProxyProperties.PROPERTY_UID_MATERIAL_NUMBER,
-                    false, -1, ProxyUpdateModes.proxyModeNoUpdate, MaTaPMetaProperties.PROPERTY_UID_MATERIAL_NUMBER, ""),
-                new MetaProxyPropertyInfo(environment, MaTaPMetaProxyProperties.PROPERTY_UID_MATERIAL_DESCR,
-                    false, -1, ProxyUpdateModes.proxyModeNoUpdate, MaTaPMetaProperties.PROPERTY_UID_MATERIAL_DESCRIPTION, ""),
-                 new MetaProxyPropertyInfo(environment, MaTaPMetaProxyProperties.PROPERTY_UID_BOMITEMNUMBER,
-                    false, -1, ProxyUpdateModes.proxyModeNoUpdate, MaTaPMetaProperties.PROPERTY_UID_ITEM_NUMBER, ""),
-                new MetaProxyPropertyInfo(environment, MaTaPMetaProxyProperties.PROPERTY_UID_ITEM_CATEGORY,
-                    false, -1, ProxyUpdateModes.proxyModeNoUpdate, MaTaPMetaProperties.PROPERTY_UID_ITEM_CATEGORY, ""),
-                new MetaProxyPropertyInfo(environment, MaTaPMetaProxyProperties.PROPERTY_UID_REQUIREMENT_QUANTITY,
-                    false, -1, ProxyUpdateModes.proxyModeNoUpdate, MaTaPMetaProperties.PROPERTY_UID_REQUIREMENT_QUANTITY, ""),
-                new MetaProxyPropertyInfo(environment, MaTaPMetaProxyProperties.PROPERTY_UID_BASE_UNIT_OF_MEASURE, false, -1,
-                    ProxyUpdateModes.proxyModeNoUpdate, MaTaPMetaProperties.PROPERTY_UID_BASE_UNIT_OF_MEASURE, ""),
-                new MetaProxyPropertyInfo(environment, MaTaPMetaProxyProperties.PROPERTY_UID_SHORTTEXT,
-                    false, -1, ProxyUpdateModes.proxyModeNoUpdate, MaTaPMetaProperties.PROPERTY_UID_SHORT_TEXT, "")
+                new MetaProxyPropertyInfo(environment, DalvaVoMetaProxyProperties.PROPERTY_UID_LK_OPERATION_NUMBER, false,
+                    -1, ProxyUpdateModes.proxyModeNoUpdate, DalvaVoMetaProperties.PROPERTY_UID_LK_OPERATION_NUMBER, ""),
+                new MetaProxyPropertyInfo(environment, DalvaVoMetaProxyProperties.PROPERTY_UID_MATERIAL_NUMBER,
+                    false, -1, ProxyUpdateModes.proxyModeNoUpdate, DalvaVoMetaProperties.PROPERTY_UID_MATERIAL_NUMBER, ""),
+                new MetaProxyPropertyInfo(environment, DalvaVoMetaProxyProperties.PROPERTY_UID_MATERIAL_DESCR,
+                    false, -1, ProxyUpdateModes.proxyModeNoUpdate, DalvaVoMetaProperties.PROPERTY_UID_MATERIAL_DESCRIPTION, ""),
+                 new MetaProxyPropertyInfo(environment, DalvaVoMetaProxyProperties.PROPERTY_UID_BOMITEMNUMBER,
+                    false, -1, ProxyUpdateModes.proxyModeNoUpdate, DalvaVoMetaProperties.PROPERTY_UID_ITEM_NUMBER, ""),
+                new MetaProxyPropertyInfo(environment, DalvaVoMetaProxyProperties.PROPERTY_UID_ITEM_CATEGORY,
+                    false, -1, ProxyUpdateModes.proxyModeNoUpdate, DalvaVoMetaProperties.PROPERTY_UID_ITEM_CATEGORY, ""),
+                new MetaProxyPropertyInfo(environment, DalvaVoMetaProxyProperties.PROPERTY_UID_REQUIREMENT_QUANTITY,
+                    false, -1, ProxyUpdateModes.proxyModeNoUpdate, DalvaVoMetaProperties.PROPERTY_UID_REQUIREMENT_QUANTITY, ""),
+                new MetaProxyPropertyInfo(environment, DalvaVoMetaProxyProperties.PROPERTY_UID_BASE_UNIT_OF_MEASURE, false, -1,
+                    ProxyUpdateModes.proxyModeNoUpdate, DalvaVoMetaProperties.PROPERTY_UID_BASE_UNIT_OF_MEASURE, ""),
+                new MetaProxyPropertyInfo(environment, DalvaVoMetaProxyProperties.PROPERTY_UID_SHORTTEXT,
+                    false, -1, ProxyUpdateModes.proxyModeNoUpdate, DalvaVoMetaProperties.PROPERTY_UID_SHORT_TEXT, "")
             };
             DefineMetaProxyProperties(metaProxyProperties);
         }
@@ -532,7 +532,7 @@ namespace CYVIVEX.DALVAVO.SystemDefinitions
         {
             InitUidAndEnvironment(GuidUtility.PX_MAIN_SYSTEM_UID, environment);
             InitStrings(NAME, NAMESPACE, DESCRIPTION);
-            SetModuleId(MaTaPPlugin.ID);
+            SetModuleId(DalvaVoPlugin.ID);
             _parent = parent;
             DefineMetaProxyProperties(environment);
             SetTargetType(target);
@@ -548,11 +548,11 @@ namespace CYVIVEX.DALVAVO.SystemDefinitions
             // from LK_PLANT.
             var metaProxyProperties = new List<MetaProxyPropertyInfo>
             {
-                new MetaProxyPropertyInfo(environment, MaTaPMetaProxyProperties.PROPERTY_UID_ID, true, -1, ProxyUpdateModes.proxyModeNoUpdate, MaTaPMetaProperties.PROPERTY_UID_KEY, ""),
-                new MetaProxyPropertyInfo(environment, MaTaPMetaProxyProperties.PROPERTY_UID_PX_DESCR, false, 1, ProxyUpdateModes.proxyModeNoUpdate, CYVIVEX.Data.SystemDefinitions.MainSystemMetaProperties.PROPERTY_UID_DESCR, ""),
-                new MetaProxyPropertyInfo(environment, MaTaPMetaProxyProperties.PROPERTY_UID_SYSTEM, false, -1, ProxyUpdateModes.proxyModeNoUpdate, GuidUtility.NAME_METAPROPERTY_UID, ""),
-                new MetaProxyPropertyInfo(environment, MaTaPMetaProxyProperties.PROPERTY_UID_PLANT, false, -1, ProxyUpdateModes.proxyModeNoUpdate, System.Guid.Empty, ""),
-                new MetaProxyPropertyInfo(environment, MaTaPMetaProxyProperties.PROPERTY_UID_LK_PLANT, false, -1, ProxyUpdateModes.proxyModeNoUpdate, MaTaPMetaProperties.PROPERTY_UID_LK_PLANT_SECTION, "")
+                new MetaProxyPropertyInfo(environment, DalvaVoMetaProxyProperties.PROPERTY_UID_ID, true, -1, ProxyUpdateModes.proxyModeNoUpdate, DalvaVoMetaProperties.PROPERTY_UID_KEY, ""),
+                new MetaProxyPropertyInfo(environment, DalvaVoMetaProxyProperties.PROPERTY_UID_PX_DESCR, false, 1, ProxyUpdateModes.proxyModeNoUpdate, CYVIVEX.Data.SystemDefinitions.MainSystemMetaProperties.PROPERTY_UID_DESCR, ""),
+                new MetaProxyPropertyInfo(environment, DalvaVoMetaProxyProperties.PROPERTY_UID_SYSTEM, false, -1, ProxyUpdateModes.proxyModeNoUpdate, GuidUtility.NAME_METAPROPERTY_UID, ""),
+                new MetaProxyPropertyInfo(environment, DalvaVoMetaProxyProperties.PROPERTY_UID_PLANT, false, -1, ProxyUpdateModes.proxyModeNoUpdate, System.Guid.Empty, ""),
+                new MetaProxyPropertyInfo(environment, DalvaVoMetaProxyProperties.PROPERTY_UID_LK_PLANT, false, -1, ProxyUpdateModes.proxyModeNoUpdate, DalvaVoMetaProperties.PROPERTY_UID_LK_PLANT_SECTION, "")
             };
             DefineMetaProxyProperties(metaProxyProperties);
         }
@@ -604,7 +604,7 @@ namespace CYVIVEX.DALVAVO.SystemDefinitions
         {
             InitUidAndEnvironment(GuidUtility.PX_MEDIUM_UID, environment);
             InitStrings(NAME, NAMESPACE, DESCRIPTION);
-            SetModuleId(MaTaPPlugin.ID);
+            SetModuleId(DalvaVoPlugin.ID);
             _parent = parent;
             DefineMetaProxyProperties(environment);
             SetTargetType(target);
@@ -619,12 +619,12 @@ namespace CYVIVEX.DALVAVO.SystemDefinitions
             // entry maps to the name property UID.
             var metaProxyProperties = new List<MetaProxyPropertyInfo>
             {
-                new MetaProxyPropertyInfo(environment, MaTaPMetaProxyProperties.PROPERTY_UID_ID, true, -1,
-                    ProxyUpdateModes.proxyModeNoUpdate, MaTaPMetaProperties.PROPERTY_UID_KEY, ""),
-                new MetaProxyPropertyInfo(environment, MaTaPMetaProxyProperties.PROPERTY_UID_PX_DESCR, false, 1,
+                new MetaProxyPropertyInfo(environment, DalvaVoMetaProxyProperties.PROPERTY_UID_ID, true, -1,
+                    ProxyUpdateModes.proxyModeNoUpdate, DalvaVoMetaProperties.PROPERTY_UID_KEY, ""),
+                new MetaProxyPropertyInfo(environment, DalvaVoMetaProxyProperties.PROPERTY_UID_PX_DESCR, false, 1,
                     ProxyUpdateModes.proxyModeNoUpdate,
                     CYVIVEX.Data.SystemDefinitions.MainSystemMetaProperties.PROPERTY_UID_DESCR, ""),
-                new MetaProxyPropertyInfo(environment, MaTaPMetaProxyProperties.PROPERTY_UID_MEDIUM, false, -1, ProxyUpdateModes.proxyModeNoUpdate, GuidUtility.NAME_METAPROPERTY_UID, "")
+                new MetaProxyPropertyInfo(environment, DalvaVoMetaProxyProperties.PROPERTY_UID_MEDIUM, false, -1, ProxyUpdateModes.proxyModeNoUpdate, GuidUtility.NAME_METAPROPERTY_UID, "")
             };
             DefineMetaProxyProperties(metaProxyProperties);
         }
@@ -675,7 +675,7 @@ namespace CYVIVEX.DALVAVO.SystemDefinitions
         {
             InitUidAndEnvironment(GuidUtility.PX_SUBSYSTEM_UID, environment);
             InitStrings(NAME, NAMESPACE, DESCRIPTION);
-            SetModuleId(MaTaPPlugin.ID);
+            SetModuleId(DalvaVoPlugin.ID);
             _parent = parent;
             DefineMetaProxyProperties(environment);
             SetTargetType(target);
@@ -690,16 +690,16 @@ namespace CYVIVEX.DALVAVO.SystemDefinitions
             // directly. Their LK_ partners resolve the plant section and the system.
             var metaProxyProperties = new List<MetaProxyPropertyInfo>
             {
-                new MetaProxyPropertyInfo(environment, MaTaPMetaProxyProperties.PROPERTY_UID_ID, true, -1,
-                    ProxyUpdateModes.proxyModeNoUpdate, MaTaPMetaProperties.PROPERTY_UID_KEY, ""),
-                new MetaProxyPropertyInfo(environment, MaTaPMetaProxyProperties.PROPERTY_UID_PX_DESCR, false, 1,
+                new MetaProxyPropertyInfo(environment, DalvaVoMetaProxyProperties.PROPERTY_UID_ID, true, -1,
+                    ProxyUpdateModes.proxyModeNoUpdate, DalvaVoMetaProperties.PROPERTY_UID_KEY, ""),
+                new MetaProxyPropertyInfo(environment, DalvaVoMetaProxyProperties.PROPERTY_UID_PX_DESCR, false, 1,
                     ProxyUpdateModes.proxyModeNoUpdate,
                     CYVIVEX.Data.SystemDefinitions.MainSystemMetaProperties.PROPERTY_UID_DESCR, ""),
-                new MetaProxyPropertyInfo(environment, MaTaPMetaProxyProperties.PROPERTY_UID_SUBSYSTEM, false, -1, ProxyUpdateModes.proxyModeNoUpdate, GuidUtility.NAME_METAPROPERTY_UID, ""),
-                new MetaProxyPropertyInfo(environment, MaTaPMetaProxyProperties.PROPERTY_UID_PLANT, false, -1, ProxyUpdateModes.proxyModeNoUpdate, System.Guid.Empty, ""),
-                new MetaProxyPropertyInfo(environment, MaTaPMetaProxyProperties.PROPERTY_UID_LK_PLANT, false, -1, ProxyUpdateModes.proxyModeNoUpdate, MaTaPMetaProperties.PROPERTY_UID_LK_PLANT_SECTION, ""),
-                new MetaProxyPropertyInfo(environment, MaTaPMetaProxyProperties.PROPERTY_UID_SYSTEM, false, -1, ProxyUpdateModes.proxyModeNoUpdate, System.Guid.Empty, ""),
-                new MetaProxyPropertyInfo(environment, MaTaPMetaProxyProperties.PROPERTY_UID_LK_SYSTEM, false, -1, ProxyUpdateModes.proxyModeNoUpdate, MaTaPMetaProperties.PROPERTY_UID_LK_SYSTEM, "")
+                new MetaProxyPropertyInfo(environment, DalvaVoMetaProxyProperties.PROPERTY_UID_SUBSYSTEM, false, -1, ProxyUpdateModes.proxyModeNoUpdate, GuidUtility.NAME_METAPROPERTY_UID, ""),
+                new MetaProxyPropertyInfo(environment, DalvaVoMetaProxyProperties.PROPERTY_UID_PLANT, false, -1, ProxyUpdateModes.proxyModeNoUpdate, System.Guid.Empty, ""),
+                new MetaProxyPropertyInfo(environment, DalvaVoMetaProxyProperties.PROPERTY_UID_LK_PLANT, false, -1, ProxyUpdateModes.proxyModeNoUpdate, DalvaVoMetaProperties.PROPERTY_UID_LK_PLANT_SECTION, ""),
+                new MetaProxyPropertyInfo(environment, DalvaVoMetaProxyProperties.PROPERTY_UID_SYSTEM, false, -1, ProxyUpdateModes.proxyModeNoUpdate, System.Guid.Empty, ""),
+                new MetaProxyPropertyInfo(environment, DalvaVoMetaProxyProperties.PROPERTY_UID_LK_SYSTEM, false, -1, ProxyUpdateModes.proxyModeNoUpdate, DalvaVoMetaProperties.PROPERTY_UID_LK_SYSTEM, "")
             };
 
             DefineMetaProxyProperties(metaProxyProperties);

@@ -2,7 +2,6 @@ using System;
 using System.Collections.Generic;
 using CYVIVEX.Data;
 using CYVIVEX.Kernel;
-using CYVIVEX.Kernel.Classification;
 
 namespace CYVIVEX.DALVAVO.SystemDefinitions
 {
@@ -35,21 +34,21 @@ namespace CYVIVEX.DALVAVO.SystemDefinitions
 
             m_parent = parent;
 
-            this.SetModuleId(MaTaPPlugin.ID);
+            this.SetModuleId(DalvaVoPlugin.ID);
 
             // Holds costs with a currency unit, a user, a date, a description and a status, plus
             // lookups to operation, equipment and work order numbers.
             DefineMetaProperties(new List<Guid>
             {
-                MaTaPSystemMetaProperties.PROPERTY_UID_MP_COSTS,
-                MaTaPSystemMetaProperties.PROPERTY_UID_MP_TS_USER,
-                MaTaPSystemMetaProperties.PROPERTY_UID_SC_TIMESHEET_DESCRIPTION,
-                MaTaPSystemMetaProperties.PROPERTY_UID_MP_TS_DATE,
-                MaTaPMetaProperties.PROPERTY_UID_LK_OPERATION_NUMBER,
-                MaTaPMetaProperties.PROPERTY_UID_LK_EQUIPMENT_NUMBER,
-                MaTaPMetaProperties.PROPERTY_UID_LK_WORKORDER_NUMBER,
-                MaTaPSystemMetaProperties.PROPERTY_UID_MP_TIMESHEET_STATUS,
-                MaTaPMetaProperties.PROPERTY_UID_CURRENCY_UNIT
+                DalvaVoSystemMetaProperties.PROPERTY_UID_MP_COSTS,
+                DalvaVoSystemMetaProperties.PROPERTY_UID_MP_TS_USER,
+                DalvaVoSystemMetaProperties.PROPERTY_UID_SC_TIMESHEET_DESCRIPTION,
+                DalvaVoSystemMetaProperties.PROPERTY_UID_MP_TS_DATE,
+                DalvaVoMetaProperties.PROPERTY_UID_LK_OPERATION_NUMBER,
+                DalvaVoMetaProperties.PROPERTY_UID_LK_EQUIPMENT_NUMBER,
+                DalvaVoMetaProperties.PROPERTY_UID_LK_WORKORDER_NUMBER,
+                DalvaVoSystemMetaProperties.PROPERTY_UID_MP_TIMESHEET_STATUS,
+                DalvaVoMetaProperties.PROPERTY_UID_CURRENCY_UNIT
             });
 
             // Timesheets are created through a wizard and sorted. Sorting is also inherited from

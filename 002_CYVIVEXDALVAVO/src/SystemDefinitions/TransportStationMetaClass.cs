@@ -20,18 +20,18 @@ namespace CYVIVEX.DALVAVO.SystemDefinitions
 
         public TransportStationMetaClass(CYVIVEXEnvironment environment, DynamicObjectMetaClass parent)
         {
-            this.InitUidAndEnvironment(GuidUtility.MATAP_TRANSPORT_STATION_UID, environment);
+            this.InitUidAndEnvironment(GuidUtility.DALVAVO_TRANSPORT_STATION_UID, environment);
             this.InitStrings(NAME, NAMESPACE, DESCRIPTION);
 
             this._parent = parent;
 
-            this.SetModuleId(MaTaPPlugin.ID);
+            this.SetModuleId(DalvaVoPlugin.ID);
 
             // The only property added here is the target address. All other properties come from
             // the dynamic object parent.
             this.DefineMetaProperties(new List<Guid>
             {
-                     MaTaPMetaProperties.PROPERTY_UID_TARGET_ADRESS                     
+                     DalvaVoMetaProperties.PROPERTY_UID_TARGET_ADRESS                     
                     }
              );
         }

@@ -18,23 +18,23 @@ namespace CYVIVEX.DALVAVO.SystemDefinitions
 
         public URLDocumentMetaClass(CYVIVEXEnvironment environment)
         {
-            this.InitUidAndEnvironment(GuidUtility.MATAP_URL_DOCUMENT_UID, environment);
+            this.InitUidAndEnvironment(GuidUtility.DALVAVO_URL_DOCUMENT_UID, environment);
             this.InitStrings(NAME, NAMESPACE, DESCRIPTION);
 
-            this.SetModuleId(MaTaPPlugin.ID);
+            this.SetModuleId(DalvaVoPlugin.ID);
 
             // Adds template, project, validity, description and functionality properties. These
             // are inherited by every document subtype in this module.
             this.DefineMetaProperties(new List<Guid>
             {
-                     MaTaPMetaProperties.PROPERTY_UID_IS_TEMPLATE,  
-                     MaTaPMetaProperties.PROPERTY_UID_LK_PROJECT_ENGINEERING,
-                     MaTaPMetaProperties.PROPERTY_UID_LK_PROJECT_TURNAROUND,
-                     MaTaPMetaProperties.PROPERTY_UID_CHILDITEMTEMPLATE,
-                     MaTaPMetaProperties.PROPERTY_UID_LK_FUNCTIONALITY,
-                     MaTaPSystemMetaProperties.PROPERTY_UID_VALIDITY,
+                     DalvaVoMetaProperties.PROPERTY_UID_IS_TEMPLATE,  
+                     DalvaVoMetaProperties.PROPERTY_UID_LK_PROJECT_ENGINEERING,
+                     DalvaVoMetaProperties.PROPERTY_UID_LK_PROJECT_TURNAROUND,
+                     DalvaVoMetaProperties.PROPERTY_UID_CHILDITEMTEMPLATE,
+                     DalvaVoMetaProperties.PROPERTY_UID_LK_FUNCTIONALITY,
+                     DalvaVoSystemMetaProperties.PROPERTY_UID_VALIDITY,
                      Data.SystemDefinitions.MainSystemMetaProperties.PROPERTY_UID_DESCR,
-                     MaTaPMetaProperties.PROPERTY_UID_CHILDAREATEMPLATE                    
+                     DalvaVoMetaProperties.PROPERTY_UID_CHILDAREATEMPLATE                    
                     }
              );
         }

@@ -18,22 +18,22 @@ namespace CYVIVEX.DALVAVO.SystemDefinitions
 
         public UseCaseAdminToolQueryMetaClass(CYVIVEXEnvironment environment)
         {
-            this.InitUidAndEnvironment(GuidUtility.MATAP_USE_CASE_ADMIN_TOOL_QUERY_UID, environment);
+            this.InitUidAndEnvironment(GuidUtility.DALVAVO_USE_CASE_ADMIN_TOOL_QUERY_UID, environment);
             this.InitStrings(NAME, NAMESPACE, DESCRIPTION);
 
-            this.SetModuleId(MaTaPPlugin.ID);
+            this.SetModuleId(DalvaVoPlugin.ID);
 
             // The project links, template flag and validity follow the same pattern as the user,
             // user group and URL document classes.
             this.DefineMetaProperties(new List<Guid>
             {
-                     MaTaPMetaProperties.PROPERTY_UID_IS_TEMPLATE,  
-                     MaTaPMetaProperties.PROPERTY_UID_LK_PROJECT_ENGINEERING,                        
-                     MaTaPMetaProperties.PROPERTY_UID_LK_PROJECT_TURNAROUND,                        
+                     DalvaVoMetaProperties.PROPERTY_UID_IS_TEMPLATE,  
+                     DalvaVoMetaProperties.PROPERTY_UID_LK_PROJECT_ENGINEERING,                        
+                     DalvaVoMetaProperties.PROPERTY_UID_LK_PROJECT_TURNAROUND,                        
 
-                     MaTaPSystemMetaProperties.PROPERTY_UID_VALIDITY,                        
-                     MaTaPMetaProperties.PROPERTY_UID_USECASE_CATEGORY,
-                     MaTaPMetaProperties.PROPERTY_UID_BULKEDITORCONFIGXML
+                     DalvaVoSystemMetaProperties.PROPERTY_UID_VALIDITY,                        
+                     DalvaVoMetaProperties.PROPERTY_UID_USECASE_CATEGORY,
+                     DalvaVoMetaProperties.PROPERTY_UID_BULKEDITORCONFIGXML
                 }
              );
         }

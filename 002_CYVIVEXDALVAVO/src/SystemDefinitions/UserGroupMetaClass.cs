@@ -18,23 +18,23 @@ namespace CYVIVEX.DALVAVO.SystemDefinitions
 
         public UserGroupMetaClass(CYVIVEXEnvironment environment)
         {
-            this.InitUidAndEnvironment(GuidUtility.MATAP_USERGROUP_UID, environment);
+            this.InitUidAndEnvironment(GuidUtility.DALVAVO_USERGROUP_UID, environment);
             this.InitStrings(NAME, NAMESPACE, DESCRIPTION);
 
-            this.SetModuleId(MaTaPPlugin.ID);
+            this.SetModuleId(DalvaVoPlugin.ID);
 
             // Adds the project links, templates, icon, functionality and validity used by the
             // module's hierarchy.
             this.DefineMetaProperties(new List<Guid>
             {
-                     MaTaPMetaProperties.PROPERTY_UID_LK_PROJECT_ENGINEERING,                        
-                     MaTaPMetaProperties.PROPERTY_UID_CHILDAREATEMPLATE,
-                     MaTaPMetaProperties.PROPERTY_UID_ICONID,
-                     MaTaPMetaProperties.PROPERTY_UID_LK_FUNCTIONALITY,
-                     MaTaPMetaProperties.PROPERTY_UID_CHILDITEMTEMPLATE,                        
-                     MaTaPMetaProperties.PROPERTY_UID_IS_TEMPLATE,
-                     MaTaPMetaProperties.PROPERTY_UID_LK_PROJECT_TURNAROUND,
-                     MaTaPSystemMetaProperties.PROPERTY_UID_VALIDITY
+                     DalvaVoMetaProperties.PROPERTY_UID_LK_PROJECT_ENGINEERING,                        
+                     DalvaVoMetaProperties.PROPERTY_UID_CHILDAREATEMPLATE,
+                     DalvaVoMetaProperties.PROPERTY_UID_ICONID,
+                     DalvaVoMetaProperties.PROPERTY_UID_LK_FUNCTIONALITY,
+                     DalvaVoMetaProperties.PROPERTY_UID_CHILDITEMTEMPLATE,                        
+                     DalvaVoMetaProperties.PROPERTY_UID_IS_TEMPLATE,
+                     DalvaVoMetaProperties.PROPERTY_UID_LK_PROJECT_TURNAROUND,
+                     DalvaVoSystemMetaProperties.PROPERTY_UID_VALIDITY
                 }
              );
         }

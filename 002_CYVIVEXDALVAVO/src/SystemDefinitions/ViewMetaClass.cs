@@ -20,18 +20,18 @@ namespace CYVIVEX.DALVAVO.SystemDefinitions
 
         public ViewMetaClass(CYVIVEXEnvironment environment, WallpaperViewMetaClass parent)
         {
-            this.InitUidAndEnvironment(GuidUtility.MATAP_VIEW_UID, environment);
+            this.InitUidAndEnvironment(GuidUtility.DALVAVO_VIEW_UID, environment);
             this.InitStrings(NAME, NAMESPACE, DESCRIPTION);
 
             this._parent = parent;
 
-            this.SetModuleId(MaTaPPlugin.ID);
+            this.SetModuleId(DalvaVoPlugin.ID);
 
             // Adds only the VISIBLE_ACS property. All other view properties come from the
             // wallpaper view parent.
             this.DefineMetaProperties(new List<Guid>
             {
-                     MaTaPMetaProperties.PROPERTY_UID_VISIBLE_ACS
+                     DalvaVoMetaProperties.PROPERTY_UID_VISIBLE_ACS
                     }
              );
         }

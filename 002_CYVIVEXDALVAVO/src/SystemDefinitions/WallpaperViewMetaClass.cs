@@ -2,7 +2,6 @@ using System;
 using System.Collections.Generic;
 using CYVIVEX.Data;
 using CYVIVEX.Kernel;
-using CYVIVEX.Kernel.Content;
 
 namespace CYVIVEX.DALVAVO.SystemDefinitions
 {
@@ -20,19 +19,19 @@ namespace CYVIVEX.DALVAVO.SystemDefinitions
 
         public WallpaperViewMetaClass(CYVIVEXEnvironment environment, BaseMetaClass parent) : base()
         {
-            InitUidAndEnvironment(GuidUtility.MATAP_WALLPAPER_VIEW_UID, environment);
+            InitUidAndEnvironment(GuidUtility.DALVAVO_WALLPAPER_VIEW_UID, environment);
             InitStrings(NAME, NAMESPACE, DESCRIPTION);
 
             _parent = parent;
 
-            this.SetModuleId(MaTaPPlugin.ID);
+            this.SetModuleId(DalvaVoPlugin.ID);
 
             // Both entries are project lookups, so a wallpaper view can be tied to an engineering
             // project and to a turnaround project.
             DefineMetaProperties(new List<Guid>()
             {
-                 MaTaPMetaProperties.PROPERTY_UID_LK_PROJECT_ENGINEERING,
-                 MaTaPMetaProperties.PROPERTY_UID_LK_PROJECT_TURNAROUND
+                 DalvaVoMetaProperties.PROPERTY_UID_LK_PROJECT_ENGINEERING,
+                 DalvaVoMetaProperties.PROPERTY_UID_LK_PROJECT_TURNAROUND
             }); DefineClassifications(new List<Guid>()
             {
                 GuidUtility.SYSCLS_SORTEDITEM_UID

@@ -27,7 +27,7 @@ namespace CYVIVEX.DALVAVO.SystemDefinitions
             InitUidAndEnvironment(GuidUtility.WEB_LOGIN_UID, environment);
             InitStrings(NAME, NAMESPACE, DESCRIPTION);
             m_parent = parent;
-            SetModuleId(MaTaPPlugin.ID);
+            SetModuleId(DalvaVoPlugin.ID);
             // An empty list is passed, so the class declares no extra properties.
             DefineMetaProperties(new List<Guid>());
         }

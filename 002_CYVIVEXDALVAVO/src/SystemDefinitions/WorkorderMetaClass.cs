@@ -2,8 +2,6 @@ using System;
 using System.Collections.Generic;
 using CYVIVEX.Data;
 using CYVIVEX.Kernel;
-using CYVIVEX.Kernel.Statistics;
-using CYVIVEX.DALVAVO.Statistic;
 
 namespace CYVIVEX.DALVAVO.SystemDefinitions
 {
@@ -20,58 +18,58 @@ namespace CYVIVEX.DALVAVO.SystemDefinitions
 
         public WorkorderMetaClass(CYVIVEXEnvironment environment, DynamicObjectMetaClass parent) : base()
         {
-            InitUidAndEnvironment(GuidUtility.MATAP_WORKORDER_UID, environment);
+            InitUidAndEnvironment(GuidUtility.DALVAVO_WORKORDER_UID, environment);
             InitStrings(NAME, NAMESPACE, DESCRIPTION);
 
             _parent = parent;
 
-            this.SetModuleId(MaTaPPlugin.ID);
+            this.SetModuleId(DalvaVoPlugin.ID);
 
             // This list fixes which properties a work order carries, from equipment, location and
             // status fields to SAP priority and the revision code. Removing an entry drops that
             // property from the type, so code reading it by its id would no longer find it.
             DefineMetaProperties(new List<Guid>()
             {
-                 MaTaPMetaProperties.PROPERTY_UID_LK_EQUIPMENT_GROUP,
-                 MaTaPMetaProperties.PROPERTY_UID_LOCATION_HEIGHT,
-                 MaTaPMetaProperties.PROPERTY_UID_PP_CREATE,
-                 MaTaPMetaProperties.PROPERTY_UID_PID,
-                 MaTaPMetaProperties.PROPERTY_UID_MP_MAINT_PLANT,
-                 MaTaPMetaProperties.PROPERTY_UID_GEO,
-                 MaTaPMetaProperties.PROPERTY_UID_GRID_CODE,
-                 MaTaPMetaProperties.PROPERTY_UID_LONGTEXT,
-                 MaTaPMetaProperties.PROPERTY_UID_LK_ZONE,
-                 MaTaPMetaProperties.PROPERTY_UID_WORKORDER_NUMBER,
-                 MaTaPMetaProperties.PROPERTY_UID_LOCATION,
-                 MaTaPMetaProperties.PROPERTY_UID_DELAY_STATUS,
-                 MaTaPMetaProperties.PROPERTY_UID_COMMENT,
-                 MaTaPMetaProperties.PROPERTY_UID_LOCATION_STAGE,
-                 MaTaPMetaProperties.PROPERTY_UID_JSON,
-                 MaTaPMetaProperties.PROPERTY_UID_RESOLVE_ALL_PRECOM,
-                 MaTaPMetaProperties.PROPERTY_UID_OP_STATUS,
-                 MaTaPMetaProperties.PROPERTY_UID_EQUIPMENT_DESCRIPTION,
-                 MaTaPMetaProperties.PROPERTY_UID_LK_SUBSYSTEM,
-                 MaTaPMetaProperties.PROPERTY_UID_PRIORITY_SAP,
-                 MaTaPMetaProperties.PROPERTY_UID_OP_STATUS_XML,
-                 MaTaPMetaProperties.PROPERTY_UID_EQUIPMENT_NUMBER,
-                 MaTaPMetaProperties.PROPERTY_UID_WBS_ELEMENT,
-                 MaTaPMetaProperties.PROPERTY_UID_LK_FUNCTIONAL_LOCATION,
-                 MaTaPMetaProperties.PROPERTY_UID_MILESTONE_STATUS,
-                 MaTaPMetaProperties.PROPERTY_UID_DRAINLIST_DOCUMENT,
-                 MaTaPMetaProperties.PROPERTY_UID_LK_EQUIPMENT_TYPE,
-                 MaTaPMetaProperties.PROPERTY_UID_REVISION_CODE,
-                 MaTaPMetaProperties.PROPERTY_UID_LK_PLOT_PLANT_NUMBER,
-                 MaTaPMetaProperties.PROPERTY_UID_LK_SYSTEM,
-                 MaTaPMetaProperties.PROPERTY_UID_LK_MEDIUM_1,
-                 MaTaPMetaProperties.PROPERTY_UID_LK_MEDIUM_2,
-                 MaTaPMetaProperties.PROPERTY_UID_LK_MEDIUM_3,
-                 MaTaPMetaProperties.PROPERTY_UID_WO_DESCRIPTION,
-                 MaTaPMetaProperties.PROPERTY_UID_PRECOM_STATUS,
-                 MaTaPMetaProperties.PROPERTY_UID_LK_PLANT_SECTION,
-                 MaTaPMetaProperties.PROPERTY_UID_CRITICAL,
-                 MaTaPMetaProperties.PROPERTY_UID_SORTFIELD,
-                 MaTaPMetaProperties.PROPERTY_UID_LK_EQUIPMENT_NUMBER,
-                 MaTaPMetaProperties.PROPERTY_UID_LK_FUNCTIONALITY
+                 DalvaVoMetaProperties.PROPERTY_UID_LK_EQUIPMENT_GROUP,
+                 DalvaVoMetaProperties.PROPERTY_UID_LOCATION_HEIGHT,
+                 DalvaVoMetaProperties.PROPERTY_UID_PP_CREATE,
+                 DalvaVoMetaProperties.PROPERTY_UID_PID,
+                 DalvaVoMetaProperties.PROPERTY_UID_MP_MAINT_PLANT,
+                 DalvaVoMetaProperties.PROPERTY_UID_GEO,
+                 DalvaVoMetaProperties.PROPERTY_UID_GRID_CODE,
+                 DalvaVoMetaProperties.PROPERTY_UID_LONGTEXT,
+                 DalvaVoMetaProperties.PROPERTY_UID_LK_ZONE,
+                 DalvaVoMetaProperties.PROPERTY_UID_WORKORDER_NUMBER,
+                 DalvaVoMetaProperties.PROPERTY_UID_LOCATION,
+                 DalvaVoMetaProperties.PROPERTY_UID_DELAY_STATUS,
+                 DalvaVoMetaProperties.PROPERTY_UID_COMMENT,
+                 DalvaVoMetaProperties.PROPERTY_UID_LOCATION_STAGE,
+                 DalvaVoMetaProperties.PROPERTY_UID_JSON,
+                 DalvaVoMetaProperties.PROPERTY_UID_RESOLVE_ALL_PRECOM,
+                 DalvaVoMetaProperties.PROPERTY_UID_OP_STATUS,
+                 DalvaVoMetaProperties.PROPERTY_UID_EQUIPMENT_DESCRIPTION,
+                 DalvaVoMetaProperties.PROPERTY_UID_LK_SUBSYSTEM,
+                 DalvaVoMetaProperties.PROPERTY_UID_PRIORITY_SAP,
+                 DalvaVoMetaProperties.PROPERTY_UID_OP_STATUS_XML,
+                 DalvaVoMetaProperties.PROPERTY_UID_EQUIPMENT_NUMBER,
+                 DalvaVoMetaProperties.PROPERTY_UID_WBS_ELEMENT,
+                 DalvaVoMetaProperties.PROPERTY_UID_LK_FUNCTIONAL_LOCATION,
+                 DalvaVoMetaProperties.PROPERTY_UID_MILESTONE_STATUS,
+                 DalvaVoMetaProperties.PROPERTY_UID_DRAINLIST_DOCUMENT,
+                 DalvaVoMetaProperties.PROPERTY_UID_LK_EQUIPMENT_TYPE,
+                 DalvaVoMetaProperties.PROPERTY_UID_REVISION_CODE,
+                 DalvaVoMetaProperties.PROPERTY_UID_LK_PLOT_PLANT_NUMBER,
+                 DalvaVoMetaProperties.PROPERTY_UID_LK_SYSTEM,
+                 DalvaVoMetaProperties.PROPERTY_UID_LK_MEDIUM_1,
+                 DalvaVoMetaProperties.PROPERTY_UID_LK_MEDIUM_2,
+                 DalvaVoMetaProperties.PROPERTY_UID_LK_MEDIUM_3,
+                 DalvaVoMetaProperties.PROPERTY_UID_WO_DESCRIPTION,
+                 DalvaVoMetaProperties.PROPERTY_UID_PRECOM_STATUS,
+                 DalvaVoMetaProperties.PROPERTY_UID_LK_PLANT_SECTION,
+                 DalvaVoMetaProperties.PROPERTY_UID_CRITICAL,
+                 DalvaVoMetaProperties.PROPERTY_UID_SORTFIELD,
+                 DalvaVoMetaProperties.PROPERTY_UID_LK_EQUIPMENT_NUMBER,
+                 DalvaVoMetaProperties.PROPERTY_UID_LK_FUNCTIONALITY
             });
             // The classifications mark work orders as templates for child areas and child items,
             // give them an id marker and let them show a status colour.

@@ -23,12 +23,12 @@ namespace CYVIVEX.DALVAVO.SystemDefinitions
             InitUidAndEnvironment(GuidUtility.WORKORDER_SEARCH_QUERY_UID, environment);
             InitStrings(NAME, NAMESPACE, DESCRIPTION);
 
-            this.SetModuleId(MaTaPPlugin.ID);
+            this.SetModuleId(DalvaVoPlugin.ID);
 
             // The only property added to the base query is a contractor lookup.
             DefineMetaProperties(new System.Collections.Generic.List<Guid>()
             {
-                MaTaPMetaProperties.PROPERTY_UID_LK_CONTRACTOR
+                DalvaVoMetaProperties.PROPERTY_UID_LK_CONTRACTOR
             });
         }
         #endregion

@@ -17,12 +17,12 @@ namespace CYVIVEX.DALVAVO.SystemDefinitions
 
         public ZoneMetaClass(CYVIVEXEnvironment environment, StaticObjectMetaClass parent) : base()
         {
-            InitUidAndEnvironment(GuidUtility.MATAP_ZONE_UID, environment);
+            InitUidAndEnvironment(GuidUtility.DALVAVO_ZONE_UID, environment);
             InitStrings(NAME, NAMESPACE, DESCRIPTION);
 
             _parent = parent;
 
-            this.SetModuleId(MaTaPPlugin.ID);
+            this.SetModuleId(DalvaVoPlugin.ID);
 
         }
 

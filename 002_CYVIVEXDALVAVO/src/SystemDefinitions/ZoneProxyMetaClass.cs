@@ -24,7 +24,7 @@ namespace CYVIVEX.DALVAVO.SystemDefinitions
         {
             InitUidAndEnvironment(GuidUtility.PX_ZONE_UID, environment);
             InitStrings(NAME, NAMESPACE, DESCRIPTION);
-            SetModuleId(MaTaPPlugin.ID);
+            SetModuleId(DalvaVoPlugin.ID);
 
             _parent = parent;
 
@@ -39,11 +39,11 @@ namespace CYVIVEX.DALVAVO.SystemDefinitions
         {
             List<MetaProxyPropertyInfo> proxyProperties = new List<MetaProxyPropertyInfo>();
             
-            proxyProperties.Add(new MetaProxyPropertyInfo(environment, MaTaPMetaProxyProperties.PROPERTY_UID_ID, true, MetaProxyPropertyInfo.NO_ASSOCIATED_SYSTEM_ATTRIBUT, ProxyUpdateModes.UsingIdentificationKey, MaTaPMetaProperties.PROPERTY_UID_KEY, ""));
+            proxyProperties.Add(new MetaProxyPropertyInfo(environment, DalvaVoMetaProxyProperties.PROPERTY_UID_ID, true, MetaProxyPropertyInfo.NO_ASSOCIATED_SYSTEM_ATTRIBUT, ProxyUpdateModes.UsingIdentificationKey, DalvaVoMetaProperties.PROPERTY_UID_KEY, ""));
             // The third argument ties this description column to the system name attribute, unlike
             // the plain columns that pass no associated attribute.
-            proxyProperties.Add(new MetaProxyPropertyInfo(environment, MaTaPMetaProxyProperties.PROPERTY_UID_PX_DESCR, false, MainSystemObjectMetaClass.PROPERTY_UID_NAME, ProxyUpdateModes.UsingIdentificationKey, MainSystemMetaProperties.PROPERTY_UID_DESCR, ""));
-            proxyProperties.Add(new MetaProxyPropertyInfo(environment, MaTaPMetaProxyProperties.PROPERTY_UID_ZONE, false, MetaProxyPropertyInfo.NO_ASSOCIATED_SYSTEM_ATTRIBUT, ProxyUpdateModes.UsingIdentificationKey, GuidUtility.NAME_METAPROPERTY_UID, ""));
+            proxyProperties.Add(new MetaProxyPropertyInfo(environment, DalvaVoMetaProxyProperties.PROPERTY_UID_PX_DESCR, false, MainSystemObjectMetaClass.PROPERTY_UID_NAME, ProxyUpdateModes.UsingIdentificationKey, MainSystemMetaProperties.PROPERTY_UID_DESCR, ""));
+            proxyProperties.Add(new MetaProxyPropertyInfo(environment, DalvaVoMetaProxyProperties.PROPERTY_UID_ZONE, false, MetaProxyPropertyInfo.NO_ASSOCIATED_SYSTEM_ATTRIBUT, ProxyUpdateModes.UsingIdentificationKey, GuidUtility.NAME_METAPROPERTY_UID, ""));
 
             base.DefineMetaProxyProperties(proxyProperties);
         }

@@ -51,7 +51,7 @@ namespace CYVIVEX.DALVAVO.Utils
 
 
         /// <summary>
-        /// Returns the earliest MP_EARLY_START_MATAP among operations where that value is set, or
+        /// Returns the earliest MP_EARLY_START_DALVAVO among operations where that value is set, or
         /// null if none has one. For example, starts of 3 May, unset and 1 May give 1 May.
         /// </summary>
         private Nullable<DateTime> GetPlannedStart()
@@ -64,18 +64,18 @@ namespace CYVIVEX.DALVAVO.Utils
                 // they are earlier.
                 if (!earlySTart.HasValue)
                 {
-                    if (PropertyValueUtility.DateTimeValueSet(operation.MP_EARLY_START_MATAP)) earlySTart = operation.MP_EARLY_START_MATAP;
+                    if (PropertyValueUtility.DateTimeValueSet(operation.MP_EARLY_START_DALVAVO)) earlySTart = operation.MP_EARLY_START_DALVAVO;
                 }
                 else
                 {
-                    if (PropertyValueUtility.DateTimeValueSet(operation.MP_EARLY_START_MATAP) && earlySTart > operation.MP_EARLY_START_MATAP) earlySTart = operation.MP_EARLY_START_MATAP;
+                    if (PropertyValueUtility.DateTimeValueSet(operation.MP_EARLY_START_DALVAVO) && earlySTart > operation.MP_EARLY_START_DALVAVO) earlySTart = operation.MP_EARLY_START_DALVAVO;
                 }
             }
             return earlySTart;
         }
 
         /// <summary>
-        /// Returns the latest MP_LATE_FINISH_MATAP among operations where that value is set, or
+        /// Returns the latest MP_LATE_FINISH_DALVAVO among operations where that value is set, or
         /// null if none has one. For example, finishes of 9 May and 12 May give 12 May.
         /// </summary>
         private Nullable<DateTime> GetPlannedEnd()
@@ -88,11 +88,11 @@ namespace CYVIVEX.DALVAVO.Utils
                 // they are later.
                 if (!lateFinish.HasValue)
                 {
-                    if (PropertyValueUtility.DateTimeValueSet(operation.MP_LATE_FINISH_MATAP)) lateFinish = operation.MP_LATE_FINISH_MATAP;
+                    if (PropertyValueUtility.DateTimeValueSet(operation.MP_LATE_FINISH_DALVAVO)) lateFinish = operation.MP_LATE_FINISH_DALVAVO;
                 }
                 else
                 {
-                    if (PropertyValueUtility.DateTimeValueSet(operation.MP_LATE_FINISH_MATAP) && lateFinish < operation.MP_LATE_FINISH_MATAP) lateFinish = operation.MP_LATE_FINISH_MATAP;
+                    if (PropertyValueUtility.DateTimeValueSet(operation.MP_LATE_FINISH_DALVAVO) && lateFinish < operation.MP_LATE_FINISH_DALVAVO) lateFinish = operation.MP_LATE_FINISH_DALVAVO;
                 }
             }
             return lateFinish;

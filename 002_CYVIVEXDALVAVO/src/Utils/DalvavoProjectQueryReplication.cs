@@ -7,7 +7,7 @@ namespace CYVIVEX.DALVAVO.Utils
     /// <summary>
     /// Copies project queries with the listed properties and their query item relations.
     /// </summary>
-    public class DalvavoProjectQueryReplication : DALVAVOInstanceReplication
+    public class DalvavoProjectQueryReplication : MATAPInstanceReplication
     {
         public DalvavoProjectQueryReplication(CYVIVEXEnvironment e) : base(e) { }
 

@@ -3,7 +3,7 @@ namespace CYVIVEX.DALVAVO.Utils
     using CYVIVEX.Kernel;
 
     /// <summary>
-    /// Replication of <see cref="MatapFilter"/>.
+    /// Replication of <see cref="DalvavoFilter"/>.
     /// </summary>
     public class FilterReplication : MATAPInstanceReplication
     {
@@ -20,9 +20,9 @@ namespace CYVIVEX.DALVAVO.Utils
         protected override CYVIVEXClassList<MetaProperty> ReplicationProperties()
         {
             // Adding a filter property requires listing it here. Names that are unknown on
-            // MatapFilter are skipped without notice.
+            // DalvavoFilter are skipped without notice.
             return FindMetaProperties(
-                MatapFilter.SystemMetaClass(Environment), 
+                DalvavoFilter.SystemMetaClass(Environment), 
                 new string[] { "NAME", "DESCR", "WORKORDERMILESTONE_FILTER", "SYSTEM_FILTER", "READ_USER", "OPERATION_FILTER", "WORKORDER_FILTER", "EQUIPMENTTYPE_FILTER", "WORKORDERDESCR_FILTER", "LK_LOCATION", "ZONE_FILTER", "DEFAULT_USER", "SUBSYSTEM_FILTER", "VALIDITY", "PLANT_FILTER", "TAGNAME_FILTER", "EQUIPMENTGROUP_FILTER", "CONTRACTOR_FILTER", "WRITE_USER"});
         }
 
@@ -37,7 +37,7 @@ namespace CYVIVEX.DALVAVO.Utils
 
         public override MetaClass TargetMetaClass
         {
-            get => MatapFilter.SystemMetaClass(Environment);
+            get => DalvavoFilter.SystemMetaClass(Environment);
             set { return; }
         }
     }

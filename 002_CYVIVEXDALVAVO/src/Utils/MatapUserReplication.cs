@@ -3,7 +3,7 @@ namespace CYVIVEX.DALVAVO.Utils
     using CYVIVEX.Kernel;
 
     /// <summary>
-    /// Replication of <see cref="MatapUser"/>.
+    /// Replication of <see cref="DalvavoUser"/>.
     /// </summary>
     public class MatapUserReplication : MATAPInstanceReplication
     {
@@ -19,9 +19,9 @@ namespace CYVIVEX.DALVAVO.Utils
         protected override CYVIVEXClassList<MetaProperty> ReplicationProperties()
         {
             // The order of this array sets the order of the returned properties. Names the
-            // MatapUser class lacks are dropped.
+            // DalvavoUser class lacks are dropped.
             return FindMetaProperties(
-                MatapUser.SystemMetaClass(Environment),
+                DalvavoUser.SystemMetaClass(Environment),
                 new string[] { "NAME", "DESCR", "LOGINNAME", "LK_COMPANY", "NFC_ID", "PASSWORD_UNENCRYPTED", "USER_RIGHTS_SU", "USER_RIGHTS", "MP_USER_COMMENT" });
         }
 
@@ -36,7 +36,7 @@ namespace CYVIVEX.DALVAVO.Utils
 
         public override MetaClass TargetMetaClass
         {
-            get => MatapUser.SystemMetaClass(Environment);
+            get => DalvavoUser.SystemMetaClass(Environment);
             set { return; }
         }
     }

@@ -4,7 +4,7 @@ namespace CYVIVEX.DALVAVO.Utils
     using System.Collections.Generic;
     using CYVIVEX.Kernel;
     using CYVIVEX.Kernel.Replication;
-    using CYVIVEX.Kernel.Replication.ReplicationConfiguration;
+    using static CYVIVEX.Kernel.Replication.ReplicationConfiguration;
 
     /// <summary>
     /// Replicates use-case admin tool queries together with their query item data and column

@@ -3,7 +3,7 @@ namespace CYVIVEX.DALVAVO.Utils
     using CYVIVEX.Kernel;
 
     /// <summary>
-    /// Replication of <see cref="MatapView"/>.
+    /// Replication of <see cref="DalvavoView"/>.
     /// </summary>
     public class ViewReplication : MATAPInstanceReplication
     {
@@ -18,9 +18,9 @@ namespace CYVIVEX.DALVAVO.Utils
         /// <remarks> Properties: name, descr, validity, visible_acs.</remarks>
         protected override CYVIVEXClassList<MetaProperty> ReplicationProperties()
         {
-            // A name that is missing on the MatapView meta class is skipped without error.
+            // A name that is missing on the DalvavoView meta class is skipped without error.
             return FindMetaProperties(
-                MatapView.SystemMetaClass(Environment),
+                DalvavoView.SystemMetaClass(Environment),
                 new string[] { "NAME", "DESCR", "VALIDITY", "VISIBLE_ACS" });
         }
 
@@ -35,7 +35,7 @@ namespace CYVIVEX.DALVAVO.Utils
 
         public override MetaClass TargetMetaClass
         {
-            get => MatapView.SystemMetaClass(Environment);
+            get => DalvavoView.SystemMetaClass(Environment);
             set { return; }
         }
     }

@@ -6,13 +6,9 @@ using System.ComponentModel.Composition.Hosting;
 using System.IO;
 using System.Linq;
 using System.Security.Policy;
-using CYVIVEX.Builder.Fetcher;
-using CYVIVEX.Checker;
 using CYVIVEX.Interface;
-using CYVIVEX.Interface.Excel;
 using CYVIVEX.Json;
 using CYVIVEX.Kernel;
-using CYVIVEX.Kernel.Access;
 using CYVIVEX.ServiceTask.FileImport;
 using CYVIVEX.ServiceTask.TaskExecution;
 

@@ -1,7 +1,6 @@
 using System;
 using System.Linq;
 
-using CYVIVEX.ActionTask;
 using CYVIVEX.Data;
 using CYVIVEX.Injection;
 using CYVIVEX.Interface;
