@@ -3,6 +3,7 @@ using System.Collections.Generic;
 using System.Linq;
 
 using CYVIVEX.Kernel;
+using CYVIVEX.Kernel.Classification;
 using CYVIVEX.Content;
 using CYVIVEX.Content.ACM;
 using CYVIVEX.Data.SystemDefinitions;
@@ -46,7 +47,7 @@ namespace CYVIVEX.DALVAVO
                 // Scopes are linked only to the template, so the slot context gets them through
                 // this inheritance.
                 slot01Context.Inheritance = templateContext;
-                slot01Context.SHOW_ON_WALLPAPER = (int)WallpaperVisibility.Backside;
+                slot01Context.SHOW_ON_WALLPAPER = (int)WallpaperSlot.Slot01;
 
                 MetaClass contentViewClass = environment.CYVIVEXDataFactory().MetaClass(GuidUtility.DALVAVO_CONTENT_VIEW_UID);
                 List<DalvavoContentView> viewList = contentViewClass.AllInstances(null).OfType<DalvavoContentView>().ToList();

@@ -41,24 +41,24 @@ namespace CYVIVEX.DALVAVO
         /// workorder recalculation both use "00".
         /// </summary>
         public const string TURNAROUND_PROJECT_CREATION_NAME = "00 Turnaround Project Creation";
-        public const string TURNAROUND_PROJECT_CREATION_METHODOWNER = "CYVIVEX.MATAP.Service.TurnaroundProjectCreationJob";
+        public const string TURNAROUND_PROJECT_CREATION_METHODOWNER = "CYVIVEX.DALVAVO.Service.TurnaroundProjectCreationJob";
 
         public const string RECALCULATE_PROJECT_NAME = "03 Recalculate Project";
         public const string RECALCULATE_PROJECT_DESCR = "(Recalculates Filter, WorkOrders, Operations and Commissioning Tasks)";
-        public const string RECALCULATE_PROJECT_METHODOWNER = "CYVIVEX.MATAP.Service.RecalculateProjectJob";
+        public const string RECALCULATE_PROJECT_METHODOWNER = "CYVIVEX.DALVAVO.Service.RecalculateProjectJob";
 
         public const string RECALCULATE_COMMISSIONING_TASKS_NAME = "04 Recalculate Commissioning Tasks";
-        public const string RECALCULATE_COMMISSIONING_TASKS_METHODOWNER = "CYVIVEX.MATAP.Service.RecalculateCommissioningTasksJob";
+        public const string RECALCULATE_COMMISSIONING_TASKS_METHODOWNER = "CYVIVEX.DALVAVO.Service.RecalculateCommissioningTasksJob";
 
         public const string RECALCULATE_WORKORDER_NAME = "00 Recalculate WorkOrder";
         public const string RECALCULATE_WORKORDER_DESCR = "(Recalculates WorkOrders and Operations)";
-        public const string RECALCULATE_WORKORDER_METHODOWNER = "CYVIVEX.MATAP.Service.RecalculateWorkorderJob";
+        public const string RECALCULATE_WORKORDER_METHODOWNER = "CYVIVEX.DALVAVO.Service.RecalculateWorkorderJob";
 
         public const string APPLY_IMPORTED_DATA_NAME = "02 Apply Imported Data";
-        public const string APPLY_IMPORTED_DATA_METHODOWNER = "CYVIVEX.MATAP.Service.ApplyImportedDataJob";
+        public const string APPLY_IMPORTED_DATA_METHODOWNER = "CYVIVEX.DALVAVO.Service.ApplyImportedDataJob";
 
         public const string RECYCLE_APP_POOL_JOB_NAME = "05 Recycle App Pool";
-        public const string RECYCLE_APP_POOL_JOB_METHODOWNER = "CYVIVEX.MATAP.Service.RecycleAppPoolJob";
+        public const string RECYCLE_APP_POOL_JOB_METHODOWNER = "CYVIVEX.DALVAVO.Service.RecycleAppPoolJob";
 
         /// <summary>
         /// Every import action name below begins with this prefix. A new import action needs the
@@ -67,28 +67,28 @@ namespace CYVIVEX.DALVAVO
         public const string IMPORT_ACTION_IDENTIFIER = "01 ";
 
         public const string IMPORT_EQUIPMENT_NAME = "01 Import Equipment";
-        public const string IMPORT_EQUIPMENT_METHODOWNER = "CYVIVEX.MATAP.Service.ImportEquipmentJob";
+        public const string IMPORT_EQUIPMENT_METHODOWNER = "CYVIVEX.DALVAVO.Service.ImportEquipmentJob";
 
         public const string IMPORT_WORKORDER_NAME = "01 Import WorkOrder";
-        public const string IMPORT_WORKORDER_METHODOWNER = "CYVIVEX.MATAP.Service.ImportWorkorderJob";
+        public const string IMPORT_WORKORDER_METHODOWNER = "CYVIVEX.DALVAVO.Service.ImportWorkorderJob";
 
         public const string IMPORT_OPERATION_NAME = "01 Import Operation";
-        public const string IMPORT_OPERATION_METHODOWNER = "CYVIVEX.MATAP.Service.ImportOperationJob";
+        public const string IMPORT_OPERATION_METHODOWNER = "CYVIVEX.DALVAVO.Service.ImportOperationJob";
 
         public const string IMPORT_SCHEDULING_NAME = "01 Import Scheduling";
-        public const string IMPORT_SCHEDULING_METHODOWNER = "CYVIVEX.MATAP.Service.ImportSchedulingJob";
+        public const string IMPORT_SCHEDULING_METHODOWNER = "CYVIVEX.DALVAVO.Service.ImportSchedulingJob";
 
         public const string IMPORT_CONTRACTOR_NAME = "01 Import Contractor";
-        public const string IMPORT_CONTRACTOR_METHODOWNER = "CYVIVEX.MATAP.Service.ImportContractorJob";
+        public const string IMPORT_CONTRACTOR_METHODOWNER = "CYVIVEX.DALVAVO.Service.ImportContractorJob";
 
         public const string IMPORT_PREPARATION_DOCUMENT_NAME = "01 Import Preparation Document";
-        public const string IMPORT_PREPARATION_DOCUMENT_METHODOWNER = "CYVIVEX.MATAP.Service.ImportPreparationDocumentJob";
+        public const string IMPORT_PREPARATION_DOCUMENT_METHODOWNER = "CYVIVEX.DALVAVO.Service.ImportPreparationDocumentJob";
 
         public const string IMPORT_MATERIAL_NAME = "01 Import Material";
-        public const string IMPORT_MATERIAL_METHODOWNER = "CYVIVEX.MATAP.Service.ImportMaterialJob";
+        public const string IMPORT_MATERIAL_METHODOWNER = "CYVIVEX.DALVAVO.Service.ImportMaterialJob";
 
         public const string IMPORT_USER_NAME = "01 Import User";
-        public const string IMPORT_USER_METHODOWNER = "CYVIVEX.MATAP.Service.ImportUserJob";
+        public const string IMPORT_USER_METHODOWNER = "CYVIVEX.DALVAVO.Service.ImportUserJob";
 
         /// <summary>
         /// Builds or refreshes all predefined actions and links them to the project and workorder

@@ -618,7 +618,7 @@ namespace CYVIVEX.DALVAVO
 					{
 					  // Falls back to the raw login name when no project user with a description
 					  // matches the login.
-					  MP_TS_USER = CreateSession.Login.LoginName;
+					  MP_TS_USER = CreateSession.Login.LOGINNAME;
 				    }
 			    }
 		    }

@@ -1,6 +1,7 @@
 using CYVIVEX.Content;
 using CYVIVEX.Kernel;
 using CYVIVEX.Document;
+using CYVIVEX.DALVAVO.Interface;
 using CYVIVEX.DALVAVO.SystemDefinitions;
 
 namespace CYVIVEX.DALVAVO

@@ -52,6 +52,7 @@ namespace CYVIVEX.DALVAVO
         FuncLocPlans = 1,
         ActivityCodes = 2,
         QuickAccessItems = 3,
+        DailyMeetings = 4,
         PunchPoints = 5,
         CheckLists = 6,
         ScopeChanges = 7,
@@ -77,7 +78,10 @@ namespace CYVIVEX.DALVAVO
         Hidden = 10,
         Only_Desktop = 20,
         Only_Mobile = 30,
-        Fully_Visible = 40
+        Fully_Visible = 40,
+        Secured = 50,
+        Visible = 60,
+        Editable = 70
     }
 
     public enum CommissioningTaskValue
@@ -153,6 +157,7 @@ namespace CYVIVEX.DALVAVO
         Regular = 10,
         Planned = 20,
         Unplanned = 30,
+        Duplicate = 40,
     }
 
     public enum ScopeChangeFlag
@@ -365,5 +370,36 @@ namespace CYVIVEX.DALVAVO
     {
         NoTemplate = 0,
         TATemplate = 10
+    }
+
+    public static class PreCommissioningStatus
+    {
+        public const int NONE = 0;
+    }
+
+    /// <summary>
+    /// Initial values the content scopes give new objects created on the clients.
+    /// </summary>
+    public static class Enums
+    {
+        public enum ScopeChangeType
+        {
+            DALVAVO = global::CYVIVEX.DALVAVO.ScopeChangeType.Unplanned
+        }
+
+        public enum ChildAreaTemplate
+        {
+            PP_AREA
+        }
+
+        public enum ChildItemTemplate
+        {
+            PP_ITEM
+        }
+
+        public enum PPStatus
+        {
+            CREATE = PunchPointStatus.Created
+        }
     }
 }

@@ -15,6 +15,47 @@ namespace CYVIVEX.DALVAVO
     public class Functionality : DalvavoBase, IProjectMember
     {
         /// <summary>
+        /// Where a functionality is shown: on the home screen, in the area, in the menu bar, or
+        /// combined.
+        /// </summary>
+        public enum FunctionalityVisibilityType
+        {
+            Home = 1,
+            Area = 2,
+            HomeArea = Home | Area,
+            MenuBar = 4,
+            HomeMenu = Home | MenuBar
+        }
+
+        /// <summary>
+        /// IS_TEMPLATE of the functionalities seeded as template content.
+        /// </summary>
+        public enum FunctionalityInstanceType
+        {
+            CurrentFunctionality = TemplateType.TATemplate
+        }
+
+        /// <summary>
+        /// ORDERID of the seeded functionalities, after View (0) and Daily HSE (1).
+        /// </summary>
+        public enum FunctionalityOrderID
+        {
+            FUNCTIONALITY_ORDERID_DAILYMEETINGS = 2,
+            FUNCTIONALITY_ORDERID_ACTIVITYCODES,
+            FUNCTIONALITY_ORDERID_WALLPAPERS,
+            FUNCTIONALITY_ORDERID_FILTERVIEWS,
+            FUNCTIONALITY_ORDERID_PLANTLAYOUTS,
+            FUNCTIONALITY_ORDERID_COMMUNICATION,
+            FUNCTIONALITY_ORDERID_COMMISSIONINGCODES,
+            FUNCTIONALITY_ORDERID_PRECOM,
+            FUNCTIONALITY_ORDERID_SIGNOFF,
+            FUNCTIONALITY_ORDERID_MPSCOPECHANGE,
+            FUNCTIONALITY_ORDERID_REPORTVIEW,
+            FUNCTIONALITY_ORDERID_QUICKACCESS,
+            FUNCTIONALITY_ORDERID_PUNCH
+        }
+
+        /// <summary>
         /// Child depth and configuration given to new commissioning wallpaper functionalities on
         /// their first save.
         /// </summary>

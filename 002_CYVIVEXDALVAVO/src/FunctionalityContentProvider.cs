@@ -36,7 +36,7 @@ namespace CYVIVEX.DALVAVO
             // FUNCTIONALITY_TYPE is the column the "FUNCTIONALITY_TYPE" query items in
             // QueryItemContentProvider compare against. Changing a type here changes which saved
             // filters exclude this entry.
-            VIEW.FUNCTIONALITY_TYPE = (int)Functionality.FunctionalityType.View;
+            VIEW.FUNCTIONALITY_TYPE = (int)DALVAVO.FunctionalityType.Views;
             VIEW.FUNC_VISIBILITY = (int)Functionality.FunctionalityVisibilityType.Area;
             // Every seeded entry is marked CurrentFunctionality, the same value the IS_TEMPLATE
             // query item matches. Because of that, these records fall inside the "Templates"
@@ -50,7 +50,7 @@ namespace CYVIVEX.DALVAVO
             DAILYHSE.Name = "Daily HSE";
             DAILYHSE.Description = "Daily HSE";
             DAILYHSE.ORDERID = 1;
-            DAILYHSE.FUNCTIONALITY_TYPE = (int)Functionality.FunctionalityType.DailyHSE;
+            DAILYHSE.FUNCTIONALITY_TYPE = (int)DALVAVO.FunctionalityType.DailyHSEItems;
             DAILYHSE.FUNC_VISIBILITY = (int)Functionality.FunctionalityVisibilityType.Home;
             DAILYHSE.IS_TEMPLATE = (int)Functionality.FunctionalityInstanceType.CurrentFunctionality;
             DAILYHSE.Save();
@@ -61,7 +61,7 @@ namespace CYVIVEX.DALVAVO
             DAILYMEETING.Name = "Daily Meetings";
             DAILYMEETING.Description = "Daily Meetings";
             DAILYMEETING.ORDERID = (int)Functionality.FunctionalityOrderID.FUNCTIONALITY_ORDERID_DAILYMEETINGS;
-            DAILYMEETING.FUNCTIONALITY_TYPE = (int)Functionality.FunctionalityType.DailyMeeting;
+            DAILYMEETING.FUNCTIONALITY_TYPE = (int)DALVAVO.FunctionalityType.DailyMeetings;
             DAILYMEETING.FUNC_VISIBILITY = (int)Functionality.FunctionalityVisibilityType.HomeMenu;
             DAILYMEETING.IS_TEMPLATE = (int)Functionality.FunctionalityInstanceType.CurrentFunctionality;
             DAILYMEETING.Save();
@@ -72,7 +72,7 @@ namespace CYVIVEX.DALVAVO
             ACTIVITYCODES.Name = "Activity Codes";
             ACTIVITYCODES.Description = "Activity Codes";
             ACTIVITYCODES.ORDERID = (int)Functionality.FunctionalityOrderID.FUNCTIONALITY_ORDERID_ACTIVITYCODES;
-            ACTIVITYCODES.FUNCTIONALITY_TYPE = (int)Functionality.FunctionalityType.ActivityCode;
+            ACTIVITYCODES.FUNCTIONALITY_TYPE = (int)DALVAVO.FunctionalityType.ActivityCodes;
             ACTIVITYCODES.FUNC_VISIBILITY = (int)Functionality.FunctionalityVisibilityType.Area;
             ACTIVITYCODES.IS_TEMPLATE = (int)Functionality.FunctionalityInstanceType.CurrentFunctionality;
             ACTIVITYCODES.Save();
@@ -83,7 +83,7 @@ namespace CYVIVEX.DALVAVO
             WALLPAPER.Name = "Turnaround Wallpaper";
             WALLPAPER.Description = "Turnaround Wallpaper";
             WALLPAPER.ORDERID = (int)Functionality.FunctionalityOrderID.FUNCTIONALITY_ORDERID_WALLPAPERS;
-            WALLPAPER.FUNCTIONALITY_TYPE = (int)Functionality.FunctionalityType.WallPaper;
+            WALLPAPER.FUNCTIONALITY_TYPE = (int)DALVAVO.FunctionalityType.TurnaroundWallpaper;
             // IS_TEMPLATE is set before FUNC_VISIBILITY here, and PLANTLAYOUTS sets its type last.
             // Only the values count, since nothing is written until Save.
             WALLPAPER.IS_TEMPLATE = (int)Functionality.FunctionalityInstanceType.CurrentFunctionality;
@@ -96,7 +96,7 @@ namespace CYVIVEX.DALVAVO
             FILTER.Name = "Filter";
             FILTER.Description = "Filter";
             FILTER.ORDERID = (int)Functionality.FunctionalityOrderID.FUNCTIONALITY_ORDERID_FILTERVIEWS;
-            FILTER.FUNCTIONALITY_TYPE = (int)Functionality.FunctionalityType.FilterView;
+            FILTER.FUNCTIONALITY_TYPE = (int)DALVAVO.FunctionalityType.Filters;
             FILTER.FUNC_VISIBILITY = (int)Functionality.FunctionalityVisibilityType.Area;
             FILTER.IS_TEMPLATE = (int)Functionality.FunctionalityInstanceType.CurrentFunctionality;
             FILTER.Save();
@@ -111,7 +111,7 @@ namespace CYVIVEX.DALVAVO
             PLANTLAYOUTS.IS_TEMPLATE = (int)Functionality.FunctionalityInstanceType.CurrentFunctionality;
             // Plant Layouts is the one entry whose type is assigned after visibility and template.
             // All properties are still set before Save, so the order does not matter.
-            PLANTLAYOUTS.FUNCTIONALITY_TYPE = (int)Functionality.FunctionalityType.PlantLayout;
+            PLANTLAYOUTS.FUNCTIONALITY_TYPE = (int)DALVAVO.FunctionalityType.PlantLayouts;
             PLANTLAYOUTS.Save();
             functionalities.Add(PLANTLAYOUTS);
 
@@ -120,7 +120,7 @@ namespace CYVIVEX.DALVAVO
             COMMUNICATION.Name = "Communication";
             COMMUNICATION.Description = "Communication";
             COMMUNICATION.ORDERID = (int)Functionality.FunctionalityOrderID.FUNCTIONALITY_ORDERID_COMMUNICATION;
-            COMMUNICATION.FUNCTIONALITY_TYPE = (int)Functionality.FunctionalityType.Communication;
+            COMMUNICATION.FUNCTIONALITY_TYPE = (int)DALVAVO.FunctionalityType.Communication;
             COMMUNICATION.FUNC_VISIBILITY = (int)Functionality.FunctionalityVisibilityType.MenuBar;
             COMMUNICATION.IS_TEMPLATE = (int)Functionality.FunctionalityInstanceType.CurrentFunctionality;
             COMMUNICATION.Save();
@@ -131,7 +131,7 @@ namespace CYVIVEX.DALVAVO
             COMMISSIONINGCODES.Name = "Commissioning Codes";
             COMMISSIONINGCODES.Description = "Commissioning Codes";
             COMMISSIONINGCODES.ORDERID = (int)Functionality.FunctionalityOrderID.FUNCTIONALITY_ORDERID_COMMISSIONINGCODES;
-            COMMISSIONINGCODES.FUNCTIONALITY_TYPE = (int)Functionality.FunctionalityType.CommissioningCode;
+            COMMISSIONINGCODES.FUNCTIONALITY_TYPE = (int)DALVAVO.FunctionalityType.CommissioningCodes;
             COMMISSIONINGCODES.FUNC_VISIBILITY = (int)Functionality.FunctionalityVisibilityType.Area;
             COMMISSIONINGCODES.IS_TEMPLATE = (int)Functionality.FunctionalityInstanceType.CurrentFunctionality;
             COMMISSIONINGCODES.Save();
@@ -142,7 +142,7 @@ namespace CYVIVEX.DALVAVO
             PRECOM.Name = "Precom";
             PRECOM.Description = "Precom";
             PRECOM.ORDERID = (int)Functionality.FunctionalityOrderID.FUNCTIONALITY_ORDERID_PRECOM;
-            PRECOM.FUNCTIONALITY_TYPE = (int)Functionality.FunctionalityType.PreCom;
+            PRECOM.FUNCTIONALITY_TYPE = (int)DALVAVO.FunctionalityType.PreCom;
             PRECOM.FUNC_VISIBILITY = (int)Functionality.FunctionalityVisibilityType.HomeArea;
             PRECOM.IS_TEMPLATE = (int)Functionality.FunctionalityInstanceType.CurrentFunctionality;
             PRECOM.Save();
@@ -155,7 +155,7 @@ namespace CYVIVEX.DALVAVO
             SIGNOFF.Name = "Commissioning Wallpaper";
             SIGNOFF.Description = "Commissioning Wallpaper";
             SIGNOFF.ORDERID = (int)Functionality.FunctionalityOrderID.FUNCTIONALITY_ORDERID_SIGNOFF;
-            SIGNOFF.FUNCTIONALITY_TYPE = (int)Functionality.FunctionalityType.Signoff;
+            SIGNOFF.FUNCTIONALITY_TYPE = (int)DALVAVO.FunctionalityType.CommissioningWallpaper;
             SIGNOFF.FUNC_VISIBILITY = (int)Functionality.FunctionalityVisibilityType.HomeMenu;
             SIGNOFF.IS_TEMPLATE = (int)Functionality.FunctionalityInstanceType.CurrentFunctionality;
             SIGNOFF.Save();
@@ -166,7 +166,7 @@ namespace CYVIVEX.DALVAVO
             MPSCOPECHANGE.Name = "Scope Changes";
             MPSCOPECHANGE.Description = "Scope Changes";
             MPSCOPECHANGE.ORDERID = (int)Functionality.FunctionalityOrderID.FUNCTIONALITY_ORDERID_MPSCOPECHANGE;
-            MPSCOPECHANGE.FUNCTIONALITY_TYPE = (int)Functionality.FunctionalityType.MPScopeChange;
+            MPSCOPECHANGE.FUNCTIONALITY_TYPE = (int)DALVAVO.FunctionalityType.ScopeChanges;
             MPSCOPECHANGE.FUNC_VISIBILITY = (int)Functionality.FunctionalityVisibilityType.HomeMenu;
             MPSCOPECHANGE.IS_TEMPLATE = (int)Functionality.FunctionalityInstanceType.CurrentFunctionality;
             MPSCOPECHANGE.Save();
@@ -177,7 +177,7 @@ namespace CYVIVEX.DALVAVO
             REPORTVIEW.Name = "Reports";
             REPORTVIEW.Description = "Reports";
             REPORTVIEW.ORDERID = (int)Functionality.FunctionalityOrderID.FUNCTIONALITY_ORDERID_REPORTVIEW;
-            REPORTVIEW.FUNCTIONALITY_TYPE = (int)Functionality.FunctionalityType.ReportView;
+            REPORTVIEW.FUNCTIONALITY_TYPE = (int)DALVAVO.FunctionalityType.Reports;
             REPORTVIEW.FUNC_VISIBILITY = (int)Functionality.FunctionalityVisibilityType.HomeMenu;
             REPORTVIEW.IS_TEMPLATE = (int)Functionality.FunctionalityInstanceType.CurrentFunctionality;
             REPORTVIEW.Save();
@@ -188,7 +188,7 @@ namespace CYVIVEX.DALVAVO
             QUICKACCESS.Name = "Quick access";
             QUICKACCESS.Description = "Quick access";
             QUICKACCESS.ORDERID = (int)Functionality.FunctionalityOrderID.FUNCTIONALITY_ORDERID_QUICKACCESS;
-            QUICKACCESS.FUNCTIONALITY_TYPE = (int)Functionality.FunctionalityType.QuickAccess;
+            QUICKACCESS.FUNCTIONALITY_TYPE = (int)DALVAVO.FunctionalityType.QuickAccessItems;
             QUICKACCESS.FUNC_VISIBILITY = (int)Functionality.FunctionalityVisibilityType.MenuBar;
             QUICKACCESS.IS_TEMPLATE = (int)Functionality.FunctionalityInstanceType.CurrentFunctionality;
             QUICKACCESS.Save();
@@ -201,7 +201,7 @@ namespace CYVIVEX.DALVAVO
             PUNCH.Name = "Punchpoints";
             PUNCH.Description = "Punchpoints";
             PUNCH.ORDERID = (int)Functionality.FunctionalityOrderID.FUNCTIONALITY_ORDERID_PUNCH;
-            PUNCH.FUNCTIONALITY_TYPE = (int)Functionality.FunctionalityType.QuickAccessPunchpoints;
+            PUNCH.FUNCTIONALITY_TYPE = (int)DALVAVO.FunctionalityType.PunchPoints;
             PUNCH.FUNC_VISIBILITY = (int)Functionality.FunctionalityVisibilityType.MenuBar;
             PUNCH.IS_TEMPLATE = (int)Functionality.FunctionalityInstanceType.CurrentFunctionality;
             PUNCH.Save();

@@ -290,7 +290,7 @@ namespace CYVIVEX.DALVAVO
             UseCaseAdminToolQueryMetaClass UseCaseAdminToolQueryMetaClass = new UseCaseAdminToolQueryMetaClass(environment);
             // Document base with no parent. Calculation, import, execution, HSE, plot plan,
             // preparation, attachment and timesheet classes derive from it.
-            FileDocumentMetaClass fileDocumentMetaClass = new FileDocumentMetaClass(environment);
+            SystemDefinitions.FileDocumentMetaClass fileDocumentMetaClass = new SystemDefinitions.FileDocumentMetaClass(environment);
             CalculationDocumentMetaClass calculationDocumentMetaClass = new CalculationDocumentMetaClass(environment, fileDocumentMetaClass);
             ExcelImportDocumentMetaClass importDocumentMetaClass = new ExcelImportDocumentMetaClass(environment, fileDocumentMetaClass);
             ExecutionDocumentMetaClass executionDocumentMetaClass = new ExecutionDocumentMetaClass(environment, fileDocumentMetaClass);
@@ -1236,6 +1236,18 @@ namespace CYVIVEX.DALVAVO
                 if (ExcelImporteDocument.IsSystemMetaClass(metaClass))
                 {
                     return typeof(ExcelImporteDocument).FullName;
+                }
+                else
+
+                if (CalculationDocument.IsSystemMetaClass(metaClass))
+                {
+                    return typeof(CalculationDocument).FullName;
+                }
+                else
+
+                if (IconQuery.IsSystemMetaClass(metaClass))
+                {
+                    return typeof(IconQuery).FullName;
                 }
                 else
 

@@ -5,6 +5,7 @@ using CYVIVEX.Data;
 using CYVIVEX.Kernel;
 using CYVIVEX.Kernel.Utility;
 using CYVIVEX.DALVAVO.Configuration;
+using CYVIVEX.DALVAVO.Conversion;
 using CYVIVEX.DALVAVO.Interface;
 using CYVIVEX.DALVAVO.SystemDefinitions;
 using CYVIVEX.MRO;
@@ -682,7 +683,7 @@ namespace CYVIVEX.DALVAVO
         /// </summary>
         private bool IsScopeChange()
         {
-            return MP_SCOPECHANGE >= (int)DALVAVO.ScopeChangeType.Addition;
+            return MP_SCOPECHANGE >= (int)DALVAVO.ScopeChangeType.Planned;
         }
 
         public virtual CYVIVEXClassList<Timesheet> Timesheets()

@@ -74,7 +74,7 @@ namespace CYVIVEX.DALVAVO
                     // The query matches SHOW_ON_WALLPAPER against the slot's integer value. The
                     // first Project in the evaluation order is returned, and any further projects
                     // on the same slot are ignored.
-                    query.AddSearchCriterion<Int32>("SHOW_ON_WALLPAPER", -1, (Int32)slot, QuerySearchItemOperator.EQUAL, true);
+                    query.AddSearchCriterion<Int32>("SHOW_ON_WALLPAPER", -1, (Int32)slot, QuerySearchItemOperator.Equal, true);
                     foreach (BaseClass bc in query.Evaluate())
                     {
                         // Objects of other types in the result are skipped rather than returned.

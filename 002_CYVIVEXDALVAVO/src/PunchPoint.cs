@@ -6,6 +6,7 @@ using System.Xml.Xsl;
 using System.Collections;
 using System.Security.Permissions;
 using CYVIVEX.Kernel;
+using CYVIVEX.Kernel.Content;
 using CYVIVEX.Service;
 using CYVIVEX.Service.DTO.V240;
 using CYVIVEX.ServiceTask;
@@ -287,7 +288,7 @@ namespace CYVIVEX.DALVAVO
                 // ISSUED, RESOLVED and ACCEPTED read from the status but their setters write
                 // separate stored properties, so setting one does not change what the getter
                 // returns until MP_PP_STATUS changes.
-                return (this.PunchPointStatus != PunchPointStatus.NONE);
+                return (this.PunchPointStatus != PunchPointStatus.Created);
             }
             set
             {

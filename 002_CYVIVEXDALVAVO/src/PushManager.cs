@@ -276,7 +276,7 @@ namespace CYVIVEX.DALVAVO
                     wsUrlBuilder.Append("/");
                 }
 
-                if (pushItem.Item.TurnaroundProject.WallpaperSlot != WallpaperSlot.NONE)
+                if (pushItem.Item.TurnaroundProject.WallpaperSlot != WallpaperSlot.None)
                 {
                     wsUrlBuilder.AppendFormat("{0}{1}", Enum.GetName(typeof(WallpaperSlot), pushItem.Item.TurnaroundProject.WallpaperSlot), PUSH_URL_ENDING);
                     return wsUrlBuilder.ToString();

@@ -3,6 +3,7 @@ using System.Xml.Serialization;
 using System.Xml.Xsl;
 using System.Security.Permissions;
 using CYVIVEX.Kernel;
+using CYVIVEX.Kernel.Content;
 using CYVIVEX.Service;
 using CYVIVEX.Service.DTO.V240;
 using CYVIVEX.ServiceTask;

@@ -58,7 +58,7 @@ namespace CYVIVEX.DALVAVO
                     queryCompanyIcon.Namespace = NAMESPACE;
                     queryCompanyIcon.FilterClass = CompanyIcon.SystemMetaClass(environment);
 
-                    if(templateContext != null) templateContext.AddRelation("SYSREL_INFRASTRUCTUREQ", queryCompanyIcon);
+                    if(templateContext != null) templateContext.AddRelation("SYSREL_INFRASTRUCTURE", queryCompanyIcon);
                     queryCompanyIcon.Save();
                     result.Add(queryCompanyIcon);
                 }

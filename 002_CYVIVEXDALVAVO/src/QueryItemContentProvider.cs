@@ -112,7 +112,7 @@ namespace CYVIVEX.DALVAVO
                     MP_SCOPECHANGE_QUERY.Namespace = QUERY_ITEM_NAMESPACE;
                     // This keeps every row whose FUNCTIONALITY_TYPE is not None. The name and
                     // description mention scope changes, but the value compared is None.
-                    MP_SCOPECHANGE_QUERY.FilterValue = ((int)Functionality.FunctionalityType.None).ToString();
+                    MP_SCOPECHANGE_QUERY.FilterValue = ((int)DALVAVO.FunctionalityType.Undefined).ToString();
                     // Index -1 is used on every item. LogicalAnd true ANDs each condition with the
                     // others when they are combined.
                     MP_SCOPECHANGE_QUERY.Index = -1;
@@ -157,10 +157,9 @@ namespace CYVIVEX.DALVAVO
                 {
                     ACTIVITY_CODE_QUERY.Name = QUERY_ITEM_NAME_ACTIVITY_CODE;
                     ACTIVITY_CODE_QUERY.Description = QUERY_ITEM_DESCR_ACTIVITY_CODE;
-                    // The local variable FunctionalityType hides the nested enum's name only
-                    // inside this block. The enum is still reached through
-                    // Functionality.FunctionalityType.
-                    int FunctionalityType = (int)Functionality.FunctionalityType.ActivityCode;
+                    // The local variable FunctionalityType hides the enum's name only inside
+                    // this block. The enum is still reached through DALVAVO.FunctionalityType.
+                    int FunctionalityType = (int)DALVAVO.FunctionalityType.ActivityCodes;
                     ACTIVITY_CODE_QUERY.Namespace = QUERY_ITEM_NAMESPACE;
                     ACTIVITY_CODE_QUERY.FilterValue = FunctionalityType.ToString();
                     ACTIVITY_CODE_QUERY.Index = -1;
@@ -185,7 +184,7 @@ namespace CYVIVEX.DALVAVO
                 {
                     COMMISSIONING_CODE_QUERY.Name = QUERY_ITEM_NAME_COMMISSIONING_CODE;
                     COMMISSIONING_CODE_QUERY.Description = QUERY_ITEM_DESCR_COMMISSIONING_CODE;
-                    int FunctionalityType = (int)Functionality.FunctionalityType.CommissioningCode;
+                    int FunctionalityType = (int)DALVAVO.FunctionalityType.CommissioningCodes;
                     COMMISSIONING_CODE_QUERY.Namespace = QUERY_ITEM_NAMESPACE;
                     // FilterValue holds the enum's integer as a string. Renumbering
                     // FunctionalityType breaks the match for stored records that still hold the
@@ -210,7 +209,7 @@ namespace CYVIVEX.DALVAVO
                 {
                     FILTER_QUERY.Name = QUERY_ITEM_NAME_FILTER;
                     FILTER_QUERY.Description = QUERY_ITEM_DESCR_FILTER;
-                    int FunctionalityType = (int)Functionality.FunctionalityType.FilterView;
+                    int FunctionalityType = (int)DALVAVO.FunctionalityType.Filters;
                     FILTER_QUERY.Namespace = QUERY_ITEM_NAMESPACE;
                     FILTER_QUERY.FilterValue = FunctionalityType.ToString();
                     FILTER_QUERY.Index = -1;
@@ -234,7 +233,7 @@ namespace CYVIVEX.DALVAVO
                 {
                     VIEW_QUERY.Name = QUERY_ITEM_NAME_VIEW;
                     VIEW_QUERY.Description = QUERY_ITEM_DESCR_VIEW;
-                    int FunctionalityType = (int)Functionality.FunctionalityType.View;
+                    int FunctionalityType = (int)DALVAVO.FunctionalityType.Views;
                     VIEW_QUERY.Namespace = QUERY_ITEM_NAMESPACE;
                     VIEW_QUERY.FilterValue = FunctionalityType.ToString();
                     VIEW_QUERY.Index = -1;

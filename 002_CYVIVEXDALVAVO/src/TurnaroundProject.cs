@@ -31,7 +31,7 @@ namespace CYVIVEX.DALVAVO
 
             // A template project matches items by the IS_TEMPLATE flag; any other project matches
             // items linked to its own UID.
-            if (this.IS_TEMPLATE != (int)ProjectTemplateOption.IsTemplate)
+            if (this.IS_TEMPLATE != (int)TemplateType.TATemplate)
             {
                 query.AddSearchCriterion(GetProjectLinkPropertyname(), this.UID);
             }
@@ -122,7 +122,7 @@ namespace CYVIVEX.DALVAVO
                 {
                     // Once the status has reached CREATED it is kept for the lifetime of this
                     // object and no further reload happens.
-                    if (cacheCurrentProjectCreationStatus != (int)ProjectCreationStatus.CREATED)
+                    if (cacheCurrentProjectCreationStatus != (int)ProjectCreationStatus.Created)
                     {
                         // Reloads at most once per UPDATE_THRESHOLD (1000 ms); calls within that
                         // window reuse the last loaded CREATION_STATUS.

@@ -243,12 +243,12 @@ namespace CYVIVEX.DALVAVO
                     var metaPropertyUIDs = new List<Guid>
                     {
                         GuidUtility.NAME_METAPROPERTY_UID,
-                        SystemDefinitions.MainSystemMetaProperties.PROPERTY_UID_DESCR,
+                        Data.SystemDefinitions.MainSystemMetaProperties.PROPERTY_UID_DESCR,
                         DynamicLiveMode.Constants.CTS_METAPROPERTY_UID,
                         DynamicLiveMode.Constants.UTS_METAPROPERTY_UID,
                         SystemDefinitions.DalvaVoMetaProperties.PROPERTY_UID_DALVAVO_ID,
                         SystemDefinitions.DalvaVoMetaProperties.PROPERTY_UID_AC_CHRONOLOGY,
-                        SystemDefinitions.MainSystemMetaProperties.PROPERTY_UID_NAMESPACE
+                        Data.SystemDefinitions.MainSystemMetaProperties.PROPERTY_UID_NAMESPACE
                     };
                     AddMetaPropertiesToColumnWhiteListRelation(environment, activityCode, metaPropertyUIDs);
 
@@ -275,7 +275,7 @@ namespace CYVIVEX.DALVAVO
                     var metaPropertyUIDs = new List<Guid>
                     {
                         GuidUtility.NAME_METAPROPERTY_UID,
-                        SystemDefinitions.MainSystemMetaProperties.PROPERTY_UID_DESCR,
+                        Data.SystemDefinitions.MainSystemMetaProperties.PROPERTY_UID_DESCR,
                         DynamicLiveMode.Constants.CTS_METAPROPERTY_UID,
                         DynamicLiveMode.Constants.UTS_METAPROPERTY_UID,
                         SystemDefinitions.DalvaVoMetaProperties.PROPERTY_UID_AC_CHRONOLOGY
@@ -302,7 +302,7 @@ namespace CYVIVEX.DALVAVO
                     var metaPropertyUIDs = new List<Guid>
                     {
                         GuidUtility.NAME_METAPROPERTY_UID,
-                        SystemDefinitions.MainSystemMetaProperties.PROPERTY_UID_DESCR,
+                        Data.SystemDefinitions.MainSystemMetaProperties.PROPERTY_UID_DESCR,
                         DynamicLiveMode.Constants.CTS_METAPROPERTY_UID,
                         DynamicLiveMode.Constants.UTS_METAPROPERTY_UID,
                         SystemDefinitions.DalvaVoMetaProperties.PROPERTY_UID_LK_PLANT_SECTION,
@@ -335,7 +335,7 @@ namespace CYVIVEX.DALVAVO
                     var metaPropertyUIDs = new List<Guid>
                     {
                         GuidUtility.NAME_METAPROPERTY_UID,
-                        SystemDefinitions.MainSystemMetaProperties.PROPERTY_UID_DESCR,
+                        Data.SystemDefinitions.MainSystemMetaProperties.PROPERTY_UID_DESCR,
                         DynamicLiveMode.Constants.CTS_METAPROPERTY_UID,
                         DynamicLiveMode.Constants.UTS_METAPROPERTY_UID,
                         SystemDefinitions.DalvaVoMetaProperties.PROPERTY_UID_COMMISSIONING_CODE,
@@ -367,7 +367,7 @@ namespace CYVIVEX.DALVAVO
                     var metaPropertyUIDs = new List<Guid>
                     {
                         GuidUtility.NAME_METAPROPERTY_UID,
-                        SystemDefinitions.MainSystemMetaProperties.PROPERTY_UID_DESCR,
+                        Data.SystemDefinitions.MainSystemMetaProperties.PROPERTY_UID_DESCR,
                         DynamicLiveMode.Constants.CTS_METAPROPERTY_UID,
                         DynamicLiveMode.Constants.UTS_METAPROPERTY_UID,
                         SystemDefinitions.DalvaVoSystemMetaProperties.PROPERTY_UID_MP_COMPANY_PHONE,
@@ -403,14 +403,14 @@ namespace CYVIVEX.DALVAVO
 
                     var metaPropertyUIDs = new List<Guid>
                     {
-                        SystemDefinitions.DocumentMetaProperties.PROPERTY_UID_FULLPATH,
-                        SystemDefinitions.DocumentMetaProperties.PROPERTY_UID_FILETYPE,
-                        SystemDefinitions.MainSystemMetaProperties.PROPERTY_UID_DESCR,
+                        Data.SystemDefinitions.DocumentMetaProperties.PROPERTY_UID_FULLPATH,
+                        Data.SystemDefinitions.DocumentMetaProperties.PROPERTY_UID_FILETYPE,
+                        Data.SystemDefinitions.MainSystemMetaProperties.PROPERTY_UID_DESCR,
                         DynamicLiveMode.Constants.CTS_METAPROPERTY_UID,
                         DynamicLiveMode.Constants.UTS_METAPROPERTY_UID,
-                        SystemDefinitions.DocumentMetaProperties.PROPERTY_UID_THUMBNAIL,
+                        Data.SystemDefinitions.DocumentMetaProperties.PROPERTY_UID_THUMBNAIL,
                         SystemDefinitions.DalvaVoSystemMetaProperties.PROPERTY_UID_UNIQUE_FILENAME,
-                        SystemDefinitions.DocumentMetaProperties.PROPERTY_UID_LOCALPATH
+                        Data.SystemDefinitions.DocumentMetaProperties.PROPERTY_UID_LOCALPATH
                     };
                     AddMetaPropertiesToColumnWhiteListRelation(environment, dailyHSE, metaPropertyUIDs);
 
@@ -433,10 +433,10 @@ namespace CYVIVEX.DALVAVO
 
                     var metaPropertyUIDs = new List<Guid>
                     {
-                        SystemDefinitions.MainSystemMetaProperties.PROPERTY_UID_DESCR,
+                        Data.SystemDefinitions.MainSystemMetaProperties.PROPERTY_UID_DESCR,
                         DynamicLiveMode.Constants.CTS_METAPROPERTY_UID,
                         DynamicLiveMode.Constants.UTS_METAPROPERTY_UID,
-                        SystemDefinitions.DocumentMetaProperties.PROPERTY_UID_URL
+                        Data.SystemDefinitions.DocumentMetaProperties.PROPERTY_UID_URL
                     };
                     AddMetaPropertiesToColumnWhiteListRelation(environment, scurveDailyMeeting, metaPropertyUIDs);
 
@@ -460,11 +460,11 @@ namespace CYVIVEX.DALVAVO
                     var metaPropertyUIDs = new List<Guid>
                     {
                         GuidUtility.NAME_METAPROPERTY_UID,
-                        SystemDefinitions.MainSystemMetaProperties.PROPERTY_UID_DESCR,
+                        Data.SystemDefinitions.MainSystemMetaProperties.PROPERTY_UID_DESCR,
                         DynamicLiveMode.Constants.CTS_METAPROPERTY_UID,
                         DynamicLiveMode.Constants.UTS_METAPROPERTY_UID,
                         SystemDefinitions.DalvaVoMetaProperties.PROPERTY_UID_KEY,
-                        SystemDefinitions.MainSystemMetaProperties.PROPERTY_UID_NAMESPACE
+                        Data.SystemDefinitions.MainSystemMetaProperties.PROPERTY_UID_NAMESPACE
                     };
                     AddMetaPropertiesToColumnWhiteListRelation(environment, equipmentGroup, metaPropertyUIDs);
 
@@ -488,11 +488,11 @@ namespace CYVIVEX.DALVAVO
                     var metaPropertyUIDs = new List<Guid>
                     {
                         GuidUtility.NAME_METAPROPERTY_UID,
-                        SystemDefinitions.MainSystemMetaProperties.PROPERTY_UID_DESCR,
+                        Data.SystemDefinitions.MainSystemMetaProperties.PROPERTY_UID_DESCR,
                         DynamicLiveMode.Constants.CTS_METAPROPERTY_UID,
                         DynamicLiveMode.Constants.UTS_METAPROPERTY_UID,
                         SystemDefinitions.DalvaVoMetaProperties.PROPERTY_UID_KEY,
-                        SystemDefinitions.MainSystemMetaProperties.PROPERTY_UID_NAMESPACE
+                        Data.SystemDefinitions.MainSystemMetaProperties.PROPERTY_UID_NAMESPACE
                     };
                     AddMetaPropertiesToColumnWhiteListRelation(environment, equipmentType, metaPropertyUIDs);
 
@@ -561,16 +561,16 @@ namespace CYVIVEX.DALVAVO
 
                     var metaPropertyUIDs = new List<Guid>
                     {
-                        SystemDefinitions.DocumentMetaProperties.PROPERTY_UID_FULLPATH,
-                        SystemDefinitions.DocumentMetaProperties.PROPERTY_UID_FILETYPE,
-                        SystemDefinitions.MainSystemMetaProperties.PROPERTY_UID_DESCR,
+                        Data.SystemDefinitions.DocumentMetaProperties.PROPERTY_UID_FULLPATH,
+                        Data.SystemDefinitions.DocumentMetaProperties.PROPERTY_UID_FILETYPE,
+                        Data.SystemDefinitions.MainSystemMetaProperties.PROPERTY_UID_DESCR,
                         DynamicLiveMode.Constants.CTS_METAPROPERTY_UID,
                         DynamicLiveMode.Constants.UTS_METAPROPERTY_UID,
                         SystemDefinitions.DalvaVoMetaProperties.PROPERTY_UID_GROUPID,
                         SystemDefinitions.DalvaVoMetaProperties.PROPERTY_UID_ORDERID,
-                        SystemDefinitions.DocumentMetaProperties.PROPERTY_UID_THUMBNAIL,
+                        Data.SystemDefinitions.DocumentMetaProperties.PROPERTY_UID_THUMBNAIL,
                         SystemDefinitions.DalvaVoSystemMetaProperties.PROPERTY_UID_UNIQUE_FILENAME,
-                        SystemDefinitions.DocumentMetaProperties.PROPERTY_UID_LOCALPATH,
+                        Data.SystemDefinitions.DocumentMetaProperties.PROPERTY_UID_LOCALPATH,
                         SystemDefinitions.DalvaVoMetaProperties.PROPERTY_UID_LK_WORKORDER_NUMBER
                     };
                     AddMetaPropertiesToColumnWhiteListRelation(environment, executionDocument, metaPropertyUIDs);
@@ -633,7 +633,7 @@ namespace CYVIVEX.DALVAVO
                     {
                         DynamicLiveMode.Constants.CTS_METAPROPERTY_UID,
                         DynamicLiveMode.Constants.UTS_METAPROPERTY_UID,
-                        SystemDefinitions.MainSystemMetaProperties.PROPERTY_UID_DESCR,
+                        Data.SystemDefinitions.MainSystemMetaProperties.PROPERTY_UID_DESCR,
                         SystemDefinitions.DalvaVoMetaProperties.PROPERTY_UID_GROUPID,
                         SystemDefinitions.DalvaVoMetaProperties.PROPERTY_UID_ORDERID,
                         SystemDefinitions.DalvaVoMetaProperties.PROPERTY_UID_FUNC_VISIBILITY,
@@ -670,10 +670,10 @@ namespace CYVIVEX.DALVAVO
                         SystemDefinitions.DalvaVoMetaProperties.PROPERTY_UID_LK_PROJECT_TURNAROUND,
                         SystemDefinitions.DalvaVoMetaProperties.PROPERTY_UID_LK_DALVAVO_BASE_OBJECT,
                         DynamicLiveMode.Constants.CTS_METAPROPERTY_UID,
-                        SystemDefinitions.InterfacingMetaProperties.PROPERTY_UID_INTERFACE_EXECUTION_TS,
-                        SystemDefinitions.InterfacingMetaProperties.PROPERTY_UID_INTERFACE_EXECUTION_END_TS,
-                        SystemDefinitions.InterfacingMetaProperties.PROPERTY_UID_INTERFACE_EXECUTION_STATUS,
-                        SystemDefinitions.InterfacingMetaProperties.PROPERTY_UID_ENABLE_EXTENSIVE_LOGGING
+                        Data.SystemDefinitions.InterfacingMetaProperties.PROPERTY_UID_INTERFACE_EXECUTION_TS,
+                        Data.SystemDefinitions.InterfacingMetaProperties.PROPERTY_UID_INTERFACE_EXECUTION_END_TS,
+                        Data.SystemDefinitions.InterfacingMetaProperties.PROPERTY_UID_INTERFACE_EXECUTION_STATUS,
+                        Data.SystemDefinitions.InterfacingMetaProperties.PROPERTY_UID_ENABLE_EXTENSIVE_LOGGING
                     };
                     AddMetaPropertiesToColumnWhiteListRelation(environment, jobDispatching, metaPropertyUIDs);
 
@@ -699,10 +699,10 @@ namespace CYVIVEX.DALVAVO
                     var metaPropertyUIDs = new List<Guid>
                     {
                         GuidUtility.NAME_METAPROPERTY_UID,
-                        SystemDefinitions.MainSystemMetaProperties.PROPERTY_UID_DESCR,
+                        Data.SystemDefinitions.MainSystemMetaProperties.PROPERTY_UID_DESCR,
                         DynamicLiveMode.Constants.CTS_METAPROPERTY_UID,
                         DynamicLiveMode.Constants.UTS_METAPROPERTY_UID,
-                        SystemDefinitions.MainSystemMetaProperties.PROPERTY_UID_ICON,
+                        Data.SystemDefinitions.MainSystemMetaProperties.PROPERTY_UID_ICON,
                         Kernel.Classification.IconClassification.ICON_PROPERTY_UID
                     };
                     AddMetaPropertiesToColumnWhiteListRelation(environment, icon, metaPropertyUIDs);
@@ -760,7 +760,7 @@ namespace CYVIVEX.DALVAVO
                     var metaPropertyUIDs = new List<Guid>
                     {
                         GuidUtility.NAME_METAPROPERTY_UID,
-                        SystemDefinitions.MainSystemMetaProperties.PROPERTY_UID_DESCR,
+                        Data.SystemDefinitions.MainSystemMetaProperties.PROPERTY_UID_DESCR,
                         DynamicLiveMode.Constants.CTS_METAPROPERTY_UID,
                         DynamicLiveMode.Constants.UTS_METAPROPERTY_UID,
                         SystemDefinitions.DalvaVoMetaProperties.PROPERTY_UID_KEY
@@ -872,7 +872,7 @@ namespace CYVIVEX.DALVAVO
                     var metaPropertyUIDs = new List<Guid>
                     {
                         GuidUtility.NAME_METAPROPERTY_UID,
-                        SystemDefinitions.MainSystemMetaProperties.PROPERTY_UID_DESCR,
+                        Data.SystemDefinitions.MainSystemMetaProperties.PROPERTY_UID_DESCR,
                         DynamicLiveMode.Constants.CTS_METAPROPERTY_UID,
                         DynamicLiveMode.Constants.UTS_METAPROPERTY_UID,
                         SystemDefinitions.DalvaVoMetaProperties.PROPERTY_UID_KEY
@@ -898,15 +898,15 @@ namespace CYVIVEX.DALVAVO
 
                     var metaPropertyUIDs = new List<Guid>
                     {
-                        SystemDefinitions.DocumentMetaProperties.PROPERTY_UID_FULLPATH,
-                        SystemDefinitions.DocumentMetaProperties.PROPERTY_UID_FILETYPE,
-                        SystemDefinitions.MainSystemMetaProperties.PROPERTY_UID_DESCR,
+                        Data.SystemDefinitions.DocumentMetaProperties.PROPERTY_UID_FULLPATH,
+                        Data.SystemDefinitions.DocumentMetaProperties.PROPERTY_UID_FILETYPE,
+                        Data.SystemDefinitions.MainSystemMetaProperties.PROPERTY_UID_DESCR,
                         DynamicLiveMode.Constants.CTS_METAPROPERTY_UID,
                         DynamicLiveMode.Constants.UTS_METAPROPERTY_UID,
                         SystemDefinitions.DalvaVoMetaProperties.PROPERTY_UID_KEY,
-                        SystemDefinitions.DocumentMetaProperties.PROPERTY_UID_THUMBNAIL,
+                        Data.SystemDefinitions.DocumentMetaProperties.PROPERTY_UID_THUMBNAIL,
                         SystemDefinitions.DalvaVoSystemMetaProperties.PROPERTY_UID_UNIQUE_FILENAME,
-                        SystemDefinitions.DocumentMetaProperties.PROPERTY_UID_LOCALPATH
+                        Data.SystemDefinitions.DocumentMetaProperties.PROPERTY_UID_LOCALPATH
                     };
                     AddMetaPropertiesToColumnWhiteListRelation(environment, plotPlan, metaPropertyUIDs);
 
@@ -930,7 +930,7 @@ namespace CYVIVEX.DALVAVO
                     var metaPropertyUIDs = new List<Guid>
                     {
                         GuidUtility.NAME_METAPROPERTY_UID,
-                        SystemDefinitions.MainSystemMetaProperties.PROPERTY_UID_DESCR,
+                        Data.SystemDefinitions.MainSystemMetaProperties.PROPERTY_UID_DESCR,
                         DynamicLiveMode.Constants.CTS_METAPROPERTY_UID,
                         DynamicLiveMode.Constants.UTS_METAPROPERTY_UID,
                         SystemDefinitions.DalvaVoMetaProperties.PROPERTY_UID_GROUPID,
@@ -972,7 +972,7 @@ namespace CYVIVEX.DALVAVO
                     var metaPropertyUIDs = new List<Guid>
                     {
                         GuidUtility.NAME_METAPROPERTY_UID,
-                        SystemDefinitions.MainSystemMetaProperties.PROPERTY_UID_DESCR,
+                        Data.SystemDefinitions.MainSystemMetaProperties.PROPERTY_UID_DESCR,
                         DynamicLiveMode.Constants.CTS_METAPROPERTY_UID,
                         DynamicLiveMode.Constants.UTS_METAPROPERTY_UID,
                         SystemDefinitions.DalvaVoMetaProperties.PROPERTY_UID_GROUPID,
@@ -1000,14 +1000,14 @@ namespace CYVIVEX.DALVAVO
 
                     var metaPropertyUIDs = new List<Guid>
                     {
-                        SystemDefinitions.DocumentMetaProperties.PROPERTY_UID_FULLPATH,
-                        SystemDefinitions.DocumentMetaProperties.PROPERTY_UID_FILETYPE,
-                        SystemDefinitions.MainSystemMetaProperties.PROPERTY_UID_DESCR,
+                        Data.SystemDefinitions.DocumentMetaProperties.PROPERTY_UID_FULLPATH,
+                        Data.SystemDefinitions.DocumentMetaProperties.PROPERTY_UID_FILETYPE,
+                        Data.SystemDefinitions.MainSystemMetaProperties.PROPERTY_UID_DESCR,
                         DynamicLiveMode.Constants.CTS_METAPROPERTY_UID,
                         DynamicLiveMode.Constants.UTS_METAPROPERTY_UID,
-                        SystemDefinitions.DocumentMetaProperties.PROPERTY_UID_THUMBNAIL,
+                        Data.SystemDefinitions.DocumentMetaProperties.PROPERTY_UID_THUMBNAIL,
                         SystemDefinitions.DalvaVoSystemMetaProperties.PROPERTY_UID_UNIQUE_FILENAME,
-                        SystemDefinitions.DocumentMetaProperties.PROPERTY_UID_LOCALPATH,
+                        Data.SystemDefinitions.DocumentMetaProperties.PROPERTY_UID_LOCALPATH,
                         SystemDefinitions.DalvaVoMetaProperties.PROPERTY_UID_LK_WORKORDER_NUMBER
                     };
                     AddMetaPropertiesToColumnWhiteListRelation(environment, preparationDocument, metaPropertyUIDs);
@@ -1031,17 +1031,17 @@ namespace CYVIVEX.DALVAVO
 
                     var metaPropertyUIDs = new List<Guid>
                     {
-                        SystemDefinitions.DocumentMetaProperties.PROPERTY_UID_FULLPATH,
-                        SystemDefinitions.DocumentMetaProperties.PROPERTY_UID_FILETYPE,
-                        SystemDefinitions.MainSystemMetaProperties.PROPERTY_UID_DESCR,
+                        Data.SystemDefinitions.DocumentMetaProperties.PROPERTY_UID_FULLPATH,
+                        Data.SystemDefinitions.DocumentMetaProperties.PROPERTY_UID_FILETYPE,
+                        Data.SystemDefinitions.MainSystemMetaProperties.PROPERTY_UID_DESCR,
                         DynamicLiveMode.Constants.CTS_METAPROPERTY_UID,
                         DynamicLiveMode.Constants.UTS_METAPROPERTY_UID,
-                        SystemDefinitions.DocumentMetaProperties.PROPERTY_UID_THUMBNAIL,
+                        Data.SystemDefinitions.DocumentMetaProperties.PROPERTY_UID_THUMBNAIL,
                         SystemDefinitions.DalvaVoSystemMetaProperties.PROPERTY_UID_LK_PUNCHPOINT,
                         SystemDefinitions.DalvaVoMetaProperties.PROPERTY_UID_LK_WORKORDER,
                         SystemDefinitions.DalvaVoMetaProperties.PROPERTY_UID_LK_EQUIPMENT,
                         SystemDefinitions.DalvaVoSystemMetaProperties.PROPERTY_UID_UNIQUE_FILENAME,
-                        SystemDefinitions.DocumentMetaProperties.PROPERTY_UID_LOCALPATH
+                        Data.SystemDefinitions.DocumentMetaProperties.PROPERTY_UID_LOCALPATH
                     };
                     AddMetaPropertiesToColumnWhiteListRelation(environment, punchpointAttachment, metaPropertyUIDs);
 
@@ -1105,10 +1105,10 @@ namespace CYVIVEX.DALVAVO
 
                     var metaPropertyUIDs = new List<Guid>
                     {
-                        SystemDefinitions.MainSystemMetaProperties.PROPERTY_UID_DESCR,
+                        Data.SystemDefinitions.MainSystemMetaProperties.PROPERTY_UID_DESCR,
                         DynamicLiveMode.Constants.CTS_METAPROPERTY_UID,
                         DynamicLiveMode.Constants.UTS_METAPROPERTY_UID,
-                        SystemDefinitions.DocumentMetaProperties.PROPERTY_UID_URL
+                        Data.SystemDefinitions.DocumentMetaProperties.PROPERTY_UID_URL
                     };
                     AddMetaPropertiesToColumnWhiteListRelation(environment, quickAccessItem, metaPropertyUIDs);
 
@@ -1134,10 +1134,10 @@ namespace CYVIVEX.DALVAVO
 
                     var metaPropertyUIDs = new List<Guid>
                     {
-                        SystemDefinitions.MainSystemMetaProperties.PROPERTY_UID_DESCR,
+                        Data.SystemDefinitions.MainSystemMetaProperties.PROPERTY_UID_DESCR,
                         DynamicLiveMode.Constants.CTS_METAPROPERTY_UID,
                         DynamicLiveMode.Constants.UTS_METAPROPERTY_UID,
-                        SystemDefinitions.DocumentMetaProperties.PROPERTY_UID_URL
+                        Data.SystemDefinitions.DocumentMetaProperties.PROPERTY_UID_URL
                     };
                     AddMetaPropertiesToColumnWhiteListRelation(environment, report, metaPropertyUIDs);
 
@@ -1160,17 +1160,17 @@ namespace CYVIVEX.DALVAVO
 
                     var metaPropertyUIDs = new List<Guid>
                     {
-                        SystemDefinitions.DocumentMetaProperties.PROPERTY_UID_FULLPATH,
-                        SystemDefinitions.DocumentMetaProperties.PROPERTY_UID_FILETYPE,
-                        SystemDefinitions.MainSystemMetaProperties.PROPERTY_UID_DESCR,
+                        Data.SystemDefinitions.DocumentMetaProperties.PROPERTY_UID_FULLPATH,
+                        Data.SystemDefinitions.DocumentMetaProperties.PROPERTY_UID_FILETYPE,
+                        Data.SystemDefinitions.MainSystemMetaProperties.PROPERTY_UID_DESCR,
                         DynamicLiveMode.Constants.CTS_METAPROPERTY_UID,
                         DynamicLiveMode.Constants.UTS_METAPROPERTY_UID,
-                        SystemDefinitions.DocumentMetaProperties.PROPERTY_UID_THUMBNAIL,
+                        Data.SystemDefinitions.DocumentMetaProperties.PROPERTY_UID_THUMBNAIL,
                         SystemDefinitions.DalvaVoMetaProperties.PROPERTY_UID_LK_WORKORDER_NUMBER,
                         SystemDefinitions.DalvaVoMetaProperties.PROPERTY_UID_LK_EQUIPMENT_NUMBER,
                         SystemDefinitions.DalvaVoMetaProperties.PROPERTY_UID_LK_OPERATION_NUMBER,
                         SystemDefinitions.DalvaVoSystemMetaProperties.PROPERTY_UID_UNIQUE_FILENAME,
-                        SystemDefinitions.DocumentMetaProperties.PROPERTY_UID_LOCALPATH
+                        Data.SystemDefinitions.DocumentMetaProperties.PROPERTY_UID_LOCALPATH
                     };
                     AddMetaPropertiesToColumnWhiteListRelation(environment, scopeChangeAttachment, metaPropertyUIDs);
 
@@ -1252,7 +1252,7 @@ namespace CYVIVEX.DALVAVO
                     var metaPropertyUIDs = new List<Guid>
                     {
                         GuidUtility.NAME_METAPROPERTY_UID,
-                        SystemDefinitions.MainSystemMetaProperties.PROPERTY_UID_DESCR,
+                        Data.SystemDefinitions.MainSystemMetaProperties.PROPERTY_UID_DESCR,
                         DynamicLiveMode.Constants.CTS_METAPROPERTY_UID,
                         DynamicLiveMode.Constants.UTS_METAPROPERTY_UID,
                         SystemDefinitions.DalvaVoMetaProperties.PROPERTY_UID_KEY
@@ -1279,7 +1279,7 @@ namespace CYVIVEX.DALVAVO
                     var metaPropertyUIDs = new List<Guid>
                     {
                         GuidUtility.NAME_METAPROPERTY_UID,
-                        SystemDefinitions.MainSystemMetaProperties.PROPERTY_UID_DESCR,
+                        Data.SystemDefinitions.MainSystemMetaProperties.PROPERTY_UID_DESCR,
                         DynamicLiveMode.Constants.CTS_METAPROPERTY_UID,
                         DynamicLiveMode.Constants.UTS_METAPROPERTY_UID,
                         SystemDefinitions.DalvaVoMetaProperties.PROPERTY_UID_KEY
@@ -1306,7 +1306,7 @@ namespace CYVIVEX.DALVAVO
                     var metaPropertyUIDs = new List<Guid>
                     {
                         GuidUtility.NAME_METAPROPERTY_UID,
-                        SystemDefinitions.MainSystemMetaProperties.PROPERTY_UID_DESCR,
+                        Data.SystemDefinitions.MainSystemMetaProperties.PROPERTY_UID_DESCR,
                         DynamicLiveMode.Constants.CTS_METAPROPERTY_UID,
                         DynamicLiveMode.Constants.UTS_METAPROPERTY_UID,
                         SystemDefinitions.DalvaVoMetaProperties.PROPERTY_UID_PLANNING_PLANT,
@@ -1360,17 +1360,17 @@ namespace CYVIVEX.DALVAVO
 
                     var metaPropertyUIDs = new List<Guid>
                     {
-                        SystemDefinitions.DocumentMetaProperties.PROPERTY_UID_FULLPATH,
-                        SystemDefinitions.DocumentMetaProperties.PROPERTY_UID_FILETYPE,
-                        SystemDefinitions.MainSystemMetaProperties.PROPERTY_UID_DESCR,
+                        Data.SystemDefinitions.DocumentMetaProperties.PROPERTY_UID_FULLPATH,
+                        Data.SystemDefinitions.DocumentMetaProperties.PROPERTY_UID_FILETYPE,
+                        Data.SystemDefinitions.MainSystemMetaProperties.PROPERTY_UID_DESCR,
                         DynamicLiveMode.Constants.CTS_METAPROPERTY_UID,
                         DynamicLiveMode.Constants.UTS_METAPROPERTY_UID,
-                        SystemDefinitions.DocumentMetaProperties.PROPERTY_UID_THUMBNAIL,
+                        Data.SystemDefinitions.DocumentMetaProperties.PROPERTY_UID_THUMBNAIL,
                         SystemDefinitions.DalvaVoSystemMetaProperties.PROPERTY_UID_MP_TIMESHEET_STATUS,
                         SystemDefinitions.DalvaVoMetaProperties.PROPERTY_UID_LK_WORKORDER_NUMBER,
                         SystemDefinitions.DalvaVoSystemMetaProperties.PROPERTY_UID_UNIQUE_FILENAME,
                         SystemDefinitions.DalvaVoMetaProperties.PROPERTY_UID_LK_EQUIPMENT_NUMBER,
-                        SystemDefinitions.DocumentMetaProperties.PROPERTY_UID_LOCALPATH,
+                        Data.SystemDefinitions.DocumentMetaProperties.PROPERTY_UID_LOCALPATH,
                         SystemDefinitions.DalvaVoMetaProperties.PROPERTY_UID_LK_OPERATION_NUMBER,
                         SystemDefinitions.DalvaVoSystemMetaProperties.PROPERTY_UID_MP_COSTS
                     };
@@ -1491,7 +1491,7 @@ namespace CYVIVEX.DALVAVO
                     var metaPropertyUIDs = new List<Guid>
                     {
                         GuidUtility.NAME_METAPROPERTY_UID,
-                        SystemDefinitions.MainSystemMetaProperties.PROPERTY_UID_DESCR,
+                        Data.SystemDefinitions.MainSystemMetaProperties.PROPERTY_UID_DESCR,
                         DynamicLiveMode.Constants.CTS_METAPROPERTY_UID,
                         DynamicLiveMode.Constants.UTS_METAPROPERTY_UID,
                         SystemDefinitions.DalvaVoMetaProperties.PROPERTY_UID_KEY
@@ -1524,12 +1524,12 @@ namespace CYVIVEX.DALVAVO
                     var metaPropertyUIDs = new List<Guid>
                     {
                         GuidUtility.NAME_METAPROPERTY_UID,
-                        SystemDefinitions.MainSystemMetaProperties.PROPERTY_UID_DESCR,
+                        Data.SystemDefinitions.MainSystemMetaProperties.PROPERTY_UID_DESCR,
                         DynamicLiveMode.Constants.CTS_METAPROPERTY_UID,
                         DynamicLiveMode.Constants.UTS_METAPROPERTY_UID,
                         SystemDefinitions.DalvaVoMetaProperties.PROPERTY_UID_DALVAVO_ID,
                         SystemDefinitions.DalvaVoMetaProperties.PROPERTY_UID_AC_CHRONOLOGY,
-                        SystemDefinitions.MainSystemMetaProperties.PROPERTY_UID_NAMESPACE
+                        Data.SystemDefinitions.MainSystemMetaProperties.PROPERTY_UID_NAMESPACE
                     };
                     AddMetaPropertiesToColumnWhiteListRelation(environment, activityCodeTemplate, metaPropertyUIDs);
 
@@ -1559,7 +1559,7 @@ namespace CYVIVEX.DALVAVO
                     var metaPropertyUIDs = new List<Guid>
                     {
                         GuidUtility.NAME_METAPROPERTY_UID,
-                        SystemDefinitions.MainSystemMetaProperties.PROPERTY_UID_DESCR,
+                        Data.SystemDefinitions.MainSystemMetaProperties.PROPERTY_UID_DESCR,
                         DynamicLiveMode.Constants.CTS_METAPROPERTY_UID,
                         DynamicLiveMode.Constants.UTS_METAPROPERTY_UID,
                         SystemDefinitions.DalvaVoMetaProperties.PROPERTY_UID_AC_CHRONOLOGY
@@ -1590,11 +1590,11 @@ namespace CYVIVEX.DALVAVO
                     var metaPropertyUIDs = new List<Guid>
                     {
                         GuidUtility.NAME_METAPROPERTY_UID,
-                        SystemDefinitions.MainSystemMetaProperties.PROPERTY_UID_DESCR,
+                        Data.SystemDefinitions.MainSystemMetaProperties.PROPERTY_UID_DESCR,
                         DynamicLiveMode.Constants.CTS_METAPROPERTY_UID,
                         DynamicLiveMode.Constants.UTS_METAPROPERTY_UID,
                         SystemDefinitions.DalvaVoMetaProperties.PROPERTY_UID_KEY,
-                        SystemDefinitions.MainSystemMetaProperties.PROPERTY_UID_NAMESPACE
+                        Data.SystemDefinitions.MainSystemMetaProperties.PROPERTY_UID_NAMESPACE
                     };
                     AddMetaPropertiesToColumnWhiteListRelation(environment, equipmentTypeTemplate, metaPropertyUIDs);
 
@@ -1622,11 +1622,11 @@ namespace CYVIVEX.DALVAVO
                     var metaPropertyUIDs = new List<Guid>
                     {
                         GuidUtility.NAME_METAPROPERTY_UID,
-                        SystemDefinitions.MainSystemMetaProperties.PROPERTY_UID_DESCR,
+                        Data.SystemDefinitions.MainSystemMetaProperties.PROPERTY_UID_DESCR,
                         DynamicLiveMode.Constants.CTS_METAPROPERTY_UID,
                         DynamicLiveMode.Constants.UTS_METAPROPERTY_UID,
                         SystemDefinitions.DalvaVoMetaProperties.PROPERTY_UID_KEY,
-                        SystemDefinitions.MainSystemMetaProperties.PROPERTY_UID_NAMESPACE
+                        Data.SystemDefinitions.MainSystemMetaProperties.PROPERTY_UID_NAMESPACE
                     };
                     AddMetaPropertiesToColumnWhiteListRelation(environment, equipmentGroupTemplate, metaPropertyUIDs);
 
@@ -1655,7 +1655,7 @@ namespace CYVIVEX.DALVAVO
                     {
                         DynamicLiveMode.Constants.CTS_METAPROPERTY_UID,
                         DynamicLiveMode.Constants.UTS_METAPROPERTY_UID,
-                        SystemDefinitions.MainSystemMetaProperties.PROPERTY_UID_DESCR,
+                        Data.SystemDefinitions.MainSystemMetaProperties.PROPERTY_UID_DESCR,
                         SystemDefinitions.DalvaVoMetaProperties.PROPERTY_UID_GROUPID,
                         SystemDefinitions.DalvaVoMetaProperties.PROPERTY_UID_ORDERID,
                         SystemDefinitions.DalvaVoMetaProperties.PROPERTY_UID_FUNC_VISIBILITY

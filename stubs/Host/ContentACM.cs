@@ -6,19 +6,50 @@ using CYVIVEX.Kernel;
 
 namespace CYVIVEX.Content.ACM
 {
+    public enum ACMVisibility { Hidden = 0, Visible = 1 }
+
+    public enum ScopeCompareValue { NO_COMPARISON = 0 }
+
+    public enum scopeLockStatus { UNLOCKED = 0, LOCKED = 1, READONLY = 2 }
+
     public interface IACMCyvivexContent { }
 
-    public class CYVIVEXSession { }
+    /// <summary>A client's session: who is logged in and which context the client works in.</summary>
+    public class CYVIVEXSession
+    {
+        public Login Login { get; set; }
+        public Context Context { get; set; }
+    }
 
     public class GroupRightsEvaluator { }
 
-    public enum ViewCacheState { None }
+    /// <summary>What a view item's children are evaluated for: the session's context.</summary>
+    public class ViewCacheState
+    {
+        public ViewCacheState(Context context) { Context = context; }
+        public Context Context { get; }
+    }
 
-    public class ContextScope : ContentClass { }
+    /// <summary>A content scope: which meta class (or query) a context shows to its clients.</summary>
+    public class ContextScope : ContentClass
+    {
+        public MetaClass TargetMetaClass
+        {
+            get { return GetLinkedObject("TARGETMETACLASS") as MetaClass; }
+            set { SetLinkedObject("TARGETMETACLASS", value); }
+        }
+    }
 
-    public class MetaClassScope : ContentClass { }
+    public class MetaClassScope : ContextScope { }
 
-    public class QueryScope : ContentClass { }
+    public class QueryScope : ContextScope
+    {
+        public Query QueryInstance
+        {
+            get { return GetLinkedObject("QUERY") as Query; }
+            set { SetLinkedObject("QUERY", value); }
+        }
+    }
 
     public class ReferenceViewItem : ContentClass, IACMCyvivexContent
     {
@@ -29,5 +60,33 @@ namespace CYVIVEX.Content.ACM
         public virtual string ReferencePropertyName { get; set; }
         public virtual bool IsDefinedForChildsEvaluation(IACMCyvivexContent owner) { return true; }
         protected virtual CYVIVEXClassList<ContentClass> PreloadBaseChildrenCollection(ViewCacheState state) { return new CYVIVEXClassList<ContentClass>(); }
+
+        /// <summary>
+        /// The children this item shows under an owner: its preloaded children, plus the objects of
+        /// the children class whose reference property points at the owner.
+        /// </summary>
+        public CYVIVEXClassList<ContentClass> Children(ContentClass owner, ViewCacheState state)
+        {
+            CYVIVEXClassList<ContentClass> children = new CYVIVEXClassList<ContentClass>();
+            if (owner != null && !IsDefinedForChildsEvaluation(new CyvivexContent(owner))) return children;
+            children.AddRangeUnique(PreloadBaseChildrenCollection(state));
+            MetaClass childrenClass = ChildrenMetaClassType;
+            if (owner != null && childrenClass != null && !string.IsNullOrEmpty(ReferencePropertyName))
+                children.AddRangeUnique(owner.ReferencedByObjects(childrenClass, ReferencePropertyName).OfType<ContentClass>());
+            return children;
+        }
+
+        /// <summary>The content object the owner stands for.</summary>
+        public ContentClass ConvertToContentClass(IACMCyvivexContent owner)
+        {
+            return owner as ContentClass ?? (owner as CyvivexContent)?.Content;
+        }
+    }
+
+    /// <summary>A content object as the content delivery hands it to a view item.</summary>
+    public class CyvivexContent : IACMCyvivexContent
+    {
+        public CyvivexContent(ContentClass content) { Content = content; }
+        public ContentClass Content { get; }
     }
 }

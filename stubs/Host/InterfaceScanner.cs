@@ -1,19 +1,56 @@
-// Stand-in for the host platform: CYVIVEX.Interface.Scanner types the plug-ins use, with plain in-memory behaviour.
-using System;
+// Stand-in for the host platform: proxy scanners (CYVIVEX.Interface.Scanner) that find proxies by status with a query.
 using System.Collections.Generic;
 using System.Linq;
 using CYVIVEX.Kernel;
-using CYVIVEX.Interface;
 
 namespace CYVIVEX.Interface.Scanner
 {
-    public class ProxyByExportStatusScanner : CYVIVEX.Interface.IProxyScanner { }
-    public class ProxyByImportStatusScanner : IProxyScanner
+    /// <summary>Finds the proxies of a meta proxy whose query criteria match.</summary>
+    public abstract class ProxyScannerBase : IProxyScanner
     {
-        public ProxyByImportStatusScanner(MetaProxy scannedType, ProxyImportStatus status) { ScannedType = scannedType; Status = status; }
+        protected ProxyScannerBase(MetaProxy scannedType) { ScannedType = scannedType; }
+
         public MetaProxy ScannedType { get; }
-        public ProxyImportStatus Status { get; }
         public Query QueryInstance { get; protected set; }
-        protected virtual bool InitQueryInstance() { return true; }
+
+        protected virtual bool InitQueryInstance()
+        {
+            QueryInstance = Query.CreateTemporaryInstance(ScannedType?.Environment, ScannedType);
+            return QueryInstance != null;
+        }
+
+        public IEnumerable<Proxy> Scan()
+        {
+            if (!InitQueryInstance()) return new List<Proxy>();
+            return QueryInstance.Evaluate().OfType<Proxy>().ToList();
+        }
+    }
+
+    public class ProxyByImportStatusScanner : ProxyScannerBase
+    {
+        public ProxyByImportStatusScanner(MetaProxy scannedType, ProxyImportStatus status) : base(scannedType) { Status = status; }
+
+        public ProxyImportStatus Status { get; }
+
+        protected override bool InitQueryInstance()
+        {
+            if (!base.InitQueryInstance()) return false;
+            QueryInstance.AddSearchCriterion("IMPORTSTATUS", Status);
+            return true;
+        }
+    }
+
+    public class ProxyByExportStatusScanner : ProxyScannerBase
+    {
+        public ProxyByExportStatusScanner(MetaProxy scannedType, ProxyExportStatus status) : base(scannedType) { Status = status; }
+
+        public ProxyExportStatus Status { get; }
+
+        protected override bool InitQueryInstance()
+        {
+            if (!base.InitQueryInstance()) return false;
+            QueryInstance.AddSearchCriterion("EXPORTSTATUS", Status);
+            return true;
+        }
     }
 }

@@ -1,4 +1,5 @@
-// Stand-in for the host platform: meta classes, system design meta classes and meta properties.
+// Stand-in for the host platform: meta classes, system design meta classes, meta properties,
+// selective lists, relationships and queries, kept in memory.
 using System;
 using System.Collections.Generic;
 using System.Linq;
@@ -6,24 +7,23 @@ using CYVIVEX.Content;
 
 namespace CYVIVEX.Kernel
 {
-    [Flags]
-    public enum MetaClassTypes : long
-    {
-        None = 0
-    }
+    /// <summary>An object that can hold relations to other objects.</summary>
+    public class RelationalObject : BaseClass { }
 
-    public class MetaClass : BaseClass
+    /// <summary>A class of objects: its properties, its parent class and the type its instances are created as.</summary>
+    public class MetaClass : RelationalObject
     {
         public virtual MetaClass Inheritance { get; set; }
         public virtual MetaClassTypes ClassType { get; set; }
-    }
 
-    public class SystemDesignMetaClass : MetaClass
-    {
-        public Guid ModuleId { get; private set; }
-        public string Namespace { get; private set; }
+        /// <summary>The type instances are created as (set from the definitions' runtime type name).</summary>
+        public Type RuntimeType { get; set; }
+        public string RuntimeTypeName { get; set; }
+
         public List<Guid> MetaPropertyUIDs { get; } = new List<Guid>();
         public List<Guid> ClassificationUIDs { get; } = new List<Guid>();
+        public Guid ModuleId { get; private set; }
+        internal readonly Dictionary<Guid, Dictionary<string, bool>> RelationPropertyValues = new Dictionary<Guid, Dictionary<string, bool>>();
 
         protected void InitUidAndEnvironment(Guid uid, CYVIVEXEnvironment environment)
         {
@@ -44,40 +44,330 @@ namespace CYVIVEX.Kernel
 
         protected void DefineClassifications(IEnumerable<Guid> classifications) { ClassificationUIDs.AddRange(classifications); }
 
+        /// <summary>Sets a flag (e.g. SystemStrings.SELECTABLE) on the relation between this class and one of its properties.</summary>
+        protected void SetRelationPropertyValue(Guid metaPropertyUID, string name, bool value)
+        {
+            if (!RelationPropertyValues.TryGetValue(metaPropertyUID, out Dictionary<string, bool> values))
+                RelationPropertyValues[metaPropertyUID] = values = new Dictionary<string, bool>();
+            values[name] = value;
+        }
+
         protected virtual MetaClass DeliverMetaMetaClassInstance() { return Environment?.GetSystemMetaClass(SystemObjects.MetaMetaClass); }
 
         protected virtual bool DetermineValueChangeLogActive(MetaProperty mProperty) { return false; }
+
+        public bool IsSubClassOf(MetaClass other)
+        {
+            if (other == null) return false;
+            int depth = 0;
+            for (MetaClass mc = this; mc != null && depth < 64; mc = mc.Inheritance, depth++)
+            {
+                if (mc.UID == other.UID) return true;
+            }
+            return false;
+        }
+
+        /// <summary>The meta properties of this class and the classes it derives from.</summary>
+        public IEnumerable<MetaProperty> AllMetaProperties
+        {
+            get
+            {
+                List<MetaProperty> result = new List<MetaProperty>();
+                int depth = 0;
+                for (MetaClass mc = this; mc != null && depth < 64; mc = mc.Inheritance, depth++)
+                {
+                    foreach (Guid uid in mc.MetaPropertyUIDs)
+                    {
+                        MetaProperty mp = Environment?.CYVIVEXDataFactory().MetaProperty(uid);
+                        if (mp != null && !result.Contains(mp)) result.Add(mp);
+                    }
+                }
+                return result;
+            }
+        }
+
+        public MetaProperty GetMetaProperty(string name)
+        {
+            return AllMetaProperties.FirstOrDefault(mp => mp.Name == name);
+        }
+
+        public RelationalObject CreateNewInstance(Guid? uid = null, bool withDefaults = true)
+        {
+            return Environment.CreateObject(this, uid ?? Guid.NewGuid()) as RelationalObject;
+        }
+
+        /// <summary>The stored object with this UID, or a new unsaved instance of this class with it.</summary>
+        public RelationalObject GetOrCreateInstance(Guid uid)
+        {
+            if (Environment.Objects.TryGetValue(uid, out BaseClass existing)) return existing as RelationalObject;
+            return Environment.CreateObject(this, uid) as RelationalObject;
+        }
+
+        public RelationalObject CreateTemporaryInstance()
+        {
+            return Environment.CreateObject(this, Guid.NewGuid()) as RelationalObject;
+        }
+
+        /// <summary>A copy of the source's values as a new instance of this class.</summary>
+        public BaseClass CloneSpecializedInstance(BaseClass source)
+        {
+            BaseClass clone = CreateNewInstance();
+            foreach (string name in source.PropertyNames)
+            {
+                if (source.TryGetPropertyValue(name, out object value)) clone.TrySetPropertyValue(name, value);
+            }
+            return clone;
+        }
+
+        /// <summary>A new meta class deriving from this one; an interface class derives an interface administration.</summary>
+        public MetaClass CreateNewDerivate(Guid uid)
+        {
+            MetaClass derivate = IsInterfaceClass() ? new CYVIVEX.Interface.InterfaceAdministration() : new MetaClass();
+            derivate.UID = uid;
+            derivate.Environment = Environment;
+            derivate.Inheritance = this;
+            derivate.ClassType = ClassType;
+            return derivate;
+        }
+
+        internal bool IsInterfaceClass()
+        {
+            int depth = 0;
+            for (MetaClass mc = this; mc != null && depth < 64; mc = mc.Inheritance, depth++)
+            {
+                if ((mc.ClassType & (MetaClassTypes.Interface | MetaClassTypes.ExecutionMetaClass)) != 0) return true;
+                foreach (SystemObjects so in new[] { SystemObjects.CLASS_INTERFACE_SEND, SystemObjects.InterfaceMigrateKernel, SystemObjects.InterfaceAdministration, SystemObjects.COMOS_IF_ADMIN })
+                    if (mc.UID == CYVIVEXEnvironment.SystemObjectUID(so)) return true;
+            }
+            return false;
+        }
+
+        public CYVIVEXClassList<BaseClass> Instances()
+        {
+            return new CYVIVEXClassList<BaseClass>(Environment.InstancesOf(this));
+        }
+
+        public CYVIVEXClassList<BaseClass> AllInstances(object filter)
+        {
+            return Instances();
+        }
+
+        /// <summary>The objects of this class and the classes derived from it.</summary>
+        public CYVIVEXClassList<BaseClass> AllChilds()
+        {
+            return Instances();
+        }
     }
 
-    public class SystemDesignMetaProxy : MetaClass { }
+    /// <summary>A meta class a plug-in defines: UID, names, module and properties are set in its constructor.</summary>
+    public class SystemDesignMetaClass : MetaClass
+    {
+        public static MetaClass GetSystemClassification(CYVIVEXEnvironment environment, Guid uid)
+        {
+            return environment.CYVIVEXDataFactory().MetaClass(uid);
+        }
+    }
+
+    /// <summary>A meta proxy a plug-in defines.</summary>
+    public class SystemDesignMetaProxy : CYVIVEX.Interface.MetaProxy { }
+
+    /// <summary>A property of a meta proxy.</summary>
+    public class SystemDesignMetaProxyProperty : MetaProperty
+    {
+        public SystemDesignMetaProxyProperty(CYVIVEXEnvironment environment, Guid uid, string name, string nameSpace, PropertyTypes type, params Guid[] relatedUIDs)
+        {
+            Environment = environment;
+            UID = uid;
+            Name = name;
+            Namespace = nameSpace;
+            PropertyType = type;
+        }
+    }
 
     public class SystemClassification : SystemDesignMetaClass { }
 
-    public enum PropertyTypes { None }
+    /// <summary>A property of a meta class: its name, type and, for links and selections, what it refers to.</summary>
+    public class MetaProperty : BaseClass
+    {
+        public PropertyTypes PropertyType { get; set; }
+        public MetaClass MetaAttribute { get; set; }
+        public Guid? MetaReferenceID { get; private set; }
+        public Guid? SelectiveListUID { get; private set; }
+        public bool IsSignature { get; set; }
+        public int StringLen { get; private set; }
+        public PropertyIndexTypes IndexType { get; set; }
 
-    public class MetaProperty : BaseClass { }
+        public void SetMetaReferenceID(Guid referenceUID) { MetaReferenceID = referenceUID; }
+        public void SetSelectiveList(Guid selectiveListUID) { SelectiveListUID = selectiveListUID; }
+        public void SetStringLen(int length) { StringLen = length; }
+        public void SetMetaClassId(Guid metaClassUID) { MetaClass = Environment?.CYVIVEXDataFactory().MetaClass(metaClassUID); }
+    }
 
-    public class SystemDesignMetaProperty : MetaProperty { }
+    public class SystemDesignMetaProperty : MetaProperty
+    {
+        public static SystemDesignMetaProperty CreateSystemDesignMetaProperty(CYVIVEXEnvironment environment, PropertyTypes type, string name, string nameSpace, Guid uid, bool multiLanguage = false, int orderID = 0)
+        {
+            return new SystemDesignMetaProperty { Environment = environment, UID = uid, Name = name, Namespace = nameSpace, PropertyType = type };
+        }
 
-    public class SelectiveList : BaseClass { }
+        public static SystemDesignMetaProperty CreateSystemDesignMetaProperty(CYVIVEXEnvironment environment, PropertyTypes type, string name, Guid? uid, bool multiLanguage = false, int orderID = 0)
+        {
+            return CreateSystemDesignMetaProperty(environment, type, name, null, uid ?? Guid.NewGuid(), multiLanguage, orderID);
+        }
 
+        public static SystemDesignMetaProperty CreateStringSystemDesignMetaProperty(CYVIVEXEnvironment environment, string name, string nameSpace, Guid uid, bool multiLanguage = false, int orderID = 0, int length = 0)
+        {
+            SystemDesignMetaProperty mp = CreateSystemDesignMetaProperty(environment, PropertyTypes.String, name, nameSpace, uid, multiLanguage, orderID);
+            mp.SetStringLen(length);
+            return mp;
+        }
+    }
+
+    /// <summary>A list of selectable values; built from an enum's members or filled by hand.</summary>
+    public class SelectiveList : BaseClass
+    {
+        public List<KeyValuePair<string, object>> Items { get; } = new List<KeyValuePair<string, object>>();
+    }
+
+    /// <summary>A relationship definition: the name relations between objects are stored under.</summary>
+    public class Relationship : RelationalObject { }
+
+    /// <summary>A reference definition: which class a link property may point at.</summary>
+    public class Reference : RelationalObject { }
+
+    /// <summary>
+    /// A query over the stored objects of its filter class: every criterion must match the
+    /// object's property value.
+    /// </summary>
     public class Query : ContentClass
     {
+        readonly List<Criterion> m_criteria = new List<Criterion>();
+
+        class Criterion
+        {
+            public string Property;
+            public object Value;
+            public QuerySearchItemOperator Operator;
+        }
+
+        public MetaClass FilterClass
+        {
+            get { return GetLinkedObject("FILTERCLASS") as MetaClass; }
+            set { SetLinkedObject("FILTERCLASS", value); }
+        }
+
+        public int Limit { get; set; }
+
+        public static Query CreateTemporaryInstance(CYVIVEXEnvironment environment, MetaClass filterClass)
+        {
+            if (environment == null || filterClass == null) return null;
+            Query query = new Query { Environment = environment };
+            query.FilterClass = filterClass;
+            return query;
+        }
+
+        public void AddSearchCriterion(string property, object value)
+        {
+            AddSearchCriterion(property, -1, value, QuerySearchItemOperator.Equal);
+        }
+
+        public void AddSearchCriterion(string property, int index, object value, QuerySearchItemOperator op = QuerySearchItemOperator.Equal)
+        {
+            m_criteria.Add(new Criterion { Property = property, Value = value, Operator = op });
+        }
+
+        public void AddSearchCriterion<T>(string property, int index, T value, QuerySearchItemOperator op, bool caseSensitive)
+        {
+            AddSearchCriterion(property, index, (object)value, op);
+        }
+
+        public void AddSearchCriterion<T>(string property, T value)
+        {
+            AddSearchCriterion(property, -1, (object)value, QuerySearchItemOperator.Equal);
+        }
+
         public virtual CYVIVEXClassList<BaseClass> Evaluate() { return EvaluateRowCollection(); }
 
-        protected virtual CYVIVEXClassList<BaseClass> EvaluateRowCollection() { return new CYVIVEXClassList<BaseClass>(); }
+        protected virtual CYVIVEXClassList<BaseClass> EvaluateRowCollection()
+        {
+            CYVIVEXClassList<BaseClass> result = new CYVIVEXClassList<BaseClass>();
+            if (FilterClass == null || Environment == null) return result;
+            foreach (BaseClass candidate in Environment.InstancesOf(FilterClass))
+            {
+                if (m_criteria.All(c => Matches(candidate, c))) result.Add(candidate);
+                if (Limit > 0 && result.Count >= Limit) break;
+            }
+            return result;
+        }
+
+        static bool Matches(BaseClass candidate, Criterion criterion)
+        {
+            candidate.TryGetPropertyValue(criterion.Property, out object actual);
+            object expected = criterion.Value;
+            if (actual is BaseClass linked) actual = linked.UID;
+            if (expected is BaseClass expectedObject) expected = expectedObject.UID;
+            switch (criterion.Operator)
+            {
+                case QuerySearchItemOperator.IsNULL: return actual == null;
+                case QuerySearchItemOperator.LessThan:
+                    return actual is IComparable comparable && expected != null && comparable.CompareTo(System.Convert.ChangeType(expected, actual.GetType())) < 0;
+                default:
+                    if (actual == null || expected == null) return actual == null && expected == null;
+                    if (actual.Equals(expected)) return true;
+                    return string.Equals(System.Convert.ToString(actual, System.Globalization.CultureInfo.InvariantCulture), System.Convert.ToString(expected, System.Globalization.CultureInfo.InvariantCulture), StringComparison.Ordinal);
+            }
+        }
 
         protected virtual Query DeliverNewWorkingInstance() { return this; }
     }
 
-    public class RelationalObject : ContentClass { }
+    /// <summary>One stored search condition of a query.</summary>
+    public class QueryItem : ContentClass
+    {
+        public string FilterValue { get; set; }
+        public int Index { get; set; }
+        public bool IsNull { get; set; }
+        public bool LikeComparison { get; set; }
+        public bool LogicalAnd { get; set; }
+        public ComparisonOperator Operator { get; set; }
 
-    public class Relationship : MetaClass { }
+        public static MetaClass SystemMetaClass(CYVIVEXEnvironment environment)
+        {
+            return environment?.CYVIVEXDataFactory().MetaClass(CYVIVEX.Data.SystemDefinitions.QueryItemMetaClass.UID);
+        }
+    }
 
-    public class Login : ContentClass { }
+    public class Login : ContentClass
+    {
+        public virtual string LOGINNAME
+        {
+            get { return TryGetPropertyValue("LOGINNAME", out string v) ? v : null; }
+            set { TrySetPropertyValue("LOGINNAME", value); }
+        }
 
-    public class UserGroup : ContentClass { }
+        public virtual string OS_TYPES
+        {
+            get { return TryGetPropertyValue("OS_TYPES", out string v) ? v : null; }
+            set { TrySetPropertyValue("OS_TYPES", value); }
+        }
 
+        public virtual string Password
+        {
+            get { return TryGetPropertyValue("PASSWORD", out string v) ? v : null; }
+            set { TrySetPropertyValue("PASSWORD", value); }
+        }
+    }
+
+    /// <summary>A group of logins; its members are related under SYSREL_GROUP_LOGIN.</summary>
+    public class UserGroup : ContentClass
+    {
+        public CYVIVEXClassList<Login> Logins()
+        {
+            return new CYVIVEXClassList<Login>(RelatedObjects("SYSREL_GROUP_LOGIN").OfType<Login>());
+        }
+    }
+
+    /// <summary>An action offered on objects: the host creates the method owner's instance and calls its method.</summary>
     public class CYVIVEXAction : ContentClass
     {
         public virtual string METHODOWNER
@@ -86,17 +376,45 @@ namespace CYVIVEX.Kernel
             set { TrySetPropertyValue("METHODOWNER", value); }
         }
 
+        public virtual string METHODNAME
+        {
+            get { return TryGetPropertyValue("METHODNAME", out string v) ? v : null; }
+            set { TrySetPropertyValue("METHODNAME", value); }
+        }
+
+        public virtual bool RunOnInstances
+        {
+            get { return TryGetPropertyValue("RUNONINSTANCES", out bool v) && v; }
+            set { TrySetPropertyValue("RUNONINSTANCES", value); }
+        }
+
         public virtual bool IsApplicable(BaseClass obj) { return true; }
 
-        protected virtual void ExecuteMethod(object instance, BaseClass obj) { }
+        /// <summary>Runs the action on the object as the host does: creates the owner's instance and calls ExecuteMethod.</summary>
+        public void Execute(BaseClass obj)
+        {
+            Type ownerType = Environment.GetTypeFromAssemblies(METHODOWNER);
+            ExecuteMethod(CreateOwnerInstance(ownerType, obj), obj);
+        }
 
+        /// <summary>Calls the method named METHODNAME on the owner instance.</summary>
+        protected virtual void ExecuteMethod(object instance, BaseClass obj)
+        {
+            instance?.GetType().GetMethod(METHODNAME)?.Invoke(instance, new object[0]);
+        }
+
+        /// <summary>An instance of the owner type, built with the object when a constructor takes it.</summary>
         protected object CreateOwnerInstance(Type ownerType, BaseClass obj)
         {
-            return ownerType == null ? null : Activator.CreateInstance(ownerType);
+            if (ownerType == null) return null;
+            foreach (System.Reflection.ConstructorInfo ctor in ownerType.GetConstructors())
+            {
+                System.Reflection.ParameterInfo[] parameters = ctor.GetParameters();
+                if (parameters.Length == 1 && obj != null && parameters[0].ParameterType.IsInstanceOfType(obj)) return ctor.Invoke(new object[] { obj });
+            }
+            return ownerType.GetConstructor(Type.EmptyTypes) != null ? Activator.CreateInstance(ownerType) : null;
         }
     }
-
-    public class QueryItem : ContentClass { }
 
     public class Language { }
 }

@@ -143,11 +143,11 @@ namespace CYVIVEX.DALVAVO.DefaultContent
 					if (!(project is null))
 					{
 						Query query = Query.CreateTemporaryInstance(Environment, mc);
-						query.AddSearchCriterion("LK_PROJECT_TURNAROUND", -1, project.UID, QuerySearchItemOperator.EgualTo);
+						query.AddSearchCriterion("LK_PROJECT_TURNAROUND", -1, project.UID, QuerySearchItemOperator.Equal);
 						children.AddRange(query.Evaluate().ConvertToContents());
 
 						query = Query.CreateTemporaryInstance(Environment, mc);
-						query.AddSearchCriterion("LK_PROJECT_ENGINEERING", -1, project.UID, QuerySearchItemOperator.EgualTo);
+						query.AddSearchCriterion("LK_PROJECT_ENGINEERING", -1, project.UID, QuerySearchItemOperator.Equal);
 						children.AddRange(query.Evaluate().ConvertToContents());
 					}
 				}

@@ -34,7 +34,7 @@ namespace CYVIVEX.DALVAVO.Interface
 
         protected override IInterfaceExecutor GetImportExecutor()
         {
-            return new ImportExecutor(Environment);
+            return new Service.ImportExecutor(Environment);
         }
     }
 }

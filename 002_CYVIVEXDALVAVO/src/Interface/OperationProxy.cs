@@ -2,6 +2,7 @@ using System;
 using System.Linq;
 
 using CYVIVEX.Kernel;
+using CYVIVEX.Kernel.Content;
 
 using CYVIVEX.DALVAVO.SystemDefinitions;
 

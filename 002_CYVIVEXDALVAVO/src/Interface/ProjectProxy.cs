@@ -1,5 +1,6 @@
 using CYVIVEX.Injection;
 using CYVIVEX.Kernel;
+using CYVIVEX.Kernel.Content;
 
 
 namespace CYVIVEX.DALVAVO.Interface

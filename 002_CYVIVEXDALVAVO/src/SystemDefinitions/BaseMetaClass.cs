@@ -2,6 +2,7 @@ using System;
 using System.Collections.Generic;
 using System.ComponentModel.Composition;
 using CYVIVEX.Kernel;
+using CYVIVEX.Kernel.Content;
 
 namespace CYVIVEX.DALVAVO.SystemDefinitions
 {
@@ -29,7 +30,7 @@ namespace CYVIVEX.DALVAVO.SystemDefinitions
                 DalvaVoMetaProperties.PROPERTY_UID_CHILDAREATEMPLATE,
                 DalvaVoMetaProperties.PROPERTY_UID_LK_LOCATION,
                 DalvaVoMetaProperties.PROPERTY_UID_ORDERID,
-                DalvaVoMetaProperties.PROPERTY_UID_MATAP_ID,
+                DalvaVoMetaProperties.PROPERTY_UID_DALVAVO_ID,
                 DalvaVoMetaProperties.PROPERTY_UID_GROUPID,
                 DalvaVoMetaProperties.PROPERTY_UID_IS_TEMPLATE,
                 DalvaVoMetaProperties.PROPERTY_UID_FILTER_CONTRACTOR,

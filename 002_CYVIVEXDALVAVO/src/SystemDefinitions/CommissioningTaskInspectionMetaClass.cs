@@ -3,6 +3,7 @@ using System.Collections.Generic;
 using System.ComponentModel.Composition;
 using System.Threading.Tasks;
 using CYVIVEX.Kernel;
+using CYVIVEX.Kernel.Content;
 
 namespace CYVIVEX.DALVAVO.SystemDefinitions
 {

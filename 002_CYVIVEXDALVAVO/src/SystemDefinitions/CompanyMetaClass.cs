@@ -2,6 +2,7 @@ using System;
 using System.Collections.Generic;
 
 using CYVIVEX.Kernel;
+using CYVIVEX.Kernel.Classification;
 
 
 namespace CYVIVEX.DALVAVO.SystemDefinitions

@@ -2,6 +2,7 @@ using System;
 using System.Collections.Generic;
 using System.ComponentModel.Composition;
 using CYVIVEX.Kernel;
+using CYVIVEX.Kernel.Content;
 
 namespace CYVIVEX.DALVAVO.SystemDefinitions
 {

@@ -1,6 +1,7 @@
 using System;
 using System.ComponentModel.Composition;
 using CYVIVEX.Kernel;
+using CYVIVEX.Kernel.Content;
 
 namespace CYVIVEX.DALVAVO.SystemDefinitions
 {

@@ -1,5 +1,6 @@
 using System.ComponentModel.Composition;
 using CYVIVEX.Kernel;
+using CYVIVEX.Kernel.Content;
 
 namespace CYVIVEX.DALVAVO.SystemDefinitions
 {

@@ -2,6 +2,8 @@ using System;
 using System.Collections.Generic;
 
 using CYVIVEX.Kernel;
+using CYVIVEX.Kernel.Classification;
+using CYVIVEX.Kernel.Content;
 using Common = CYVIVEX.Data.DynamicLiveMode.Constants;
 
 namespace CYVIVEX.DALVAVO.SystemDefinitions

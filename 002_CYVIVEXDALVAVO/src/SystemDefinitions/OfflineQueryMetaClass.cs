@@ -1,6 +1,7 @@
 using System;
 using System.Collections.Generic;
 using CYVIVEX.Kernel;
+using CYVIVEX.Kernel.Classification;
 
 namespace CYVIVEX.DALVAVO.SystemDefinitions
 {

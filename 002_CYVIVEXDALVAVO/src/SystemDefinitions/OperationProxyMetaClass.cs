@@ -84,10 +84,10 @@ namespace CYVIVEX.DALVAVO.SystemDefinitions
             initPropertyMStructure.Add(new MetaProxyPropertyInfo(environment, DalvaVoMetaProxyProperties.PROPERTY_UID_WORKCENTER, false, -1, ProxyUpdateModes.GridImport, DalvaVoMetaProperties.PROPERTY_UID_WORKCENTER, ""));
             // The four schedule dates map to the MATAP-specific early and late start and finish
             // properties.
-            initPropertyMStructure.Add(new MetaProxyPropertyInfo(environment, DalvaVoMetaProxyProperties.PROPERTY_UID_ESTART, false, -1, ProxyUpdateModes.GridImport, DalvaVoMetaProperties.PROPERTY_UID_EARLY_START_MATAP, ""));
-            initPropertyMStructure.Add(new MetaProxyPropertyInfo(environment, DalvaVoMetaProxyProperties.PROPERTY_UID_EFINISH, false, -1, ProxyUpdateModes.GridImport, DalvaVoMetaProperties.PROPERTY_UID_EARLY_FINISH_MATAP, ""));
-            initPropertyMStructure.Add(new MetaProxyPropertyInfo(environment, DalvaVoMetaProxyProperties.PROPERTY_UID_LSTART, false, -1, ProxyUpdateModes.GridImport, DalvaVoMetaProperties.PROPERTY_UID_LATE_START_MATAP, ""));
-            initPropertyMStructure.Add(new MetaProxyPropertyInfo(environment, DalvaVoMetaProxyProperties.PROPERTY_UID_LFINISH, false, -1, ProxyUpdateModes.GridImport, DalvaVoMetaProperties.PROPERTY_UID_LATE_FINISH_MATAP, ""));
+            initPropertyMStructure.Add(new MetaProxyPropertyInfo(environment, DalvaVoMetaProxyProperties.PROPERTY_UID_ESTART, false, -1, ProxyUpdateModes.GridImport, DalvaVoMetaProperties.PROPERTY_UID_EARLY_START_DALVAVO, ""));
+            initPropertyMStructure.Add(new MetaProxyPropertyInfo(environment, DalvaVoMetaProxyProperties.PROPERTY_UID_EFINISH, false, -1, ProxyUpdateModes.GridImport, DalvaVoMetaProperties.PROPERTY_UID_EARLY_FINISH_DALVAVO, ""));
+            initPropertyMStructure.Add(new MetaProxyPropertyInfo(environment, DalvaVoMetaProxyProperties.PROPERTY_UID_LSTART, false, -1, ProxyUpdateModes.GridImport, DalvaVoMetaProperties.PROPERTY_UID_LATE_START_DALVAVO, ""));
+            initPropertyMStructure.Add(new MetaProxyPropertyInfo(environment, DalvaVoMetaProxyProperties.PROPERTY_UID_LFINISH, false, -1, ProxyUpdateModes.GridImport, DalvaVoMetaProperties.PROPERTY_UID_LATE_FINISH_DALVAVO, ""));
             initPropertyMStructure.Add(new MetaProxyPropertyInfo(environment, DalvaVoMetaProxyProperties.PROPERTY_UID_PLANNER, false, -1, ProxyUpdateModes.GridImport, DalvaVoMetaProperties.PROPERTY_UID_PLANNER, ""));
             initPropertyMStructure.Add(new MetaProxyPropertyInfo(environment, DalvaVoMetaProxyProperties.PROPERTY_UID_PERMITCODE, false, -1, ProxyUpdateModes.GridImport, DalvaVoMetaProperties.PROPERTY_UID_PERMIT_CODE, ""));
             initPropertyMStructure.Add(new MetaProxyPropertyInfo(environment, DalvaVoMetaProxyProperties.PROPERTY_UID_COMMENT, false, -1, ProxyUpdateModes.GridImport, DalvaVoMetaProperties.PROPERTY_UID_COMMENT, ""));

@@ -2,6 +2,7 @@ using System;
 using System.Collections.Generic;
 using CYVIVEX.Data;
 using CYVIVEX.Kernel;
+using CYVIVEX.Kernel.Content;
 
 namespace CYVIVEX.DALVAVO.SystemDefinitions
 {

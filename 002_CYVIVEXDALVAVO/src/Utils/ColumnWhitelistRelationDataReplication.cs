@@ -20,7 +20,7 @@ namespace CYVIVEX.DALVAVO.Utils
         protected override CYVIVEXClassList<MetaProperty> ReplicationProperties()
         {
             // Only MP_PRELOAD is copied.
-            return FindMetaProperties(GetTargetMetaClass(), new string[] {"MP_PRELOAD" });          
+            return MATAPInstanceReplication.FindMetaProperties(GetTargetMetaClass(), new string[] {"MP_PRELOAD" });          
         }
 
         /// <summary>

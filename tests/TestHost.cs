@@ -1,0 +1,28 @@
+using System;
+using System.Linq;
+using System.Reflection;
+using CYVIVEX.Host;
+using CYVIVEX.Kernel;
+
+namespace CYVIVEX.Tests
+{
+    /// <summary>Starts the platform on both plug-ins the way examples/Host does, in a fresh environment.</summary>
+    public sealed class TestHost : IDisposable
+    {
+        public TestHost()
+        {
+            Environment = new CYVIVEXEnvironment();
+            Platform = Platform.Start(Environment, new[] { typeof(CYVIVEX.DALVAVO.DalvaVoPlugin).Assembly });
+        }
+
+        public CYVIVEXEnvironment Environment { get; }
+        public Platform Platform { get; }
+
+        public T Get<T>(Guid uid) where T : BaseClass
+        {
+            return Environment.CYVIVEXDataFactory().ContentObject(uid) as T;
+        }
+
+        public void Dispose() { Platform.Dispose(); }
+    }
+}
