@@ -97,7 +97,7 @@ namespace CYVIVEX.CUI
      }
      if (uid != null && !uid.Contains(":"))
      {
-       CYVIVEXKernel.LogException(LogMessage.N200010_Exception, null, new Exception("The COMOS UID is not valid"));
+       CYVIVEXKernel.LogException(CUILogCodes.EXC_FILE_FAILED_ON_LOADING, null, new Exception("The COMOS UID is not valid"));
        return null;
      }
      Regex reg = new Regex(COMOS_UID_REGEX_MATCH_STRING);

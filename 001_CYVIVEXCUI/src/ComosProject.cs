@@ -2,7 +2,6 @@ using System.Collections.Generic;
 using System.Linq;
 using CYVIVEX.Kernel;
 using CYVIVEX.Content;
-using CYVIVEX.Data.Criteria;
 
 namespace CYVIVEX.CUI
 {

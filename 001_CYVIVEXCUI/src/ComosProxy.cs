@@ -3,6 +3,7 @@ using System;
 using CYVIVEX.Kernel;
 using CYVIVEX.Kernel.Attributes;
 using CYVIVEX.Interface;
+using CYVIVEX.Content;
 
 namespace CYVIVEX.CUI
 {
@@ -178,7 +179,7 @@ namespace CYVIVEX.CUI
             return GetIntefaceValue<string>(type, ComosNames.Name);
         }
 
-        public virtual void SetComosName(ImportDirection type, string value, DateTime? timeStamp)
+        public virtual void SetComosName(ImportDirection type, string value, DateTime? timeStamp = null)
         {
             this.SetIntefaceValue<string>(type, ComosNames.Name, value, timeStamp);
         }
@@ -208,7 +209,7 @@ namespace CYVIVEX.CUI
             return this.GetIntefaceValue<string>(type, ComosNames.Label);
         }
 
-        public virtual void SetComosLabel(ImportDirection type, string value, DateTime? timeStamp)
+        public virtual void SetComosLabel(ImportDirection type, string value, DateTime? timeStamp = null)
         {
             this.SetIntefaceValue<string>(type, ComosNames.Label, value, timeStamp);
         }
@@ -222,7 +223,7 @@ namespace CYVIVEX.CUI
             return this.GetIntefaceValue<string>(type, ComosNames.Description);
         }
 
-        public virtual void SetComosDescription(ImportDirection type, string value, DateTime? timeStamp)
+        public virtual void SetComosDescription(ImportDirection type, string value, DateTime? timeStamp = null)
         {
             this.SetIntefaceValue<string>(type, ComosNames.Description, value, timeStamp);
         }
@@ -236,7 +237,7 @@ namespace CYVIVEX.CUI
             return this.GetIntefaceValue<string>(type, ComosNames.MultiLanguageDescription, index);
         }
 
-        public virtual void SetComosDescription(ImportDirection type, int index, string value, DateTime? timeStamp)
+        public virtual void SetComosDescription(ImportDirection type, int index, string value, DateTime? timeStamp = null)
         {
             this.SetIntefaceValue<string>(type, ComosNames.MultiLanguageDescription, index, value, timeStamp);
         }
@@ -266,7 +267,7 @@ namespace CYVIVEX.CUI
         /// Setting the owner value clears the matching owner link for that direction, so the link
         /// cannot point at a different owner than the stored value.
         /// </summary>
-        public virtual void SetComosOwner(ImportDirection type, string value, DateTime? timeStamp)
+        public virtual void SetComosOwner(ImportDirection type, string value, DateTime? timeStamp = null)
         {
             this.SetIntefaceValue<string>(type, ComosNames.Owner, value, timeStamp);
             if (type == ImportDirection.Import)
@@ -288,7 +289,7 @@ namespace CYVIVEX.CUI
             return GetIntefaceValue<string>(type, ComosNames.CDevice);
         }
 
-        public virtual void SetComosCDevice(ImportDirection type, string value, DateTime? timeStamp)
+        public virtual void SetComosCDevice(ImportDirection type, string value, DateTime? timeStamp = null)
         {
             this.SetIntefaceValue<string>(type, ComosNames.CDevice, value, timeStamp);
         }

@@ -1,7 +1,5 @@
 using CYVIVEX.Kernel;
-using CYVIVEX.Data.Criteria;
 using CYVIVEX.Service;
-using CYVIVEX.Log;
 using CYVIVEX.Interface;
 using CYVIVEX.Interface.Scanner;
 

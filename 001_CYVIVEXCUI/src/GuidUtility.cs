@@ -8,6 +8,11 @@ namespace CYVIVEX.CUI
     public static class GuidUtility
     {
         /// <summary>
+        /// The module id of the CUI plug-in.
+        /// </summary>
+        public static Guid CUI_MODULE_UID => new Guid("5D1F3C7A-2B84-4E6F-9A31-C0E8B7D24F19");
+
+        /// <summary>
         /// Defines the parent <see cref="CYVIVEX.CUI.ProxyPlugin.MetaProxy"/> of all <see cref="CYVIVEX.CUI.ComosPluginMenuC"/>
         /// </summary>
         public static Guid COMOS_METAPROXY_UID

@@ -1,7 +1,6 @@
 using System;
 using CYVIVEX.Kernel;
 using CYVIVEX.Interface;
-using CYVIVEX.Data.Criteria;
 using CYVIVEX.Service;
 using System.Collections.Generic;
 using System.Linq;

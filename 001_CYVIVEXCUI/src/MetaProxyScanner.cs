@@ -2,7 +2,6 @@ using System;
 using CYVIVEX.Kernel;
 using System.Linq;
 using CYVIVEX.Interface;
-using CYVIVEX.Data.Criteria;
 using CYVIVEX.Content;
 using System.Collections.Generic;
 

@@ -100,7 +100,7 @@ namespace CYVIVEX.CUI
            }
            catch (Exception lEx)
            {
-             CYVIVEXKernel.LogException(LogMessage.N200010_Exception, this, lEx);
+             CYVIVEXKernel.LogException(CUILogCodes.EXC_FILE_FAILED_ON_LOADING, this, lEx);
            }
            // Each Data element under the ComosExport root holds one child element per object to
            // register.
@@ -206,7 +206,7 @@ namespace CYVIVEX.CUI
            }
            catch (Exception lEx)
            {
-             CYVIVEXKernel.LogException(LogMessage.N200015_Exception, this, lEx);
+             CYVIVEXKernel.LogException(CUILogCodes.EXC_FILE_FAILED_ON_CHANGING, this, lEx);
              // If the rename fails, the file keeps its .xml name and will be read again on the
              // next run.
              continue;

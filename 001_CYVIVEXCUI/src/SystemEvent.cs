@@ -1,5 +1,4 @@
 using System;
-using CYVIVEX.Log;
 using CYVIVEX.Kernel;
 using CYVIVEX.Service;
 

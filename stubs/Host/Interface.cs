@@ -76,6 +76,23 @@ namespace CYVIVEX.Interface
         public string TargetPropertyName { get { return TargetPropertyUID == Guid.Empty ? null : Environment?.CYVIVEXDataFactory().MetaProperty(TargetPropertyUID)?.Name; } }
     }
 
+    /// <summary>A property of a meta proxy: its name, whether it is multi-language, its external key, its mapping.</summary>
+    public class MetaProxyProperty : MetaProperty
+    {
+        public virtual string ExternalKey
+        {
+            get { return TryGetPropertyValue("EXTERNAL_KEY", out string v) ? v : null; }
+            set { TrySetPropertyValue("EXTERNAL_KEY", value); }
+        }
+
+        /// <summary>How the property updates (from its definition's MetaProxyPropertyInfo).</summary>
+        public ProxyUpdateModes UpdateMode
+        {
+            get { return TryGetPropertyValue("UPDATE_MODE", out ProxyUpdateModes v) ? v : ProxyUpdateModes.None; }
+            set { TrySetPropertyValue("UPDATE_MODE", value); }
+        }
+    }
+
     /// <summary>A meta class of proxies: its proxy properties and the content class they import into.</summary>
     public class MetaProxy : MetaClass
     {
@@ -87,9 +104,80 @@ namespace CYVIVEX.Interface
             get { return m_target ?? (Inheritance as MetaProxy)?.TargetMetaClass; }
         }
 
+        /// <summary>The content class the proxies import into (TargetMetaClass).</summary>
+        public MetaClass TargetType
+        {
+            get { return TargetMetaClass; }
+            set { m_target = value; }
+        }
+
+        /// <summary>The external system's key of this kind of object (e.g. a template).</summary>
+        public virtual string ExternalKey
+        {
+            get { return TryGetPropertyValue("EXTERNAL_KEY", out string v) ? v : null; }
+            set { TrySetPropertyValue("EXTERNAL_KEY", value); }
+        }
+
+        /// <summary>Properties related to the meta proxy by hand (SYSREL_METAPROXY_PROPERTIES), with the update mode they carry.</summary>
+        public void AddMetaProxyProperty(MetaProxyProperty property, ProxyUpdateModes updateMode)
+        {
+            property.UpdateMode = updateMode;
+            AddRelation(METAPROXY_PROPERTIES, property);
+        }
+
+        public const string METAPROXY_PROPERTIES = "SYSREL_METAPROXY_PROPERTIES";
+
+        /// <summary>Every proxy property with its update mode: the defined ones and the related ones.</summary>
+        public IEnumerable<Tuple<MetaProxyProperty, ProxyUpdateModes>> PropertyInformation()
+        {
+            List<Tuple<MetaProxyProperty, ProxyUpdateModes>> result = new List<Tuple<MetaProxyProperty, ProxyUpdateModes>>();
+            foreach (MetaProxyPropertyInfo info in ProxyProperties)
+            {
+                MetaProxyProperty property = info.Environment?.CYVIVEXDataFactory().MetaProperty(info.ProxyPropertyUID) as MetaProxyProperty;
+                if (property != null) result.Add(Tuple.Create(property, info.UpdateMode));
+            }
+            int depth = 0;
+            for (MetaClass mc = this; mc != null && depth < 64; mc = mc.Inheritance, depth++)
+                foreach (MetaProxyProperty property in mc.RelatedObjects(METAPROXY_PROPERTIES).OfType<MetaProxyProperty>())
+                    result.Add(Tuple.Create(property, property.UpdateMode));
+            return result;
+        }
+
+        static bool Imports(ProxyUpdateModes mode) { return mode != ProxyUpdateModes.Export; }
+
+        static bool Exports(ProxyUpdateModes mode)
+        {
+            switch (mode)
+            {
+                case ProxyUpdateModes.Export:
+                case ProxyUpdateModes.Update:
+                case ProxyUpdateModes.Overwrite:
+                case ProxyUpdateModes.UseCOMOS:
+                case ProxyUpdateModes.UseCYVIVEX:
+                case ProxyUpdateModes.Dynamic:
+                case ProxyUpdateModes.None: return true;
+                default: return false;
+            }
+        }
+
+        public IEnumerable<Tuple<MetaProxyProperty, ProxyUpdateModes>> ExportPropertyInformation()
+        {
+            return PropertyInformation().Where(p => Exports(p.Item2)).ToList();
+        }
+
+        public CYVIVEXClassList<MetaProxyProperty> ImportMetaProxyProperties()
+        {
+            return new CYVIVEXClassList<MetaProxyProperty>(PropertyInformation().Where(p => Imports(p.Item2)).Select(p => p.Item1).Distinct());
+        }
+
+        public CYVIVEXClassList<MetaProxyProperty> ExportMetaProxyProperties()
+        {
+            return new CYVIVEXClassList<MetaProxyProperty>(ExportPropertyInformation().Select(p => p.Item1).Distinct());
+        }
+
         protected void SetTargetType(MetaClass target) { m_target = target; }
 
-        protected void DefineMetaProxyProperties(List<MetaProxyPropertyInfo> properties) { m_proxyProperties.AddRange(properties); }
+        protected virtual void DefineMetaProxyProperties(List<MetaProxyPropertyInfo> properties) { m_proxyProperties.AddRange(properties); }
 
         /// <summary>This meta proxy's property infos and those of the meta proxies it derives from.</summary>
         public IEnumerable<MetaProxyPropertyInfo> ProxyProperties
@@ -138,16 +226,103 @@ namespace CYVIVEX.Interface
             set { SetLinkedObject("TARGET", value); }
         }
 
-        public bool TrySetImportValue(string name, object value)
+        /// <summary>Does the proxy resolve conflicts by the values' time stamps?</summary>
+        public virtual bool SupportTimeBasedConflictManagement() { return true; }
+
+        public bool ImportDeleted
         {
-            TrySetPropertyValue("IMPORT_TS_" + name, DateTime.Now);
-            return TrySetPropertyValue(name, value);
+            get { return TryGetPropertyValue("IMPORT_DELETED", out bool v) && v; }
+            set { TrySetPropertyValue("IMPORT_DELETED", value); }
         }
 
-        public bool TryGetImportValue<T>(string name, out T value, out DateTime? timeStamp)
+        public bool ExportDeleted
         {
-            timeStamp = TryGetPropertyValue("IMPORT_TS_" + name, out DateTime ts) ? ts : (DateTime?)null;
-            return TryGetPropertyValue(name, out value);
+            get { return TryGetPropertyValue("EXPORT_DELETED", out bool v) && v; }
+            set { TrySetPropertyValue("EXPORT_DELETED", value); }
+        }
+
+        /// <summary>The hash of the target's exported values when they were last exported.</summary>
+        public int EXPORT_HASH
+        {
+            get { return TryGetPropertyValue("EXPORT_HASH", out int v) ? v : 0; }
+            set { TrySetPropertyValue("EXPORT_HASH", value); }
+        }
+
+        /// <summary>The object no longer exists in the external system.</summary>
+        public void MarkImportDeleted()
+        {
+            ImportDeleted = true;
+            ImportStatus = ProxyImportStatus.ObjectNoLongerExistsInCOMOS;
+        }
+
+        /// <summary>The target was deleted here; the external object is to be deleted.</summary>
+        public void MarkExportDeleted()
+        {
+            ExportDeleted = true;
+            ExportStatus = ProxyExportStatus.EXPORT_DELETED;
+        }
+
+        static string Indexed(string name, int index) { return name + "[" + index + "]"; }
+
+        bool SetValue<T>(string prefix, string name, T value, DateTime? timeStamp)
+        {
+            TrySetPropertyValue(prefix + "TS_" + name, timeStamp ?? DateTime.Now);
+            return TrySetPropertyValue(prefix == "IMPORT_" ? name : prefix + name, value);
+        }
+
+        bool GetValue<T>(string prefix, string name, out T value, out DateTime? timeStamp)
+        {
+            timeStamp = TryGetPropertyValue(prefix + "TS_" + name, out DateTime ts) ? ts : (DateTime?)null;
+            return TryGetPropertyValue(prefix == "IMPORT_" ? name : prefix + name, out value);
+        }
+
+        /// <summary>Sets a value as read from the external system.</summary>
+        public bool TrySetImportValue<T>(string name, T value, DateTime? timeStamp = null) { return SetValue("IMPORT_", name, value, timeStamp); }
+        public bool TrySetImportValue<T>(string name, int index, T value, DateTime? timeStamp = null) { return SetValue("IMPORT_", Indexed(name, index), value, timeStamp); }
+        public bool TryGetImportValue<T>(string name, out T value, out DateTime? timeStamp) { return GetValue("IMPORT_", name, out value, out timeStamp); }
+        public bool TryGetImportValue<T>(string name, int index, out T value, out DateTime? timeStamp) { return GetValue("IMPORT_", Indexed(name, index), out value, out timeStamp); }
+
+        /// <summary>Sets a value as it is to be written to the external system.</summary>
+        public bool TrySetExportValue<T>(string name, T value, DateTime? timeStamp = null) { return SetValue("EXPORT_", name, value, timeStamp); }
+        public bool TrySetExportValue<T>(string name, int index, T value, DateTime? timeStamp = null) { return SetValue("EXPORT_", Indexed(name, index), value, timeStamp); }
+        public bool TryGetExportValue<T>(string name, out T value, out DateTime? timeStamp) { return GetValue("EXPORT_", name, out value, out timeStamp); }
+        public bool TryGetExportValue<T>(string name, int index, out T value, out DateTime? timeStamp) { return GetValue("EXPORT_", Indexed(name, index), out value, out timeStamp); }
+
+        /// <summary>The target's property the proxy property maps to (the same name when no mapping says otherwise).</summary>
+        public string TargetPropertyName(string proxyPropertyName)
+        {
+            return MetaProxy?.ProxyProperties.FirstOrDefault(p => p.ProxyPropertyName == proxyPropertyName)?.TargetPropertyName ?? proxyPropertyName;
+        }
+
+        /// <summary>The target's current value of the property the proxy property maps to.</summary>
+        public bool TryGetCurrentValue<T>(string name, out T value, out DateTime? timeStamp)
+        {
+            timeStamp = Target?.UpdateTimeStamp;
+            value = default(T);
+            return Target != null && Target.TryGetPropertyValue(TargetPropertyName(name), out value);
+        }
+
+        public bool TryGetCurrentMultiLanguageValue<T>(string name, int languageIndex, out T value, out DateTime? timeStamp)
+        {
+            timeStamp = Target?.UpdateTimeStamp;
+            value = default(T);
+            return Target != null && Target.TryGetPropertyValue(Indexed(TargetPropertyName(name), languageIndex), out value);
+        }
+
+        /// <summary>A hash over the target's values of the exported properties.</summary>
+        public int CalculateExportTargetHashCode()
+        {
+            if (Target == null || MetaProxy == null) return 0;
+            unchecked
+            {
+                int hash = 17;
+                foreach (MetaProxyProperty property in MetaProxy.ExportMetaProxyProperties())
+                {
+                    Target.TryGetPropertyValue(TargetPropertyName(property.Name), out object value);
+                    hash = hash * 31 + (value is BaseClass linked ? linked.UID.GetHashCode() : value?.GetHashCode() ?? 0);
+                }
+                return hash;
+            }
         }
     }
 
@@ -164,12 +339,28 @@ namespace CYVIVEX.Interface
 
     public class ProxyUpdateInformationBase
     {
-        public Proxy Proxy { get; set; }
+        public ProxyUpdateInformationBase() { }
+        public ProxyUpdateInformationBase(Proxy proxy) { ProxyInstance = proxy; }
+        public Proxy ProxyInstance { get; set; }
         public ContentClass Target { get; set; }
-        public bool Success { get; set; }
+        public bool Successfull { get; set; }
     }
 
-    public class ProxyUpdateInformation : ProxyUpdateInformationBase { }
+    /// <summary>The result of an import step for one proxy.</summary>
+    public class ProxyUpdateInformation : ProxyUpdateInformationBase
+    {
+        public ProxyUpdateInformation() { }
+        public ProxyUpdateInformation(Proxy proxy) : base(proxy) { }
+        public ProxyImportStatus Status { get; set; }
+    }
+
+    /// <summary>The result of an export step for one proxy.</summary>
+    public class ProxyExportInformation : ProxyUpdateInformationBase
+    {
+        public ProxyExportInformation() { }
+        public ProxyExportInformation(Proxy proxy) : base(proxy) { }
+        public ProxyExportStatus Status { get; set; }
+    }
 
     /// <summary>Finds proxies and turns them into content objects.</summary>
     public class ProxyManager
@@ -188,6 +379,65 @@ namespace CYVIVEX.Interface
         {
             proxy = metaProxy == null || target == null ? null : ProxiesOf(metaProxy).FirstOrDefault(p => p.Target != null && p.Target.UID == target.UID);
             return proxy != null;
+        }
+
+        /// <summary>The stored proxy of the meta proxy (or derived) whose keys match.</summary>
+        public bool TryLoadProxyExt(MetaProxy metaProxy, IExternalPrimaryKey[] keys, bool withDerivates, out Proxy proxy)
+        {
+            proxy = metaProxy == null ? null : ProxiesOf(metaProxy).FirstOrDefault(p => (withDerivates || p.MetaClass == metaProxy || p.MetaClass?.UID == metaProxy.UID)
+                && keys.All(k => p.TryGetPropertyValue(k.Name, out object v) && Equals(System.Convert.ToString(v), System.Convert.ToString(k.Value))));
+            return proxy != null;
+        }
+
+        /// <summary>
+        /// Registers a content object for export: its proxy of the meta proxy (a new one when it has
+        /// none) is marked ready for the export run.
+        /// </summary>
+        public bool TryRegisterCyvivexObjectForExport(ContentClass content, MetaProxy metaProxy, out Proxy proxy)
+        {
+            proxy = null;
+            if (content == null || metaProxy == null) return false;
+            if (!TryLoadProxy(metaProxy, content, out proxy))
+            {
+                proxy = metaProxy.CreateNewInstance() as Proxy;
+                if (proxy == null) return false;
+                proxy.Target = content;
+            }
+            proxy.ExportStatus = ProxyExportStatus.EXPORT_READY;
+            return true;
+        }
+
+        /// <summary>
+        /// Export: each proxy takes the current values of its target's exported properties as its
+        /// export values and is marked ReadyForExport; a proxy whose target is gone is marked
+        /// export-deleted.
+        /// </summary>
+        public IList<ProxyExportInformation> UpdateCyvivexToProxy(IEnumerable<Proxy> proxies)
+        {
+            List<ProxyExportInformation> result = new List<ProxyExportInformation>();
+            foreach (Proxy proxy in (proxies ?? Enumerable.Empty<Proxy>()).ToList())
+            {
+                ProxyExportInformation info = new ProxyExportInformation(proxy) { Target = proxy.Target };
+                if (proxy.Target == null || proxy.Target.IsDeleted)
+                {
+                    proxy.MarkExportDeleted();
+                }
+                else
+                {
+                    foreach (MetaProxyProperty property in proxy.MetaProxy?.ExportMetaProxyProperties() ?? new CYVIVEXClassList<MetaProxyProperty>())
+                    {
+                        if (proxy.TryGetCurrentValue(property.Name, out object value, out DateTime? timeStamp))
+                            proxy.TrySetExportValue(property.Name, value is BaseClass linked ? (object)linked.UID : value, timeStamp);
+                    }
+                    proxy.EXPORT_HASH = proxy.CalculateExportTargetHashCode();
+                    proxy.ExportStatus = ProxyExportStatus.ReadyForExport;
+                }
+                proxy.Save();
+                info.Status = proxy.ExportStatus;
+                info.Successfull = true;
+                result.Add(info);
+            }
+            return result;
         }
 
         /// <summary>The stored proxy whose keys match, or a new unsaved one holding the keys.</summary>
@@ -213,7 +463,7 @@ namespace CYVIVEX.Interface
             List<ProxyUpdateInformation> result = new List<ProxyUpdateInformation>();
             foreach (Proxy proxy in (proxies ?? Enumerable.Empty<Proxy>()).ToList())
             {
-                ProxyUpdateInformation info = new ProxyUpdateInformation { Proxy = proxy };
+                ProxyUpdateInformation info = new ProxyUpdateInformation { ProxyInstance = proxy };
                 try
                 {
                     MetaProxy metaProxy = proxy.MetaProxy;
@@ -240,7 +490,8 @@ namespace CYVIVEX.Interface
                         proxy.ImportStatus = ProxyImportStatus.Imported;
                         proxy.Save();
                         info.Target = target;
-                        info.Success = true;
+                        info.Successfull = true;
+                        info.Status = ProxyImportStatus.Imported;
                     }
                 }
                 catch (Exception e)
@@ -291,20 +542,26 @@ namespace CYVIVEX.Interface
         public InterfaceExecution Execution { get; }
         public IEnumerable<MetaProxy> TargetMetaProxies { get; set; } = new List<MetaProxy>();
 
-        /// <summary>The proxies the scanners of the target meta proxies find.</summary>
-        protected IEnumerable<Proxy> Proxies
+        /// <summary>The proxies to work on; LoadTargetProxies fills it before Execute.</summary>
+        protected CYVIVEXClassList<Proxy> Proxies { get; } = new CYVIVEXClassList<Proxy>();
+
+        /// <summary>Loads the proxies the scanners of the target meta proxies find.</summary>
+        protected virtual void LoadTargetProxies()
         {
-            get
+            foreach (MetaProxy metaProxy in TargetMetaProxies ?? Enumerable.Empty<MetaProxy>())
             {
-                List<Proxy> result = new List<Proxy>();
-                foreach (MetaProxy metaProxy in TargetMetaProxies ?? Enumerable.Empty<MetaProxy>())
-                {
-                    IProxyScanner scanner = GetProxyScannerInstance(metaProxy);
-                    if (scanner != null) result.AddRange(scanner.Scan());
-                }
-                return result;
+                IProxyScanner scanner = GetProxyScannerInstance(metaProxy);
+                if (scanner != null) AddProxies(scanner.Scan());
             }
         }
+
+        protected virtual void AddProxies(IEnumerable<Proxy> proxies)
+        {
+            Proxies.AddRangeUnique(proxies);
+        }
+
+        /// <summary>Called by the execution before Execute.</summary>
+        internal void Prepare() { LoadTargetProxies(); }
 
         protected ProxyManager CreateProxyManagerInstance() { return Environment.GetProxyManager(); }
 
@@ -348,6 +605,60 @@ namespace CYVIVEX.Interface
                     result.AddRange(mc.RelatedObjects("SYSREL_INTERFACE_ADMIN_METAPROXY").OfType<MetaProxy>());
                 return result;
             }
+        }
+
+        public static MetaClass SystemMetaClass(CYVIVEXEnvironment environment)
+        {
+            return environment?.GetSystemMetaClass(SystemObjects.InterfaceAdministration);
+        }
+
+        /// <summary>The login for the external system (SERVICE_LOGIN).</summary>
+        public ServiceLogin ServiceLogin
+        {
+            get { return GetLinkedObject("SERVICE_LOGIN") as ServiceLogin; }
+            set { SetLinkedObject("SERVICE_LOGIN", value); }
+        }
+
+        /// <summary>Minutes between scheduled runs; 0 schedules none.</summary>
+        public int UpdateInvterval
+        {
+            get { return TryGetPropertyValue("UPDATE_INTERVAL", out int v) ? v : 0; }
+            set { TrySetPropertyValue("UPDATE_INTERVAL", value); }
+        }
+
+        /// <summary>The administration's configuration text (extension settings).</summary>
+        public string Configuration
+        {
+            get { return TryGetPropertyValue("CONFIGURATION", out string v) ? v : null; }
+            set { TrySetPropertyValue("CONFIGURATION", value); }
+        }
+
+        public IEnumerable<MetaProxy> TargetMetaProxies() { return MetaProxies; }
+
+        /// <summary>The stored executions of this administration still waiting to run in the mode.</summary>
+        public CYVIVEXClassList<InterfaceExecution> ScheduledExecutions(InterfaceUpdateModes mode)
+        {
+            return new CYVIVEXClassList<InterfaceExecution>(Instances().OfType<InterfaceExecution>()
+                .Where(e => e.MetaClass == this && e.Status == InterfaceExecutionStatus.Scheduled && e.Mode == mode));
+        }
+
+        /// <summary>Runs the earliest scheduled execution of this administration.</summary>
+        public bool ExecuteNextScheduled(out InterfaceExecution execution)
+        {
+            execution = Instances().OfType<InterfaceExecution>().Where(e => e.MetaClass == this && e.Status == InterfaceExecutionStatus.Scheduled)
+                .OrderBy(e => e.ScheduledTS).FirstOrDefault();
+            return execution != null && execution.Run();
+        }
+
+        public bool Execute(InterfaceUpdateModes mode)
+        {
+            return Execute(mode, out InterfaceExecution execution, null);
+        }
+
+        public bool Execute(InterfaceUpdateModes mode, out InterfaceExecution execution, Dictionary<string, object> attributes)
+        {
+            execution = Execute(mode, attributes);
+            return execution != null && execution.Status == InterfaceExecutionStatus.Ok;
         }
 
         public bool Schedule(InterfaceUpdateModes mode, DateTime? timeStamp, out InterfaceExecution execution)
@@ -396,6 +707,21 @@ namespace CYVIVEX.Interface
         {
             get { return TryGetPropertyValue("SCHEDULED_TS", out DateTime ts) ? ts : (DateTime?)null; }
             set { TrySetPropertyValue("SCHEDULED_TS", value); }
+        }
+
+        public DateTime ScheduledTS { get { return ScheduledTimeStamp ?? DateTime.MinValue; } }
+
+        public DateTime ExecutionFinishedTS
+        {
+            get { return TryGetPropertyValue("FINISHED_TS", out DateTime ts) ? ts : DateTime.MinValue; }
+            set { TrySetPropertyValue("FINISHED_TS", value); }
+        }
+
+        /// <summary>An object the execution refers to (e.g. the execution it follows up).</summary>
+        public BaseClass InfoTag
+        {
+            get { return GetLinkedObject("INFO_TAG"); }
+            set { SetLinkedObject("INFO_TAG", value); }
         }
 
         public virtual string DETAILS
@@ -478,6 +804,7 @@ namespace CYVIVEX.Interface
                         if (reader.TargetMetaProxies == null || !reader.TargetMetaProxies.Any())
                             reader.TargetMetaProxies = Administration?.MetaProxies.ToList() ?? new List<MetaProxy>();
                     }
+                    (executor as InterfaceExecutionBase)?.Prepare();
                     IList<ProxyUpdateInformationBase> result = executor.Execute();
                     if (result == null) success = false;
                     else Results.AddRange(result);
@@ -489,6 +816,7 @@ namespace CYVIVEX.Interface
                 CYVIVEXKernel.LogException(0, this, e);
             }
             Status = success ? InterfaceExecutionStatus.Ok : InterfaceExecutionStatus.Failed;
+            ExecutionFinishedTS = DateTime.Now;
             Save();
             return success;
         }
@@ -505,9 +833,23 @@ namespace CYVIVEX.Interface
     {
     }
 
-    public class ServiceLogin : ContentClass { }
+    /// <summary>An entry of the admin tool's code snippet menu: a snippet, or a sub menu of items.</summary>
+    public interface ICodeSnippetMenuItem
+    {
+        string Key { get; }
+        string Text { get; set; }
+        bool Enabled { get; }
+        System.Drawing.Image Image { get; set; }
+        System.Drawing.Color? ImageTransparentColor { get; set; }
+        ICodeSnippetMenuItem[] Items { get; }
+        void AddItem(ICodeSnippetMenuItem item);
+        ICodeSnippetMenuItem GetItem(string key);
+        string GetCodeSnippet();
+    }
 
-    public class BasicAuthServiceLogin : ServiceLogin { }
-
-    public interface ICodeSnippetMenuItem { }
+    /// <summary>A plug-in that hands the admin tool a code snippet menu.</summary>
+    public interface ICodeSnippetMenuProvider
+    {
+        ICodeSnippetMenuItem GetCodeSnippetMenu(CYVIVEXEnvironment environment);
+    }
 }

@@ -19,11 +19,19 @@ namespace CYVIVEX.Interface.Scanner
             return QueryInstance != null;
         }
 
-        public IEnumerable<Proxy> Scan()
+        /// <summary>The proxies the query finds, each checked by ValidateSingleRawResult.</summary>
+        public virtual IEnumerable<Proxy> Scan()
+        {
+            return ScanRawCollection().Where(ValidateSingleRawResult).ToList();
+        }
+
+        protected virtual IEnumerable<Proxy> ScanRawCollection()
         {
             if (!InitQueryInstance()) return new List<Proxy>();
             return QueryInstance.Evaluate().OfType<Proxy>().ToList();
         }
+
+        protected virtual bool ValidateSingleRawResult(Proxy proxy) { return proxy != null; }
     }
 
     public class ProxyByImportStatusScanner : ProxyScannerBase

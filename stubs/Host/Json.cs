@@ -126,7 +126,7 @@ namespace CYVIVEX.Json
                 }
                 proxy.ImportStatus = ProxyImportStatus.Queued;
                 proxy.Save();
-                result.Add(new ProxyUpdateInformation { Proxy = proxy, Success = true });
+                result.Add(new ProxyUpdateInformation(proxy) { Successfull = true, Status = ProxyImportStatus.Queued });
             }
             return result;
         }

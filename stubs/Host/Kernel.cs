@@ -75,7 +75,13 @@ namespace CYVIVEX.Kernel
             MetaClass mc = m_factory.MetaClass(uid);
             if (mc == null)
             {
-                mc = new MetaClass { UID = uid, Name = systemObject.ToString(), RuntimeType = SystemRuntimeType(systemObject) };
+                mc = systemObject == SystemObjects.NamedBaseClassMetaClass ? new CYVIVEX.Data.SystemDefinitions.NamedBaseClassMetaClass()
+                    : systemObject == SystemObjects.CYVIVEX_FILEDOCUMENTMETACLASS ? new CYVIVEX.Data.SystemDefinitions.FileDocumentMetaClass()
+                    : systemObject == SystemObjects.InterfaceAdministration || systemObject == SystemObjects.COMOS_IF_ADMIN ? new InterfaceAdministration() { ClassType = MetaClassTypes.Interface }
+                    : new MetaClass();
+                mc.UID = uid;
+                mc.Name = systemObject.ToString();
+                mc.RuntimeType = SystemRuntimeType(systemObject);
                 AddSystemObject(mc);
             }
             return mc;
@@ -246,6 +252,9 @@ namespace CYVIVEX.Kernel
             return m_environment.Objects.Values.ToList().OfType<MetaClass>().FirstOrDefault(mc => mc.Name == name);
         }
 
+        /// <summary>The database the environment works on (the DB_CONNECT_STRING setting).</summary>
+        public DataProvider DataProvider { get { return new DataProvider(m_environment); } }
+
         public MetaProperty MetaProperty(Guid uid)
         {
             return m_environment.Objects.TryGetValue(uid, out BaseClass obj) ? obj as MetaProperty : null;
@@ -257,10 +266,20 @@ namespace CYVIVEX.Kernel
         }
     }
 
+    public class DataProvider
+    {
+        readonly CYVIVEXEnvironment m_environment;
+        public DataProvider(CYVIVEXEnvironment environment) { m_environment = environment; }
+        public string ConnectString { get { return m_environment.TryRefreshSystemSetting("DB_CONNECT_STRING", out string value) ? value : null; } }
+    }
+
     public class ObjectUpdatedEventArgs : EventArgs
     {
         public ObjectUpdatedEventArgs(IEnumerable<string> changedProperties) { ChangedProperties = changedProperties.ToList(); }
         public List<string> ChangedProperties { get; }
+
+        /// <summary>The interface execution that saves the object, when one does.</summary>
+        public InterfaceExecution InterfaceExecution { get; set; }
     }
 
     public interface IBaseClass
@@ -386,8 +405,8 @@ namespace CYVIVEX.Kernel
         public bool TryGetProperty(string name, Type type, out BaseProperty property)
         {
             property = null;
-            if (!TryGetPropertyValue(name, out object value) || (value != null && !type.IsInstanceOfType(value))) return false;
-            property = new BaseProperty(this, name);
+            if (TryGetPropertyValue(name, out object value) && value != null && !type.IsInstanceOfType(value)) return false;
+            property = (BaseProperty)Activator.CreateInstance(typeof(Property<>).MakeGenericType(type), this, name);
             return true;
         }
 
@@ -403,6 +422,17 @@ namespace CYVIVEX.Kernel
         {
             TrySetPropertyValue(name, linked);
         }
+
+        public bool TrySetLinkedObject(string name, BaseClass linked) { return TrySetPropertyValue(name, linked); }
+
+        /// <summary>The description in one of the platform's languages.</summary>
+        public void SetInternationalDescription(int languageIndex, string description)
+        {
+            TrySetPropertyValue("DESCR[" + languageIndex + "]", description);
+            if (languageIndex == 0) Description = description;
+        }
+
+        public bool IsDeleted { get; internal set; }
 
         public virtual string DisplayString
         {
@@ -464,7 +494,16 @@ namespace CYVIVEX.Kernel
         protected virtual void OnPrepareForSave(ObjectUpdatedEventArgs e) { }
         protected virtual void OnSaved() { }
 
-        internal void Created() { OnCreated(); }
+        protected virtual void InternalOnCreated() { }
+
+        /// <summary>May the platform delete the object on its own (e.g. when it expired)?</summary>
+        public virtual bool AutoDeletionAllowed() { return false; }
+
+        internal void Created()
+        {
+            InternalOnCreated();
+            OnCreated();
+        }
 
         /// <summary>Runs OnPrepareForSave, stores the object, runs OnSaved, then saves the queued children.</summary>
         public virtual bool Save()
@@ -485,6 +524,7 @@ namespace CYVIVEX.Kernel
         public virtual bool Delete()
         {
             if (Environment == null) return false;
+            IsDeleted = true;
             return Environment.Objects.Remove(UID);
         }
 
@@ -527,12 +567,26 @@ namespace CYVIVEX.Kernel
             return new CYVIVEXClassList<BaseClass>(Relations.Where(r => r.Name == relationName).Select(r => r.Target));
         }
 
+        public CYVIVEXClassList<BaseClass> RelatesTo(string relationName) { return RelatedObjects(relationName); }
+
         public CYVIVEXClassList<BaseClass> RelatedObjects(Relationship relation)
         {
             return relation == null ? new CYVIVEXClassList<BaseClass>() : RelatedObjects(RelationName(relation));
         }
 
         #endregion
+    }
+
+    /// <summary>One property of an object, typed.</summary>
+    public class Property<T> : BaseProperty
+    {
+        public Property(BaseClass owner, string name) : base(owner, name) { }
+
+        public new T Value
+        {
+            get { return base.Value is T typed ? typed : default(T); }
+            set { base.Value = value; }
+        }
     }
 
     /// <summary>One property of an object: its value and when it was last validated.</summary>
@@ -547,6 +601,8 @@ namespace CYVIVEX.Kernel
         }
 
         public string Name { get; }
+
+        public void SetValue(object value) { Value = value; }
 
         public object Value
         {

@@ -1,9 +1,13 @@
-// Stand-in for the host platform: CYVIVEX.Kernel.Attributes types the plug-ins use, with plain in-memory behaviour.
+// Stand-in for the host platform: attributes of customizable methods (CYVIVEX.Kernel.Attributes).
 using System;
-using System.Collections.Generic;
-using System.Linq;
 
 namespace CYVIVEX.Kernel.Attributes
 {
-    [AttributeUsage(AttributeTargets.Method | AttributeTargets.Property)] public class MethodCustomizingAttribute : Attribute { }
+    /// <summary>Marks a method the platform's customizing may replace.</summary>
+    [AttributeUsage(AttributeTargets.Method | AttributeTargets.Property)]
+    public class MethodCustomizingAttribute : Attribute
+    {
+        public MethodCustomizingAttribute(bool virtualized = false) { Virtualized = virtualized; }
+        public bool Virtualized { get; }
+    }
 }

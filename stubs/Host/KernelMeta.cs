@@ -40,7 +40,9 @@ namespace CYVIVEX.Kernel
 
         protected void SetModuleId(Guid moduleId) { ModuleId = moduleId; }
 
-        protected void DefineMetaProperties(IEnumerable<Guid> metaProperties) { MetaPropertyUIDs.AddRange(metaProperties); }
+        public virtual void DefineMetaProperties(List<Guid> metaProperties) { MetaPropertyUIDs.AddRange(metaProperties); }
+
+        protected void DefineMetaProperties(CYVIVEXClassList<MetaProperty> metaProperties) { MetaPropertyUIDs.AddRange(metaProperties.Select(mp => mp.UID)); }
 
         protected void DefineClassifications(IEnumerable<Guid> classifications) { ClassificationUIDs.AddRange(classifications); }
 
@@ -122,9 +124,11 @@ namespace CYVIVEX.Kernel
         /// <summary>A new meta class deriving from this one; an interface class derives an interface administration.</summary>
         public MetaClass CreateNewDerivate(Guid uid)
         {
-            MetaClass derivate = IsInterfaceClass() ? new CYVIVEX.Interface.InterfaceAdministration() : new MetaClass();
+            bool isInterface = IsInterfaceClass();
+            MetaClass derivate = isInterface ? new CYVIVEX.Interface.InterfaceAdministration() : new MetaClass();
             derivate.UID = uid;
             derivate.Environment = Environment;
+            derivate.MetaClass = isInterface ? Environment.GetSystemMetaClass(SystemObjects.InterfaceAdministration) : MetaClass;
             derivate.Inheritance = this;
             derivate.ClassType = ClassType;
             return derivate;
@@ -147,10 +151,43 @@ namespace CYVIVEX.Kernel
             return new CYVIVEXClassList<BaseClass>(Environment.InstancesOf(this));
         }
 
-        public CYVIVEXClassList<BaseClass> AllInstances(object filter)
+        public CYVIVEXClassList<BaseClass> AllInstances(object filter = null)
         {
             return Instances();
         }
+
+        /// <summary>The meta classes deriving from this one (not itself).</summary>
+        public CYVIVEXClassList<MetaClass> AllDerivates()
+        {
+            return new CYVIVEXClassList<MetaClass>(Environment.Objects.Values.ToList().OfType<MetaClass>().Where(mc => mc != this && mc.IsSubClassOf(this)));
+        }
+
+        public bool IsDerivateOf(MetaClass other) { return IsSubClassOf(other); }
+
+        /// <summary>How many steps up the inheritance the other class is (adds to depth); false when it is not an ancestor.</summary>
+        public bool CalculateInheritanceDepth(MetaClass ancestor, ref int depth)
+        {
+            int steps = 0;
+            for (MetaClass mc = this; mc != null && steps < 64; mc = mc.Inheritance, steps++)
+            {
+                if (ancestor != null && mc.UID == ancestor.UID)
+                {
+                    depth += steps;
+                    return true;
+                }
+            }
+            return false;
+        }
+
+        public void SetMetaClassId(Guid? metaClassUID)
+        {
+            if (metaClassUID.HasValue) MetaClass = Environment?.CYVIVEXDataFactory().MetaClass(metaClassUID.Value);
+        }
+
+        /// <summary>The class's name, namespace and description as its code gives them.</summary>
+        protected string CodedName { get { return Name; } set { Name = value; } }
+        protected string CodedNamespace { get { return Namespace; } set { Namespace = value; } }
+        protected string CodedDescription { get { return Description; } set { Description = value; } }
 
         /// <summary>The objects of this class and the classes derived from it.</summary>
         public CYVIVEXClassList<BaseClass> AllChilds()
@@ -172,7 +209,7 @@ namespace CYVIVEX.Kernel
     public class SystemDesignMetaProxy : CYVIVEX.Interface.MetaProxy { }
 
     /// <summary>A property of a meta proxy.</summary>
-    public class SystemDesignMetaProxyProperty : MetaProperty
+    public class SystemDesignMetaProxyProperty : CYVIVEX.Interface.MetaProxyProperty
     {
         public SystemDesignMetaProxyProperty(CYVIVEXEnvironment environment, Guid uid, string name, string nameSpace, PropertyTypes type, params Guid[] relatedUIDs)
         {
@@ -184,7 +221,18 @@ namespace CYVIVEX.Kernel
         }
     }
 
-    public class SystemClassification : SystemDesignMetaClass { }
+    /// <summary>A classification: a meta class other classes name to get its properties and behaviour.</summary>
+    public class SystemClassification : SystemDesignMetaClass
+    {
+        public SystemClassification() { }
+
+        public SystemClassification(Guid uid, CYVIVEXEnvironment environment)
+        {
+            InitUidAndEnvironment(uid, environment);
+        }
+
+        public virtual string InheritanceString(string inheritance) { return inheritance; }
+    }
 
     /// <summary>A property of a meta class: its name, type and, for links and selections, what it refers to.</summary>
     public class MetaProperty : BaseClass
@@ -200,19 +248,34 @@ namespace CYVIVEX.Kernel
         public void SetMetaReferenceID(Guid referenceUID) { MetaReferenceID = referenceUID; }
         public void SetSelectiveList(Guid selectiveListUID) { SelectiveListUID = selectiveListUID; }
         public void SetStringLen(int length) { StringLen = length; }
-        public void SetMetaClassId(Guid metaClassUID) { MetaClass = Environment?.CYVIVEXDataFactory().MetaClass(metaClassUID); }
+        public void SetMetaClassId(Guid? metaClassUID) { if (metaClassUID.HasValue) MetaClass = Environment?.CYVIVEXDataFactory().MetaClass(metaClassUID.Value); }
+
+        public bool MultiLanguage
+        {
+            get { return TryGetPropertyValue("MULTI_LANGUAGE", out bool v) && v; }
+            set { TrySetPropertyValue("MULTI_LANGUAGE", value); }
+        }
+
+        public bool ReadOnly { get; set; }
+
+        public void SetMultiLanguage(bool multilingual) { MultiLanguage = multilingual; }
+
+        /// <summary>A range property: its value has a minimum (index 0) and a maximum (index 1).</summary>
+        public bool IsMinMaxProperty() { return TryGetPropertyValue("MINMAX", out bool v) && v; }
     }
 
     public class SystemDesignMetaProperty : MetaProperty
     {
-        public static SystemDesignMetaProperty CreateSystemDesignMetaProperty(CYVIVEXEnvironment environment, PropertyTypes type, string name, string nameSpace, Guid uid, bool multiLanguage = false, int orderID = 0)
+        public static SystemDesignMetaProperty CreateSystemDesignMetaProperty(CYVIVEXEnvironment environment, PropertyTypes type, string name, string nameSpace, Guid uid, bool multiLanguage = false, int orderID = 0, bool readOnly = false)
         {
-            return new SystemDesignMetaProperty { Environment = environment, UID = uid, Name = name, Namespace = nameSpace, PropertyType = type };
+            SystemDesignMetaProperty mp = new SystemDesignMetaProperty { Environment = environment, UID = uid, Name = name, Namespace = nameSpace, PropertyType = type, ReadOnly = readOnly };
+            mp.MultiLanguage = multiLanguage;
+            return mp;
         }
 
-        public static SystemDesignMetaProperty CreateSystemDesignMetaProperty(CYVIVEXEnvironment environment, PropertyTypes type, string name, Guid? uid, bool multiLanguage = false, int orderID = 0)
+        public static SystemDesignMetaProperty CreateSystemDesignMetaProperty(CYVIVEXEnvironment environment, PropertyTypes type, string name, Guid? uid, bool multiLanguage = false, int orderID = 0, bool readOnly = false)
         {
-            return CreateSystemDesignMetaProperty(environment, type, name, null, uid ?? Guid.NewGuid(), multiLanguage, orderID);
+            return CreateSystemDesignMetaProperty(environment, type, name, null, uid ?? Guid.NewGuid(), multiLanguage, orderID, readOnly);
         }
 
         public static SystemDesignMetaProperty CreateStringSystemDesignMetaProperty(CYVIVEXEnvironment environment, string name, string nameSpace, Guid uid, bool multiLanguage = false, int orderID = 0, int length = 0)
@@ -229,11 +292,21 @@ namespace CYVIVEX.Kernel
         public List<KeyValuePair<string, object>> Items { get; } = new List<KeyValuePair<string, object>>();
     }
 
-    /// <summary>A relationship definition: the name relations between objects are stored under.</summary>
-    public class Relationship : RelationalObject { }
+    /// <summary>A relationship definition: the name relations between objects are stored under; rel[name] is one of its settings.</summary>
+    public class Relationship : RelationalObject
+    {
+        public BaseProperty this[string name] { get { return new BaseProperty(this, name); } }
+    }
 
     /// <summary>A reference definition: which class a link property may point at.</summary>
-    public class Reference : RelationalObject { }
+    public class Reference : RelationalObject
+    {
+        public MetaClass TargetMetaClass
+        {
+            get { return GetLinkedObject(SystemStrings.ReferenceClientClassUID) as MetaClass ?? (TryGetPropertyValue(SystemStrings.ReferenceClientClassUID, out Guid? uid) && uid.HasValue ? Environment?.CYVIVEXDataFactory().MetaClass(uid.Value) : null); }
+            set { TrySetPropertyValue<Guid?>(SystemStrings.ReferenceClientClassUID, value?.UID); }
+        }
+    }
 
     /// <summary>
     /// A query over the stored objects of its filter class: every criterion must match the
@@ -337,6 +410,25 @@ namespace CYVIVEX.Kernel
         }
     }
 
+    /// <summary>The login an interface administration uses for its external system.</summary>
+    public class ServiceLogin : ContentClass { }
+
+    /// <summary>A login with user name and password (kept as given; the platform's encryption is not part of this stand-in).</summary>
+    public class BasicAuthServiceLogin : ServiceLogin
+    {
+        public static readonly Guid METACLASS_UID = CYVIVEX.Data.SystemDefinitions.HostUids.Class("BASIC_AUTH_SERVICE_LOGIN");
+
+        public virtual string UserName
+        {
+            get { return TryGetPropertyValue("USERNAME", out string v) ? v : null; }
+            set { TrySetPropertyValue("USERNAME", value); }
+        }
+
+        public void SetPassword(string password) { TrySetPropertyValue("PASSWORD", password); }
+
+        public string GetDecryptedPassword() { return TryGetPropertyValue("PASSWORD", out string v) ? v : null; }
+    }
+
     public class Login : ContentClass
     {
         public virtual string LOGINNAME
@@ -416,5 +508,13 @@ namespace CYVIVEX.Kernel
         }
     }
 
-    public class Language { }
+    /// <summary>A language of the system (SYSTEM_LANGUAGE): its index among the platform's languages.</summary>
+    public class Language : RelationalObject
+    {
+        public int OrderID
+        {
+            get { return TryGetPropertyValue("ORDERID", out int v) ? v : 0; }
+            set { TrySetPropertyValue("ORDERID", value); }
+        }
+    }
 }

@@ -39,8 +39,20 @@ namespace CYVIVEX.Kernel
             return Convert<ContentClass>();
         }
 
+        public CYVIVEXClassList<CYVIVEX.Interface.Proxy> ConvertToProxies() { return Convert<CYVIVEX.Interface.Proxy>(); }
+
+        public List<T> GetList() { return new List<T>(this); }
+
+        /// <summary>Deletes every item; true when all were deleted.</summary>
+        public bool DeleteAllItems()
+        {
+            bool all = true;
+            foreach (BaseClass item in this.OfType<BaseClass>().ToList()) all &= item.Delete();
+            return all;
+        }
+
         /// <summary>Saves every item; true when all were saved.</summary>
-        public bool SaveAllItems(object transaction)
+        public bool SaveAllItems(object transaction = null)
         {
             bool all = true;
             foreach (BaseClass item in this.OfType<BaseClass>().ToList()) all &= item.Save();
@@ -83,6 +95,17 @@ namespace CYVIVEX.Kernel
 
         public virtual void OnStarting() { }
 
+        public virtual void OnStopping() { }
+
+        public bool IsStarted { get { return IsRunning; } }
+
+        /// <summary>A task is being performed or waits.</summary>
+        public bool IsBusy { get { lock (m_lock) return m_busy || m_tasks.Count > 0; } }
+        bool m_busy;
+
+        /// <summary>Stops after the queued tasks.</summary>
+        public void Finish() { Stop(true); }
+
         protected virtual void PerformTask(T task) { }
 
         public void AddTask(T task)
@@ -111,11 +134,13 @@ namespace CYVIVEX.Kernel
             System.Threading.Thread thread;
             lock (m_lock)
             {
+                if (IsStopping) return;
                 IsStopping = true;
                 if (!waitForQueue) m_tasks.Clear();
                 System.Threading.Monitor.PulseAll(m_lock);
                 thread = m_thread;
             }
+            OnStopping();
             if (thread != null && thread != System.Threading.Thread.CurrentThread) thread.Join(10000);
         }
 
@@ -129,9 +154,11 @@ namespace CYVIVEX.Kernel
                     while (m_tasks.Count == 0 && !IsStopping) System.Threading.Monitor.Wait(m_lock);
                     if (m_tasks.Count == 0) return;
                     task = m_tasks.Dequeue();
+                    m_busy = true;
                 }
                 try { PerformTask(task); }
                 catch (Exception e) { CYVIVEXKernel.LogException(0, this, e); }
+                finally { lock (m_lock) m_busy = false; }
                 if (SleepAfterAudit && !IsStopping)
                 {
                     lock (m_lock) System.Threading.Monitor.Wait(m_lock, SleepDurationMillis);

@@ -22,7 +22,7 @@ namespace CYVIVEX.Service
             return new DataContractJsonSerializer(type, new DataContractJsonSerializerSettings { UseSimpleDictionaryFormat = true, DateTimeFormat = new System.Runtime.Serialization.DateTimeFormat("yyyy-MM-ddTHH:mm:ss.FFFFFFFK") });
         }
 
-        public static bool TrySerialize<T>(T value, out string json)
+        public static bool TrySerialize<T>(this T value, out string json)
         {
             try
             {

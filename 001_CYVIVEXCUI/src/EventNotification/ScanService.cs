@@ -7,7 +7,6 @@ using CYVIVEX.CUI.Local;
 using CYVIVEX.CUI.RestAPI;
 using CYVIVEX.Interface;
 using CYVIVEX.Kernel;
-using CYVIVEX.Utility;
 
 namespace CYVIVEX.CUI.EventNotification
 {
@@ -857,7 +856,7 @@ namespace CYVIVEX.CUI.EventNotification
                         // Documents are read through the document endpoint, which also returns the
                         // linked object and the document type. All other system types use the
                         // device endpoint.
-                        case (int)ComosClassIFDFormat.DOCUMENT_IMPORT:
+                        case ComosNames.SYSTYPE_DOC:
                             read = handler.BulkReadDocuments(login.DbID, login.ProjectID, login.WorkingOverlayID, uids, specs);
                             break;
                         default:

@@ -1,6 +1,4 @@
 using System;
-using CYVIVEX.ServiceTask.Audit;
-using CYVIVEX.Utility;
 using CYVIVEX.Kernel;
 using CYVIVEX.CUI.Orchestration;
 

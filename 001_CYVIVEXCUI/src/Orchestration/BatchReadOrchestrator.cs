@@ -2,7 +2,6 @@ using System.Collections.Generic;
 using CYVIVEX.Interface;
 using CYVIVEX.Kernel;
 using CYVIVEX.ServiceTask.Orchestration;
-using CYVIVEX.ServiceTask.Orchestration.ParameterValidation;
 
 namespace CYVIVEX.CUI.Orchestration
 {

@@ -1,7 +1,6 @@
 using CYVIVEX.Interface;
 using CYVIVEX.Kernel;
 using CYVIVEX.ServiceTask.Orchestration;
-using CYVIVEX.ServiceTask.Orchestration.ParameterValidation;
 
 namespace CYVIVEX.CUI.Orchestration
 {

@@ -3,7 +3,6 @@ using System.Linq;
 using CYVIVEX.Interface;
 using CYVIVEX.Kernel;
 using CYVIVEX.ServiceTask.Orchestration;
-using CYVIVEX.ServiceTask.Orchestration.ParameterValidation;
 
 namespace CYVIVEX.CUI.Orchestration
 {

@@ -333,7 +333,7 @@ namespace CYVIVEX.CUI.Processors
             return info;
         }
 
-        protected virtual List<IProxyPropertyUpdateInfo> WriteDevicePropertiesToProxy(ComosProxy proxy, BulkDeviceResponse device, DateTime? timeStamp)
+        protected virtual List<IProxyPropertyUpdateInfo> WriteDevicePropertiesToProxy(ComosProxy proxy, BulkDeviceResponse device, DateTime? timeStamp = null)
         {
             List<IProxyPropertyUpdateInfo> processInfos = new List<IProxyPropertyUpdateInfo>();
             if (proxy != null && device != null && InterfaceInformation != null)

@@ -338,7 +338,7 @@ namespace CYVIVEX.CUI.Processors
         {
             if (iUpdateInfo != null && iUpdateInfo.MetaProxyProperty != null)
             {
-                CreateSystemEvent(iUpdateInfo.MetaProxyProperty.Environment, ComosProxy.ImportDirection.Import, proxy, iUpdateInfo.MetaProxyProperty.Name, -1, iUpdateInfo.ComosValue, iUpdateInfo.CYVIVEXValue, iUpdateInfo.UpdateMode == ProxyUpdateModes.UseCOMOS ? CUIEventAction.OverrideRikValueWithCOMOSValue : CUIEventAction.OverrideCOMOSValueWithRIKValue);
+                CreateSystemEvent(iUpdateInfo.MetaProxyProperty.Environment, ComosProxy.ImportDirection.Import, proxy, iUpdateInfo.MetaProxyProperty.Name, -1, iUpdateInfo.ComosValue, iUpdateInfo.CYVIVEXValue, iUpdateInfo.UpdateMode == ProxyUpdateModes.UseCOMOS ? CUIEventAction.ImportToCYVIVEX : CUIEventAction.ImportToCYVIVEXBlocked);
             }
         }
     }

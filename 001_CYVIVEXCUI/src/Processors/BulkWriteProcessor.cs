@@ -658,7 +658,7 @@ namespace CYVIVEX.CUI.Processors
 			{
 				// The index -1 is passed because conflicts are logged for the whole property, not
 				// for a single list entry.
-				CreateSystemEvent(propertyUpdateInfo.MetaProxyProperty.Environment, ComosProxy.ImportDirection.Export, proxy, propertyUpdateInfo.MetaProxyProperty.Name, -1, propertyUpdateInfo.ComosValue, propertyUpdateInfo.CYVIVEXValue, propertyUpdateInfo.UpdateMode == ProxyUpdateModes.Update ? CUIEventAction.OVERWRITE : CUIEventAction.CONFLICT);
+				CreateSystemEvent(propertyUpdateInfo.MetaProxyProperty.Environment, ComosProxy.ImportDirection.Export, proxy, propertyUpdateInfo.MetaProxyProperty.Name, -1, propertyUpdateInfo.ComosValue, propertyUpdateInfo.CYVIVEXValue, propertyUpdateInfo.UpdateMode == ProxyUpdateModes.Update ? CUIEventAction.ExportToComos : CUIEventAction.ExportToComosBlocked);
 			}
 		}
 

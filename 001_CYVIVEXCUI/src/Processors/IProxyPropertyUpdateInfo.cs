@@ -17,6 +17,8 @@ namespace CYVIVEX.CUI.Processors
 		/// </summary>
 		MetaProxyProperty MetaProxyProperty { get; set; }
 
+		object CompareValue { get; set; }
+
 		bool Conflict();
 
 		bool ValueChanged();

@@ -21,6 +21,12 @@ namespace CYVIVEX.CUI.Processors
 
         public T CompareValue { get; set; }
 
+        object IProxyPropertyUpdateInfo.CompareValue
+        {
+            get { return CompareValue; }
+            set { CompareValue = value is T typed ? typed : default(T); }
+        }
+
         public string ControlType { get; set; }
 
         public int? LanguageIndex { get; set; }
@@ -135,6 +141,23 @@ namespace CYVIVEX.CUI.Processors
         /// Only export mode writes the compare value to the export side; other modes change
         /// nothing.
         /// </summary>
+        /// <summary>
+        /// CYVIVEX's value differs from the value last exchanged with COMOS.
+        /// </summary>
+        public virtual bool ValueChanged()
+        {
+            return !StringEqual(ExportValue, ImportValue);
+        }
+
+        /// <summary>
+        /// The value to compare with (COMOS's, or on a read the content's) changed as well, to
+        /// something other than CYVIVEX's value.
+        /// </summary>
+        public virtual bool Conflict()
+        {
+            return !StringEqual(CompareValue, ImportValue) && !StringEqual(CompareValue, ExportValue);
+        }
+
         public virtual void ResolveConflict()
         {
             if (UpdateMode == ProxyUpdateModes.Export)

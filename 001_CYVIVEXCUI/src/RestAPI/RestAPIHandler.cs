@@ -5,16 +5,12 @@ using System.Net;
 using System.IO;
 using System.Timers;
 using CYVIVEX.Data;
-using CYVIVEX.Extension;
 using CYVIVEX.Kernel;
-using CYVIVEX.Service.ServiceTask;
 using CYVIVEX.Interface;
 using System.ComponentModel.Composition;
 using CYVIVEX.Service;
-using CYVIVEX.TaskProvider;
 using CYVIVEX.Content;
 using CYVIVEX.Kernel.Content;
-using CYVIVEX.Content.Document;
 
 namespace CYVIVEX.CUI.RestAPI {
     public class RestAPIHandler {
@@ -306,7 +302,7 @@ namespace CYVIVEX.CUI.RestAPI {
         /// <param name="devices">An array of BulkUpdateResponse</param>
         /// <param name="nestedNames">A nested name array.</param>
         /// <param name="lcid">the Language ID</param>
-        public BulkUpdateReturnResponse BulkUpdateDevices(string dbID, string projectID, string overlayID, BulkUpdateResponse[] devices, string[] nestedNames, int? lcid) {
+        public BulkUpdateReturnResponse BulkUpdateDevices(string dbID, string projectID, string overlayID, BulkUpdateResponse[] devices, string[] nestedNames, int? lcid = null) {
             // The update request carries only the first MAX_NESTEDNAMES names. Any names beyond
             // that are fetched afterwards with a bulk read and merged into the update result.
             string[] nestedNamesPart = null;
@@ -378,7 +374,7 @@ namespace CYVIVEX.CUI.RestAPI {
         /// <param name="roots">array of roots</param>
         /// <param name="hClass">hierachical classname</param>
         /// <param name="fClasses">array of functional classnames</param>
-        public ExportInfo TriggerExport(string dbID, string fullProjectUID, string overlayID, DateTime timeStamp, string[] roots, string hClass, string[] fClasses) {
+        public ExportInfo TriggerExport(string dbID, string fullProjectUID, string overlayID, DateTime timeStamp, string[] roots = null, string hClass = null, string[] fClasses = null) {
             if (Connected) {
                 return m_restAPI.TriggerExport(dbID, fullProjectUID, overlayID, timeStamp, roots, hClass, fClasses);
             }

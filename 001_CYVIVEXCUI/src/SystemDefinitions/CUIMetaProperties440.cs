@@ -3,7 +3,6 @@ namespace CYVIVEX.CUI.SystemDefinitions
     using System;
     using System.Collections.Generic;
     using CYVIVEX.Kernel;
-    using CYVIVEX.Kernel.SystemDefinitions;
 
     /// <summary>
     /// Builds the meta property definitions for document type, file ending and import type, plus

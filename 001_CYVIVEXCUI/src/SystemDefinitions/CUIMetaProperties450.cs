@@ -3,7 +3,6 @@ namespace CYVIVEX.CUI.SystemDefinitions
     using System;
     using System.Collections.Generic;
     using CYVIVEX.Kernel;
-    using CYVIVEX.Kernel.SystemDefinitions;
 
     /// <summary>
     /// Builds the definitions for the original document, its two extra descriptions, the doc-object

@@ -2,7 +2,6 @@ namespace CYVIVEX.CUI.SystemDefinitions
 {
     using System;
     using CYVIVEX.Kernel;
-    using CYVIVEX.Kernel.SystemDefinitions;
 
     /// <summary>
     /// Unlike the other definition classes, this one is public and puts its properties in the

@@ -3,7 +3,6 @@ using System;
 using System.Collections.Generic;
 
 using CYVIVEX.Kernel;
-using CYVIVEX.Kernel.Storage;
 
 using CYVIVEX.Interface;
 

@@ -2,7 +2,6 @@ namespace CYVIVEX.CUI.SystemDefinitions
 {
     using System;
     using CYVIVEX.Kernel;
-    using CYVIVEX.Kernel.SystemDefinitions;
 
     /// <summary>
     /// Defines the identifier and label strings and two owner proxy properties.
