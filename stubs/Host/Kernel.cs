@@ -96,7 +96,8 @@ namespace CYVIVEX.Kernel
                 case SystemObjects.RELATIONSHIP_CLIENT:
                 case SystemObjects.SCR_RELATION: return typeof(Relationship);
                 case SystemObjects.SCR_REFERENCE:
-                case SystemObjects.REFERENCE_CLIENT_OBJECTS: return typeof(Reference);
+                case SystemObjects.REFERENCE_CLIENT_OBJECTS:
+                case SystemObjects.RelatedMC_Root: return typeof(Reference);
                 case SystemObjects.CONTEXT: return typeof(Context);
                 case SystemObjects.USERGROUP: return typeof(UserGroup);
                 case SystemObjects.System_Base_LoginObject_UID: return typeof(Login);
