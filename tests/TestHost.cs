@@ -12,7 +12,7 @@ namespace CYVIVEX.Tests
         public TestHost()
         {
             Environment = new CYVIVEXEnvironment();
-            Platform = Platform.Start(Environment, new[] { typeof(CYVIVEX.DALVAVO.DalvaVoPlugin).Assembly });
+            Platform = Platform.Start(Environment, new[] { typeof(CYVIVEX.DALVAVO.DalvaVoPlugin).Assembly, typeof(CYVIVEX.CUI.CUIPlugin).Assembly });
         }
 
         public CYVIVEXEnvironment Environment { get; }
