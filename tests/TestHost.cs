@@ -4,6 +4,10 @@ using System.Reflection;
 using CYVIVEX.Host;
 using CYVIVEX.Kernel;
 
+// The plug-ins keep process-wide singletons (definition providers, push manager, queues), as a host
+// runs one environment per process: the tests run one after another.
+[assembly: Xunit.CollectionBehavior(DisableTestParallelization = true)]
+
 namespace CYVIVEX.Tests
 {
     /// <summary>Starts the platform on both plug-ins the way examples/Host does, in a fresh environment.</summary>

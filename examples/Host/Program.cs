@@ -7,6 +7,7 @@
 using System;
 using System.Linq;
 using CYVIVEX.Host;
+using CYVIVEX.Injection;
 using CYVIVEX.Interface;
 using CYVIVEX.Kernel;
 
@@ -30,11 +31,17 @@ namespace CYVIVEX.Examples.Host
             {
                 for (int i = 0; i < platform.Plugins.Count; i++)
                     Console.WriteLine("plug-in {0} ({1}) initialized: {2}", platform.PluginNames[i], platform.Plugins[i].GetType().FullName, platform.Plugins[i].Initialized());
-                Console.WriteLine("meta classes applied: {0}", platform.DefinedMetaClasses.Count);
+                foreach (ICyvivexModule module in platform.Plugins.OfType<ICyvivexModule>())
+                    Console.WriteLine("definitions of {0} applied: versions {1}, {2} meta classes", module.GetType().Name,
+                        string.Join(", ", module.SystemDefinitionsProvider.SystemDefinitions.Select(d => d.Version)),
+                        platform.DefinedMetaClasses.Count(mc => mc.ModuleId == module.SystemDefinitionsProvider.ModuleID));
                 Console.WriteLine("objects stored: {0} (system content and definitions)", environment.Objects.Count - before);
                 foreach (var group in environment.Objects.Values.Where(o => !(o is MetaClass) && !(o is MetaProperty) && !(o is SelectiveList))
                                                  .GroupBy(o => o.GetType().Name).OrderBy(g => g.Key))
                     Console.WriteLine("  {0,-40} {1}", group.Key, group.Count());
+
+                foreach (ICodeSnippetMenuItem menu in platform.CodeSnippetMenus())
+                    Console.WriteLine("code snippet menu '{0}': {1}", menu.Text, string.Join(", ", menu.Items.Select(i => i.Text + " (" + i.Items.Length + ")")));
 
                 foreach (InterfaceExecution execution in platform.RunPendingExecutions())
                     Console.WriteLine("ran {0} '{1}': {2}", execution.GetType().Name, execution.Name, execution.Status);

@@ -609,7 +609,7 @@ namespace CYVIVEX.Interface
 
         public static MetaClass SystemMetaClass(CYVIVEXEnvironment environment)
         {
-            return environment?.GetSystemMetaClass(SystemObjects.InterfaceAdministration);
+            return environment?.GetSystemMetaClass(SystemObjects.COMOS_IF_ADMIN);
         }
 
         /// <summary>The login for the external system (SERVICE_LOGIN).</summary>

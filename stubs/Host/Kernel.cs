@@ -77,7 +77,6 @@ namespace CYVIVEX.Kernel
             {
                 mc = systemObject == SystemObjects.NamedBaseClassMetaClass ? new CYVIVEX.Data.SystemDefinitions.NamedBaseClassMetaClass()
                     : systemObject == SystemObjects.CYVIVEX_FILEDOCUMENTMETACLASS ? new CYVIVEX.Data.SystemDefinitions.FileDocumentMetaClass()
-                    : systemObject == SystemObjects.InterfaceAdministration || systemObject == SystemObjects.COMOS_IF_ADMIN ? new InterfaceAdministration() { ClassType = MetaClassTypes.Interface }
                     : new MetaClass();
                 mc.UID = uid;
                 mc.Name = systemObject.ToString();
@@ -233,7 +232,7 @@ namespace CYVIVEX.Kernel
         /// <summary>Every stored object whose meta class is the given one or derives from it.</summary>
         internal IEnumerable<BaseClass> InstancesOf(MetaClass metaClass)
         {
-            return Objects.Values.ToList().Where(o => !(o is MetaClass) && o.MetaClass != null && o.MetaClass.IsSubClassOf(metaClass)).ToList();
+            return Objects.Values.ToList().Where(o => o.MetaClass != null && o.MetaClass.IsSubClassOf(metaClass)).ToList();
         }
     }
 

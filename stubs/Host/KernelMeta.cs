@@ -128,7 +128,7 @@ namespace CYVIVEX.Kernel
             MetaClass derivate = isInterface ? new CYVIVEX.Interface.InterfaceAdministration() : new MetaClass();
             derivate.UID = uid;
             derivate.Environment = Environment;
-            derivate.MetaClass = isInterface ? Environment.GetSystemMetaClass(SystemObjects.InterfaceAdministration) : MetaClass;
+            derivate.MetaClass = isInterface ? CYVIVEX.Interface.InterfaceAdministration.SystemMetaClass(Environment) : MetaClass;
             derivate.Inheritance = this;
             derivate.ClassType = ClassType;
             return derivate;
@@ -140,7 +140,7 @@ namespace CYVIVEX.Kernel
             for (MetaClass mc = this; mc != null && depth < 64; mc = mc.Inheritance, depth++)
             {
                 if ((mc.ClassType & (MetaClassTypes.Interface | MetaClassTypes.ExecutionMetaClass)) != 0) return true;
-                foreach (SystemObjects so in new[] { SystemObjects.CLASS_INTERFACE_SEND, SystemObjects.InterfaceMigrateKernel, SystemObjects.InterfaceAdministration, SystemObjects.COMOS_IF_ADMIN })
+                foreach (SystemObjects so in new[] { SystemObjects.CLASS_INTERFACE_SEND, SystemObjects.InterfaceMigrateKernel, SystemObjects.InterfaceAdministration, SystemObjects.COMOS_IF_ADMIN, SystemObjects.Root_Object_Executable_Class })
                     if (mc.UID == CYVIVEXEnvironment.SystemObjectUID(so)) return true;
             }
             return false;

@@ -111,6 +111,12 @@ namespace CYVIVEX.Host
             foreach (ISystemDefinitions definitions in all) definitions.UpdateSystemContent(Environment);
         }
 
+        /// <summary>The code snippet menus the plug-ins hand the admin tool.</summary>
+        public IList<ICodeSnippetMenuItem> CodeSnippetMenus()
+        {
+            return Plugins.OfType<ICodeSnippetMenuProvider>().Select(p => p.GetCodeSnippetMenu(Environment)).Where(m => m != null).ToList();
+        }
+
         /// <summary>The stored interface executions still waiting to run.</summary>
         public IList<InterfaceExecution> PendingExecutions()
         {
