@@ -155,6 +155,7 @@ namespace CYVIVEX.Interface
                 case ProxyUpdateModes.UseCOMOS:
                 case ProxyUpdateModes.UseCYVIVEX:
                 case ProxyUpdateModes.Dynamic:
+                case ProxyUpdateModes.Static:
                 case ProxyUpdateModes.None: return true;
                 default: return false;
             }
@@ -255,11 +256,10 @@ namespace CYVIVEX.Interface
             ImportStatus = ProxyImportStatus.ObjectNoLongerExistsInCOMOS;
         }
 
-        /// <summary>The target was deleted here; the external object is to be deleted.</summary>
+        /// <summary>The target was deleted here; the caller sets the export status that follows.</summary>
         public void MarkExportDeleted()
         {
             ExportDeleted = true;
-            ExportStatus = ProxyExportStatus.EXPORT_DELETED;
         }
 
         static string Indexed(string name, int index) { return name + "[" + index + "]"; }
@@ -270,10 +270,12 @@ namespace CYVIVEX.Interface
             return TrySetPropertyValue(prefix == "IMPORT_" ? name : prefix + name, value);
         }
 
+        /// <summary>A stored value; a property the meta proxy defines but that holds none reads as its default.</summary>
         bool GetValue<T>(string prefix, string name, out T value, out DateTime? timeStamp)
         {
             timeStamp = TryGetPropertyValue(prefix + "TS_" + name, out DateTime ts) ? ts : (DateTime?)null;
-            return TryGetPropertyValue(prefix == "IMPORT_" ? name : prefix + name, out value);
+            if (TryGetPropertyValue(prefix == "IMPORT_" ? name : prefix + name, out value)) return true;
+            return !PropertyNames.Contains(prefix == "IMPORT_" ? name : prefix + name) && MetaProxy != null && MetaProxy.PropertyInformation().Any(p => p.Item1.Name == name);
         }
 
         /// <summary>Sets a value as read from the external system.</summary>
@@ -418,9 +420,10 @@ namespace CYVIVEX.Interface
             foreach (Proxy proxy in (proxies ?? Enumerable.Empty<Proxy>()).ToList())
             {
                 ProxyExportInformation info = new ProxyExportInformation(proxy) { Target = proxy.Target };
-                if (proxy.Target == null || proxy.Target.IsDeleted)
+                if (proxy.Target == null || proxy.Target.IsDeleted || proxy.ExportDeleted)
                 {
-                    proxy.MarkExportDeleted();
+                    proxy.ExportDeleted = true;
+                    proxy.ExportStatus = ProxyExportStatus.ReadyForExport;
                 }
                 else
                 {
@@ -772,8 +775,10 @@ namespace CYVIVEX.Interface
                     yield return GetExportExecutor();
                     yield return GetExternalDataWriter();
                     break;
-                case InterfaceUpdateModes.ExportToExternalSystem:
                 case InterfaceUpdateModes.EX_WRITE_TOT_COMOS_ALL:
+                    yield return GetExportExecutor();
+                    break;
+                case InterfaceUpdateModes.ExportToExternalSystem:
                 case InterfaceUpdateModes.RegisterObjectsInExternalSystem:
                     yield return GetExternalDataWriter();
                     break;

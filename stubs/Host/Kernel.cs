@@ -325,7 +325,15 @@ namespace CYVIVEX.Kernel
 
         public Guid UID { get; set; } = Guid.NewGuid();
         public CYVIVEXEnvironment Environment { get; set; }
-        public virtual MetaClass MetaClass { get; set; }
+        /// <summary>The object's meta class (given directly, or by UID and looked up when first asked).</summary>
+        public virtual MetaClass MetaClass
+        {
+            get { return m_metaClass ?? (m_metaClassUID.HasValue ? m_metaClass = Environment?.CYVIVEXDataFactory().MetaClass(m_metaClassUID.Value) : null); }
+            set { m_metaClass = value; }
+        }
+        MetaClass m_metaClass;
+        internal Guid? m_metaClassUID;
+
         public bool IsNewInstance { get; internal set; } = true;
         public DateTime CreationTimeStamp { get; internal set; } = DateTime.Now;
         public DateTime UpdateTimeStamp { get; internal set; } = DateTime.Now;

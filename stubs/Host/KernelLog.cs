@@ -6,7 +6,7 @@ namespace CYVIVEX.Kernel
 {
     public static class CYVIVEXKernel
     {
-        /// <summary>Lowest level written: Warning by default, or the CYVIVEX_LOG environment variable (e.g. Verbose).</summary>
+        /// <summary>Lowest level written: Warning by default, or the CYVIVEX_LOG environment variable (e.g. Verbose); CYVIVEX_LOG_FILE writes to a file instead of the error stream.</summary>
         public static string Level { get; set; } = Environment.GetEnvironmentVariable("CYVIVEX_LOG") ?? "Warning";
 
         static readonly string[] Levels = { "Verbose", "Debug", "Information", "Warning", "Error", "Exception" };
@@ -14,7 +14,10 @@ namespace CYVIVEX.Kernel
         static void Write(string level, object[] parts)
         {
             if (Array.IndexOf(Levels, level) < Array.IndexOf(Levels, Level)) return;
-            Console.Error.WriteLine("[{0}] {1}", level, string.Join(" ", parts.Where(p => p != null && !(p is System.Reflection.MethodBase)).Select(p => p is string || p is Exception || p.GetType().IsPrimitive ? p.ToString() : p.GetType().Name)));
+            string line = string.Format("[{0}] {1}", level, string.Join(" ", parts.Where(p => p != null && !(p is System.Reflection.MethodBase)).Select(p => p is string || p is Exception || p.GetType().IsPrimitive ? p.ToString() : p.GetType().Name)));
+            string file = Environment.GetEnvironmentVariable("CYVIVEX_LOG_FILE");
+            if (string.IsNullOrEmpty(file)) Console.Error.WriteLine(line);
+            else lock (Levels) System.IO.File.AppendAllText(file, line + Environment.NewLine);
         }
 
         public static void LogException(object code, object sender, Exception exception) { Write("Exception", new[] { code, sender, exception }); }

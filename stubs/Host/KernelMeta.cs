@@ -125,7 +125,10 @@ namespace CYVIVEX.Kernel
         public MetaClass CreateNewDerivate(Guid uid)
         {
             bool isInterface = IsInterfaceClass();
-            MetaClass derivate = isInterface ? new CYVIVEX.Interface.InterfaceAdministration() : new MetaClass();
+            Type type = MetaClass == null ? null : Environment.ResolveRuntimeType(MetaClass);
+            if (type == null || !typeof(MetaClass).IsAssignableFrom(type))
+                type = isInterface ? typeof(CYVIVEX.Interface.InterfaceAdministration) : this is CYVIVEX.Interface.MetaProxy ? typeof(CYVIVEX.Interface.MetaProxy) : typeof(MetaClass);
+            MetaClass derivate = (MetaClass)Activator.CreateInstance(type, true);
             derivate.UID = uid;
             derivate.Environment = Environment;
             derivate.MetaClass = isInterface ? CYVIVEX.Interface.InterfaceAdministration.SystemMetaClass(Environment) : MetaClass;
@@ -181,7 +184,8 @@ namespace CYVIVEX.Kernel
 
         public void SetMetaClassId(Guid? metaClassUID)
         {
-            if (metaClassUID.HasValue) MetaClass = Environment?.CYVIVEXDataFactory().MetaClass(metaClassUID.Value);
+            m_metaClassUID = metaClassUID;
+            MetaClass = null;
         }
 
         /// <summary>The class's name, namespace and description as its code gives them.</summary>
@@ -235,7 +239,7 @@ namespace CYVIVEX.Kernel
     }
 
     /// <summary>A property of a meta class: its name, type and, for links and selections, what it refers to.</summary>
-    public class MetaProperty : BaseClass
+    public class MetaProperty : RelationalObject
     {
         public PropertyTypes PropertyType { get; set; }
         public MetaClass MetaAttribute { get; set; }
@@ -248,7 +252,11 @@ namespace CYVIVEX.Kernel
         public void SetMetaReferenceID(Guid referenceUID) { MetaReferenceID = referenceUID; }
         public void SetSelectiveList(Guid selectiveListUID) { SelectiveListUID = selectiveListUID; }
         public void SetStringLen(int length) { StringLen = length; }
-        public void SetMetaClassId(Guid? metaClassUID) { if (metaClassUID.HasValue) MetaClass = Environment?.CYVIVEXDataFactory().MetaClass(metaClassUID.Value); }
+        public void SetMetaClassId(Guid? metaClassUID)
+        {
+            m_metaClassUID = metaClassUID;
+            MetaClass = null;
+        }
 
         public bool MultiLanguage
         {

@@ -39,9 +39,9 @@ namespace CYVIVEX.CUI.Processors
 
                 foreach (var proxy in this.Proxies.Values)
                 {
-                    // Only proxies already processed and flagged for deletion are deleted
+                    // Only proxies ready for export and flagged for deletion are deleted
                     // remotely.
-                    if (proxy.ExportStatus.Equals(ProxyExportStatus.Processed) && proxy.ExportDeleted)
+                    if (proxy.ExportStatus.Equals(ProxyExportStatus.ReadyForExport) && proxy.ExportDeleted)
                     {
                         string details = null;
 
