@@ -25,6 +25,15 @@ namespace CYVIVEX.Tests
         public virtual InterfaceAdministration InterfaceAdministration() { return null; }
     }
 
+    /// <summary>An execution whose import executor is the admin tool's "FullImportExecutor" snippet.</summary>
+    public class FullImportExecution : ComosInterfaceExecution
+    {
+        protected override IInterfaceExecutor GetImportExecutor()
+        {
+            return new CYVIVEX.CUI.ReadAndImportExecutor(this);
+        }
+    }
+
     /// <summary>
     /// The COMOS stand-in with a project holding an owner folder, and the platform with a login,
     /// a COMOS interface administration and a meta proxy for pumps (name, description, owner,
@@ -35,7 +44,7 @@ namespace CYVIVEX.Tests
         public const string PROJECT = "U:2:PROJ000001";
         public const string PRESSURE = "Y00T00001.Y00A00001";
 
-        public ComosScene()
+        public ComosScene(ProxyUpdateModes pressureMode = ProxyUpdateModes.Update)
         {
             Server = new Comos.ComosServer();
             Host = new TestHost();
@@ -59,19 +68,27 @@ namespace CYVIVEX.Tests
             Admin.ServiceLogin = Login;
             Admin.Save();
 
-            PumpClass = new MetaClass { UID = Guid.NewGuid(), Name = "PUMP", RuntimeType = typeof(Pump) };
-            Environment.AddSystemObject(PumpClass);
-            MetaProxy = (ComosMetaProxy)Factory.MetaClass(GuidUtility.COMOS_DEVICE_PROXY).CreateNewDerivate(Guid.NewGuid());
-            MetaProxy.TargetType = PumpClass;
-            MetaProxy.CDevices = CDevice.UID;
+            PumpClass = NewClass("PUMP", pressureMode, out ComosMetaProxy metaProxy);
+            MetaProxy = metaProxy;
+        }
+
+        /// <summary>A content class exported to COMOS devices by a meta proxy of its own.</summary>
+        public MetaClass NewClass(string name, ProxyUpdateModes pressureMode, out ComosMetaProxy metaProxy)
+        {
+            MetaClass metaClass = new MetaClass { UID = Guid.NewGuid(), Name = name, RuntimeType = typeof(Pump) };
+            Environment.AddSystemObject(metaClass);
+            metaProxy = (ComosMetaProxy)Factory.MetaClass(GuidUtility.COMOS_DEVICE_PROXY).CreateNewDerivate(Guid.NewGuid());
+            metaProxy.TargetType = metaClass;
+            metaProxy.CDevices = CDevice.UID;
             ComosMetaProxyProperty pressure = (ComosMetaProxyProperty)ComosMetaProxyProperty.SystemMetaClass(Environment).CreateNewInstance();
             pressure.Name = "PRESSURE";
             pressure.TrySetValue(ComosNames.NestedName, PRESSURE);
             pressure.PropertyType = PropertyTypes.String;
             pressure.Save();
-            MetaProxy.AddMetaProxyProperty(pressure, ProxyUpdateModes.Update);
-            MetaProxy.Save();
-            Admin.AddRelation("SYSREL_INTERFACE_ADMIN_METAPROXY", MetaProxy);
+            metaProxy.AddMetaProxyProperty(pressure, pressureMode);
+            metaProxy.Save();
+            Admin.AddRelation("SYSREL_INTERFACE_ADMIN_METAPROXY", metaProxy);
+            return metaClass;
         }
 
         public Comos.ComosServer Server { get; }
@@ -85,9 +102,9 @@ namespace CYVIVEX.Tests
         public MetaClass PumpClass { get; }
         public ComosMetaProxy MetaProxy { get; }
 
-        public Pump NewPump(string name, string pressure)
+        public Pump NewPump(string name, string pressure, MetaClass metaClass = null)
         {
-            Pump pump = (Pump)PumpClass.CreateNewInstance();
+            Pump pump = (Pump)(metaClass ?? PumpClass).CreateNewInstance();
             pump.TrySetValue(ComosNames.Name, name);
             pump.TrySetValue(ComosNames.Description, "Pump " + name);
             pump.TrySetValue(ComosNames.Owner, Owner.UID);
@@ -96,9 +113,9 @@ namespace CYVIVEX.Tests
             return pump;
         }
 
-        public ComosProxy ProxyOf(Pump pump)
+        public ComosProxy ProxyOf(Pump pump, MetaProxy metaProxy = null)
         {
-            Assert.True(Environment.GetProxyManager().TryLoadProxy(MetaProxy, pump, out Proxy proxy));
+            Assert.True(Environment.GetProxyManager().TryLoadProxy(metaProxy ?? MetaProxy, pump, out Proxy proxy));
             return (ComosProxy)proxy;
         }
 
@@ -164,5 +181,91 @@ namespace CYVIVEX.Tests
                 Assert.Equal(ProxyExportStatus.NotExported, proxy.ExportStatus);
             }
         }
-    }
+
+        [Fact]
+        public void C4_ReadAndImportBringsTheComosValueIntoContent()
+        {
+            using (ComosScene scene = new ComosScene())
+            {
+                Pump pump = scene.NewPump("P-101", "5 bar");
+                scene.Run(InterfaceUpdateModes.Export);
+                ComosProxy proxy = scene.ProxyOf(pump);
+                proxy.ImportStatus = ProxyImportStatus.ReadSucceeded;
+                proxy.Save();
+
+                Comos.ComosObject device = scene.Server.Get(proxy.ComosUID);
+                device.Spec(ComosScene.PRESSURE).Value = "9 bar";
+                device.Description = "Main pump";
+                scene.Server.Touch(device);
+                scene.Admin.RuntimeType = typeof(FullImportExecution);
+                scene.Run(InterfaceUpdateModes.ImportNN);
+
+                Assert.True(proxy.TryGetImportValue("PRESSURE", out string pressure, out _));
+                Assert.Equal("9 bar", pressure);
+                Assert.True(pump.TryGetPropertyValue("PRESSURE", out string imported));
+                Assert.Equal("9 bar", imported);
+                Assert.True(pump.TryGetPropertyValue(ComosNames.Description, out string description));
+                Assert.Equal("Main pump", description);
+            }
+        }
+
+        [Fact]
+        public void C2_ExportUpdatesChangedProxiesAndResetsUnchangedOnesOfEveryMetaProxy()
+        {
+            using (ComosScene scene = new ComosScene())
+            {
+                MetaClass valves = scene.NewClass("VALVE", ProxyUpdateModes.Update, out ComosMetaProxy valveProxies);
+                Pump pump = scene.NewPump("P-101", "5 bar");
+                Pump valve = scene.NewPump("V-101", "2 bar", valves);
+                scene.Run(InterfaceUpdateModes.EX_WRITE_TOT_COMOS_ALL);
+                ComosProxy pumpProxy = scene.ProxyOf(pump);
+                ComosProxy valveProxy = scene.ProxyOf(valve, valveProxies);
+                Assert.Equal(ProxyExportStatus.ReadyForExport, pumpProxy.ExportStatus);
+                Assert.True(valveProxy.TryGetExportValue("PRESSURE", out string exported, out _));
+                Assert.Equal("2 bar", exported);
+
+                // Saved again without a change: both are reset, whichever meta proxy they belong to.
+                pump.Save();
+                valve.Save();
+                scene.Run(InterfaceUpdateModes.EX_WRITE_TOT_COMOS_ALL);
+                Assert.Equal(ProxyExportStatus.EXPORT_NOT_SET, pumpProxy.ExportStatus);
+                Assert.Equal(ProxyExportStatus.EXPORT_NOT_SET, valveProxy.ExportStatus);
+
+                valve.TrySetValue("PRESSURE", "3 bar");
+                valve.Save();
+                scene.Run(InterfaceUpdateModes.EX_WRITE_TOT_COMOS_ALL);
+                Assert.Equal(ProxyExportStatus.ReadyForExport, valveProxy.ExportStatus);
+                Assert.True(valveProxy.TryGetExportValue("PRESSURE", out exported, out _));
+                Assert.Equal("3 bar", exported);
+            }
+        }
+
+        [Fact]
+        public void C4_ReadConflictSendsEachObjectsOwnValueBackInUseCyvivexMode()
+        {
+            using (ComosScene scene = new ComosScene(ProxyUpdateModes.UseCYVIVEX))
+            {
+                Pump first = scene.NewPump("P-101", "5 bar");
+                Pump second = scene.NewPump("P-102", "6 bar");
+                scene.Run(InterfaceUpdateModes.Export);
+                foreach (Pump pump in new[] { first, second })
+                {
+                    ComosProxy proxy = scene.ProxyOf(pump);
+                    proxy.ImportStatus = ProxyImportStatus.ReadSucceeded;
+                    proxy.Save();
+                    scene.Server.Get(proxy.ComosUID).Spec(ComosScene.PRESSURE).Value = "20 bar";
+                }
+                first.TrySetValue("PRESSURE", "11 bar");
+                first.Save();
+                second.TrySetValue("PRESSURE", "12 bar");
+                second.Save();
+
+                // Changed on both sides: each object gets its own last exported value back.
+                scene.Run(InterfaceUpdateModes.Import);
+                Assert.Equal(ProxyImportStatus.Conflict, scene.ProxyOf(first).ImportStatus);
+                Assert.Equal("5 bar", scene.Server.Get(scene.ProxyOf(first).ComosUID).Spec(ComosScene.PRESSURE).Value);
+                Assert.Equal("6 bar", scene.Server.Get(scene.ProxyOf(second).ComosUID).Spec(ComosScene.PRESSURE).Value);
+            }
+        }
+}
 }

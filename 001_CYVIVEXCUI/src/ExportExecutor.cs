@@ -17,7 +17,7 @@ namespace CYVIVEX.CUI
         /// </summary>
         public const String MAX_ITEMS = "max_proxies";
 
-        private ExportStatusScanner m_scanner;
+        private List<ExportStatusScanner> m_scanners = new List<ExportStatusScanner>();
 
         public ExportExecutor(InterfaceExecution execution) : base(execution) { }
 
@@ -44,9 +44,9 @@ namespace CYVIVEX.CUI
                 .UpdateCyvivexToProxy(Proxies));
 
             // reset all proxies which contents have not changed
-            if (m_scanner != null && (ResetProxyExportStateIfNotChanged || ResetProxyExportHashIfNotExportReady))
+            if (ResetProxyExportStateIfNotChanged || ResetProxyExportHashIfNotExportReady)
             {
-                foreach (Proxy proxy in m_scanner.FilteredItems())
+                foreach (Proxy proxy in m_scanners.SelectMany(s => s.FilteredItems()))
                 {
                     bool resetStatus = ResetProxyExportStateIfNotChanged;
                     if (proxy is ComosProxy comosProxy)
@@ -70,21 +70,23 @@ namespace CYVIVEX.CUI
         }
 
         /// <summary>
-        /// Keeps the scanner so Execute can read its filtered items; a MAX_ITEMS value that is not
-        /// an int is ignored and no limit applies.
+        /// Keeps the scanner of each meta proxy so Execute can read their filtered items; a MAX_ITEMS
+        /// value that is not an int is ignored and no limit applies.
         /// </summary>
         protected override IProxyScanner GetProxyScannerInstance(MetaProxy metaProxy)
         {
+            ExportStatusScanner scanner;
             if (Attributes != null &&
                 Attributes.TryGetValue(MAX_ITEMS, out object maxItems) && maxItems is int max_proxies)
             {
-                m_scanner = CreateProxyScannerInstance(metaProxy, max_proxies);
+                scanner = CreateProxyScannerInstance(metaProxy, max_proxies);
             }
             else
             {
-                m_scanner = CreateProxyScannerInstance(metaProxy);
+                scanner = CreateProxyScannerInstance(metaProxy);
             }
-            return m_scanner;
+            m_scanners.Add(scanner);
+            return scanner;
         }
 
         protected virtual ExportStatusScanner CreateProxyScannerInstance(MetaProxy metaProxy, int? maxProxies = null)

@@ -20,7 +20,9 @@ namespace CYVIVEX.Interface
     public enum ProxyImportStatus
     {
         New, Queued, InProcess, Imported, Success, Error, Critical, Conflict, ConfirmedNew, NewCreated, Modified, ToBeUpdated, SkipToNextExecution,
-        ReadSucceeded, READ_FROM_COMOS, ObjectNoLongerExistsInCOMOS, IMPORT_ATTRIBUTE
+        READ_FROM_COMOS, ObjectNoLongerExistsInCOMOS, IMPORT_ATTRIBUTE,
+        /// <summary>Imported once: the external system is read again for these.</summary>
+        ReadSucceeded = Imported
     }
 
     public enum ProxyExportStatus
@@ -478,15 +480,19 @@ namespace CYVIVEX.Interface
                         {
                             string targetName = property.TargetPropertyName;
                             if (targetName == null || property.UpdateMode == ProxyUpdateModes.proxyModeNoUpdate) continue;
-                            if (!string.IsNullOrEmpty(property.ReferenceName))
+                            if (!string.IsNullOrEmpty(property.ReferenceName) && proxy.GetLinkedObject(property.ReferenceName + "_IMP_REF") is Proxy referenced)
                             {
-                                if (proxy.GetLinkedObject(property.ReferenceName + "_IMP_REF") is Proxy referenced && referenced.Target != null)
-                                    target.TrySetPropertyValue<BaseClass>(targetName, referenced.Target);
+                                if (referenced.Target != null) target.TrySetPropertyValue<BaseClass>(targetName, referenced.Target);
                             }
                             else if (property.ProxyPropertyName != null && proxy.TryGetPropertyValue(property.ProxyPropertyName, out object value))
                             {
                                 target.TrySetPropertyValue(targetName, value);
                             }
+                        }
+                        // properties related to the meta proxy map to the target's property of the same name
+                        foreach (MetaProxyProperty related in metaProxy.RelatedObjects(MetaProxy.METAPROXY_PROPERTIES).OfType<MetaProxyProperty>().Where(p => p.UpdateMode != ProxyUpdateModes.Export))
+                        {
+                            if (proxy.TryGetPropertyValue(related.Name, out object value)) target.TrySetPropertyValue(related.Name, value);
                         }
                         target.Save();
                         proxy.Target = target;
@@ -573,7 +579,10 @@ namespace CYVIVEX.Interface
         protected virtual IProxyScanner GetProxyScannerInstance(MetaProxy metaProxy) { return null; }
     }
 
-    /// <summary>The host's import executor: turns the queued proxies of the target meta proxies into content.</summary>
+    /// <summary>
+    /// The host's import executor: turns the proxies of the target meta proxies that hold values
+    /// read from the external system (queued, read, registered, changed or polled) into content.
+    /// </summary>
     public class ImportExecutor : InterfaceExecutionBase, IExtendedInterfaceExecutor
     {
         public ImportExecutor(InterfaceExecution execution) : base(execution) { }
@@ -587,7 +596,17 @@ namespace CYVIVEX.Interface
 
         protected override IProxyScanner GetProxyScannerInstance(MetaProxy metaProxy)
         {
-            return new Scanner.ProxyByImportStatusScanner(metaProxy, ProxyImportStatus.Queued);
+            return new ReadProxyScanner(metaProxy);
+        }
+
+        class ReadProxyScanner : Scanner.ProxyScannerBase
+        {
+            static readonly ProxyImportStatus[] s_toImport = { ProxyImportStatus.Queued, ProxyImportStatus.Success, ProxyImportStatus.NewCreated,
+                ProxyImportStatus.Modified, ProxyImportStatus.ToBeUpdated, ProxyImportStatus.READ_FROM_COMOS };
+
+            public ReadProxyScanner(MetaProxy metaProxy) : base(metaProxy) { }
+
+            protected override bool ValidateSingleRawResult(Proxy proxy) { return proxy != null && s_toImport.Contains(proxy.ImportStatus); }
         }
     }
 

@@ -146,7 +146,7 @@ namespace CYVIVEX.CUI.Processors
 
         protected override string TryGetComosDescriptionToCompareValue(ProxyUpdateInfo info, BulkDeviceResponse response)
         {
-            return info.Proxy.GetComosDescription(ComosProxy.ImportDirection.Export, CyvivexLanguageIndex);
+            return response.Description;
         }
 
         protected override void ManageDescriptionConflict(ProxyPropertyWriteInfo<string> property, Proxy proxy, out string value, out bool conflict)

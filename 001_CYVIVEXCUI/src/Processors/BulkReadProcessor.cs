@@ -172,11 +172,9 @@ namespace CYVIVEX.CUI.Processors
             }
 
             var updateResponse = new List<BulkUpdateResponse>();
-            // This dictionary is created once for all proxies, so spec responses gathered for
-            // earlier proxies are also attached to later ones.
-            var specResponses = new Dictionary<string, BulkUpdateSpecResponse>();
             foreach (var info in updateInfo)
             {
+                var specResponses = new Dictionary<string, BulkUpdateSpecResponse>();
                 var isConflict = false;
                 var updateToComos = false;
                 var updateInfoBase = info.Value;
