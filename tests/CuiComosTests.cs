@@ -25,6 +25,22 @@ namespace CYVIVEX.Tests
         public virtual InterfaceAdministration InterfaceAdministration() { return null; }
     }
 
+    /// <summary>A document of the project's kind: it registers itself for export when saved.</summary>
+    public class Drawing : CYVIVEX.Document.DocumentClass, IComosUbiqule
+    {
+        protected override void OnPrepareForSave(ObjectUpdatedEventArgs e)
+        {
+            ComosProxy.UbiquleOnPrepareForSave(this, e);
+            base.OnPrepareForSave(e);
+        }
+
+        public virtual bool ForceExportOnSave() { return false; }
+        public virtual void ResetForceExport() { }
+        public virtual bool ForceImportOnSave() { return false; }
+        public virtual void ResetForceImport() { }
+        public virtual InterfaceAdministration InterfaceAdministration() { return null; }
+    }
+
     /// <summary>An execution whose import executor is the admin tool's "FullImportExecutor" snippet.</summary>
     public class FullImportExecution : ComosInterfaceExecution
     {
@@ -113,9 +129,9 @@ namespace CYVIVEX.Tests
             return pump;
         }
 
-        public ComosProxy ProxyOf(Pump pump, MetaProxy metaProxy = null)
+        public ComosProxy ProxyOf(ContentClass content, MetaProxy metaProxy = null)
         {
-            Assert.True(Environment.GetProxyManager().TryLoadProxy(metaProxy ?? MetaProxy, pump, out Proxy proxy));
+            Assert.True(Environment.GetProxyManager().TryLoadProxy(metaProxy ?? MetaProxy, content, out Proxy proxy));
             return (ComosProxy)proxy;
         }
 
@@ -265,6 +281,36 @@ namespace CYVIVEX.Tests
                 Assert.Equal(ProxyImportStatus.Conflict, scene.ProxyOf(first).ImportStatus);
                 Assert.Equal("5 bar", scene.Server.Get(scene.ProxyOf(first).ComosUID).Spec(ComosScene.PRESSURE).Value);
                 Assert.Equal("6 bar", scene.Server.Get(scene.ProxyOf(second).ComosUID).Spec(ComosScene.PRESSURE).Value);
+            }
+        }
+
+        [Fact]
+        public void C3_WriteUploadsADocumentToItsComosOwner()
+        {
+            using (ComosScene scene = new ComosScene())
+            {
+                MetaClass drawings = new MetaClass { UID = Guid.NewGuid(), Name = "DRAWING", RuntimeType = typeof(Drawing) };
+                scene.Environment.AddSystemObject(drawings);
+                ComosMetaProxy metaProxy = (ComosMetaProxy)scene.Factory.MetaClass(GuidUtility.COMOS_EXTERNAL_DOCUMENT_PROXY).CreateNewDerivate(Guid.NewGuid());
+                metaProxy.TargetType = drawings;
+                metaProxy.Save();
+                scene.Admin.AddRelation("SYSREL_INTERFACE_ADMIN_METAPROXY", metaProxy);
+                string file = System.IO.Path.Combine(System.IO.Path.GetTempPath(), Guid.NewGuid() + ".txt");
+                System.IO.File.WriteAllText(file, "pump data sheet");
+
+                Drawing drawing = (Drawing)drawings.CreateNewInstance();
+                drawing.FullPath = file;
+                drawing.TrySetValue(ComosNames.Owner, scene.Owner.UID);
+                drawing.Save();
+                scene.Run(InterfaceUpdateModes.Export);
+
+                ComosProxy proxy = scene.ProxyOf(drawing, metaProxy);
+                Comos.ComosObject uploaded = scene.Server.Get(proxy.ComosUID);
+                Assert.Equal(scene.Owner.UID, uploaded.OwnerUID);
+                Assert.Equal(System.IO.Path.GetFileName(file), uploaded.FileName);
+                Assert.Equal("pump data sheet", System.Text.Encoding.UTF8.GetString(uploaded.Content));
+                Assert.Equal(ProxyImportStatus.Modified, proxy.ImportStatus);
+                System.IO.File.Delete(file);
             }
         }
 }
