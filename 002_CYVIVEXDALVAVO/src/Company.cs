@@ -315,10 +315,11 @@ namespace CYVIVEX.DALVAVO
 
         /// <summary>
         /// The key must be set before base.OnPrepareForSave, so that base save logic sees the final
-        /// KEY.
+        /// KEY, and after the project links, which the key reads.
         /// </summary>
         protected override void OnPrepareForSave(ObjectUpdatedEventArgs e)
         {
+            ManageProjectRelatedLinks();
             if (string.IsNullOrEmpty(this.KEY))
             {
                 PopulateKeyValue();

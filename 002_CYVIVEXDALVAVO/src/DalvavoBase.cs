@@ -133,17 +133,18 @@ namespace CYVIVEX.DALVAVO
         /// <param name="e">Provides the detailed information about the save process.</param>
         protected override void OnPrepareForSave(ObjectUpdatedEventArgs e)
         {
+            IProjectMember pjm = this as IProjectMember;
+            if (pjm != null)
+            {
+                // Project links are handled before KEY is filled, because the key reads the
+                // project that these links may set.
+                pjm.ManageProjectRelatedLinks();
+            }
+
             // An existing KEY is never overwritten, so the key is assigned only once, on the first
             // save that sees it empty.
             if (string.IsNullOrEmpty(KEY))
                 PopulateKeyValue();
-
-            IProjectMember pjm = this as IProjectMember;
-            if (pjm != null)
-            {
-                // Project links are handled after KEY is filled and before the base save runs.
-                pjm.ManageProjectRelatedLinks();
-            }
 
             base.OnPrepareForSave(e);
         }

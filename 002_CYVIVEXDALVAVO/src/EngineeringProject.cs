@@ -24,11 +24,13 @@ namespace CYVIVEX.DALVAVO
 		#endregion
 
 		/// <summary>
-		/// Returning null means no query is built to find items of this project.
+		/// Items of this project are those linked to its own UID.
 		/// </summary>
 		protected override Kernel.Query GetProjectItemQuery(MetaClass mc)
 		{
-			return null;
+			Kernel.Query query = Kernel.Query.CreateTemporaryInstance(Environment, mc);
+			query.AddSearchCriterion(GetProjectLinkPropertyname(), this.UID);
+			return query;
 		}
 
         /// <summary>

@@ -539,8 +539,9 @@ namespace CYVIVEX.DALVAVO
                     MP_OPERATION_NUMBER = provider.GetOperationID();
                     ACTIVITY = provider.GetOperation();
                     SUBOPERATION = provider.GetSubOperationID();
-                    SEQUENCE = provider.GetSequence();
+                    // The number is drawn first, so the sequence read next is the one it used.
                     SC_NUMBER = provider.GetScopeChangeNumer();
+                    SEQUENCE = provider.GetSequence();
                     // SC_FLAG is reset to 0 whenever new scope change numbers are taken from the
                     // provider.
                     SC_FLAG = 0;
@@ -1490,6 +1491,8 @@ namespace CYVIVEX.DALVAVO
             if (ScopeChangeType == ScopeChangeType.Unplanned && String.IsNullOrEmpty(SC_NUMBER))
             {
                 FillScopeChangeProperties();
+                // The key is built again from the operation number drawn just now.
+                PopulateKeyValue();
             }
 
             // The commissioning link is rebuilt when the activity code changed or when a link is

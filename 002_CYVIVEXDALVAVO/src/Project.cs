@@ -1223,9 +1223,8 @@ namespace CYVIVEX.DALVAVO
                     return value;
                 }
 
-                // If the property is absent, the result is 0, not DEFAULT_TIMESHEET_LIMIT. Callers
-                // see 0 for "not set" but 110 for "set too low".
-                return 0;
+                // An absent limit reads as the default too.
+                return DEFAULT_TIMESHEET_LIMIT;
             }
             set
             {

@@ -48,7 +48,7 @@ namespace CYVIVEX.DALVAVO
             }
             set
             {
-                TrySetPropertyValue<Boolean>("ACCEPTED", value);
+                if (value && !ACCEPTED) MP_PP_STATUS = (Int32)PunchPointStatus.Accepted;
             }
         }
 
@@ -285,14 +285,13 @@ namespace CYVIVEX.DALVAVO
         {
             get
             {
-                // ISSUED, RESOLVED and ACCEPTED read from the status but their setters write
-                // separate stored properties, so setting one does not change what the getter
-                // returns until MP_PP_STATUS changes.
+                // ISSUED, RESOLVED and ACCEPTED read from the status, and setting one of them moves
+                // the status on to that step.
                 return (this.PunchPointStatus != PunchPointStatus.Created);
             }
             set
             {
-                TrySetPropertyValue<Boolean>("ISSUED", value);
+                if (value && !ISSUED) MP_PP_STATUS = (Int32)PunchPointStatus.Issued;
             }
         }
 
@@ -321,7 +320,7 @@ namespace CYVIVEX.DALVAVO
             }
             set
             {
-                TrySetPropertyValue<Boolean>("RESOLVED", value);
+                if (value && !RESOLVED) MP_PP_STATUS = (Int32)PunchPointStatus.Resolved;
             }
         }
 

@@ -10,7 +10,7 @@ namespace CYVIVEX.Content
 {
     public class ContentClass : RelationalObject { }
 
-    /// <summary>A view: its root objects, and children through the view items related under SYSREL_VIEW.</summary>
+    /// <summary>A view: its root objects, and children through the view items related under SYSREL_VIEW (its own and those of the views it inherits from).</summary>
     public class View : ContentClass
     {
         public View Inheritance
@@ -27,8 +27,9 @@ namespace CYVIVEX.Content
         public CYVIVEXClassList<ContentClass> Children(ContentClass owner, CYVIVEXSession session)
         {
             CYVIVEXClassList<ContentClass> children = new CYVIVEXClassList<ContentClass>();
-            foreach (ReferenceViewItem item in RelatedObjects("SYSREL_VIEW").OfType<ReferenceViewItem>())
-                children.AddRangeUnique(item.Children(owner, new ViewCacheState(session?.Context)));
+            for (View view = this; view != null && view != view.Inheritance; view = view.Inheritance)
+                foreach (ReferenceViewItem item in view.RelatedObjects("SYSREL_VIEW").OfType<ReferenceViewItem>())
+                    children.AddRangeUnique(item.Children(owner, new ViewCacheState(session?.Context)));
             return children;
         }
     }

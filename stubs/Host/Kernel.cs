@@ -392,7 +392,17 @@ namespace CYVIVEX.Kernel
             return true;
         }
 
-        public bool TryGetValue<T>(string name, out T value) { return TryGetPropertyValue(name, out value); }
+        /// <summary>A value by name as the object's class gives it: its own public property of that name when it has one, else the stored value.</summary>
+        public bool TryGetValue<T>(string name, out T value)
+        {
+            System.Reflection.PropertyInfo property = GetType().GetProperties().FirstOrDefault(p => p.Name == name && p.CanRead && p.GetIndexParameters().Length == 0);
+            if (property != null && property.GetValue(this) is T typed)
+            {
+                value = typed;
+                return true;
+            }
+            return TryGetPropertyValue(name, out value);
+        }
 
         public bool TrySetValue<T>(string name, T value) { return TrySetPropertyValue(name, value); }
 

@@ -110,10 +110,10 @@ namespace CYVIVEX.Kernel
             return Environment.CreateObject(this, Guid.NewGuid()) as RelationalObject;
         }
 
-        /// <summary>A copy of the source's values as a new instance of this class.</summary>
+        /// <summary>The source object as an instance of this (more special) class: same UID and relations, a copy of its values; saving it replaces the source.</summary>
         public BaseClass CloneSpecializedInstance(BaseClass source)
         {
-            BaseClass clone = CreateNewInstance();
+            BaseClass clone = Environment.CreateObject(this, source.UID);
             foreach (string name in source.PropertyNames)
             {
                 if (source.TryGetPropertyValue(name, out object value)) clone.TrySetPropertyValue(name, value);
