@@ -10,9 +10,6 @@ using CYVIVEX.DALVAVO.SystemDefinitions;
 using CYVIVEX.Kernel;
 using Xunit;
 
-// Every test starts a platform and the push manager is one per process: tests run one at a time.
-[assembly: CollectionBehavior(DisableTestParallelization = true)]
-
 namespace CYVIVEX.Tests
 {
     public class DalvavoContentTests
