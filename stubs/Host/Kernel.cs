@@ -462,7 +462,8 @@ namespace CYVIVEX.Kernel
 
         public virtual IEnumerable<GroupRight> CustomPropertyGroupRights(string metaPropertyName, IEnumerable<GroupRight> defaultRights) { return defaultRights; }
 
-        public bool IsSaved() { return Environment != null && !IsNewInstance && Environment.Objects.ContainsKey(UID); }
+        /// <summary>Stored, and no value changed since the last save.</summary>
+        public bool IsSaved() { return Environment != null && !IsNewInstance && Environment.Objects.ContainsKey(UID) && m_changed.Count == 0; }
 
         public void StampUpdateTime() { UpdateTimeStamp = DateTime.Now; }
 

@@ -4,7 +4,7 @@ using CYVIVEX.Kernel;
 namespace CYVIVEX.DALVAVO.Service
 {
     /// <summary>
-    /// Stores the derived operation status. Nothing is saved here.
+    /// Stores the derived operation status and saves the operation when it changed.
     /// </summary>
     [DataContract]
     public class RecalculateOperationJob : DalvavoObjectBasedJob<Operation>
@@ -25,8 +25,14 @@ namespace CYVIVEX.DALVAVO.Service
         {
             if (Operation != null)
             {
-                // The status enum is stored in the integer field MP_OP_STATUS.
-                Operation.MP_OP_STATUS = (int)Operation.GetOpStatus();
+                // The status enum is stored in the integer field MP_OP_STATUS; a changed status
+                // is saved.
+                int status = (int)Operation.GetOpStatus();
+                if (Operation.MP_OP_STATUS != status)
+                {
+                    Operation.MP_OP_STATUS = status;
+                    Operation.Save();
+                }
                 return true;
             }
 

@@ -27,19 +27,12 @@ namespace CYVIVEX.DALVAVO.Service
         /// <returns></returns>
         public override bool IsSchedulingAllowed()
         {
-            // Scheduling is allowed only when the base class allows it and no creation job for the
-            // same turnaround project is running, so a recalculation never runs against a
+            // Scheduling is allowed only when the base class allows it and the creation of the
+            // turnaround project has finished (Created), so a recalculation never runs against a
             // half-copied project.
             if (base.IsSchedulingAllowed())
             {
-                // The creation job inverts its base check, so a fresh instance answers false while
-                // other project work may be scheduled; negating it turns that into the condition
-                // for this job.
-                var tempCreationJob = new TurnaroundProjectCreationJob(Workorder.TurnaroundProject);
-                if (tempCreationJob != null)
-                {
-                    return !tempCreationJob.IsSchedulingAllowed();
-                }
+                return Workorder.TurnaroundProject.CreationStatusIsIn(ProjectCreationStatus.Created);
             }
 
             // Reached when the base class refuses scheduling.

@@ -161,8 +161,7 @@ namespace CYVIVEX.DALVAVO.Service
         /// <returns></returns>
         public override bool IsSchedulingAllowed()
         {
-            // Inverted on purpose: this job reports true when the base class would refuse; the
-            // work order job depends on this meaning.
+            // Inverted on purpose: this job reports true when the base class would refuse.
             return !base.IsSchedulingAllowed();
         }
 

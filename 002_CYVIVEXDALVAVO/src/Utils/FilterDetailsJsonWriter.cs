@@ -63,10 +63,8 @@ namespace CYVIVEX.DALVAVO.Utils
                     // The full plant tree, with systems and sub systems, is built once per work
                     // order before the duplicate check.
                     var plantDetail = new PlantDetailsJsonWriter(plant).AssembleDetails();
-                    // Duplicates are found with Contains, so they are removed only if the detail
-                    // types define equality; with reference equality every work order adds an
-                    // entry.
-                    if (!plants.Contains(plantDetail))
+                    // Each plant, equipment type, group and zone is listed once, by its ID.
+                    if (!plants.Exists(d => d.ID == plantDetail.ID))
                     {
                         plants.Add(plantDetail);
                     }
@@ -76,7 +74,7 @@ namespace CYVIVEX.DALVAVO.Utils
                 if (eqType != null)
                 {
                     var eqTypeDetails = new StaticObjectDetailsJsonWriter(eqType).AssembleDetails();
-                    if (!eqTypes.Contains(eqTypeDetails))
+                    if (!eqTypes.Exists(d => d.ID == eqTypeDetails.ID))
                     {
                         eqTypes.Add(eqTypeDetails);
                     }
@@ -86,7 +84,7 @@ namespace CYVIVEX.DALVAVO.Utils
                 if (eqGroup != null)
                 {
                     var eqGroupDetails = new StaticObjectDetailsJsonWriter(eqGroup).AssembleDetails();
-                    if (!eqGroups.Contains(eqGroupDetails))
+                    if (!eqGroups.Exists(d => d.ID == eqGroupDetails.ID))
                     {
                         eqGroups.Add(eqGroupDetails);
                     }
@@ -95,7 +93,7 @@ namespace CYVIVEX.DALVAVO.Utils
                 if (zone != null)
                 {
                     var zoneDetails = new StaticObjectDetailsJsonWriter(zone).AssembleDetails();
-                    if (!zones.Contains(zoneDetails))
+                    if (!zones.Exists(d => d.ID == zoneDetails.ID))
                     {
                         zones.Add(zoneDetails);
                     }
