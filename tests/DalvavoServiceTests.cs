@@ -11,6 +11,9 @@ using CYVIVEX.Interface;
 using CYVIVEX.Kernel;
 using Xunit;
 
+// The plug-in keeps process-wide state (PushManager.Instance), so hosts are not started side by side.
+[assembly: CollectionBehavior(DisableTestParallelization = true)]
+
 namespace CYVIVEX.Tests
 {
     /// <summary>A started host with a created turnaround project: a filter functionality, a precom task, two work orders of one equipment type, two operations.</summary>
@@ -36,7 +39,7 @@ namespace CYVIVEX.Tests
             Finished = New<Operation>(GuidUtility.DALVAVO_OPERATION_UID, o => { o.MP_OPERATION_NUMBER = "0020"; o.LK_WORKORDER_NUMBER = Workorder; o.VALUE = 100; o.LK_COMMISSIONING_TASK = Task; });
         }
 
-        public T New<T>(Guid metaClass, Action<T> set) where T : DalvavoBase
+        public T New<T>(Guid metaClass, Action<T> set) where T : BaseClass
         {
             T obj = (T)(BaseClass)Host.Environment.CYVIVEXDataFactory().MetaClass(metaClass).CreateNewInstance();
             if (obj is DynamicObject member) member.AssignProject(Project);

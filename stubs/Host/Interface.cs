@@ -177,6 +177,20 @@ namespace CYVIVEX.Interface
 
         protected void SetTargetType(MetaClass target) { m_target = target; }
 
+        /// <summary>
+        /// The type of object the target property of a proxy property links (by the target type's
+        /// property of that name, or the meta property's kind), or null for a plain value.
+        /// </summary>
+        internal Type LinkType(MetaProxyPropertyInfo property, Type targetType)
+        {
+            string name = property.TargetPropertyName;
+            targetType = targetType ?? (TargetMetaClass == null ? null : Environment?.ResolveRuntimeType(TargetMetaClass));
+            Type type = name == null ? null : targetType?.GetProperties().FirstOrDefault(p => p.Name == name)?.PropertyType;
+            if (type != null && typeof(BaseClass).IsAssignableFrom(type)) return type;
+            PropertyTypes? kind = Environment?.CYVIVEXDataFactory().MetaProperty(property.TargetPropertyUID)?.PropertyType;
+            return name != null && (kind == PropertyTypes.OBJECT_LINK || kind == PropertyTypes.Link || kind == PropertyTypes.MetaReferenceWithIndex) ? typeof(ContentClass) : null;
+        }
+
         protected virtual void DefineMetaProxyProperties(List<MetaProxyPropertyInfo> properties) { m_proxyProperties.AddRange(properties); }
 
         /// <summary>This meta proxy's property infos and those of the meta proxies it derives from.</summary>
@@ -224,6 +238,23 @@ namespace CYVIVEX.Interface
         {
             get { return GetLinkedObject("TARGET") as ContentClass; }
             set { SetLinkedObject("TARGET", value); }
+        }
+
+        /// <summary>
+        /// Before the proxy is stored, each reference of its meta proxy whose target property is a
+        /// link (e.g. PRJ_TURNAROUND) links the proxy whose key is the imported value and whose
+        /// target fits (PRJ_TURNAROUND_IMP_REF).
+        /// </summary>
+        protected override void OnPrepareForSave(ObjectUpdatedEventArgs e)
+        {
+            base.OnPrepareForSave(e);
+            foreach (MetaProxyPropertyInfo reference in MetaProxy?.ProxyProperties.Where(p => !string.IsNullOrEmpty(p.ReferenceName) && p.ProxyPropertyName != null).ToList() ?? new List<MetaProxyPropertyInfo>())
+            {
+                Type linkType = MetaProxy.LinkType(reference, null);
+                if (linkType == null || !TryGetImportValue(reference.ProxyPropertyName, out object key, out DateTime? _) || key == null) continue;
+                Proxy referenced = Environment.Objects.Values.ToList().OfType<Proxy>().FirstOrDefault(p => p != this && p.Key == System.Convert.ToString(key) && linkType.IsInstanceOfType(p.Target));
+                if (referenced != null) SetLinkedObject(reference.ReferenceName + "_IMP_REF", referenced);
+            }
         }
 
         /// <summary>Does the proxy resolve conflicts by the values' time stamps?</summary>
@@ -455,13 +486,18 @@ namespace CYVIVEX.Interface
 
         /// <summary>
         /// Creates or updates each proxy's content object from its import values: mapped values are
-        /// copied to the target properties, references resolve the referenced proxy's content, and
-        /// the proxy is marked imported.
+        /// copied to the target properties, references resolve the referenced proxy's content (link
+        /// values name their object by identification key), and the proxy is marked imported.
         /// </summary>
         public IList<ProxyUpdateInformation> UpdateProxyToCyvivex(IEnumerable<Proxy> proxies)
         {
             List<ProxyUpdateInformation> result = new List<ProxyUpdateInformation>();
-            foreach (Proxy proxy in (proxies ?? Enumerable.Empty<Proxy>()).ToList())
+            List<Proxy> all = (proxies ?? Enumerable.Empty<Proxy>()).ToList();
+            // every proxy has its target before any values are set, so links among them resolve
+            foreach (Proxy proxy in all.Where(p => p.Target == null && p.MetaProxy?.TargetMetaClass != null))
+                proxy.Target = FindTargetByKey(proxy.MetaProxy, proxy) ?? proxy.MetaProxy.TargetMetaClass.CreateNewInstance() as ContentClass;
+            List<Tuple<Proxy, ContentClass, ProxyUpdateInformation>> filled = new List<Tuple<Proxy, ContentClass, ProxyUpdateInformation>>();
+            foreach (Proxy proxy in all)
             {
                 ProxyUpdateInformation info = new ProxyUpdateInformation { ProxyInstance = proxy };
                 try
@@ -474,7 +510,8 @@ namespace CYVIVEX.Interface
                         foreach (MetaProxyPropertyInfo property in metaProxy.ProxyProperties)
                         {
                             string targetName = property.TargetPropertyName;
-                            if (targetName == null || property.UpdateMode == ProxyUpdateModes.proxyModeNoUpdate) continue;
+                            // a property that does not update is written only into a new target
+                            if (targetName == null || property.UpdateMode == ProxyUpdateModes.proxyModeNoUpdate && !target.IsNewInstance) continue;
                             if (!string.IsNullOrEmpty(property.ReferenceName))
                             {
                                 if (proxy.GetLinkedObject(property.ReferenceName + "_IMP_REF") is Proxy referenced && referenced.Target != null)
@@ -482,27 +519,64 @@ namespace CYVIVEX.Interface
                             }
                             else if (property.ProxyPropertyName != null && proxy.TryGetPropertyValue(property.ProxyPropertyName, out object value))
                             {
-                                target.TrySetPropertyValue(targetName, value);
+                                Type linkType = metaProxy.LinkType(property, target.GetType());
+                                if (value is string key && linkType != null)
+                                    target.TrySetPropertyValue(targetName, FindByIdentificationKey(key, linkType));
+                                else
+                                    target.TrySetPropertyValue(targetName, value);
                             }
                         }
-                        target.Save();
-                        proxy.Target = target;
-                        proxy.ImportStatus = ProxyImportStatus.Imported;
-                        proxy.Save();
-                        info.Target = target;
-                        info.Successfull = true;
-                        info.Status = ProxyImportStatus.Imported;
+                        filled.Add(Tuple.Create(proxy, target, info));
                     }
                 }
                 catch (Exception e)
                 {
-                    proxy.ImportStatus = ProxyImportStatus.Error;
-                    proxy.Save();
-                    CYVIVEXKernel.LogException(0, this, e);
+                    ImportFailed(proxy, e);
                 }
                 result.Add(info);
             }
+            // the targets are saved once all values are set, so each one sees the values of those it links
+            foreach (Tuple<Proxy, ContentClass, ProxyUpdateInformation> item in filled)
+            {
+                try
+                {
+                    item.Item2.Save();
+                    item.Item1.Target = item.Item2;
+                    item.Item1.ImportStatus = ProxyImportStatus.Imported;
+                    item.Item1.Save();
+                    item.Item3.Target = item.Item2;
+                    item.Item3.Successfull = true;
+                    item.Item3.Status = ProxyImportStatus.Imported;
+                }
+                catch (Exception e)
+                {
+                    ImportFailed(item.Item1, e);
+                }
+            }
             return result;
+        }
+
+        void ImportFailed(Proxy proxy, Exception e)
+        {
+            proxy.ImportStatus = ProxyImportStatus.Error;
+            proxy.Save();
+            CYVIVEXKernel.LogException(0, this, e);
+        }
+
+        /// <summary>
+        /// The object a link value names by identification key: the target of the proxy with that
+        /// key, or the content object (of the link's type) whose key property, as its meta proxy
+        /// maps it, holds the key.
+        /// </summary>
+        BaseClass FindByIdentificationKey(string key, Type linkType)
+        {
+            List<BaseClass> objects = m_environment.Objects.Values.ToList();
+            ContentClass byProxy = objects.OfType<Proxy>().Where(p => p.Key == key).Select(p => p.Target).FirstOrDefault(t => t != null && linkType.IsInstanceOfType(t));
+            if (byProxy != null) return byProxy;
+            List<MetaProxyPropertyInfo> keys = objects.OfType<MetaProxy>().Where(mp => mp.TargetMetaClass != null)
+                .Select(mp => mp.ProxyProperties.FirstOrDefault(p => p.IsKey && p.TargetPropertyName != null)).Where(k => k != null).ToList();
+            return objects.OfType<ContentClass>().Where(c => !(c is Proxy) && linkType.IsInstanceOfType(c))
+                .FirstOrDefault(c => keys.Any(k => c.TryGetPropertyValue(k.TargetPropertyName, out object v) && System.Convert.ToString(v) == key));
         }
 
         ContentClass FindTargetByKey(MetaProxy metaProxy, Proxy proxy)

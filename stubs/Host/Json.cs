@@ -118,6 +118,8 @@ namespace CYVIVEX.Json
                     continue;
                 }
                 Proxy proxy = Environment.GetProxyManager().FindOrPrepareProxy(metaProxy, new IExternalPrimaryKey[] { new ExternalPrimaryKey<string>(KeyPropertyName, System.Convert.ToString(key, CultureInfo.InvariantCulture)) });
+                // a new proxy is stored with its key first, then filled and queued
+                if (proxy.IsNewInstance) proxy.Save();
                 foreach (MetaProxyPropertyInfo property in metaProxy.ProxyProperties)
                 {
                     string propertyName = property.ProxyPropertyName;

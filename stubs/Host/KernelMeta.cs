@@ -88,9 +88,13 @@ namespace CYVIVEX.Kernel
             }
         }
 
+        /// <summary>A property of this class by name; the platform's own NAME, DESCR and NAMESPACE belong to every class, FILTEROBJECT to every query class.</summary>
         public MetaProperty GetMetaProperty(string name)
         {
-            return AllMetaProperties.FirstOrDefault(mp => mp.Name == name);
+            MetaProperty property = AllMetaProperties.FirstOrDefault(mp => mp.Name == name);
+            if (property == null && (name == "NAME" || name == "DESCR" || name == "NAMESPACE" || name == Query.FILTEROBJECT && typeof(Query).IsAssignableFrom(Environment?.ResolveRuntimeType(this))))
+                property = Environment?.CYVIVEXDataFactory().MetaProperty(CYVIVEX.Data.SystemDefinitions.HostUids.Of("property/" + name));
+            return property;
         }
 
         public RelationalObject CreateNewInstance(Guid? uid = null, bool withDefaults = true)
@@ -308,6 +312,12 @@ namespace CYVIVEX.Kernel
         }
     }
 
+    /// <summary>The platform's own query properties.</summary>
+    public static class QueryMetaProperties
+    {
+        public static readonly Guid PROPERTY_UID_FILTEROBJECT = CYVIVEX.Data.SystemDefinitions.HostUids.Property(Query.FILTEROBJECT);
+    }
+
     /// <summary>
     /// A query over the stored objects of its filter class: every criterion must match the
     /// object's property value.
@@ -323,10 +333,13 @@ namespace CYVIVEX.Kernel
             public QuerySearchItemOperator Operator;
         }
 
+        /// <summary>The platform's property holding a query's filter class.</summary>
+        public const string FILTEROBJECT = "FILTEROBJECT";
+
         public MetaClass FilterClass
         {
-            get { return GetLinkedObject("FILTERCLASS") as MetaClass; }
-            set { SetLinkedObject("FILTERCLASS", value); }
+            get { return GetLinkedObject(FILTEROBJECT) as MetaClass; }
+            set { SetLinkedObject(FILTEROBJECT, value); }
         }
 
         public int Limit { get; set; }

@@ -8,8 +8,8 @@ using CYVIVEX.Kernel;
 namespace CYVIVEX.DALVAVO.Service
 {
     /// <summary>
-    /// Applies imported data for a project by running two interface administrations: the document
-    /// JSON import and the general JSON import.
+    /// Applies imported data for a project by running two interface administrations: the general
+    /// JSON import and the document JSON import.
     /// </summary>
     [DataContract]
     public class ApplyImportedDataJob : ProjectBasedJob
@@ -31,7 +31,8 @@ namespace CYVIVEX.DALVAVO.Service
             // of them was found and started.
             if (Project != null)
             {
-                MetaClass activity = Project.Environment.CYVIVEXDataFactory().MetaClass(GuidUtility.INTERFACE_ADMIN_DALVAVO_DOCUMENT_JSON_IMPORT);
+                // The data comes first, so the documents find the work orders they link.
+                MetaClass activity = Project.Environment.CYVIVEXDataFactory().MetaClass(GuidUtility.INTERFACE_ADMIN_DALVAVO_JSON_IMPORT);
                 if (activity != null)
                 {
                     if (activity is InterfaceAdministration inInterface)
@@ -46,7 +47,7 @@ namespace CYVIVEX.DALVAVO.Service
                         result = true;
                     }
                 }
-                MetaClass activity2 = Project.Environment.CYVIVEXDataFactory().MetaClass(GuidUtility.INTERFACE_ADMIN_DALVAVO_JSON_IMPORT);
+                MetaClass activity2 = Project.Environment.CYVIVEXDataFactory().MetaClass(GuidUtility.INTERFACE_ADMIN_DALVAVO_DOCUMENT_JSON_IMPORT);
                 if (activity2 != null)
                 {
                     if (activity2 is InterfaceAdministration inInterface)

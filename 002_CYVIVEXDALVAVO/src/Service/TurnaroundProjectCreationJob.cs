@@ -344,9 +344,8 @@ namespace CYVIVEX.DALVAVO.Service
                     }
                     if (projectQueryItem == null)
                     {
-                        // new Guid() is the all-zero value, so GetOrCreateInstance may return the
-                        // same instance on each call.
-                        projectQueryItem = queryItemMetaClass.GetOrCreateInstance(new Guid()) as QueryItem;
+                        // Each project gets a query item of its own.
+                        projectQueryItem = queryItemMetaClass.GetOrCreateInstance(Guid.NewGuid()) as QueryItem;
                         projectQueryItem.Name = "LK_PROJECT_TURNAROUND";
                         projectQueryItem.Description = Project.Name;
                         projectQueryItem.Namespace = Project.Name;

@@ -54,7 +54,7 @@ namespace CYVIVEX.DALVAVO.Interface.JSON
 
       public override Boolean TryGetMetaProxyName(out String name)
       {
-         name = "PX_DALVAVO_DOCUMENT";
+         name = "PX_MATAP_DOCUMENT";
          return !String.IsNullOrEmpty(name);
       }
 

@@ -69,6 +69,11 @@ namespace CYVIVEX.DALVAVO.Interface.JSON
             // Unlike ProcessFile, the execution request is not checked here.
             this.ImportJson(environment, ifAdmin, json);
          }
+         else
+         {
+            // The import job counts an orchestrator that returns as a success.
+            throw new InvalidOperationException("No JSON, environment or interface administration to import with");
+         }
       }
 
 
