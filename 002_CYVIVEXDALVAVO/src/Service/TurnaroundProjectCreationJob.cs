@@ -161,8 +161,7 @@ namespace CYVIVEX.DALVAVO.Service
         /// <returns></returns>
         public override bool IsSchedulingAllowed()
         {
-            // Inverted on purpose: this job reports true when the base class would refuse; the
-            // work order job depends on this meaning.
+            // Inverted on purpose: this job reports true when the base class would refuse.
             return !base.IsSchedulingAllowed();
         }
 
@@ -345,9 +344,8 @@ namespace CYVIVEX.DALVAVO.Service
                     }
                     if (projectQueryItem == null)
                     {
-                        // new Guid() is the all-zero value, so GetOrCreateInstance may return the
-                        // same instance on each call.
-                        projectQueryItem = queryItemMetaClass.GetOrCreateInstance(new Guid()) as QueryItem;
+                        // Each project gets a query item of its own.
+                        projectQueryItem = queryItemMetaClass.GetOrCreateInstance(Guid.NewGuid()) as QueryItem;
                         projectQueryItem.Name = "LK_PROJECT_TURNAROUND";
                         projectQueryItem.Description = Project.Name;
                         projectQueryItem.Namespace = Project.Name;
