@@ -25,6 +25,15 @@ namespace CYVIVEX.Tests
         public virtual InterfaceAdministration InterfaceAdministration() { return null; }
     }
 
+    /// <summary>An execution whose polling executor reads what the poll reports changed.</summary>
+    public class DeltaReadExecution : ComosInterfaceExecution
+    {
+        protected override IInterfaceExecutor GetExternalPollingExecutor()
+        {
+            return new CYVIVEX.CUI.DeltaReadExecutor(this);
+        }
+    }
+
     /// <summary>A document of the project's kind: it registers itself for export when saved.</summary>
     public class Drawing : CYVIVEX.Document.DocumentClass, IComosUbiqule
     {
@@ -127,6 +136,25 @@ namespace CYVIVEX.Tests
             pump.TrySetValue("PRESSURE", pressure);
             pump.Save();
             return pump;
+        }
+
+        /// <summary>A document in a temporary file, owned by the owner folder, exported by a meta proxy of its own.</summary>
+        public Drawing NewDrawing(string text, out ComosMetaProxy metaProxy)
+        {
+            MetaClass drawings = new MetaClass { UID = Guid.NewGuid(), Name = "DRAWING", RuntimeType = typeof(Drawing) };
+            Environment.AddSystemObject(drawings);
+            metaProxy = (ComosMetaProxy)Factory.MetaClass(GuidUtility.COMOS_EXTERNAL_DOCUMENT_PROXY).CreateNewDerivate(Guid.NewGuid());
+            metaProxy.TargetType = drawings;
+            metaProxy.Save();
+            Admin.AddRelation("SYSREL_INTERFACE_ADMIN_METAPROXY", metaProxy);
+            string file = System.IO.Path.Combine(System.IO.Path.GetTempPath(), Guid.NewGuid() + ".txt");
+            System.IO.File.WriteAllText(file, text);
+
+            Drawing drawing = (Drawing)drawings.CreateNewInstance();
+            drawing.FullPath = file;
+            drawing.TrySetValue(ComosNames.Owner, Owner.UID);
+            drawing.Save();
+            return drawing;
         }
 
         public ComosProxy ProxyOf(ContentClass content, MetaProxy metaProxy = null)
@@ -289,28 +317,61 @@ namespace CYVIVEX.Tests
         {
             using (ComosScene scene = new ComosScene())
             {
-                MetaClass drawings = new MetaClass { UID = Guid.NewGuid(), Name = "DRAWING", RuntimeType = typeof(Drawing) };
-                scene.Environment.AddSystemObject(drawings);
-                ComosMetaProxy metaProxy = (ComosMetaProxy)scene.Factory.MetaClass(GuidUtility.COMOS_EXTERNAL_DOCUMENT_PROXY).CreateNewDerivate(Guid.NewGuid());
-                metaProxy.TargetType = drawings;
-                metaProxy.Save();
-                scene.Admin.AddRelation("SYSREL_INTERFACE_ADMIN_METAPROXY", metaProxy);
-                string file = System.IO.Path.Combine(System.IO.Path.GetTempPath(), Guid.NewGuid() + ".txt");
-                System.IO.File.WriteAllText(file, "pump data sheet");
-
-                Drawing drawing = (Drawing)drawings.CreateNewInstance();
-                drawing.FullPath = file;
-                drawing.TrySetValue(ComosNames.Owner, scene.Owner.UID);
-                drawing.Save();
+                Drawing drawing = scene.NewDrawing("pump data sheet", out ComosMetaProxy metaProxy);
                 scene.Run(InterfaceUpdateModes.Export);
 
                 ComosProxy proxy = scene.ProxyOf(drawing, metaProxy);
                 Comos.ComosObject uploaded = scene.Server.Get(proxy.ComosUID);
                 Assert.Equal(scene.Owner.UID, uploaded.OwnerUID);
-                Assert.Equal(System.IO.Path.GetFileName(file), uploaded.FileName);
+                Assert.Equal(System.IO.Path.GetFileName(drawing.FullPath), uploaded.FileName);
                 Assert.Equal("pump data sheet", System.Text.Encoding.UTF8.GetString(uploaded.Content));
                 Assert.Equal(ProxyImportStatus.Modified, proxy.ImportStatus);
-                System.IO.File.Delete(file);
+            }
+        }
+
+        [Fact]
+        public void C5_DeltaReadBringsInJustTheObjectsChangedInComosSinceTheLastRun()
+        {
+            using (ComosScene scene = new ComosScene())
+            {
+                Pump first = scene.NewPump("P-101", "5 bar");
+                Pump second = scene.NewPump("P-102", "5 bar");
+                scene.Run(InterfaceUpdateModes.Export);
+                foreach (Comos.ComosObject o in scene.Server.Objects) o.Changed = DateTime.UtcNow.AddHours(-1);
+                scene.Admin.UpdateInvterval = 60;
+                scene.Admin.RuntimeType = typeof(DeltaReadExecution);
+                scene.Admin.Schedule(InterfaceUpdateModes.EX_DELTAREAD, DateTime.Now, out _);
+
+                // The first run reaches back a day; it schedules the next one after itself.
+                Assert.True(scene.Admin.ExecuteNextScheduled(out InterfaceExecution initial));
+                Assert.Equal(2, initial.Results.Select(r => r.ProxyInstance).Distinct().Count());
+                Comos.ComosObject device = scene.Server.Get(scene.ProxyOf(first).ComosUID);
+                device.Spec(ComosScene.PRESSURE).Value = "9 bar";
+                scene.Server.Touch(device);
+
+                Assert.True(scene.Admin.ExecuteNextScheduled(out InterfaceExecution delta));
+                Assert.Same(initial, delta.InfoTag);
+                Assert.Equal(new Proxy[] { scene.ProxyOf(first) }, delta.Results.Select(r => r.ProxyInstance).Distinct());
+                Assert.True(scene.ProxyOf(first).TryGetImportValue("PRESSURE", out string pressure, out _));
+                Assert.Equal("9 bar", pressure);
+                Assert.Single(scene.Admin.ScheduledExecutions(InterfaceUpdateModes.EX_DELTAREAD));
+            }
+        }
+
+        [Fact]
+        public void C5_PollCreatesAProxyForANewRevisionOfAKnownDocument()
+        {
+            using (ComosScene scene = new ComosScene())
+            {
+                Drawing drawing = scene.NewDrawing("pump data sheet", out ComosMetaProxy metaProxy);
+                scene.Run(InterfaceUpdateModes.Export);
+                string document = scene.ProxyOf(drawing, metaProxy).ComosUID;
+                Comos.ComosObject revision = scene.Server.Add(new Comos.ComosObject { ProjectUID = ComosScene.PROJECT, Name = "01", Class = "R", OwnerUID = document });
+
+                InterfaceExecution poll = scene.Run(InterfaceUpdateModes.EX_DELTAREAD);
+                ComosRevisionProxy proxy = Assert.Single(poll.Results.Select(r => r.ProxyInstance).OfType<ComosRevisionProxy>());
+                Assert.Equal(revision.UID, proxy.ComosUID);
+                Assert.Equal(ProxyImportStatus.READ_FROM_COMOS, proxy.ImportStatus);
             }
         }
 }

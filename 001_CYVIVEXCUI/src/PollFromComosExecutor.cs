@@ -130,7 +130,7 @@ namespace CYVIVEX.CUI
                     {
                         result.Add(proxy);
                     }
-                    else if (device.owner != null && device.owner.UID != null && device.Class != null)
+                    else if (device.Owner != null && device.Owner.UID != null && device.Class != null)
                     {
                         ProcessRevision(device, ref result);
                     }
@@ -143,8 +143,8 @@ namespace CYVIVEX.CUI
         {
             // Last character of the owner's UID; an owner ending in "R" is not accepted as
             // revision parent.
-            String id = item.owner.UID.Substring(item.owner.UID.Length - 1);
-            if (item.UID != null && item.Class.Equals("R") && !id.Equals("R") && TryFindProxy(item.owner.UID, out Proxy parentProxy) && parentProxy is ComosDocumentProxy)
+            String id = item.Owner.UID.Substring(item.Owner.UID.Length - 1);
+            if (item.UID != null && item.Class.Equals("R") && !id.Equals("R") && TryFindProxy(item.Owner.UID, out Proxy parentProxy) && parentProxy is ComosDocumentProxy)
             {
                 MetaProxy revisionMeta = ((ComosDocumentProxy)parentProxy).GetRevisionMetaProxy();
                 if (revisionMeta != null)

@@ -31,7 +31,7 @@ namespace CYVIVEX.Interface
         NoUpdate, Ignored, FailedUpdate, FrameworkError, EXPORT_DELETED
     }
 
-    public enum InterfaceExecutionStatus { Scheduled, Executing, Ok, SUCCESSFUL, Failed }
+    public enum InterfaceExecutionStatus { Scheduled, Executing, Ok, Failed, SUCCESSFUL = Ok }
 
     public interface IExternalPrimaryKey
     {
@@ -668,6 +668,15 @@ namespace CYVIVEX.Interface
             return CreateProxyManagerInstance().UpdateProxyToCyvivex(Proxies).Cast<ProxyUpdateInformationBase>().ToList();
         }
 
+        /// <summary>The proxies the execution names, or those the scanners find.</summary>
+        protected override void LoadTargetProxies()
+        {
+            if (Attributes != null && Attributes.TryGetValue(InterfaceExecutionKeys.PROXIES, out object proxies) && proxies is IEnumerable<Proxy> named)
+                AddProxies(named);
+            else
+                base.LoadTargetProxies();
+        }
+
         protected override IProxyScanner GetProxyScannerInstance(MetaProxy metaProxy)
         {
             return new ReadProxyScanner(metaProxy);
@@ -852,29 +861,30 @@ namespace CYVIVEX.Interface
             switch (Mode)
             {
                 case InterfaceUpdateModes.Import:
-                case InterfaceUpdateModes.ReadAll:
+                case InterfaceUpdateModes.ImportControl:
                 case InterfaceUpdateModes.EX_FULLREAD:
                     yield return GetExternalDataReader();
                     if (ImportAfterRead()) yield return GetImportExecutor();
                     break;
                 case InterfaceUpdateModes.EX_DELTAREAD:
                 case InterfaceUpdateModes.Synchronize:
+                case InterfaceUpdateModes.CheckProxyValidity:
                     yield return GetExternalPollingExecutor();
                     break;
                 case InterfaceUpdateModes.Remote:
-                case InterfaceUpdateModes.ImportControl:
+                case InterfaceUpdateModes.ReadAll:
                 case InterfaceUpdateModes.ImportNN:
                     yield return GetImportExecutor();
                     break;
                 case InterfaceUpdateModes.Export:
-                case InterfaceUpdateModes.ExportAll:
-                case InterfaceUpdateModes.ExportControl:
                     yield return GetExportExecutor();
                     yield return GetExternalDataWriter();
                     break;
+                case InterfaceUpdateModes.ExportAll:
                 case InterfaceUpdateModes.EX_WRITE_TOT_COMOS_ALL:
                     yield return GetExportExecutor();
                     break;
+                case InterfaceUpdateModes.ExportControl:
                 case InterfaceUpdateModes.ExportToExternalSystem:
                 case InterfaceUpdateModes.RegisterObjectsInExternalSystem:
                     yield return GetExternalDataWriter();
@@ -929,6 +939,8 @@ namespace CYVIVEX.Interface
     {
         public const string JSON = "_json";
         public const string AUTO_IMPORT = "_autoimport";
+        /// <summary>The proxies an execution is limited to (a collection of proxies).</summary>
+        public const string PROXIES = "_proxies";
     }
 
     public class DispatchingExecution : InterfaceExecution
