@@ -628,9 +628,14 @@ namespace CYVIVEX.Interface
         /// <summary>The proxies to work on; LoadTargetProxies fills it before Execute.</summary>
         protected CYVIVEXClassList<Proxy> Proxies { get; } = new CYVIVEXClassList<Proxy>();
 
-        /// <summary>Loads the proxies the scanners of the target meta proxies find.</summary>
+        /// <summary>Loads the proxies the execution names, or those the scanners of the target meta proxies find.</summary>
         protected virtual void LoadTargetProxies()
         {
+            if (m_namedProxies != null)
+            {
+                AddProxies(m_namedProxies);
+                return;
+            }
             foreach (MetaProxy metaProxy in TargetMetaProxies ?? Enumerable.Empty<MetaProxy>())
             {
                 IProxyScanner scanner = GetProxyScannerInstance(metaProxy);
@@ -643,8 +648,14 @@ namespace CYVIVEX.Interface
             Proxies.AddRangeUnique(proxies);
         }
 
-        /// <summary>Called by the execution before Execute.</summary>
-        internal void Prepare() { LoadTargetProxies(); }
+        IEnumerable<Proxy> m_namedProxies;
+
+        /// <summary>Called by the execution before Execute, with the execution's attributes.</summary>
+        internal void Prepare(Dictionary<string, object> attributes)
+        {
+            m_namedProxies = attributes != null && attributes.TryGetValue(InterfaceExecutionKeys.PROXIES, out object named) ? named as IEnumerable<Proxy> : null;
+            LoadTargetProxies();
+        }
 
         protected ProxyManager CreateProxyManagerInstance() { return Environment.GetProxyManager(); }
 
@@ -666,15 +677,6 @@ namespace CYVIVEX.Interface
         public override IList<ProxyUpdateInformationBase> Execute()
         {
             return CreateProxyManagerInstance().UpdateProxyToCyvivex(Proxies).Cast<ProxyUpdateInformationBase>().ToList();
-        }
-
-        /// <summary>The proxies the execution names, or those the scanners find.</summary>
-        protected override void LoadTargetProxies()
-        {
-            if (Attributes != null && Attributes.TryGetValue(InterfaceExecutionKeys.PROXIES, out object proxies) && proxies is IEnumerable<Proxy> named)
-                AddProxies(named);
-            else
-                base.LoadTargetProxies();
         }
 
         protected override IProxyScanner GetProxyScannerInstance(MetaProxy metaProxy)
@@ -916,7 +918,7 @@ namespace CYVIVEX.Interface
                         if (reader.TargetMetaProxies == null || !reader.TargetMetaProxies.Any())
                             reader.TargetMetaProxies = Administration?.MetaProxies.ToList() ?? new List<MetaProxy>();
                     }
-                    (executor as InterfaceExecutionBase)?.Prepare();
+                    (executor as InterfaceExecutionBase)?.Prepare(Attributes);
                     IList<ProxyUpdateInformationBase> result = executor.Execute();
                     if (result == null) success = false;
                     else Results.AddRange(result);
