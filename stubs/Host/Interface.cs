@@ -27,7 +27,7 @@ namespace CYVIVEX.Interface
 
     public enum ProxyExportStatus
     {
-        EXPORT_NOT_SET, NotExported, ReadyForExport, EXPORT_READY, InProcess, Processed, Exported, Successful, SuccessSavedToComos, SuccessNoActionNeeded,
+        EXPORT_NOT_SET, NotExported, ReadyForExport, EXPORT_READY, InProcess = EXPORT_READY, Processed, Exported, Successful, SuccessSavedToComos, SuccessNoActionNeeded,
         NoUpdate, Ignored, FailedUpdate, FrameworkError, EXPORT_DELETED
     }
 
