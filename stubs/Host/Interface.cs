@@ -807,7 +807,7 @@ namespace CYVIVEX.Interface
             }
         }
 
-        /// <summary>Runs the executors of the mode; the status ends Ok, or Failed when an executor returns null or throws.</summary>
+        /// <summary>Runs the executors of the mode and stores the new proxies they return; the status ends Ok, or Failed when an executor returns null or throws.</summary>
         public bool Run()
         {
             Status = InterfaceExecutionStatus.Executing;
@@ -832,6 +832,8 @@ namespace CYVIVEX.Interface
                     IList<ProxyUpdateInformationBase> result = executor.Execute();
                     if (result == null) success = false;
                     else Results.AddRange(result);
+                    // the host stores the new proxies the executor hands back
+                    foreach (Proxy proxy in (result ?? new List<ProxyUpdateInformationBase>()).Select(r => r.ProxyInstance).Where(p => p != null && !p.IsSaved()).ToList()) proxy.Save();
                 }
             }
             catch (Exception e)
