@@ -2,8 +2,11 @@ using System;
 using System.IO;
 using System.Linq;
 using CYVIVEX.CUI;
+using CYVIVEX.CUI.EventNotification;
+using CYVIVEX.CUI.Orchestration;
 using CYVIVEX.Interface;
 using CYVIVEX.Kernel;
+using Notification.Models;
 using Xunit;
 using Comos = ComosServer;
 
@@ -18,8 +21,37 @@ namespace CYVIVEX.Tests
         }
     }
 
+    public class ScanRequest : CYVIVEX.ServiceTask.TaskExecution.IExecutionRequest
+    {
+        public string MethodParametersAsJson { get; set; }
+    }
+
     public class CuiNotificationTests
     {
+        /// <summary>A stored notification from COMOS: one body per object, each with its events.</summary>
+        static EventNotification Notify(ComosScene scene, params Tuple<string, NotificationEventType>[] objects)
+        {
+            EventNotification notification = (EventNotification)EventNotification.SystemMetaClass(scene.Environment).CreateNewInstance();
+            notification.DBKey = "db1";
+            notification.NotificationRequest = new NotificationRequest
+            {
+                DbKey = "db1",
+                Body = objects.Select(o => new NotificationBody
+                {
+                    ProjectUid = ComosScene.PROJECT, SystemUid = o.Item1, SystemType = 8,
+                    Events = new[] { new Event { EventType = (int)o.Item2, NestedName = o.Item2 == NotificationEventType.SpecChanged ? ComosScene.PRESSURE : null } }
+                }).ToArray()
+            };
+            notification.Status = EventNotificationStatus.NotProcessed;
+            notification.Save();
+            return notification;
+        }
+
+        static void Scan(ComosScene scene)
+        {
+            EventNotificationScanOrchestrator.Execute(new ScanRequest { MethodParametersAsJson = "{\"ScanSize\":100}" }, scene.Environment);
+        }
+
         /// <summary>A registration administration on the scene's login and meta proxy, reading the files of a new folder.</summary>
         static InterfaceAdministration RegistrationAdmin(ComosScene scene, out string folder)
         {
@@ -76,6 +108,57 @@ namespace CYVIVEX.Tests
                 Assert.True(pump.TryGetPropertyValue(ComosNames.Description, out string description));
                 Assert.Equal("Feed pump", description);
                 Directory.Delete(folder, true);
+            }
+        }
+    
+
+        [Fact]
+        public void C8_StoredNotificationsAreProcessedAndTheirStatusWritten()
+        {
+            using (ComosScene scene = new ComosScene())
+            {
+                Comos.ComosObject first = scene.Server.Add(new Comos.ComosObject { ProjectUID = ComosScene.PROJECT, Name = "P-301", OwnerUID = scene.Owner.UID, CDeviceUID = scene.CDevice.UID });
+                Comos.ComosObject second = scene.Server.Add(new Comos.ComosObject { ProjectUID = ComosScene.PROJECT, Name = "P-302", OwnerUID = scene.Owner.UID, CDeviceUID = scene.CDevice.UID });
+                EventNotification created = Notify(scene, Tuple.Create(first.UID, NotificationEventType.NewInstance), Tuple.Create(second.UID, NotificationEventType.NewInstance));
+
+                // New objects are registered (their COMOS base object found over REST) and read at once.
+                Scan(scene);
+                Assert.Equal(EventNotificationStatus.SuccessfullyProcessed, created.Status);
+                ComosProxy[] proxies = scene.MetaProxy.AllInstances().OfType<ComosProxy>().OrderBy(p => p.ComosUID).ToArray();
+                Assert.Equal(new[] { first.UID, second.UID }, proxies.Select(p => p.ComosUID));
+                Assert.All(proxies, p => Assert.Equal(scene.CDevice.UID, p.GetComosCDevice(ComosProxy.ImportDirection.Import)));
+                Assert.All(proxies, p => Assert.NotEqual(ProxyImportStatus.NewCreated, p.ImportStatus));
+
+                // With an update interval, changes wait for a scheduled run.
+                scene.Admin.UpdateInvterval = 60;
+                EventNotification changed = Notify(scene, Tuple.Create(first.UID, NotificationEventType.SpecChanged));
+                EventNotification gone = Notify(scene, Tuple.Create(second.UID, NotificationEventType.Deleted));
+                EventNotification unknown = Notify(scene, Tuple.Create("U:8:NOTINCOMOS", NotificationEventType.NewInstance));
+                Scan(scene);
+                Assert.Equal(EventNotificationStatus.SuccessfullyProcessed, changed.Status);
+                Assert.Equal(EventNotificationStatus.SuccessfullyProcessed, gone.Status);
+                Assert.Equal(EventNotificationStatus.NoProcessorFound, unknown.Status);
+                Assert.Equal(ProxyImportStatus.ToBeUpdated, proxies[0].ImportStatus);
+                Assert.True(proxies[1].ImportDeleted);
+                Assert.Single(scene.Admin.ScheduledExecutions(InterfaceUpdateModes.Normal));
+                Assert.Equal(2, scene.MetaProxy.AllInstances().Count);
+            }
+        }
+
+        [Fact]
+        public void C8_ProxyLimitCountsProxiesNotNotifications()
+        {
+            using (ComosScene scene = new ComosScene())
+            {
+                // A notification no administration handles schedules no proxy: the scan goes on.
+                EventNotification unknown = Notify(scene, Tuple.Create("U:8:NOTINCOMOS", NotificationEventType.NewInstance));
+                ScanService service = ScanService.Instance(scene.Environment);
+                service.SetMaxProcessedProxies(1);
+                service.Start();
+                for (int i = 0; i < 100 && unknown.Status == EventNotificationStatus.NotProcessed; i++) System.Threading.Thread.Sleep(50);
+                Assert.Equal(EventNotificationStatus.NoProcessorFound, unknown.Status);
+                System.Threading.Thread.Sleep(200);
+                Assert.False(service.IsStopping);
             }
         }
     }

@@ -34,8 +34,7 @@ namespace CYVIVEX.CUI
 
         public override string ToString()
         {
-            // Throws if Proxies is null.
-            return string.Format("ServiceParameter{{RegistrationIfAdmin={0}, RestAPIIfAdmin={1}, Proxies={2}}}", RegistrationInterfaceAdmin, RestAPIInterfaceAdmin, Proxies.Length);
+            return string.Format("ServiceParameter{{RegistrationIfAdmin={0}, RestAPIIfAdmin={1}, Proxies={2}}}", RegistrationInterfaceAdmin, RestAPIInterfaceAdmin, Proxies?.Length ?? 0);
         }
     }
 }

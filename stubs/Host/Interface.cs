@@ -385,10 +385,10 @@ namespace CYVIVEX.Interface
             return proxy != null;
         }
 
-        /// <summary>The stored proxy of the meta proxy (or derived) whose keys match.</summary>
-        public bool TryLoadProxyExt(MetaProxy metaProxy, IExternalPrimaryKey[] keys, bool withDerivates, out Proxy proxy)
+        /// <summary>The stored proxy of the meta proxy or a derived one (e.g. any COMOS proxy through their root) whose keys match; deleted ones only when asked.</summary>
+        public bool TryLoadProxyExt(MetaProxy metaProxy, IExternalPrimaryKey[] keys, bool withDeleted, out Proxy proxy)
         {
-            proxy = metaProxy == null ? null : ProxiesOf(metaProxy).FirstOrDefault(p => (withDerivates || p.MetaClass == metaProxy || p.MetaClass?.UID == metaProxy.UID)
+            proxy = metaProxy == null ? null : ProxiesOf(metaProxy).FirstOrDefault(p => (withDeleted || !p.IsDeleted)
                 && keys.All(k => p.TryGetPropertyValue(k.Name, out object v) && Equals(System.Convert.ToString(v), System.Convert.ToString(k.Value))));
             return proxy != null;
         }

@@ -81,6 +81,8 @@ namespace CYVIVEX.Kernel
                 mc.UID = uid;
                 mc.Name = systemObject.ToString();
                 mc.RuntimeType = SystemRuntimeType(systemObject);
+                // COMOS interface administrations are interface administrations
+                if (systemObject == SystemObjects.COMOS_IF_ADMIN) mc.Inheritance = GetSystemMetaClass(SystemObjects.InterfaceAdministration);
                 AddSystemObject(mc);
             }
             return mc;

@@ -522,9 +522,9 @@ namespace CYVIVEX.CUI.EventNotification
                 notificationsToUpdate.SaveAllItems();
                 // Both totals accumulate over the scanner's lifetime. For example, with the
                 // default limit of 20000 and full batches of 2500, the eighth batch reaches the
-                // limit and stops the scanner. The proxy limit is fed the group count of the
-                // batch.
-                if (ProcessedNotificationsExceeded(notifications.Count) || ProcessedProxiesExceeded(groupedEventNotifications.Count))
+                // limit and stops the scanner. The proxy limit counts the proxies read or
+                // scheduled.
+                if (ProcessedNotificationsExceeded(notifications.Count) || ProcessedProxiesExceeded(proxiesByAdmin.Values.Sum(p => p.Count)))
                 {
                     Stop(false);
                 }
