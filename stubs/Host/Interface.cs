@@ -416,10 +416,10 @@ namespace CYVIVEX.Interface
             return proxy != null;
         }
 
-        /// <summary>The stored proxy of the meta proxy (or derived) whose keys match.</summary>
-        public bool TryLoadProxyExt(MetaProxy metaProxy, IExternalPrimaryKey[] keys, bool withDerivates, out Proxy proxy)
+        /// <summary>The stored proxy of the meta proxy or a derived one (e.g. any COMOS proxy through their root) whose keys match; deleted ones only when asked.</summary>
+        public bool TryLoadProxyExt(MetaProxy metaProxy, IExternalPrimaryKey[] keys, bool withDeleted, out Proxy proxy)
         {
-            proxy = metaProxy == null ? null : ProxiesOf(metaProxy).FirstOrDefault(p => (withDerivates || p.MetaClass == metaProxy || p.MetaClass?.UID == metaProxy.UID)
+            proxy = metaProxy == null ? null : ProxiesOf(metaProxy).FirstOrDefault(p => (withDeleted || !p.IsDeleted)
                 && keys.All(k => p.TryGetPropertyValue(k.Name, out object v) && Equals(System.Convert.ToString(v), System.Convert.ToString(k.Value))));
             return proxy != null;
         }
@@ -897,7 +897,7 @@ namespace CYVIVEX.Interface
             }
         }
 
-        /// <summary>Runs the executors of the mode; the status ends Ok, or Failed when an executor returns null or throws.</summary>
+        /// <summary>Runs the executors of the mode and stores the new proxies they return; the status ends Ok, or Failed when an executor returns null or throws.</summary>
         public bool Run()
         {
             Status = InterfaceExecutionStatus.Executing;
@@ -922,6 +922,8 @@ namespace CYVIVEX.Interface
                     IList<ProxyUpdateInformationBase> result = executor.Execute();
                     if (result == null) success = false;
                     else Results.AddRange(result);
+                    // the host stores the new proxies the executor hands back
+                    foreach (Proxy proxy in (result ?? new List<ProxyUpdateInformationBase>()).Select(r => r.ProxyInstance).Where(p => p != null && !p.IsSaved()).ToList()) proxy.Save();
                 }
             }
             catch (Exception e)
