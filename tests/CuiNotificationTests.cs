@@ -53,7 +53,7 @@ namespace CYVIVEX.Tests
         }
 
         /// <summary>A registration administration on the scene's login and meta proxy, reading the files of a new folder.</summary>
-        static InterfaceAdministration RegistrationAdmin(ComosScene scene, out string folder)
+        internal static InterfaceAdministration RegistrationAdmin(ComosScene scene, out string folder)
         {
             folder = Path.Combine(Path.GetTempPath(), "cui-reg-" + Guid.NewGuid().ToString("N"));
             Directory.CreateDirectory(folder);

@@ -878,6 +878,12 @@ namespace CYVIVEX.Interface
                 case InterfaceUpdateModes.ImportNN:
                     yield return GetImportExecutor();
                     break;
+                case InterfaceUpdateModes.Normal:
+                    yield return GetExternalDataReader();
+                    yield return GetImportExecutor();
+                    yield return GetExportExecutor();
+                    yield return GetExternalDataWriter();
+                    break;
                 case InterfaceUpdateModes.Export:
                     yield return GetExportExecutor();
                     yield return GetExternalDataWriter();
