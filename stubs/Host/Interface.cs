@@ -530,8 +530,8 @@ namespace CYVIVEX.Interface
                                     target.TrySetPropertyValue(targetName, value);
                             }
                         }
-                        // properties related to the meta proxy map to the target's property of the same name
-                        foreach (MetaProxyProperty related in metaProxy.RelatedObjects(MetaProxy.METAPROXY_PROPERTIES).OfType<MetaProxyProperty>().Where(p => p.UpdateMode != ProxyUpdateModes.Export))
+                        // imported properties without a mapping above map to the target's property of the same name
+                        foreach (MetaProxyProperty related in metaProxy.ImportMetaProxyProperties().Where(p => !metaProxy.ProxyProperties.Any(i => i.ProxyPropertyUID == p.UID)))
                         {
                             if (proxy.TryGetPropertyValue(related.Name, out object value)) target.TrySetPropertyValue(related.Name, value);
                         }
