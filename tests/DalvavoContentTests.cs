@@ -117,6 +117,7 @@ namespace CYVIVEX.Tests
                 Assert.Equal(TimesheetStatus.Accepted, t1.TimesheetStatus);
                 Assert.Equal(900, op.MP_SUM_OF_TIMESHEETS);
                 Assert.True(op.SC_80_SPENT);
+                Assert.True(op.IsSaved());
                 Assert.Equal("jdoe", t1.MP_TS_USER);
                 Assert.Same(project, t1.LK_PROJECT_TURNAROUND);
 
@@ -128,7 +129,7 @@ namespace CYVIVEX.Tests
                 Timesheet t3 = sheet(300);
                 Assert.Equal(TimesheetStatus.Accepted, t3.TimesheetStatus);
                 Assert.Equal(1200, op.MP_SUM_OF_TIMESHEETS);
-                Assert.True(op.SC_100_SPENT);
+                Assert.True(op.SC_100_SPENT && op.IsSaved());
                 Assert.Equal(new[] { t1.ORDERID + 1, t1.ORDERID + 2 }, new[] { t2.ORDERID, t3.ORDERID });
             }
         }
@@ -333,6 +334,8 @@ namespace CYVIVEX.Tests
                 DalvavoUser user = Save<DalvavoUser>(host, GuidUtility.DALVAVO_USER_UID, u => { u.LOGINNAME = "jdoe"; u.LK_PROJECT_TURNAROUND = project; });
                 WorkOrder order = Order(host, project, "1");
                 PunchPoint point = Save<PunchPoint>(host, GuidUtility.DALVAVO_PUNCHPOINT_UID, p => p.LK_WORKORDER = order);
+                Operation scopeChange = Op(host, order, o => o.MP_SCOPECHANGE = (int)ScopeChangeType.Unplanned);
+                Op(host, order, o => { o.ACTIVITY = "0010"; o.SUBOPERATION = "0001"; });
                 Order(host, Project(host, "TA2", (int)WallpaperSlot.Slot02), "2");
 
                 DalvavoContext context = host.Get<DalvavoContext>(GuidUtility.DALVAVO_SLOT_CONTEXT_UID);
@@ -341,6 +344,8 @@ namespace CYVIVEX.Tests
                 CYVIVEXSession session = new CYVIVEXSession { Context = context };
                 Assert.Equal(new BaseClass[] { point }, context.View.Children(project.GetFunctionality(FunctionalityType.PunchPoints), session));
                 Assert.Equal(new BaseClass[] { order }, context.View.Children(project.GetFunctionality(FunctionalityType.TurnaroundWallpaper), session));
+                Assert.Equal(new BaseClass[] { scopeChange }, context.View.Children(project.GetFunctionality(FunctionalityType.ScopeChanges), session));
+                Assert.Equal(new BaseClass[] { user, acme }, context.View.Children(project.GetFunctionality(FunctionalityType.Communication), session));
             }
         }
 

@@ -132,6 +132,7 @@ namespace CYVIVEX.Tests
 
                 Company acme = Assert.Single(ta.Project.Contractors());
                 Assert.Equal("Acme", acme.Description);
+                Assert.Equal("C1", acme.Name);
                 Equipment pump = Assert.Single(All<Equipment>(ta));
                 Assert.Equal("Feed pump", pump.MP_EQUIPMENT_DESCRIPTION);
                 Assert.Equal("SV", pump.LK_EQUIPMENT_TYPE.Name);

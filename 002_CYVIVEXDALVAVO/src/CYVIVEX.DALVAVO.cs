@@ -633,6 +633,9 @@ namespace CYVIVEX.DALVAVO
 				if(AddTimesheetAllowed(op))
 				{
 					TimesheetStatus = TimesheetStatus.Accepted;
+			        // Only accepted sheets make the operation recalculate its timesheet total, so
+			        // declined costs do not count toward the limit.
+			        op.CalculateTimesheets();					
 				}
 				else
 				{
@@ -648,17 +651,6 @@ namespace CYVIVEX.DALVAVO
 			}
 			
 			base.OnPrepareForSave(e);
-		}
-
-		protected override void OnSaved()
-		{
-			base.OnSaved();
-			// Only accepted sheets make the operation recalculate its timesheet total, once the
-			// sheet is stored and counted, so declined costs do not count toward the limit.
-			if(TimesheetStatus == TimesheetStatus.Accepted && this.LK_OPERATION_NUMBER != null)
-			{
-				this.LK_OPERATION_NUMBER.CalculateTimesheets();
-			}
 		}
 	}
 

@@ -59,20 +59,22 @@ namespace CYVIVEX.Content.ACM
         public virtual MetaClass DefinedMetaClass { get; set; }
         public virtual string ReferencePropertyName { get; set; }
         public virtual bool IsDefinedForChildsEvaluation(IACMCyvivexContent owner) { return true; }
-        protected virtual CYVIVEXClassList<ContentClass> PreloadBaseChildrenCollection(ViewCacheState state) { return new CYVIVEXClassList<ContentClass>(); }
+        /// <summary>The base collection the children are taken from; null: every stored object of the children class.</summary>
+        protected virtual CYVIVEXClassList<ContentClass> PreloadBaseChildrenCollection(ViewCacheState state) { return null; }
 
         /// <summary>
-        /// The children this item shows under an owner: its preloaded children, plus the objects of
-        /// the children class whose reference property points at the owner.
+        /// The children this item shows under an owner: the objects of the children class whose
+        /// reference property points at the owner, taken from the preloaded base collection.
         /// </summary>
         public CYVIVEXClassList<ContentClass> Children(ContentClass owner, ViewCacheState state)
         {
             CYVIVEXClassList<ContentClass> children = new CYVIVEXClassList<ContentClass>();
             if (owner != null && !IsDefinedForChildsEvaluation(new CyvivexContent(owner))) return children;
-            children.AddRangeUnique(PreloadBaseChildrenCollection(state));
             MetaClass childrenClass = ChildrenMetaClassType;
-            if (owner != null && childrenClass != null && !string.IsNullOrEmpty(ReferencePropertyName))
-                children.AddRangeUnique(owner.ReferencedByObjects(childrenClass, ReferencePropertyName).OfType<ContentClass>());
+            if (owner == null || childrenClass == null || string.IsNullOrEmpty(ReferencePropertyName)) return children;
+            List<ContentClass> linked = owner.ReferencedByObjects(childrenClass, ReferencePropertyName).OfType<ContentClass>().ToList();
+            CYVIVEXClassList<ContentClass> preloaded = PreloadBaseChildrenCollection(state);
+            children.AddRangeUnique(preloaded == null ? linked : preloaded.Where(linked.Contains));
             return children;
         }
 

@@ -64,11 +64,14 @@ namespace CYVIVEX.Data.SystemDefinitions
             return uid;
         }
 
-        public static Guid Property(string name)
+        /// <summary>UID of one of the platform's own meta properties: the one it was first given (or derived from its name).</summary>
+        public static Guid Property(string name, string uid = null)
         {
-            Guid uid = Of("property/" + name);
-            MetaPropertyNames[uid] = name;
-            return uid;
+            Guid result = MetaPropertyNames.FirstOrDefault(p => p.Value == name).Key;
+            if (result != Guid.Empty) return result;
+            result = uid == null ? Of("property/" + name) : Guid.Parse(uid);
+            MetaPropertyNames[result] = name;
+            return result;
         }
     }
 
@@ -102,7 +105,8 @@ namespace CYVIVEX.Data.SystemDefinitions
 
     public static class MainSystemMetaProperties
     {
-        public static readonly Guid PROPERTY_UID_NAME = HostUids.Property("NAME");
+        /// <summary>The platform's NAME has the UID the plug-ins name it by (GuidUtility.NAME_METAPROPERTY_UID).</summary>
+        public static readonly Guid PROPERTY_UID_NAME = HostUids.Property("NAME", "4ec5281a-e0bd-4917-aff5-708352fc6953");
         public static readonly Guid PROPERTY_UID_DESCR = HostUids.Property("DESCR");
         public static readonly Guid PROPERTY_UID_NAMESPACE = HostUids.Property("NAMESPACE");
         public static readonly Guid PROPERTY_UID_ICON = HostUids.Property("ICON");

@@ -31,6 +31,8 @@ namespace CYVIVEX.Kernel
     {
         /// <summary>The stored objects by UID.</summary>
         public readonly Dictionary<Guid, BaseClass> Objects = new Dictionary<Guid, BaseClass>();
+        /// <summary>Objects preparing for their save: the links they hold already count for the objects they point at.</summary>
+        internal readonly List<BaseClass> Saving = new List<BaseClass>();
         internal readonly Dictionary<Guid, Type> Substitutes = new Dictionary<Guid, Type>();
         internal readonly List<System.Reflection.Assembly> Assemblies = new List<System.Reflection.Assembly>();
         internal readonly Dictionary<string, int> Sequences = new Dictionary<string, int>();
@@ -497,7 +499,7 @@ namespace CYVIVEX.Kernel
         {
             CYVIVEXClassList<BaseClass> result = new CYVIVEXClassList<BaseClass>();
             if (metaClass == null || Environment == null) return result;
-            foreach (BaseClass candidate in Environment.InstancesOf(metaClass))
+            foreach (BaseClass candidate in Environment.InstancesOf(metaClass).Union(Environment.Saving.Where(o => o.MetaClass != null && o.MetaClass.IsSubClassOf(metaClass))))
             {
                 foreach (string name in propertyNames)
                 {
@@ -529,7 +531,9 @@ namespace CYVIVEX.Kernel
         /// <summary>Runs OnPrepareForSave, stores the object, runs OnSaved, then saves the queued children.</summary>
         public virtual bool Save()
         {
-            OnPrepareForSave(new ObjectUpdatedEventArgs(m_changed));
+            Environment.Saving.Add(this);
+            try { OnPrepareForSave(new ObjectUpdatedEventArgs(m_changed)); }
+            finally { Environment.Saving.Remove(this); }
             Environment.Objects[UID] = this;
             IsNewInstance = false;
             Version++;

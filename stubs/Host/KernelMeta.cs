@@ -93,7 +93,7 @@ namespace CYVIVEX.Kernel
         {
             MetaProperty property = AllMetaProperties.FirstOrDefault(mp => mp.Name == name);
             if (property == null && (name == "NAME" || name == "DESCR" || name == "NAMESPACE" || name == Query.FILTEROBJECT && typeof(Query).IsAssignableFrom(Environment?.ResolveRuntimeType(this))))
-                property = Environment?.CYVIVEXDataFactory().MetaProperty(CYVIVEX.Data.SystemDefinitions.HostUids.Of("property/" + name));
+                property = Environment?.CYVIVEXDataFactory().MetaProperty(CYVIVEX.Data.SystemDefinitions.HostUids.Property(name));
             return property;
         }
 
