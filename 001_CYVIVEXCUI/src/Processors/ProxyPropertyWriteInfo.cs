@@ -138,10 +138,6 @@ namespace CYVIVEX.CUI.Processors
         }
             
         /// <summary>
-        /// Only export mode writes the compare value to the export side; other modes change
-        /// nothing.
-        /// </summary>
-        /// <summary>
         /// CYVIVEX's value differs from the value last exchanged with COMOS.
         /// </summary>
         public virtual bool ValueChanged()
@@ -158,6 +154,10 @@ namespace CYVIVEX.CUI.Processors
             return !StringEqual(CompareValue, ImportValue) && !StringEqual(CompareValue, ExportValue);
         }
 
+        /// <summary>
+        /// Only export mode writes the compare value to the export side; other modes change
+        /// nothing.
+        /// </summary>
         public virtual void ResolveConflict()
         {
             if (UpdateMode == ProxyUpdateModes.Export)
