@@ -132,10 +132,12 @@ namespace CYVIVEX.Tests
                 // With an update interval, changes wait for a scheduled run.
                 scene.Admin.UpdateInvterval = 60;
                 EventNotification changed = Notify(scene, Tuple.Create(first.UID, NotificationEventType.SpecChanged));
+                EventNotification changedAgain = Notify(scene, Tuple.Create(first.UID, NotificationEventType.SpecChanged));
                 EventNotification gone = Notify(scene, Tuple.Create(second.UID, NotificationEventType.Deleted));
                 EventNotification unknown = Notify(scene, Tuple.Create("U:8:NOTINCOMOS", NotificationEventType.NewInstance));
                 Scan(scene);
                 Assert.Equal(EventNotificationStatus.SuccessfullyProcessed, changed.Status);
+                Assert.Equal(EventNotificationStatus.SuccessfullyProcessed, changedAgain.Status);
                 Assert.Equal(EventNotificationStatus.SuccessfullyProcessed, gone.Status);
                 Assert.Equal(EventNotificationStatus.NoProcessorFound, unknown.Status);
                 Assert.Equal(ProxyImportStatus.ToBeUpdated, proxies[0].ImportStatus);

@@ -378,6 +378,7 @@ namespace CYVIVEX.CUI.EventNotification
                                     List<Notification.Models.Event> ev = new List<Notification.Models.Event>(groupedNotification.Body.Events);
                                     ev.AddRange(body.Events);
                                     groupedNotification.Body.Events = ev.ToArray();
+                                    groupedNotification.Notifications.Add(notification);
                                     found = true;
                                     break;
                                 }
