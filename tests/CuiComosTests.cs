@@ -241,8 +241,27 @@ namespace CYVIVEX.Tests
                 device.Spec(ComosScene.PRESSURE).Value = "9 bar";
                 device.Description = "Main pump";
                 scene.Server.Touch(device);
+
+                // A native document read before: its revisions with at least three elements become revision proxies.
+                Comos.ComosObject document = scene.Server.Add(new Comos.ComosObject { ProjectUID = ComosScene.PROJECT, Name = "D-1", SystemType = 29, OwnerUID = scene.Owner.UID });
+                DateTime created = new DateTime(2024, 5, 6, 7, 8, 9, DateTimeKind.Utc);
+                Comos.Revision revision = new Comos.Revision { UID = scene.Server.NewUID(29), Name = "A" };
+                for (int i = 2; i >= 0; i--) revision.Elements.Add(new Comos.RevisionElement { Created = created.AddDays(-i) });
+                document.Revisions.Add(revision);
+                document.Revisions.Add(new Comos.Revision { UID = scene.Server.NewUID(29), Name = "B", Elements = { new Comos.RevisionElement { Created = created } } });
+                ComosMetaProxy documents = (ComosMetaProxy)scene.Factory.MetaClass(GuidUtility.COMOS_NATIVE_DOCUMENT_PROXY).CreateNewDerivate(Guid.NewGuid());
+                documents.Save();
+                scene.Admin.AddRelation("SYSREL_INTERFACE_ADMIN_METAPROXY", documents);
+                Proxy documentProxy = scene.Environment.GetProxyManager().FindOrPrepareProxy(documents, new IExternalPrimaryKey[] { new ExternalPrimaryKey<string>(ComosNames.UID, document.UID) });
+                documentProxy.ImportStatus = ProxyImportStatus.ReadSucceeded;
+                documentProxy.Save();
+
                 scene.Admin.RuntimeType = typeof(FullImportExecution);
                 scene.Run(InterfaceUpdateModes.ImportNN);
+                ComosRevisionProxy revisionProxy = Assert.Single(ComosRevisionProxy.SystemMetaClass(scene.Environment).AllInstances().OfType<ComosRevisionProxy>());
+                Assert.Equal(revision.UID, revisionProxy.ComosUID);
+                Assert.Equal(document.UID, revisionProxy.GetComosOwner(ComosProxy.ImportDirection.Import));
+                Assert.Equal(created, revisionProxy.GetComosCTS(ComosProxy.ImportDirection.Import));
 
                 Assert.True(proxy.TryGetImportValue("PRESSURE", out string pressure, out _));
                 Assert.Equal("9 bar", pressure);

@@ -21,9 +21,16 @@ namespace ComosServer
         public List<JObject> XValues = new List<JObject>();
     }
 
+    /// <summary>A revision of a document: its elements, each with its creation time.</summary>
     public class Revision
     {
-        public string UID, Name, Label, Author, OwnLabel, OwnDescription;
+        public string UID, Name, Label;
+        public List<RevisionElement> Elements = new List<RevisionElement>();
+    }
+
+    public class RevisionElement
+    {
+        public string Author, OwnLabel, OwnDescription;
         public DateTime Created;
     }
 
@@ -391,7 +398,7 @@ namespace ComosServer
                 ["Revisions"] = new JArray(document.Revisions.Select(r => new JObject
                 {
                     ["UID"] = r.UID, ["Name"] = r.Name, ["Label"] = r.Label, ["SystemType"] = "29",
-                    ["Elements"] = new JArray(new JObject { ["Created"] = r.Created.ToString("o"), ["Author"] = r.Author, ["OwnLabel"] = r.OwnLabel, ["OwnDescription"] = r.OwnDescription })
+                    ["Elements"] = new JArray(r.Elements.Select(e => new JObject { ["Created"] = e.Created.ToString("o"), ["Author"] = e.Author, ["OwnLabel"] = e.OwnLabel, ["OwnDescription"] = e.OwnDescription }))
                 }))
             };
         }
