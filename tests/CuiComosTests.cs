@@ -203,6 +203,7 @@ namespace CYVIVEX.Tests
                 Assert.Equal("P-101", created.Name);
                 Assert.Equal(scene.Owner.UID, created.OwnerUID);
                 Assert.Equal(scene.CDevice.UID, created.CDeviceUID);
+                Assert.Equal("5 bar", created.Spec(ComosScene.PRESSURE).Value);
 
                 pump.TrySetValue("PRESSURE", "7 bar");
                 pump.TrySetValue(ComosNames.Description, "Feed pump");

@@ -49,7 +49,9 @@ namespace CYVIVEX.CUI
        if (proxy.ExportDeleted) { deletedProxies.Add(proxy); }
        if (proxy.WriteToExternalEnabled())
        {
-         if (ProxyExportStatus.ReadyForExport.Equals(proxy.ExportStatus))
+         // A proxy the create processor created in this run (SuccessSavedToComos) gets its values
+         // written as well.
+         if (ProxyExportStatus.ReadyForExport.Equals(proxy.ExportStatus) || ProxyExportStatus.SuccessSavedToComos.Equals(proxy.ExportStatus))
          {
            // Only proxies that are not flagged deleted get here; reference documents and other
            // objects go to separate processors.
