@@ -116,6 +116,21 @@ namespace CYVIVEX.Tests
             return metaClass;
         }
 
+        /// <summary>A project language (LCID 1031 at language index 1) and the pumps' multi-language description mapped to it.</summary>
+        public void AddLanguage()
+        {
+            Language german = new Language { UID = Guid.NewGuid(), Environment = Environment, OrderID = 1 };
+            Login.Project.AddRelation(ComosNames.LANGUAGE_RELATION, german);
+            Login.Project.GetRelationDataObject(ComosNames.LANGUAGE_RELATION, german).TrySetValue(ComosNames.LCID, "1031");
+            ComosMetaProxyProperty description = (ComosMetaProxyProperty)ComosMetaProxyProperty.SystemMetaClass(Environment).CreateNewInstance();
+            description.Name = ComosNames.MultiLanguageDescription;
+            description.PropertyType = PropertyTypes.String;
+            description.MultiLanguage = true;
+            description.Save();
+            MetaProxy.AddMetaProxyProperty(description, ProxyUpdateModes.Update);
+            MetaProxy.Save();
+        }
+
         public Comos.ComosServer Server { get; }
         public TestHost Host { get; }
         public CYVIVEXEnvironment Environment { get { return Host.Environment; } }
@@ -309,9 +324,20 @@ namespace CYVIVEX.Tests
         {
             using (ComosScene scene = new ComosScene(ProxyUpdateModes.UseCYVIVEX))
             {
+                // The language read runs on the same proxies after the device read.
+                scene.AddLanguage();
                 Pump first = scene.NewPump("P-101", "5 bar");
                 Pump second = scene.NewPump("P-102", "6 bar");
                 scene.Run(InterfaceUpdateModes.Export);
+                // K-601 registered from COMOS and read into content before; later changed in COMOS only.
+                Comos.ComosObject registered = scene.Server.Add(new Comos.ComosObject { ProjectUID = ComosScene.PROJECT, Name = "K-601", OwnerUID = scene.Owner.UID, CDeviceUID = scene.CDevice.UID });
+                registered.Spec(ComosScene.PRESSURE).Value = "300 m3/h";
+                Proxy fromComos = scene.Environment.GetProxyManager().FindOrPrepareProxy(scene.MetaProxy, new IExternalPrimaryKey[] { new ExternalPrimaryKey<string>(ComosNames.UID, registered.UID) });
+                fromComos.ImportStatus = ProxyImportStatus.ReadSucceeded;
+                fromComos.Save();
+                scene.Run(InterfaceUpdateModes.Import);
+                scene.Run(InterfaceUpdateModes.ImportNN);
+                registered.Spec(ComosScene.PRESSURE).Value = "310 m3/h";
                 foreach (Pump pump in new[] { first, second })
                 {
                     ComosProxy proxy = scene.ProxyOf(pump);
@@ -329,6 +355,10 @@ namespace CYVIVEX.Tests
                 Assert.Equal(ProxyImportStatus.Conflict, scene.ProxyOf(first).ImportStatus);
                 Assert.Equal("5 bar", scene.Server.Get(scene.ProxyOf(first).ComosUID).Spec(ComosScene.PRESSURE).Value);
                 Assert.Equal("6 bar", scene.Server.Get(scene.ProxyOf(second).ComosUID).Spec(ComosScene.PRESSURE).Value);
+                Assert.NotEqual(ProxyImportStatus.Conflict, fromComos.ImportStatus);
+                scene.Run(InterfaceUpdateModes.ImportNN);
+                Assert.True(fromComos.Target.TryGetPropertyValue("PRESSURE", out string flow));
+                Assert.Equal("310 m3/h", flow);
             }
         }
 

@@ -222,9 +222,10 @@ namespace CYVIVEX.CUI.Processors
                         });
                     }
 
-                    // A conflict takes priority; without one, saved proxies become Success and
-                    // unsaved ones New.
-                    updateInfoBase.Proxy.ImportStatus = (isConflict) ? ProxyImportStatus.Conflict : updateInfoBase.Proxy.IsSaved() ? ProxyImportStatus.Success : ProxyImportStatus.New;
+                    // A conflict takes priority, also one an earlier processor of the same read
+                    // found (the language read runs after the device read); without one, saved
+                    // proxies become Success and unsaved ones New.
+                    updateInfoBase.Proxy.ImportStatus = (isConflict || updateInfoBase.Proxy.ImportStatus == ProxyImportStatus.Conflict) ? ProxyImportStatus.Conflict : updateInfoBase.Proxy.IsSaved() ? ProxyImportStatus.Success : ProxyImportStatus.New;
                     result.Add(new ProxyUpdateInformation(updateInfoBase.Proxy) { Successfull = true, Status = updateInfoBase.Proxy.ImportStatus });
                 }
             }
@@ -291,6 +292,11 @@ namespace CYVIVEX.CUI.Processors
                 // value locally.
                 updateComos = proxyUpdateInfo.UpdateMode == ProxyUpdateModes.UseCYVIVEX;
                 proxyUpdateInfo.ResolveConflict();
+            }
+            else if (proxyUpdateInfo.ValueChanged())
+            {
+                // COMOS's value goes into CYVIVEX, so it is the value last exchanged from now on.
+                proxyUpdateInfo.TakeComosValue();
             }
         }
 

@@ -30,6 +30,11 @@ namespace CYVIVEX.CUI.Processors
 
 		void ResolveConflict();
 
+		/// <summary>
+		/// COMOS's value is taken: the export side gets the import value.
+		/// </summary>
+		void TakeComosValue();
+
 		string ComosValue { get; }
 		string CYVIVEXValue { get; }
 

@@ -173,6 +173,19 @@ namespace CYVIVEX.CUI.Processors
             }
         }
 
+        public virtual void TakeComosValue()
+        {
+            ExportValue = ImportValue;
+            if (!LanguageIndex.HasValue)
+            {
+                Proxy.TrySetExportValue(PropertyName, ImportValue);
+            }
+            else
+            {
+                Proxy.TrySetExportValue(PropertyName, LanguageIndex.Value, ImportValue);
+            }
+        }
+
         public virtual string ComosValue => CompareValue == null ? "null" : string.Format("{0}", CompareValue);
 
         public virtual string CYVIVEXValue => ExportValue == null ? "null" : string.Format("{0}", ExportValue);
