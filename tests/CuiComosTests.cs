@@ -116,6 +116,21 @@ namespace CYVIVEX.Tests
             return metaClass;
         }
 
+        /// <summary>A project language (LCID 1031 at language index 1) and the pumps' multi-language description mapped to it.</summary>
+        public void AddLanguage()
+        {
+            Language german = new Language { UID = Guid.NewGuid(), Environment = Environment, OrderID = 1 };
+            Login.Project.AddRelation(ComosNames.LANGUAGE_RELATION, german);
+            Login.Project.GetRelationDataObject(ComosNames.LANGUAGE_RELATION, german).TrySetValue(ComosNames.LCID, "1031");
+            ComosMetaProxyProperty description = (ComosMetaProxyProperty)ComosMetaProxyProperty.SystemMetaClass(Environment).CreateNewInstance();
+            description.Name = ComosNames.MultiLanguageDescription;
+            description.PropertyType = PropertyTypes.String;
+            description.MultiLanguage = true;
+            description.Save();
+            MetaProxy.AddMetaProxyProperty(description, ProxyUpdateModes.Update);
+            MetaProxy.Save();
+        }
+
         public Comos.ComosServer Server { get; }
         public TestHost Host { get; }
         public CYVIVEXEnvironment Environment { get { return Host.Environment; } }
@@ -203,6 +218,7 @@ namespace CYVIVEX.Tests
                 Assert.Equal("P-101", created.Name);
                 Assert.Equal(scene.Owner.UID, created.OwnerUID);
                 Assert.Equal(scene.CDevice.UID, created.CDeviceUID);
+                Assert.Equal("5 bar", created.Spec(ComosScene.PRESSURE).Value);
 
                 pump.TrySetValue("PRESSURE", "7 bar");
                 pump.TrySetValue(ComosNames.Description, "Feed pump");
@@ -241,8 +257,27 @@ namespace CYVIVEX.Tests
                 device.Spec(ComosScene.PRESSURE).Value = "9 bar";
                 device.Description = "Main pump";
                 scene.Server.Touch(device);
+
+                // A native document read before: its revisions with at least three elements become revision proxies.
+                Comos.ComosObject document = scene.Server.Add(new Comos.ComosObject { ProjectUID = ComosScene.PROJECT, Name = "D-1", SystemType = 29, OwnerUID = scene.Owner.UID });
+                DateTime created = new DateTime(2024, 5, 6, 7, 8, 9, DateTimeKind.Utc);
+                Comos.Revision revision = new Comos.Revision { UID = scene.Server.NewUID(29), Name = "A" };
+                for (int i = 2; i >= 0; i--) revision.Elements.Add(new Comos.RevisionElement { Created = created.AddDays(-i) });
+                document.Revisions.Add(revision);
+                document.Revisions.Add(new Comos.Revision { UID = scene.Server.NewUID(29), Name = "B", Elements = { new Comos.RevisionElement { Created = created } } });
+                ComosMetaProxy documents = (ComosMetaProxy)scene.Factory.MetaClass(GuidUtility.COMOS_NATIVE_DOCUMENT_PROXY).CreateNewDerivate(Guid.NewGuid());
+                documents.Save();
+                scene.Admin.AddRelation("SYSREL_INTERFACE_ADMIN_METAPROXY", documents);
+                Proxy documentProxy = scene.Environment.GetProxyManager().FindOrPrepareProxy(documents, new IExternalPrimaryKey[] { new ExternalPrimaryKey<string>(ComosNames.UID, document.UID) });
+                documentProxy.ImportStatus = ProxyImportStatus.ReadSucceeded;
+                documentProxy.Save();
+
                 scene.Admin.RuntimeType = typeof(FullImportExecution);
                 scene.Run(InterfaceUpdateModes.ImportNN);
+                ComosRevisionProxy revisionProxy = Assert.Single(ComosRevisionProxy.SystemMetaClass(scene.Environment).AllInstances().OfType<ComosRevisionProxy>());
+                Assert.Equal(revision.UID, revisionProxy.ComosUID);
+                Assert.Equal(document.UID, revisionProxy.GetComosOwner(ComosProxy.ImportDirection.Import));
+                Assert.Equal(created, revisionProxy.GetComosCTS(ComosProxy.ImportDirection.Import));
 
                 Assert.True(proxy.TryGetImportValue("PRESSURE", out string pressure, out _));
                 Assert.Equal("9 bar", pressure);
@@ -289,9 +324,20 @@ namespace CYVIVEX.Tests
         {
             using (ComosScene scene = new ComosScene(ProxyUpdateModes.UseCYVIVEX))
             {
+                // The language read runs on the same proxies after the device read.
+                scene.AddLanguage();
                 Pump first = scene.NewPump("P-101", "5 bar");
                 Pump second = scene.NewPump("P-102", "6 bar");
                 scene.Run(InterfaceUpdateModes.Export);
+                // K-601 registered from COMOS and read into content before; later changed in COMOS only.
+                Comos.ComosObject registered = scene.Server.Add(new Comos.ComosObject { ProjectUID = ComosScene.PROJECT, Name = "K-601", OwnerUID = scene.Owner.UID, CDeviceUID = scene.CDevice.UID });
+                registered.Spec(ComosScene.PRESSURE).Value = "300 m3/h";
+                Proxy fromComos = scene.Environment.GetProxyManager().FindOrPrepareProxy(scene.MetaProxy, new IExternalPrimaryKey[] { new ExternalPrimaryKey<string>(ComosNames.UID, registered.UID) });
+                fromComos.ImportStatus = ProxyImportStatus.ReadSucceeded;
+                fromComos.Save();
+                scene.Run(InterfaceUpdateModes.Import);
+                scene.Run(InterfaceUpdateModes.ImportNN);
+                registered.Spec(ComosScene.PRESSURE).Value = "310 m3/h";
                 foreach (Pump pump in new[] { first, second })
                 {
                     ComosProxy proxy = scene.ProxyOf(pump);
@@ -309,6 +355,10 @@ namespace CYVIVEX.Tests
                 Assert.Equal(ProxyImportStatus.Conflict, scene.ProxyOf(first).ImportStatus);
                 Assert.Equal("5 bar", scene.Server.Get(scene.ProxyOf(first).ComosUID).Spec(ComosScene.PRESSURE).Value);
                 Assert.Equal("6 bar", scene.Server.Get(scene.ProxyOf(second).ComosUID).Spec(ComosScene.PRESSURE).Value);
+                Assert.NotEqual(ProxyImportStatus.Conflict, fromComos.ImportStatus);
+                scene.Run(InterfaceUpdateModes.ImportNN);
+                Assert.True(fromComos.Target.TryGetPropertyValue("PRESSURE", out string flow));
+                Assert.Equal("310 m3/h", flow);
             }
         }
 
