@@ -69,16 +69,7 @@ namespace CYVIVEX.CUI.Processors
                 // On export, the import value is copied into the export side.
                 if (UpdateMode == ProxyUpdateModes.Export)
                 {
-                    if (!LanguageIndex.HasValue)
-                    {
-                        Proxy.TrySetExportValue(PropertyName, ImportValue);
-                    }
-                    else
-                    {
-                        Proxy.TrySetExportValue(PropertyName, LanguageIndex.Value, ImportValue);
-                    }
-
-                    ExportValue = ImportValue;
+                    TakeComosValue();
                 }
             }
         }
