@@ -95,7 +95,7 @@ namespace CYVIVEX.CUI
    /// </summary>
    public System.IO.Stream GetContentAsStream(out string fileName)
    {
-     if (this.Target != null)
+     if (this.Target is DocumentClass)
      {
        var doc = this.Target as DocumentClass;
        if (doc.IsLocalDoc)
