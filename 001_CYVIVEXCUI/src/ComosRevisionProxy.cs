@@ -46,11 +46,11 @@ namespace CYVIVEX.CUI
         }
 
         /// <summary>
-        /// Uses its own login first, then the document's. This internal method hides the base one
-        /// rather than overriding it, so calls through a ComosProxy reference skip the document
+        /// Uses its own login first, then the document's. This method overrides the base one,
+        /// so calls through a ComosProxy reference also use the document
         /// fallback.
         /// </summary>
-        internal virtual ComosLogin GetServiceLogin()
+        public override ComosLogin GetServiceLogin()
         {
             var login = GetComosLogin();
             if (login == null)
