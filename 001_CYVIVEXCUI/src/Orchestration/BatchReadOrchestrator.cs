@@ -29,13 +29,17 @@ namespace CYVIVEX.CUI.Orchestration
                     List<Proxy> importProxies = new List<Proxy>();                    
 
                     // With no explicit proxies, the prior execution's follow-ups are used; if both
-                    // are missing, proxies is null and the loop below throws.
+                    // are missing, there is nothing to read and null is returned.
                     if (!TryLoadProxies(asm.Proxies, environment, out List<Proxy> proxies))
                     {
                         if (this.PriorExecution != null)
                         {
                             proxies = CreateFollowUpProxyList(this.PriorExecution);
                         }
+                    }
+                    if (proxies == null)
+                    {
+                        return null;
                     }
 
                     foreach (Proxy proxy in proxies)
