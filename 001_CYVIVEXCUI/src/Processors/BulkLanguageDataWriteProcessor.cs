@@ -105,8 +105,8 @@ namespace CYVIVEX.CUI.Processors
 
             if (info != null && info.ValueUpdated(value))
             {
-                // This overload takes no language index.
-                proxy.TrySetImportValue(propertyName, value, timeStamp);
+                // This overload writes to the configured language index.
+                proxy.TrySetImportValue(propertyName, CyvivexLanguageIndex, value, timeStamp);
                 info.Refresh();
             }
 
