@@ -161,17 +161,18 @@ namespace CYVIVEX.CUI.Processors
 
         /// <summary>
         /// The first lookup matches a device UID against the standardized keys built in the
-        /// constructor. If that fails, the loop compares the raw ComosUID of every proxy, so its
+        /// constructor. If that fails, the loop compares the standardized ComosUID of every proxy, so its
         /// cost grows with the number of proxies.
         /// </summary>
         protected bool TryGetProxy(BulkDeviceResponse item, out ComosProxy proxy)
         {
-            if (Proxies.TryGetValue(item.UID, out proxy))
+            string standardizedUID = ComosNames.StandardizeComosUID(item.UID);
+            if (Proxies.TryGetValue(standardizedUID, out proxy))
                 return true;
             // UIDs of old ComosProxies might be stored with or without '{' and '}'.
             foreach (var comosProxy in Proxies.Values)
             {
-                if (comosProxy.ComosUID != null && comosProxy.ComosUID.Equals(item.UID))
+                if (comosProxy.ComosUID != null && String.Equals(ComosNames.StandardizeComosUID(comosProxy.ComosUID), standardizedUID))
                 {
                     proxy = comosProxy;
                     return true;
