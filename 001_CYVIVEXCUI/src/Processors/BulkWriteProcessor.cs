@@ -494,19 +494,18 @@ namespace CYVIVEX.CUI.Processors
 				if (InterfaceInformation.ProcessName)
 				{
 					ManageConflictForStandardProperty((ProxyPropertyWriteInfo<string>)proxyInfo.Name, proxyInfo.Proxy, ComosNames.Name, out name, out bool conflictName);
-					// Only conflicts set valueChanged here, so a plain local change without
-					// conflict leaves the object at NoUpdate unless another property conflicts.
-					valueChanged |= conflictName;
+					// A name that is sent or that conflicts marks the object as changed.
+					valueChanged |= conflictName || name != null;
 				}
 				if (InterfaceInformation.ProcessLabel)
 				{
 					ManageConflictForStandardProperty((ProxyPropertyWriteInfo<string>)proxyInfo.Label, proxyInfo.Proxy, ComosNames.Label, out label, out bool conflictLabel);
-					valueChanged |= conflictLabel;
+					valueChanged |= conflictLabel || label != null;
 				}
 				if (InterfaceInformation.ProcessDescription)
 				{
 					ManageDescriptionConflict((ProxyPropertyWriteInfo<string>)proxyInfo.Description, proxyInfo.Proxy, out description, out bool conflictDescription);
-					valueChanged |= conflictDescription;
+					valueChanged |= conflictDescription || description != null;
 				}
 
 				Dictionary<string, BulkUpdateSpecResponse> specificationResponses = new Dictionary<string, BulkUpdateSpecResponse>();
@@ -516,7 +515,7 @@ namespace CYVIVEX.CUI.Processors
 					foreach (IProxyPropertyUpdateInfo property in propertyInfo)
 					{
 						ManageConflictForStandardProperty(property, proxyInfo.Proxy, property.NestedName, out bool pValueChanged, out bool pConflict);
-						valueChanged |= pConflict;
+						valueChanged |= pValueChanged;
 
 						if (pValueChanged)
 						{
