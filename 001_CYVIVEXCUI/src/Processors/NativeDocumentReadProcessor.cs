@@ -196,9 +196,9 @@ namespace CYVIVEX.CUI.Processors
                 proxy.SetComosOwner(ComosProxy.ImportDirection.Import, documentProxy.ComosUID);
                 // The creation stamp is taken from the last element of the revision.
                 proxy.SetComosCTS(ComosProxy.ImportDirection.Import, revision.Elements.Last().Created, null);
-                // New revision proxies are saved with Error status; the result entry reports that
-                // status while still marking it successful.
-                proxy.ImportStatus = ProxyImportStatus.Error;
+                // New revision proxies are saved with New status; the result entry reports that
+                // status.
+                proxy.ImportStatus = ProxyImportStatus.New;
                 proxy.Save();
             }
 
