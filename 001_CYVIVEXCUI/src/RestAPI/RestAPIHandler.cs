@@ -53,18 +53,24 @@ namespace CYVIVEX.CUI.RestAPI {
 
         public static RestAPIHandler GetInstance(string url, string userName, string password, bool preAuthenticate) {
             RestAPIHandler rtVal = null;
-            // The key mixes the hashes of url, user name and password with a factor of 23, so two
-            // different triples can collide and share one handler. The preAuthenticate flag is not
-            // part of the key, so a later call with a different flag gets the existing handler.
+            // The key mixes the hashes of url, user name and password with a factor of 23. When two
+            // different triples collide, the next free key is probed, so they never share a handler.
+            // The preAuthenticate flag is not part of the key, so a later call with a different flag
+            // gets the existing handler.
             int hash = url.GetHashCode() * 23 * 23
                         + userName.GetHashCode() * 23
                         + password.GetHashCode();
+            Tuple<string, string, string> key = Tuple.Create(url, userName, password);
 
             // Lookup and insert happen under one lock, so concurrent callers with the same key
             // receive the same instance.
             lock (m_instancesLock) {
-                if (!m_instances.TryGetValue(hash, out rtVal)) {
+                while (m_instances.TryGetValue(hash, out rtVal) && !key.Equals(rtVal.m_key)) {
+                    hash++;
+                }
+                if (rtVal == null) {
                     rtVal = new RestAPIHandler(url, userName, password, preAuthenticate);
+                    rtVal.m_key = key;
                     m_instances.Add(hash, rtVal);
                 }
             }
@@ -76,6 +82,8 @@ namespace CYVIVEX.CUI.RestAPI {
         }
 
         RestAPIServiceWrapper m_restAPI;
+
+        private Tuple<string, string, string> m_key;
 
         LoginResponse m_loginResult = null;
 
