@@ -77,13 +77,13 @@ namespace CYVIVEX.DALVAVO.Actions
             new ColumnDefinition{Name = "eFinish", ReadType = ImportType.Date, WriteType = ExportType.Date},
             new ColumnDefinition{Name = "lStart", ReadType = ImportType.Date, WriteType = ExportType.Date},
             new ColumnDefinition{Name = "lFinish", ReadType = ImportType.Date, WriteType = ExportType.Date},
-            new ColumnDefinition{Name = "Number", ReadType = ImportType.String, WriteType = ExportType.Date},
-            new ColumnDefinition{Name = "NormalDuration", ReadType = ImportType.String, WriteType = ExportType.Date},
-            new ColumnDefinition{Name = "Work", ReadType = ImportType.String, WriteType = ExportType.Date},
-            new ColumnDefinition{Name = "CoordinateLong", ReadType = ImportType.String, WriteType = ExportType.Date},
-            new ColumnDefinition{Name = "CoordinateLat", ReadType = ImportType.String, WriteType = ExportType.Date},
-            new ColumnDefinition{Name = "CoordinateAltitude", ReadType = ImportType.String, WriteType = ExportType.Date},
-            new ColumnDefinition{Name = "Quantity", ReadType = ImportType.String, WriteType = ExportType.Date},
+            new ColumnDefinition{Name = "Number", ReadType = ImportType.String, WriteType = ExportType.String},
+            new ColumnDefinition{Name = "NormalDuration", ReadType = ImportType.String, WriteType = ExportType.String},
+            new ColumnDefinition{Name = "Work", ReadType = ImportType.String, WriteType = ExportType.String},
+            new ColumnDefinition{Name = "CoordinateLong", ReadType = ImportType.String, WriteType = ExportType.String},
+            new ColumnDefinition{Name = "CoordinateLat", ReadType = ImportType.String, WriteType = ExportType.String},
+            new ColumnDefinition{Name = "CoordinateAltitude", ReadType = ImportType.String, WriteType = ExportType.String},
+            new ColumnDefinition{Name = "Quantity", ReadType = ImportType.String, WriteType = ExportType.String},
         };
         
         /// <summary>
