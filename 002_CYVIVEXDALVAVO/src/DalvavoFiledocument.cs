@@ -291,9 +291,12 @@ namespace CYVIVEX.DALVAVO
 		}
         public void AssignProject(Project prj)
         {
-            // Because of the "as" cast, any project that is not a TurnaroundProject clears the
-            // link to null.
-            this.LK_PROJECT_TURNAROUND = prj as TurnaroundProject;
+            // An engineering project sets the engineering link. Because of the "as" cast, any other
+            // project that is not a TurnaroundProject clears the turnaround link to null.
+            if (prj is EngineeringProject)
+                this.LK_PROJECT_ENGINEERING = (EngineeringProject)prj;
+            else
+                this.LK_PROJECT_TURNAROUND = prj as TurnaroundProject;
         }
         protected virtual void PopulateKeyValue()
         {
