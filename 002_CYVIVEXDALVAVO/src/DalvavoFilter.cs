@@ -291,9 +291,12 @@ namespace CYVIVEX.DALVAVO
 		}
 		public void AssignProject(Project prj)
         {
-            // This sets the turnaround link and not LK_PROJECT. A project that is not a
-            // TurnaroundProject clears the link.
-            this.LK_PROJECT_TURNAROUND = prj as TurnaroundProject;
+            // This sets the engineering or turnaround link and not LK_PROJECT. A project that is
+            // neither clears the turnaround link.
+            if (prj is EngineeringProject)
+                this.LK_PROJECT_ENGINEERING = (EngineeringProject)prj;
+            else
+                this.LK_PROJECT_TURNAROUND = prj as TurnaroundProject;
         }
     }
 }
