@@ -343,7 +343,7 @@ namespace CYVIVEX.DALVAVO
 
         public virtual void DoCompleteOperationNumber()
         {
-            string opNumber = MP_OPERATION_NUMBER;
+            string opNumber = MP_OPERATION_NUMBER ?? "";
             string fourZeroes = "0000";
             WorkOrder wo = this.WorkOrder;
             if (wo != null)
