@@ -601,7 +601,7 @@ namespace CYVIVEX.DALVAVO
         public override IEnumerable<GroupRight> CustomGroupRights(IEnumerable<GroupRight> defaultRights)
         {
             // When a turnaround project is linked, the default rights are not merged but replaced
-            // entirely by read and write rights for the two groups.
+            // entirely by read rights for the read group and read and write rights for the wallpaper write group.
             if (LK_PROJECT_TURNAROUND != null)
             {
                 List<GroupRight> rights = new List<GroupRight>();
@@ -609,7 +609,7 @@ namespace CYVIVEX.DALVAVO
                 UserGroup ug = GetUserGroup(UserGroupType.ReadProject);
                 UserGroup ugWPW = GetUserGroup(UserGroupType.WallpaperWrite);
 
-                AddUserRights(rights, ug, Kernel.UserRights.Read | Kernel.UserRights.Write);
+                AddUserRights(rights, ug, Kernel.UserRights.Read);
                 AddUserRights(rights, ugWPW, Kernel.UserRights.Read | Kernel.UserRights.Write);
 
                 return rights.ToArray();
