@@ -84,9 +84,16 @@ namespace CYVIVEX.DALVAVO
 
         public void AssignProject(Project prj)
         {
-            // Any project that is not a turnaround project clears the link instead of setting it,
-            // and the engineering link is left as it is.
-            LK_PROJECT_TURNAROUND = prj as TurnaroundProject;
+            // An engineering project sets the engineering link; any other project sets the turnaround link.
+            EngineeringProject engPrj = prj as EngineeringProject;
+            if (engPrj != null)
+            {
+                LK_PROJECT_ENGINEERING = engPrj;
+            }
+            else
+            {
+                LK_PROJECT_TURNAROUND = prj as TurnaroundProject;
+            }
         }
 
         #endregion
