@@ -694,7 +694,7 @@ namespace CYVIVEX.DALVAVO
                     // Unlike the other queries, this one uses DateValidity.All rather than
                     // Current.
                     icon.VALIDITY = (int)DateValidity.All;
-                    icon.IS_TEMPLATE = 0;
+                    icon.IS_TEMPLATE = 10; // No
 
                     var metaPropertyUIDs = new List<Guid>
                     {
