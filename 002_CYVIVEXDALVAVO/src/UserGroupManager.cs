@@ -57,7 +57,8 @@ namespace CYVIVEX.DALVAVO
         {
             lock (m_cacheLock)
             {
-                CYVIVEXList<BaseClass> references = Project.ReferencedByObjects(MobileUserGroup.SystemMetaClass(Environment), "LK_PROJECT_TURNAROUND");
+                string linkName = Project is EngineeringProject ? "LK_PROJECT_ENGINEERING" : "LK_PROJECT_TURNAROUND";
+                CYVIVEXList<BaseClass> references = Project.ReferencedByObjects(MobileUserGroup.SystemMetaClass(Environment), linkName);
                 foreach (MobileUserGroup obj in references)
                 {
                     UserGroupType type = obj.GroupType;
@@ -255,9 +256,12 @@ namespace CYVIVEX.DALVAVO
             InitializeIfNeeded();
             group = null;
             
-            if (m_groups.TryGetValue(type, out group))
+            lock (m_cacheLock)
             {
-                return true;
+                if (m_groups.TryGetValue(type, out group))
+                {
+                    return true;
+                }
             }
             return false;
         }
