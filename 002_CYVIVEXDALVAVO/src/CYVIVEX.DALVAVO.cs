@@ -830,11 +830,15 @@ namespace CYVIVEX.DALVAVO
 		}
 
 		/// <summary>
-		/// Only a turnaround project is stored; any other project type sets the link to null.
+		/// An engineering project sets the engineering link; any other project type sets the
+		/// turnaround link, to null when it is no turnaround project.
 		/// </summary>
 		public void AssignProject(CYVIVEX.DALVAVO.Project prj)
 		{
-			this.LK_PROJECT_TURNAROUND = prj as CYVIVEX.DALVAVO.TurnaroundProject;
+			if (prj is CYVIVEX.DALVAVO.EngineeringProject)
+				this.LK_PROJECT_ENGINEERING = (CYVIVEX.DALVAVO.EngineeringProject)prj;
+			else
+				this.LK_PROJECT_TURNAROUND = prj as CYVIVEX.DALVAVO.TurnaroundProject;
 		}
 		
 		/// <summary>

@@ -167,7 +167,10 @@ namespace CYVIVEX.DALVAVO
         /// </summary>
         public void AssignProject(Project prj)
         {
-            this.LK_PROJECT_TURNAROUND = prj as TurnaroundProject;
+            if (prj is EngineeringProject)
+                this.LK_PROJECT_ENGINEERING = (EngineeringProject)prj;
+            else
+                this.LK_PROJECT_TURNAROUND = prj as TurnaroundProject;
         }
 
         public void ManageProjectRelatedLinks()

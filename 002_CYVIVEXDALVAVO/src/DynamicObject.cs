@@ -33,7 +33,7 @@ namespace CYVIVEX.DALVAVO
 		/// Only turnaround projects are stored; an engineering or other project gives null here and
 		/// clears any existing turnaround link.
 		/// </summary>
-		public void AssignProject(Project prj) { this.LK_PROJECT_TURNAROUND = prj as TurnaroundProject; }
+		public void AssignProject(Project prj) { if (prj is EngineeringProject) this.LK_PROJECT_ENGINEERING = (EngineeringProject)prj; else this.LK_PROJECT_TURNAROUND = prj as TurnaroundProject; }
 		#endregion
 
     	#region Properties

@@ -54,7 +54,7 @@ namespace CYVIVEX.DALVAVO
 		/// <summary>
 		/// Only a turnaround project is kept; any other project clears the turnaround link.
 		/// </summary>
-		public void AssignProject(Project prj) { this.LK_PROJECT_TURNAROUND = prj as TurnaroundProject; }
+		public void AssignProject(Project prj) { if (prj is EngineeringProject) this.LK_PROJECT_ENGINEERING = (EngineeringProject)prj; else this.LK_PROJECT_TURNAROUND = prj as TurnaroundProject; }
 		#endregion
 	}
 }

@@ -531,7 +531,10 @@ namespace CYVIVEX.DALVAVO
         /// </summary>
         public void AssignProject(Project prj)
         {
-            LK_PROJECT_TURNAROUND = prj as TurnaroundProject;
+            if (prj is EngineeringProject)
+                LK_PROJECT_ENGINEERING = (EngineeringProject)prj;
+            else
+                LK_PROJECT_TURNAROUND = prj as TurnaroundProject;
         }
         #endregion IProjectMember
 

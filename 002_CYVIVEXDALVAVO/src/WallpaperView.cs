@@ -50,9 +50,12 @@ namespace CYVIVEX.DALVAVO
         /// <param name="prj">The Project</param>
         public void AssignProject(Project prj)
         {
-            // Passing a non-turnaround project, or null, clears the turnaround link instead of
-            // throwing.
-            this.LK_PROJECT_TURNAROUND = prj as TurnaroundProject;
+            // An engineering project sets the engineering link; any other project, or null, sets
+            // the turnaround link, clearing it instead of throwing when it is no turnaround project.
+            if (prj is EngineeringProject)
+                this.LK_PROJECT_ENGINEERING = (EngineeringProject)prj;
+            else
+                this.LK_PROJECT_TURNAROUND = prj as TurnaroundProject;
         }
 
         /// <summary>
