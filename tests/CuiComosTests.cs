@@ -219,6 +219,7 @@ namespace CYVIVEX.Tests
                 Assert.Equal(scene.Owner.UID, created.OwnerUID);
                 Assert.Equal(scene.CDevice.UID, created.CDeviceUID);
                 Assert.Equal("5 bar", created.Spec(ComosScene.PRESSURE).Value);
+                Assert.Equal(ProxyExportStatus.Processed, proxy.ExportStatus);
 
                 pump.TrySetValue("PRESSURE", "7 bar");
                 pump.TrySetValue(ComosNames.Description, "Feed pump");
@@ -278,6 +279,7 @@ namespace CYVIVEX.Tests
                 Assert.Equal(revision.UID, revisionProxy.ComosUID);
                 Assert.Equal(document.UID, revisionProxy.GetComosOwner(ComosProxy.ImportDirection.Import));
                 Assert.Equal(created, revisionProxy.GetComosCTS(ComosProxy.ImportDirection.Import));
+                Assert.Equal(ProxyImportStatus.New, revisionProxy.ImportStatus);
 
                 Assert.True(proxy.TryGetImportValue("PRESSURE", out string pressure, out _));
                 Assert.Equal("9 bar", pressure);

@@ -80,6 +80,9 @@ namespace CYVIVEX.Tests
                 LocalClient.JITRead(new List<ContentClass> { first }, scene.Admin);
                 Drain(scene);
                 Assert.Equal("9 bar", Pressure(first));
+
+                // A batch read that names no proxies and follows no execution reads nothing.
+                Assert.Null(new BatchReadOrchestrator().ApplyService(new ServiceParameter { RestAPIInterfaceAdmin = scene.Admin.UID }, scene.Environment));
             }
         }
 

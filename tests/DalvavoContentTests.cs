@@ -181,6 +181,8 @@ namespace CYVIVEX.Tests
                 Assert.Equal(new[] { "ManualLogin:asmith", "ManualLogin:jdoe", "NfcLogin:N1", "WebLogin:asmith", "WebLogin:jdoe" }, Members(project.GetUserGroup(UserGroupType.WallpaperWrite)));
                 Assert.Equal(new[] { "MobileLogin:jdoe", "WebLogin:jdoe" }, Members(project.GetUserGroup(UserGroupType.WriteProgress)));
                 Assert.Equal("G10", project.GetUserGroup(UserGroupType.WriteProgress).Name);
+                // the project's readers may only read it, its wallpaper writers also write it
+                Assert.Equal(new[] { (int)UserRights.Read, (int)(UserRights.Read | UserRights.Write) }, project.CustomGroupRights(null).Select(r => r.Right));
             }
         }
 
