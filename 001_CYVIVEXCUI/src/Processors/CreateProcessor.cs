@@ -95,7 +95,7 @@ namespace CYVIVEX.CUI.Processors
 
         /// <summary>
         /// Creation needs both an owner and a name, and the proxy takes its UID, name, label and
-        /// description from the created object only when no warning came back.
+        /// description from the created object only when no error came back.
         /// </summary>
         protected bool CreationSingleProxy(ComosProxy proxy, CreationInfo infos, ref List<ProxyUpdateInformationBase> result)
         {
@@ -112,12 +112,12 @@ namespace CYVIVEX.CUI.Processors
 
             if (infos.Owner != null && !string.IsNullOrEmpty(infos.Name))
             {
-                string errorMessage;
-                string warnMessage;
+                string creationResponse;
+                string error;
 
-                var created = APIHandler.Create(DatabaseID, Project, Overlay, infos, out errorMessage, out warnMessage) as BulkDeviceResponse;
+                var created = APIHandler.Create(DatabaseID, Project, Overlay, infos, out creationResponse, out error);
 
-                if (created != null && warnMessage == null)
+                if (created != null && error == null)
                 {
                     conflictResolveSuccess = proxy.TrySetImportValue(ComosNames.UID, ComosNames.StandardizeComosUID(created.UID), System.DateTime.Now);
                     proxy.SetComosName(ComosProxy.ImportDirection.Import, created.Name, System.DateTime.Now);
@@ -130,8 +130,8 @@ namespace CYVIVEX.CUI.Processors
                     {
                         proxy.ExportStatus = ProxyExportStatus.SuccessSavedToComos;
 
-                        // A result entry is added only when errorMessage is non-null.
-                        if (errorMessage != null)
+                        // A result entry is added only when creationResponse is non-null.
+                        if (creationResponse != null)
                         {
                             result.Add(new ProxyExportInformation(proxy) { Successfull = true, Status = ProxyExportStatus.SuccessSavedToComos });
                         }
