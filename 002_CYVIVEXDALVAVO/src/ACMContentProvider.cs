@@ -525,9 +525,9 @@ namespace CYVIVEX.DALVAVO
         /// </summary>
         static private CYVIVEXClassList<ContextScope> CreateDocumentScopes(CYVIVEXEnvironment environment, DalvavoContext templateContext)
         {
-            CYVIVEXClassList<ContextScope> sourceScopes = new CYVIVEXClassList<ContextScope>();
-
             CYVIVEXClassList<ContextScope> creationEnabledScopes = new CYVIVEXClassList<ContextScope>();
+
+            CYVIVEXClassList<ContextScope> linkedScopes = new CYVIVEXClassList<ContextScope>();
 
             MetaClass scopeClass = environment.CYVIVEXDataFactory().MetaClass(GuidUtility.DALVAVO_DOCUMENT_SCOPE_UID);
             if (scopeClass != null)
@@ -546,7 +546,7 @@ namespace CYVIVEX.DALVAVO
                     AddScopeProperties(newScope5);
                 }
                 newScope5.Save();
-                sourceScopes.Add(newScope5);
+                creationEnabledScopes.Add(newScope5);
 
 
                 // HSE Document
@@ -559,7 +559,7 @@ namespace CYVIVEX.DALVAVO
                     AddScopeProperties(newScope6);
                 }
                 newScope6.Save();
-                creationEnabledScopes.Add(newScope6);
+                linkedScopes.Add(newScope6);
 
 
                 // PlotPlan
@@ -572,7 +572,7 @@ namespace CYVIVEX.DALVAVO
                     AddScopeProperties(newScope7);
                 }
                 newScope7.Save();
-                creationEnabledScopes.Add(newScope7);
+                linkedScopes.Add(newScope7);
 
 
                 // PReparation Document
@@ -585,7 +585,7 @@ namespace CYVIVEX.DALVAVO
                     AddScopeProperties(newScope8);
                 }
                 newScope8.Save();
-                creationEnabledScopes.Add(newScope8);
+                linkedScopes.Add(newScope8);
 
 
                 // Punchpoint Attachment
@@ -598,7 +598,7 @@ namespace CYVIVEX.DALVAVO
                     AddScopeProperties(newScope9);
                 }
                 newScope9.Save();
-                sourceScopes.Add(newScope9);
+                creationEnabledScopes.Add(newScope9);
 
 
                 // QuickAccess
@@ -611,7 +611,7 @@ namespace CYVIVEX.DALVAVO
                     AddScopeProperties(newScope12);
                 }
                 newScope12.Save();
-                creationEnabledScopes.Add(newScope12);
+                linkedScopes.Add(newScope12);
 
 
                 // Scopechange Attachment
@@ -624,7 +624,7 @@ namespace CYVIVEX.DALVAVO
                     AddScopeProperties(newScope13);
                 }
                 newScope13.Save();
-                sourceScopes.Add(newScope13);
+                creationEnabledScopes.Add(newScope13);
 
 
                 // SCurveDoc 
@@ -637,7 +637,7 @@ namespace CYVIVEX.DALVAVO
                     AddScopeProperties(newScope14);
                 }
                 newScope14.Save();
-                creationEnabledScopes.Add(newScope14); 
+                linkedScopes.Add(newScope14); 
 
 
                 // Timesheet
@@ -650,18 +650,16 @@ namespace CYVIVEX.DALVAVO
                     AddScopeProperties(newScope4);
                 }
                 newScope4.Save();
-                sourceScopes.Add(newScope4);
+                creationEnabledScopes.Add(newScope4);
             }
 
-            // The arguments are passed crosswise: the list named creationEnabledScopes goes in as
-            // plain scopes and sourceScopes goes in as the creation-enabled set. So the
-            // CREATIONENABLED flag is set on the timesheet, execution document and attachment
-            // scopes, not on the ones collected as creationEnabledScopes.
-            AddToSysrelContext(templateContext, creationEnabledScopes, sourceScopes);
+            // The CREATIONENABLED flag is set on the timesheet, execution document and attachment
+            // scopes, not on the ones that are only linked.
+            AddToSysrelContext(templateContext, linkedScopes, creationEnabledScopes);
 
             CYVIVEXClassList<ContextScope> returnList = new CYVIVEXClassList<ContextScope>();
+            returnList.AddRangeUnique(linkedScopes);
             returnList.AddRangeUnique(creationEnabledScopes);
-            returnList.AddRangeUnique(sourceScopes);
             return returnList;
         }
 
@@ -671,8 +669,8 @@ namespace CYVIVEX.DALVAVO
         /// </summary>
         static private CYVIVEXClassList<ContextScope> CreateContentScopes(CYVIVEXEnvironment environment, DalvavoContext templateContext)
         {
+            CYVIVEXClassList<ContextScope> linkedScopes = new CYVIVEXClassList<ContextScope>();
             CYVIVEXClassList<ContextScope> creationEnabledScopes = new CYVIVEXClassList<ContextScope>();
-            CYVIVEXClassList<ContextScope> sourceScopes = new CYVIVEXClassList<ContextScope>();
 
             MetaClass scopeClass = environment.CYVIVEXDataFactory().MetaClass(GuidUtility.DALVAVO_CONTENT_SCOPE_UID);
             if (scopeClass != null)
@@ -694,7 +692,7 @@ namespace CYVIVEX.DALVAVO
                 newScope1.AddRelation(relationship2, remainClass);
 
                 newScope1.Save();
-                sourceScopes.Add(newScope1);
+                creationEnabledScopes.Add(newScope1);
 
 
                 //PP_A
@@ -708,7 +706,7 @@ namespace CYVIVEX.DALVAVO
                 }
                 newScope10.AddRelation(relationship2, remainClass);
                 newScope10.Save();
-                sourceScopes.Add(newScope10);
+                creationEnabledScopes.Add(newScope10);
 
 
                 // PP_B
@@ -722,7 +720,7 @@ namespace CYVIVEX.DALVAVO
                 }
                 newScope11.AddRelation(relationship2, remainClass);
                 newScope11.Save();
-                sourceScopes.Add(newScope11);
+                creationEnabledScopes.Add(newScope11);
 
 
                 // PP_C
@@ -736,7 +734,7 @@ namespace CYVIVEX.DALVAVO
                 }
                 newScope15.AddRelation(relationship2, remainClass);
                 newScope15.Save();
-                sourceScopes.Add(newScope15);
+                creationEnabledScopes.Add(newScope15);
 
 
                 // PP_D
@@ -750,7 +748,7 @@ namespace CYVIVEX.DALVAVO
                 }
                 newScope16.AddRelation(relationship2, remainClass);
                 newScope16.Save();
-                sourceScopes.Add(newScope16);
+                creationEnabledScopes.Add(newScope16);
 
 
                 // ActivityCode
@@ -763,7 +761,7 @@ namespace CYVIVEX.DALVAVO
                     AddScopeProperties(newScope2);
                 }
                 newScope2.Save();
-                creationEnabledScopes.Add(newScope2);
+                linkedScopes.Add(newScope2);
 
 
                 // commissioningCode
@@ -776,7 +774,7 @@ namespace CYVIVEX.DALVAVO
                     AddScopeProperties(newScope3);
                 }
                 newScope3.Save();
-                creationEnabledScopes.Add(newScope3);
+                linkedScopes.Add(newScope3);
 
 
                 // commissioningWorkpackage
@@ -789,7 +787,7 @@ namespace CYVIVEX.DALVAVO
                     AddScopeProperties(newScope17);
                 }
                 newScope17.Save();
-                creationEnabledScopes.Add(newScope17);
+                linkedScopes.Add(newScope17);
 
 
                 // Company
@@ -802,7 +800,7 @@ namespace CYVIVEX.DALVAVO
                     AddScopeProperties(newScope4);
                 }
                 newScope4.Save();
-                creationEnabledScopes.Add(newScope4);
+                linkedScopes.Add(newScope4);
 
 
                 //Functionality
@@ -815,7 +813,7 @@ namespace CYVIVEX.DALVAVO
                     AddScopeProperties(newScope5);
                 }
                 newScope5.Save();
-                creationEnabledScopes.Add(newScope5);
+                linkedScopes.Add(newScope5);
 
 
                 //Filter
@@ -828,7 +826,7 @@ namespace CYVIVEX.DALVAVO
                     AddScopeProperties(newScope20);
                 }
                 newScope20.Save();
-                sourceScopes.Add(newScope20);
+                creationEnabledScopes.Add(newScope20);
 
 
                 //View
@@ -841,7 +839,7 @@ namespace CYVIVEX.DALVAVO
                     AddScopeProperties(newScope21);
                 }
                 newScope21.Save();
-                creationEnabledScopes.Add(newScope21);
+                linkedScopes.Add(newScope21);
 
 
                 //Operation
@@ -855,7 +853,7 @@ namespace CYVIVEX.DALVAVO
                 }
                 newScope6.AddRelation(relationship2, remainClass);
                 newScope6.Save();
-                sourceScopes.Add(newScope6);
+                creationEnabledScopes.Add(newScope6);
 
 
                 //Project
@@ -868,7 +866,7 @@ namespace CYVIVEX.DALVAVO
                     AddScopeProperties(newScope7);
                 }
                 newScope7.Save();
-                creationEnabledScopes.Add(newScope7);
+                linkedScopes.Add(newScope7);
 
 
                 //Work-Order
@@ -881,7 +879,7 @@ namespace CYVIVEX.DALVAVO
                     AddScopeProperties(newScope8);
                 }
                 newScope8.Save();
-                creationEnabledScopes.Add(newScope8);
+                linkedScopes.Add(newScope8);
 
 
                 //Icon
@@ -894,7 +892,7 @@ namespace CYVIVEX.DALVAVO
                     AddScopeProperties(newScope9);
                 }
                 newScope9.Save();
-                creationEnabledScopes.Add(newScope9);
+                linkedScopes.Add(newScope9);
 
 
                 //SubSystem
@@ -908,16 +906,16 @@ namespace CYVIVEX.DALVAVO
                 }
                 
                 newScope19.Save();
-                creationEnabledScopes.Add(newScope19);
+                linkedScopes.Add(newScope19);
             }
 
-            // Same crosswise call as in the document scopes: only the scopes gathered in
-            // sourceScopes (punchpoints, filters, operations) get CREATIONENABLED set to true.
-            AddToSysrelContext(templateContext, creationEnabledScopes, sourceScopes);
+            // Only the scopes gathered in creationEnabledScopes (punchpoints, filters, operations)
+            // get CREATIONENABLED set to true.
+            AddToSysrelContext(templateContext, linkedScopes, creationEnabledScopes);
 
             CYVIVEXClassList<ContextScope> returnList = new CYVIVEXClassList<ContextScope>();
+            returnList.AddRangeUnique(linkedScopes);
             returnList.AddRangeUnique(creationEnabledScopes);
-            returnList.AddRangeUnique(sourceScopes);
             return returnList;
         }
 
@@ -927,9 +925,9 @@ namespace CYVIVEX.DALVAVO
         /// </summary>
         static private CYVIVEXClassList<ContextScope> CreateInfrastructureScopes(CYVIVEXEnvironment environment, DalvavoContext templateContext)
         {
-            CYVIVEXClassList<ContextScope> creationEnabledScopes = new CYVIVEXClassList<ContextScope>();
+            CYVIVEXClassList<ContextScope> linkedScopes = new CYVIVEXClassList<ContextScope>();
 
-            CYVIVEXClassList<ContextScope> sourceScopes = new CYVIVEXClassList<ContextScope>();
+            CYVIVEXClassList<ContextScope> creationEnabledScopes = new CYVIVEXClassList<ContextScope>();
 
             MetaClass scopeClass = environment.CYVIVEXDataFactory().MetaClass(GuidUtility.DALVAVO_INFRA_SCOPE_UID);
             if (scopeClass != null)
@@ -947,7 +945,7 @@ namespace CYVIVEX.DALVAVO
                 }
                 
                 newScope3.Save();
-                creationEnabledScopes.Add(newScope3);
+                linkedScopes.Add(newScope3);
 
 
                 // dalvavoUser
@@ -960,17 +958,17 @@ namespace CYVIVEX.DALVAVO
                     AddScopeProperties(newScope7);
                 }
                 newScope7.Save();
-                sourceScopes.Add(newScope7);
+                creationEnabledScopes.Add(newScope7);
             }
 
-            // Same crosswise call again: the user scope is the one flagged creation-enabled here,
-            // while the customizing scope is only linked.
-            AddToSysrelContext(templateContext, creationEnabledScopes, sourceScopes);
+            // The user scope is the one flagged creation-enabled here, while the customizing scope
+            // is only linked.
+            AddToSysrelContext(templateContext, linkedScopes, creationEnabledScopes);
 
 
             CYVIVEXClassList<ContextScope> returnList = new CYVIVEXClassList<ContextScope>();
+            returnList.AddRangeUnique(linkedScopes);
             returnList.AddRangeUnique(creationEnabledScopes);
-            returnList.AddRangeUnique(sourceScopes);
             return returnList;
         }
 
@@ -980,7 +978,7 @@ namespace CYVIVEX.DALVAVO
         /// </summary>
         static private CYVIVEXClassList<ContextScope> CreateQueryScopes(CYVIVEXEnvironment environment, DalvavoContext templateContext)
         {
-            CYVIVEXClassList<ContextScope> creationEnabledScopes = new CYVIVEXClassList<ContextScope>();
+            CYVIVEXClassList<ContextScope> linkedScopes = new CYVIVEXClassList<ContextScope>();
 
             MetaClass scopeClass = environment.CYVIVEXDataFactory().MetaClass(GuidUtility.DALVAVO_QUERY_SCOPE_UID);
             if (scopeClass != null)
@@ -996,14 +994,14 @@ namespace CYVIVEX.DALVAVO
                 //Add Offline Query Classification
                 newScope.AddRelation("SYSREL_SCOPE_CLASSIFICATION", SystemDesignMetaClass.GetSystemClassification(environment, OfflineQueryClassification.GUID));
                 newScope.Save();
-                creationEnabledScopes.Add(newScope);
+                linkedScopes.Add(newScope);
             }
 
             // Passing null for the second list skips the CREATIONENABLED step, so the company
             // query scope is linked to the context without the flag.
-            AddToSysrelContext(templateContext, creationEnabledScopes, null);
+            AddToSysrelContext(templateContext, linkedScopes, null);
 
-            return creationEnabledScopes;
+            return linkedScopes;
         }
 
         /// <summary>
