@@ -182,8 +182,8 @@ namespace CYVIVEX.DALVAVO
         }
 
         /// <summary>
-        /// Only the turnaround link is set. A non-turnaround project casts to null and clears the
-        /// existing link without setting the engineering one.
+        /// An engineering project sets the engineering link; any other project sets the turnaround
+        /// link, to null when it is no turnaround project.
         /// </summary>
         public void AssignProject(Project prj)
         {

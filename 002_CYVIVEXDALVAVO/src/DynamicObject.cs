@@ -30,8 +30,8 @@ namespace CYVIVEX.DALVAVO
 		public EngineeringProject EngineeringProject { get { return this.LK_PROJECT_ENGINEERING; } }
 
 		/// <summary>
-		/// Only turnaround projects are stored; an engineering or other project gives null here and
-		/// clears any existing turnaround link.
+		/// An engineering project sets the engineering link; any other project sets the turnaround
+		/// link, to null when it is no turnaround project.
 		/// </summary>
 		public void AssignProject(Project prj) { if (prj is EngineeringProject) this.LK_PROJECT_ENGINEERING = (EngineeringProject)prj; else this.LK_PROJECT_TURNAROUND = prj as TurnaroundProject; }
 		#endregion

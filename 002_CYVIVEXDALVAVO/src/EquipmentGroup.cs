@@ -52,7 +52,7 @@ namespace CYVIVEX.DALVAVO
 		public EngineeringProject EngineeringProject { get { return this.LK_PROJECT_ENGINEERING; } }
 
 		/// <summary>
-		/// Only a turnaround project is kept; any other project clears the turnaround link.
+		/// An engineering project sets the engineering link; any other project sets the turnaround link.
 		/// </summary>
 		public void AssignProject(Project prj) { if (prj is EngineeringProject) this.LK_PROJECT_ENGINEERING = (EngineeringProject)prj; else this.LK_PROJECT_TURNAROUND = prj as TurnaroundProject; }
 		#endregion

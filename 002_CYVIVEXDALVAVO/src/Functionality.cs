@@ -526,8 +526,8 @@ namespace CYVIVEX.DALVAVO
         }
 
         /// <summary>
-        /// A project that is not a turnaround project clears the link to null instead of being
-        /// ignored.
+        /// An engineering project sets the engineering link; any other project that is not a
+        /// turnaround project clears the turnaround link to null instead of being ignored.
         /// </summary>
         public void AssignProject(Project prj)
         {

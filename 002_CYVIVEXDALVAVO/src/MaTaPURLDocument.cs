@@ -204,8 +204,8 @@ namespace CYVIVEX.DALVAVO
             get { return LK_PROJECT_ENGINEERING; }
         }
         /// <summary>
-        /// Only a turnaround project is stored; any other project type clears the turnaround link
-        /// and leaves the engineering link unchanged.
+        /// An engineering project sets the engineering link; any other project type sets the
+        /// turnaround link, to null when it is no turnaround project.
         /// </summary>
         public void AssignProject(Project prj)
         {
