@@ -102,9 +102,12 @@ namespace CYVIVEX.DALVAVO
             InitializeIfNeeded();
             group = null;
 
-            if (m_groups.TryGetValue(key, out group))
+            lock (m_cacheLock)
             {
-                return true;
+                if (m_groups.TryGetValue(key, out group))
+                {
+                    return true;
+                }
             }
             return false;
         }
