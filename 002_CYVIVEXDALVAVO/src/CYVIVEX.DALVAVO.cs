@@ -591,7 +591,7 @@ namespace CYVIVEX.DALVAVO
 				  {
 					// Without a turnaround project the limit is 110 percent, so the 105 percent
 					// example above passes while 111 would not.
-					result = usage <= 110;  
+					result = usage <= CYVIVEX.DALVAVO.Project.DEFAULT_TIMESHEET_LIMIT;  
 				  }
 			   }
 			

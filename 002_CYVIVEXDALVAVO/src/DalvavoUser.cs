@@ -84,10 +84,9 @@ namespace CYVIVEX.DALVAVO
 		public virtual int USER_RIGHT_SC {
 			get
 			{
-				// A SuperSuperUser reports 50 here whatever is stored, which ScopeChangeUserRights
-				// then casts to its enum member when 50 is defined there.
+				// A SuperSuperUser reports FinancialApprove here whatever is stored.
 				if (SuperUserUserRights == SuperUserUserRights.SuperSuperUser)
-					return 50;
+					return (int)ScopeChangeUserRights.FinancialApprove;
 				if (TryGetPropertyValue<int>("USER_RIGHT_SC", out int rval))
 					return  rval;
 					return default(int);
@@ -126,10 +125,10 @@ namespace CYVIVEX.DALVAVO
 		public virtual int USER_RIGHTS {
 			get
 			{
-				// A SuperSuperUser always reads 10 regardless of what was saved; the setter still
-				// stores the given value, so reads and stored data can differ.
+				// A SuperSuperUser always reads Progress regardless of what was saved; the setter
+				// still stores the given value, so reads and stored data can differ.
 				if (SuperUserUserRights == SuperUserUserRights.SuperSuperUser)
-					return 10;
+					return (int)ReportingUserRights.Progress;
 				if (TryGetPropertyValue<int>("USER_RIGHTS", out int rval))
 					return  rval;
 					return default(int);
@@ -249,12 +248,12 @@ namespace CYVIVEX.DALVAVO
 		public virtual int USER_RIGHTS_PP {
 			get
 			{
-				// Role overrides the stored level: Contractor reads 40, Operator and
-				// SuperSuperUser read 50; only other roles fall through to the stored number.
+				// Role overrides the stored level: Contractor reads ResolvePunchpoint, Operator and
+				// SuperSuperUser read AcceptPunchpoint; only other roles fall through to the stored number.
 				if (SuperUserUserRights == SuperUserUserRights.Contractor)
-					return 40;
+					return (int)PunchPointUserRights.ResolvePunchpoint;
 				if (SuperUserUserRights == SuperUserUserRights.Operator || SuperUserUserRights == SuperUserUserRights.SuperSuperUser)
-					return 50;
+					return (int)PunchPointUserRights.AcceptPunchpoint;
 				if (TryGetPropertyValue<int>("USER_RIGHTS_PP", out int rval))
 					return  rval;
 					return default(int);
@@ -482,8 +481,7 @@ namespace CYVIVEX.DALVAVO
 		/// </summary>
 		protected override void OnPrepareForSave(ObjectUpdatedEventArgs e)
 		{
-			LoginManager loginManager = new LoginManager(this);
-			loginManager.MaintainLogins();
+			new LoginManager(this).MaintainLogins();
 
 			ManageProjectRelatedLinks();
 
@@ -504,11 +502,9 @@ namespace CYVIVEX.DALVAVO
 			// its turnaround project.
 			if (LK_PROJECT_TURNAROUND != null)
 			{
-				UserGroupManager manager = new UserGroupManager(TurnaroundProject);
-				manager.MaintainGroups();
+				new UserGroupManager(TurnaroundProject).MaintainGroups();
 
-				CompanyRelatedUserGroupManager manager2 = new CompanyRelatedUserGroupManager(TurnaroundProject);
-				manager2.MaintainGroups();
+				new CompanyRelatedUserGroupManager(TurnaroundProject).MaintainGroups();
 			}
 
 			// The user is queued for push on every save, with or without a project.

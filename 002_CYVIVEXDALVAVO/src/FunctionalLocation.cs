@@ -110,7 +110,7 @@ namespace CYVIVEX.DALVAVO
                 BaseClass val = null;
                 if (TryGetPropertyValue<BaseClass>("LK_PLOT_PLANT_NUMBER", out val))
                 {
-                    return val as BaseClass;
+                    return val;
                 }
                 return null;
             }
