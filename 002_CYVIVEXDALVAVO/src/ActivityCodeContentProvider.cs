@@ -56,9 +56,9 @@ namespace CYVIVEX.DALVAVO
             // that no other code in the namespace already uses, so that the order stays
             // unambiguous.
             ac1.MP_AC_CHRONOLOGY = 480;
-            // Every record in both namespaces gets the same IS_TEMPLATE value, 10. Keep it the
-            // same for any new code so that it is treated like the others.
-            ac1.IS_TEMPLATE = 10;
+            // Every record in both namespaces gets the same IS_TEMPLATE value, TATemplate. Keep it
+            // the same for any new code so that it is treated like the others.
+            ac1.IS_TEMPLATE = (int)TemplateType.TATemplate;
             ac1.Namespace = NS_BOREALIS;
             // Save is called after every field is set, so each record is written once with all of
             // its values. If Save were called before the assignments, the stored record would not
@@ -71,7 +71,7 @@ namespace CYVIVEX.DALVAVO
             ac2.Name = "comqrf";
             ac2.Description = "Commissioning QRF";
             ac2.MP_AC_CHRONOLOGY = 510;
-            ac2.IS_TEMPLATE = 10;
+            ac2.IS_TEMPLATE = (int)TemplateType.TATemplate;
             ac2.Namespace = NS_BOREALIS;
             ac2.Save();
             lst.Add(ac2);
@@ -81,7 +81,7 @@ namespace CYVIVEX.DALVAVO
             ac3.Name = "startup";
             ac3.Description = "Startup";
             ac3.MP_AC_CHRONOLOGY = 520;
-            ac3.IS_TEMPLATE = 10;
+            ac3.IS_TEMPLATE = (int)TemplateType.TATemplate;
             ac3.Namespace = NS_BOREALIS;
             ac3.Save();
             lst.Add(ac3);
@@ -91,7 +91,7 @@ namespace CYVIVEX.DALVAVO
             ac4.Name = "shoptoBorealis";
             ac4.Description = "Sent To Workshop";
             ac4.MP_AC_CHRONOLOGY = 110;
-            ac4.IS_TEMPLATE = 10;
+            ac4.IS_TEMPLATE = (int)TemplateType.TATemplate;
             ac4.Namespace = NS_BOREALIS;
             ac4.Save();
             lst.Add(ac4);
@@ -101,7 +101,7 @@ namespace CYVIVEX.DALVAVO
             ac5.Name = "inspndt";
             ac5.Description = "NDT inspection done";
             ac5.MP_AC_CHRONOLOGY = 190;
-            ac5.IS_TEMPLATE = 10;
+            ac5.IS_TEMPLATE = (int)TemplateType.TATemplate;
             ac5.Namespace = NS_BOREALIS;
             ac5.Save();
             lst.Add(ac5);
@@ -111,7 +111,7 @@ namespace CYVIVEX.DALVAVO
             ac6.Name = "equimo";
             ac6.Description = "Mounted / installation Done";
             ac6.MP_AC_CHRONOLOGY = 360;
-            ac6.IS_TEMPLATE = 10;
+            ac6.IS_TEMPLATE = (int)TemplateType.TATemplate;
             ac6.Namespace = NS_BOREALIS;
             ac6.Save();
             lst.Add(ac6);
@@ -121,7 +121,7 @@ namespace CYVIVEX.DALVAVO
             ac7.Name = "blindi";
             ac7.Description = "Blinding removed";
             ac7.MP_AC_CHRONOLOGY = 380;
-            ac7.IS_TEMPLATE = 10;
+            ac7.IS_TEMPLATE = (int)TemplateType.TATemplate;
             ac7.Namespace = NS_BOREALIS;
             ac7.Save();
             lst.Add(ac7);
@@ -131,7 +131,7 @@ namespace CYVIVEX.DALVAVO
             ac8.Name = "surfok";
             ac8.Description = "Ends and sealing surfaces cleaned";
             ac8.MP_AC_CHRONOLOGY = 310;
-            ac8.IS_TEMPLATE = 10;
+            ac8.IS_TEMPLATE = (int)TemplateType.TATemplate;
             ac8.Namespace = NS_BOREALIS;
             ac8.Save();
             lst.Add(ac8);
@@ -141,7 +141,7 @@ namespace CYVIVEX.DALVAVO
             ac9.Name = "inscdi";
             ac9.Description = "internal scaffold dismantled";
             ac9.MP_AC_CHRONOLOGY = 320;
-            ac9.IS_TEMPLATE = 10;
+            ac9.IS_TEMPLATE = (int)TemplateType.TATemplate;
             ac9.Namespace = NS_BOREALIS;
             ac9.Save();
             lst.Add(ac9);
@@ -151,7 +151,7 @@ namespace CYVIVEX.DALVAVO
             ac10.Name = "elecmo";
             ac10.Description = "Electrical connected";
             ac10.MP_AC_CHRONOLOGY = 400;
-            ac10.IS_TEMPLATE = 10;
+            ac10.IS_TEMPLATE = (int)TemplateType.TATemplate;
             ac10.Namespace = NS_BOREALIS;
             ac10.Save();
             lst.Add(ac10);
@@ -161,7 +161,7 @@ namespace CYVIVEX.DALVAVO
             ac11.Name = "inspok";
             ac11.Description = "Inspection Works Done";
             ac11.MP_AC_CHRONOLOGY = 260;
-            ac11.IS_TEMPLATE = 10;
+            ac11.IS_TEMPLATE = (int)TemplateType.TATemplate;
             ac11.Namespace = NS_BOREALIS;
             ac11.Save();
             lst.Add(ac11);
@@ -171,7 +171,7 @@ namespace CYVIVEX.DALVAVO
             ac12.Name = "paitok";
             ac12.Description = "Painting";
             ac12.MP_AC_CHRONOLOGY = 370;
-            ac12.IS_TEMPLATE = 10;
+            ac12.IS_TEMPLATE = (int)TemplateType.TATemplate;
             ac12.Namespace = NS_BOREALIS;
             ac12.Save();
             lst.Add(ac12);
@@ -181,7 +181,7 @@ namespace CYVIVEX.DALVAVO
             ac13.Name = "qchook";
             ac13.Description = "QC approval to handover";
             ac13.MP_AC_CHRONOLOGY = 460;
-            ac13.IS_TEMPLATE = 10;
+            ac13.IS_TEMPLATE = (int)TemplateType.TATemplate;
             ac13.Namespace = NS_BOREALIS;
             ac13.Save();
             lst.Add(ac13);
@@ -191,7 +191,7 @@ namespace CYVIVEX.DALVAVO
             ac14.Name = "prepndt";
             ac14.Description = "Preparation NDT";
             ac14.MP_AC_CHRONOLOGY = 180;
-            ac14.IS_TEMPLATE = 10;
+            ac14.IS_TEMPLATE = (int)TemplateType.TATemplate;
             ac14.Namespace = NS_BOREALIS;
             ac14.Save();
             lst.Add(ac14);
@@ -201,7 +201,7 @@ namespace CYVIVEX.DALVAVO
             ac15.Name = "howook";
             ac15.Description = "Hot Works";
             ac15.MP_AC_CHRONOLOGY = 290;
-            ac15.IS_TEMPLATE = 10;
+            ac15.IS_TEMPLATE = (int)TemplateType.TATemplate;
             ac15.Namespace = NS_BOREALIS;
             ac15.Save();
             lst.Add(ac15);
@@ -211,7 +211,7 @@ namespace CYVIVEX.DALVAVO
             ac16.Name = "insudi";
             ac16.Description = "Insulation Removed";
             ac16.MP_AC_CHRONOLOGY = 20;
-            ac16.IS_TEMPLATE = 10;
+            ac16.IS_TEMPLATE = (int)TemplateType.TATemplate;
             ac16.Namespace = NS_BOREALIS;
             ac16.Save();
             lst.Add(ac16);
@@ -221,7 +221,7 @@ namespace CYVIVEX.DALVAVO
             ac17.Name = "qcdook";
             ac17.Description = "Inspection documentation received";
             ac17.MP_AC_CHRONOLOGY = 430;
-            ac17.IS_TEMPLATE = 10;
+            ac17.IS_TEMPLATE = (int)TemplateType.TATemplate;
             ac17.Namespace = NS_BOREALIS;
             ac17.Save();
             lst.Add(ac17);
@@ -231,7 +231,7 @@ namespace CYVIVEX.DALVAVO
             ac18.Name = "tubpt";
             ac18.Description = "Tubes proof tested";
             ac18.MP_AC_CHRONOLOGY = 250;
-            ac18.IS_TEMPLATE = 10;
+            ac18.IS_TEMPLATE = (int)TemplateType.TATemplate;
             ac18.Namespace = NS_BOREALIS;
             ac18.Save();
             lst.Add(ac18);
@@ -241,7 +241,7 @@ namespace CYVIVEX.DALVAVO
             ac19.Name = "consok";
             ac19.Description = "Construction ready";
             ac19.MP_AC_CHRONOLOGY = 440;
-            ac19.IS_TEMPLATE = 10;
+            ac19.IS_TEMPLATE = (int)TemplateType.TATemplate;
             ac19.Namespace = NS_BOREALIS;
             ac19.Save();
             lst.Add(ac19);
@@ -251,7 +251,7 @@ namespace CYVIVEX.DALVAVO
             ac20.Name = "qccook";
             ac20.Description = "Acceptance to close";
             ac20.MP_AC_CHRONOLOGY = 330;
-            ac20.IS_TEMPLATE = 10;
+            ac20.IS_TEMPLATE = (int)TemplateType.TATemplate;
             ac20.Namespace = NS_BOREALIS;
             ac20.Save();
             lst.Add(ac20);
@@ -261,7 +261,7 @@ namespace CYVIVEX.DALVAVO
             ac21.Name = "qcopok";
             ac21.Description = "QC after opening";
             ac21.MP_AC_CHRONOLOGY = 130;
-            ac21.IS_TEMPLATE = 10;
+            ac21.IS_TEMPLATE = (int)TemplateType.TATemplate;
             ac21.Namespace = NS_BOREALIS;
             ac21.Save();
             lst.Add(ac21);
@@ -271,7 +271,7 @@ namespace CYVIVEX.DALVAVO
             ac22.Name = "intedi";
             ac22.Description = "Internals demounted";
             ac22.MP_AC_CHRONOLOGY = 150;
-            ac22.IS_TEMPLATE = 10;
+            ac22.IS_TEMPLATE = (int)TemplateType.TATemplate;
             ac22.Namespace = NS_BOREALIS;
             ac22.Save();
             lst.Add(ac22);
@@ -281,7 +281,7 @@ namespace CYVIVEX.DALVAVO
             ac23.Name = "blinok";
             ac23.Description = "Blinding Accepted";
             ac23.MP_AC_CHRONOLOGY = 80;
-            ac23.IS_TEMPLATE = 10;
+            ac23.IS_TEMPLATE = (int)TemplateType.TATemplate;
             ac23.Namespace = NS_BOREALIS;
             ac23.Save();
             lst.Add(ac23);
@@ -291,7 +291,7 @@ namespace CYVIVEX.DALVAVO
             ac24.Name = "instmo";
             ac24.Description = "Instuments connected and loop test done";
             ac24.MP_AC_CHRONOLOGY = 390;
-            ac24.IS_TEMPLATE = 10;
+            ac24.IS_TEMPLATE = (int)TemplateType.TATemplate;
             ac24.Namespace = NS_BOREALIS;
             ac24.Save();
             lst.Add(ac24);
@@ -301,7 +301,7 @@ namespace CYVIVEX.DALVAVO
             ac25.Name = "qcclok";
             ac25.Description = "QC after cleaning";
             ac25.MP_AC_CHRONOLOGY = 170;
-            ac25.IS_TEMPLATE = 10;
+            ac25.IS_TEMPLATE = (int)TemplateType.TATemplate;
             ac25.Namespace = NS_BOREALIS;
             ac25.Save();
             lst.Add(ac25);
@@ -311,7 +311,7 @@ namespace CYVIVEX.DALVAVO
             ac26.Name = "lockou";
             ac26.Description = "Lock out";
             ac26.MP_AC_CHRONOLOGY = 40;
-            ac26.IS_TEMPLATE = 10;
+            ac26.IS_TEMPLATE = (int)TemplateType.TATemplate;
             ac26.Namespace = NS_BOREALIS;
             ac26.Save();
             lst.Add(ac26);
@@ -321,7 +321,7 @@ namespace CYVIVEX.DALVAVO
             ac27.Name = "precom";
             ac27.Description = "Pre-Commissioning ready (punching)";
             ac27.MP_AC_CHRONOLOGY = 470;
-            ac27.IS_TEMPLATE = 10;
+            ac27.IS_TEMPLATE = (int)TemplateType.TATemplate;
             ac27.Namespace = NS_BOREALIS;
             ac27.Save();
             lst.Add(ac27);
@@ -331,7 +331,7 @@ namespace CYVIVEX.DALVAVO
             ac28.Name = "inscmo";
             ac28.Description = "internal scaffold erected";
             ac28.MP_AC_CHRONOLOGY = 140;
-            ac28.IS_TEMPLATE = 10;
+            ac28.IS_TEMPLATE = (int)TemplateType.TATemplate;
             ac28.Namespace = NS_BOREALIS;
             ac28.Save();
             lst.Add(ac28);
@@ -341,7 +341,7 @@ namespace CYVIVEX.DALVAVO
             ac29.Name = "instdi";
             ac29.Description = "Instruments Disconnected";
             ac29.MP_AC_CHRONOLOGY = 60;
-            ac29.IS_TEMPLATE = 10;
+            ac29.IS_TEMPLATE = (int)TemplateType.TATemplate;
             ac29.Namespace = NS_BOREALIS;
             ac29.Save();
             lst.Add(ac29);
@@ -351,7 +351,7 @@ namespace CYVIVEX.DALVAVO
             ac30.Name = "blinmo";
             ac30.Description = "Blinding Done";
             ac30.MP_AC_CHRONOLOGY = 70;
-            ac30.IS_TEMPLATE = 10;
+            ac30.IS_TEMPLATE = (int)TemplateType.TATemplate;
             ac30.Namespace = NS_BOREALIS;
             ac30.Save();
             lst.Add(ac30);
@@ -361,7 +361,7 @@ namespace CYVIVEX.DALVAVO
             ac31.Name = "tubinsp";
             ac31.Description = "Tubes inspected";
             ac31.MP_AC_CHRONOLOGY = 240;
-            ac31.IS_TEMPLATE = 10;
+            ac31.IS_TEMPLATE = (int)TemplateType.TATemplate;
             ac31.Namespace = NS_BOREALIS;
             ac31.Save();
             lst.Add(ac31);
@@ -371,7 +371,7 @@ namespace CYVIVEX.DALVAVO
             ac32.Name = "testru";
             ac32.Description = "Test Run";
             ac32.MP_AC_CHRONOLOGY = 420;
-            ac32.IS_TEMPLATE = 10;
+            ac32.IS_TEMPLATE = (int)TemplateType.TATemplate;
             ac32.Namespace = NS_BOREALIS;
             ac32.Save();
             lst.Add(ac32);
@@ -381,7 +381,7 @@ namespace CYVIVEX.DALVAVO
             ac33.Name = "scafmo";
             ac33.Description = "Scaffolding Erection";
             ac33.MP_AC_CHRONOLOGY = 10;
-            ac33.IS_TEMPLATE = 10;
+            ac33.IS_TEMPLATE = (int)TemplateType.TATemplate;
             ac33.Namespace = NS_BOREALIS;
             ac33.Save();
             lst.Add(ac33);
@@ -393,7 +393,7 @@ namespace CYVIVEX.DALVAVO
             // 35 is placed between shutdo (30) and lockou (40), so that this step sorts between
             // those two without renumbering them.
             ac34.MP_AC_CHRONOLOGY = 35;
-            ac34.IS_TEMPLATE = 10;
+            ac34.IS_TEMPLATE = (int)TemplateType.TATemplate;
             ac34.Namespace = NS_BOREALIS;
             ac34.Save();
             lst.Add(ac34);
@@ -403,7 +403,7 @@ namespace CYVIVEX.DALVAVO
             ac35.Name = "intemo";
             ac35.Description = "Internals mounted";
             ac35.MP_AC_CHRONOLOGY = 270;
-            ac35.IS_TEMPLATE = 10;
+            ac35.IS_TEMPLATE = (int)TemplateType.TATemplate;
             ac35.Namespace = NS_BOREALIS;
             ac35.Save();
             lst.Add(ac35);
@@ -413,7 +413,7 @@ namespace CYVIVEX.DALVAVO
             ac36.Name = "shutdo";
             ac36.Description = "Shutdown";
             ac36.MP_AC_CHRONOLOGY = 30;
-            ac36.IS_TEMPLATE = 10;
+            ac36.IS_TEMPLATE = (int)TemplateType.TATemplate;
             ac36.Namespace = NS_BOREALIS;
             ac36.Save();
             lst.Add(ac36);
@@ -423,7 +423,7 @@ namespace CYVIVEX.DALVAVO
             ac37.Name = "vespt";
             ac37.Description = "Vessel proof tested";
             ac37.MP_AC_CHRONOLOGY = 210;
-            ac37.IS_TEMPLATE = 10;
+            ac37.IS_TEMPLATE = (int)TemplateType.TATemplate;
             ac37.Namespace = NS_BOREALIS;
             ac37.Save();
             lst.Add(ac37);
@@ -433,7 +433,7 @@ namespace CYVIVEX.DALVAVO
             ac38.Name = "elecdi";
             ac38.Description = "Electrical Disconnected";
             ac38.MP_AC_CHRONOLOGY = 50;
-            ac38.IS_TEMPLATE = 10;
+            ac38.IS_TEMPLATE = (int)TemplateType.TATemplate;
             ac38.Namespace = NS_BOREALIS;
             ac38.Save();
             lst.Add(ac38);
@@ -443,7 +443,7 @@ namespace CYVIVEX.DALVAVO
             ac39.Name = "lockin";
             ac39.Description = "DE-LOTO (reenergized the equipment)";
             ac39.MP_AC_CHRONOLOGY = 410;
-            ac39.IS_TEMPLATE = 10;
+            ac39.IS_TEMPLATE = (int)TemplateType.TATemplate;
             ac39.Namespace = NS_BOREALIS;
             ac39.Save();
             lst.Add(ac39);
@@ -453,7 +453,7 @@ namespace CYVIVEX.DALVAVO
             ac40.Name = "closeok";
             ac40.Description = "Closing done";
             ac40.MP_AC_CHRONOLOGY = 340;
-            ac40.IS_TEMPLATE = 10;
+            ac40.IS_TEMPLATE = (int)TemplateType.TATemplate;
             ac40.Namespace = NS_BOREALIS;
             ac40.Save();
             lst.Add(ac40);
@@ -463,7 +463,7 @@ namespace CYVIVEX.DALVAVO
             ac41.Name = "vesinsp";
             ac41.Description = "Vessel inspected";
             ac41.MP_AC_CHRONOLOGY = 200;
-            ac41.IS_TEMPLATE = 10;
+            ac41.IS_TEMPLATE = (int)TemplateType.TATemplate;
             ac41.Namespace = NS_BOREALIS;
             ac41.Save();
             lst.Add(ac41);
@@ -473,7 +473,7 @@ namespace CYVIVEX.DALVAVO
             ac42.Name = "reviok";
             ac42.Description = "Revision done";
             ac42.MP_AC_CHRONOLOGY = 300;
-            ac42.IS_TEMPLATE = 10;
+            ac42.IS_TEMPLATE = (int)TemplateType.TATemplate;
             ac42.Namespace = NS_BOREALIS;
             ac42.Save();
             lst.Add(ac42);
@@ -483,7 +483,7 @@ namespace CYVIVEX.DALVAVO
             ac43.Name = "scafdi";
             ac43.Description = "Scaffolding dismantled";
             ac43.MP_AC_CHRONOLOGY = 500;
-            ac43.IS_TEMPLATE = 10;
+            ac43.IS_TEMPLATE = (int)TemplateType.TATemplate;
             ac43.Namespace = NS_BOREALIS;
             ac43.Save();
             lst.Add(ac43);
@@ -493,7 +493,7 @@ namespace CYVIVEX.DALVAVO
             ac44.Name = "jacpt";
             ac44.Description = "Jacket proof tested";
             ac44.MP_AC_CHRONOLOGY = 230;
-            ac44.IS_TEMPLATE = 10;
+            ac44.IS_TEMPLATE = (int)TemplateType.TATemplate;
             ac44.Namespace = NS_BOREALIS;
             ac44.Save();
             lst.Add(ac44);
@@ -503,7 +503,7 @@ namespace CYVIVEX.DALVAVO
             ac45.Name = "conqrf";
             ac45.Description = "Construction QRF";
             ac45.MP_AC_CHRONOLOGY = 450;
-            ac45.IS_TEMPLATE = 10;
+            ac45.IS_TEMPLATE = (int)TemplateType.TATemplate;
             ac45.Namespace = NS_BOREALIS;
             ac45.Save();
             lst.Add(ac45);
@@ -513,7 +513,7 @@ namespace CYVIVEX.DALVAVO
             ac46.Name = "equidi";
             ac46.Description = "Equipment Dismounted";
             ac46.MP_AC_CHRONOLOGY = 100;
-            ac46.IS_TEMPLATE = 10;
+            ac46.IS_TEMPLATE = (int)TemplateType.TATemplate;
             ac46.Namespace = NS_BOREALIS;
             ac46.Save();
             lst.Add(ac46);
@@ -523,7 +523,7 @@ namespace CYVIVEX.DALVAVO
             ac47.Name = "cleaok";
             ac47.Description = "Cleaned";
             ac47.MP_AC_CHRONOLOGY = 160;
-            ac47.IS_TEMPLATE = 10;
+            ac47.IS_TEMPLATE = (int)TemplateType.TATemplate;
             ac47.Namespace = NS_BOREALIS;
             ac47.Save();
             lst.Add(ac47);
@@ -533,7 +533,7 @@ namespace CYVIVEX.DALVAVO
             ac48.Name = "equiop";
             ac48.Description = "Equipment Opened";
             ac48.MP_AC_CHRONOLOGY = 90;
-            ac48.IS_TEMPLATE = 10;
+            ac48.IS_TEMPLATE = (int)TemplateType.TATemplate;
             ac48.Namespace = NS_BOREALIS;
             ac48.Save();
             lst.Add(ac48);
@@ -543,7 +543,7 @@ namespace CYVIVEX.DALVAVO
             ac49.Name = "atmook";
             ac49.Description = "Safe Atmosphere";
             ac49.MP_AC_CHRONOLOGY = 120;
-            ac49.IS_TEMPLATE = 10;
+            ac49.IS_TEMPLATE = (int)TemplateType.TATemplate;
             ac49.Namespace = NS_BOREALIS;
             ac49.Save();
             lst.Add(ac49);
@@ -553,7 +553,7 @@ namespace CYVIVEX.DALVAVO
             ac50.Name = "jacinsp";
             ac50.Description = "Jacket inspected";
             ac50.MP_AC_CHRONOLOGY = 220;
-            ac50.IS_TEMPLATE = 10;
+            ac50.IS_TEMPLATE = (int)TemplateType.TATemplate;
             ac50.Namespace = NS_BOREALIS;
             ac50.Save();
             lst.Add(ac50);
@@ -563,7 +563,7 @@ namespace CYVIVEX.DALVAVO
             ac51.Name = "insumo";
             ac51.Description = "Insulation installed";
             ac51.MP_AC_CHRONOLOGY = 490;
-            ac51.IS_TEMPLATE = 10;
+            ac51.IS_TEMPLATE = (int)TemplateType.TATemplate;
             ac51.Namespace = NS_BOREALIS;
             ac51.Save();
             lst.Add(ac51);
@@ -575,7 +575,7 @@ namespace CYVIVEX.DALVAVO
             // 999 puts this catch-all code after every other code in this namespace, whose
             // ordinary steps end at 520.
             ac52.MP_AC_CHRONOLOGY = 999;
-            ac52.IS_TEMPLATE = 10;
+            ac52.IS_TEMPLATE = (int)TemplateType.TATemplate;
             ac52.Namespace = NS_BOREALIS;
             ac52.Save();
             lst.Add(ac52);
@@ -585,7 +585,7 @@ namespace CYVIVEX.DALVAVO
             ac53.Name = "shopba";
             ac53.Description = "Back from workshop";
             ac53.MP_AC_CHRONOLOGY = 350;
-            ac53.IS_TEMPLATE = 10;
+            ac53.IS_TEMPLATE = (int)TemplateType.TATemplate;
             ac53.Namespace = NS_BOREALIS;
             ac53.Save();
             lst.Add(ac53);
@@ -596,7 +596,7 @@ namespace CYVIVEX.DALVAVO
             ac54.Description = "Scope Change";
             // 998 sorts this code just ahead of nocode (999) and after all the ordinary steps.
             ac54.MP_AC_CHRONOLOGY = 998;
-            ac54.IS_TEMPLATE = 10;
+            ac54.IS_TEMPLATE = (int)TemplateType.TATemplate;
             ac54.Namespace = NS_BOREALIS;
             ac54.Save();
             lst.Add(ac54);
@@ -606,7 +606,7 @@ namespace CYVIVEX.DALVAVO
             ac55.Name = "repaok";
             ac55.Description = "Repair / welding one";
             ac55.MP_AC_CHRONOLOGY = 280;
-            ac55.IS_TEMPLATE = 10;
+            ac55.IS_TEMPLATE = (int)TemplateType.TATemplate;
             ac55.Namespace = NS_BOREALIS;
             ac55.Save();
             lst.Add(ac55);
@@ -623,7 +623,7 @@ namespace CYVIVEX.DALVAVO
             // on) place an extra step between two neighbours. For example, fgtact at 1045 sorts
             // between elecdcon (1040) and blndsys (1050).
             se5_01.MP_AC_CHRONOLOGY = 1010;
-            se5_01.IS_TEMPLATE = 10;
+            se5_01.IS_TEMPLATE = (int)TemplateType.TATemplate;
             se5_01.Namespace = NS_SE5;
             se5_01.Save();
             lst.Add(se5_01);
@@ -633,7 +633,7 @@ namespace CYVIVEX.DALVAVO
             se5_02.Name = "scaferr";
             se5_02.Description = "Errect external scaffolding";
             se5_02.MP_AC_CHRONOLOGY = 1020;
-            se5_02.IS_TEMPLATE = 10;
+            se5_02.IS_TEMPLATE = (int)TemplateType.TATemplate;
             se5_02.Namespace = NS_SE5;
             se5_02.Save();
             lst.Add(se5_02);
@@ -643,7 +643,7 @@ namespace CYVIVEX.DALVAVO
             se5_03.Name = "insulrem";
             se5_03.Description = "Removal insulation";
             se5_03.MP_AC_CHRONOLOGY = 1030;
-            se5_03.IS_TEMPLATE = 10;
+            se5_03.IS_TEMPLATE = (int)TemplateType.TATemplate;
             se5_03.Namespace = NS_SE5;
             se5_03.Save();
             lst.Add(se5_03);
@@ -653,7 +653,7 @@ namespace CYVIVEX.DALVAVO
             se5_04.Name = "elecdcon";
             se5_04.Description = "Electrical Dis-connect";
             se5_04.MP_AC_CHRONOLOGY = 1040;
-            se5_04.IS_TEMPLATE = 10;
+            se5_04.IS_TEMPLATE = (int)TemplateType.TATemplate;
             se5_04.Namespace = NS_SE5;
             se5_04.Save();
             lst.Add(se5_04);
@@ -665,7 +665,7 @@ namespace CYVIVEX.DALVAVO
             se5_05.Name = "fgtact";
             se5_05.Description = "fgt Activities";
             se5_05.MP_AC_CHRONOLOGY = 1045;
-            se5_05.IS_TEMPLATE = 10;
+            se5_05.IS_TEMPLATE = (int)TemplateType.TATemplate;
             se5_05.Namespace = NS_SE5;
             se5_05.Save();
             lst.Add(se5_05);
@@ -675,7 +675,7 @@ namespace CYVIVEX.DALVAVO
             se5_06.Name = "blndsys";
             se5_06.Description = "Blinding of system/equipment";
             se5_06.MP_AC_CHRONOLOGY = 1050;
-            se5_06.IS_TEMPLATE = 10;
+            se5_06.IS_TEMPLATE = (int)TemplateType.TATemplate;
             se5_06.Namespace = NS_SE5;
             se5_06.Save();
             lst.Add(se5_06);
@@ -685,7 +685,7 @@ namespace CYVIVEX.DALVAVO
             se5_07.Name = "shiftmachine";
             se5_07.Description = "Shifting machine";
             se5_07.MP_AC_CHRONOLOGY = 1055;
-            se5_07.IS_TEMPLATE = 10;
+            se5_07.IS_TEMPLATE = (int)TemplateType.TATemplate;
             se5_07.Namespace = NS_SE5;
             se5_07.Save();
             lst.Add(se5_07);
@@ -695,7 +695,7 @@ namespace CYVIVEX.DALVAVO
             se5_08.Name = "instdcon";
             se5_08.Description = "Instrument disconnect/removal";
             se5_08.MP_AC_CHRONOLOGY = 1060;
-            se5_08.IS_TEMPLATE = 10;
+            se5_08.IS_TEMPLATE = (int)TemplateType.TATemplate;
             se5_08.Namespace = NS_SE5;
             se5_08.Save();
             lst.Add(se5_08);
@@ -705,7 +705,7 @@ namespace CYVIVEX.DALVAVO
             se5_09.Name = "instsupport";
             se5_09.Description = "Instrument support";
             se5_09.MP_AC_CHRONOLOGY = 1065;
-            se5_09.IS_TEMPLATE = 10;
+            se5_09.IS_TEMPLATE = (int)TemplateType.TATemplate;
             se5_09.Namespace = NS_SE5;
             se5_09.Save();
             lst.Add(se5_09);
@@ -715,7 +715,7 @@ namespace CYVIVEX.DALVAVO
             se5_10.Name = "eqopen";
             se5_10.Description = "Equipment Open";
             se5_10.MP_AC_CHRONOLOGY = 1070;
-            se5_10.IS_TEMPLATE = 10;
+            se5_10.IS_TEMPLATE = (int)TemplateType.TATemplate;
             se5_10.Namespace = NS_SE5;
             se5_10.Save();
             lst.Add(se5_10);
@@ -725,7 +725,7 @@ namespace CYVIVEX.DALVAVO
             se5_11.Name = "replace";
             se5_11.Description = "Replacement";
             se5_11.MP_AC_CHRONOLOGY = 1075;
-            se5_11.IS_TEMPLATE = 10;
+            se5_11.IS_TEMPLATE = (int)TemplateType.TATemplate;
             se5_11.Namespace = NS_SE5;
             se5_11.Save();
             lst.Add(se5_11);
@@ -735,7 +735,7 @@ namespace CYVIVEX.DALVAVO
             se5_12.Name = "shopto";
             se5_12.Description = "Sent to workshop";
             se5_12.MP_AC_CHRONOLOGY = 1080;
-            se5_12.IS_TEMPLATE = 10;
+            se5_12.IS_TEMPLATE = (int)TemplateType.TATemplate;
             se5_12.Namespace = NS_SE5;
             se5_12.Save();
             lst.Add(se5_12);
@@ -745,7 +745,7 @@ namespace CYVIVEX.DALVAVO
             se5_13.Name = "shiftequipmt";
             se5_13.Description = "Shifting equipment";
             se5_13.MP_AC_CHRONOLOGY = 1085;
-            se5_13.IS_TEMPLATE = 10;
+            se5_13.IS_TEMPLATE = (int)TemplateType.TATemplate;
             se5_13.Namespace = NS_SE5;
             se5_13.Save();
             lst.Add(se5_13);
@@ -755,7 +755,7 @@ namespace CYVIVEX.DALVAVO
             se5_14.Name = "Calibrate";
             se5_14.Description = "Calibration";
             se5_14.MP_AC_CHRONOLOGY = 1090;
-            se5_14.IS_TEMPLATE = 10;
+            se5_14.IS_TEMPLATE = (int)TemplateType.TATemplate;
             se5_14.Namespace = NS_SE5;
             se5_14.Save();
             lst.Add(se5_14);
@@ -765,7 +765,7 @@ namespace CYVIVEX.DALVAVO
             se5_15.Name = "Functest";
             se5_15.Description = "Function test";
             se5_15.MP_AC_CHRONOLOGY = 1095;
-            se5_15.IS_TEMPLATE = 10;
+            se5_15.IS_TEMPLATE = (int)TemplateType.TATemplate;
             se5_15.Namespace = NS_SE5;
             se5_15.Save();
             lst.Add(se5_15);
@@ -775,7 +775,7 @@ namespace CYVIVEX.DALVAVO
             se5_16.Name = "ventilat";
             se5_16.Description = "Air ventiation";
             se5_16.MP_AC_CHRONOLOGY = 1100;
-            se5_16.IS_TEMPLATE = 10;
+            se5_16.IS_TEMPLATE = (int)TemplateType.TATemplate;
             se5_16.Namespace = NS_SE5;
             se5_16.Save();
             lst.Add(se5_16);
@@ -785,7 +785,7 @@ namespace CYVIVEX.DALVAVO
             se5_17.Name = "scafinterr";
             se5_17.Description = "Errect internal scaffolding";
             se5_17.MP_AC_CHRONOLOGY = 1110;
-            se5_17.IS_TEMPLATE = 10;
+            se5_17.IS_TEMPLATE = (int)TemplateType.TATemplate;
             se5_17.Namespace = NS_SE5;
             se5_17.Save();
             lst.Add(se5_17);
@@ -795,7 +795,7 @@ namespace CYVIVEX.DALVAVO
             se5_18.Name = "cranesupport";
             se5_18.Description = "Crane erected/mobalized";
             se5_18.MP_AC_CHRONOLOGY = 1115;
-            se5_18.IS_TEMPLATE = 10;
+            se5_18.IS_TEMPLATE = (int)TemplateType.TATemplate;
             se5_18.Namespace = NS_SE5;
             se5_18.Save();
             lst.Add(se5_18);
@@ -805,7 +805,7 @@ namespace CYVIVEX.DALVAVO
             se5_19.Name = "clean";
             se5_19.Description = "Cleaning of equipment";
             se5_19.MP_AC_CHRONOLOGY = 1120;
-            se5_19.IS_TEMPLATE = 10;
+            se5_19.IS_TEMPLATE = (int)TemplateType.TATemplate;
             se5_19.Namespace = NS_SE5;
             se5_19.Save();
             lst.Add(se5_19);
@@ -815,7 +815,7 @@ namespace CYVIVEX.DALVAVO
             se5_20.Name = "riggersupport";
             se5_20.Description = "Rigger support";
             se5_20.MP_AC_CHRONOLOGY = 1125;
-            se5_20.IS_TEMPLATE = 10;
+            se5_20.IS_TEMPLATE = (int)TemplateType.TATemplate;
             se5_20.Namespace = NS_SE5;
             se5_20.Save();
             lst.Add(se5_20);
@@ -825,7 +825,7 @@ namespace CYVIVEX.DALVAVO
             se5_21.Name = "eqoverha";
             se5_21.Description = "Equipment Overhaul";
             se5_21.MP_AC_CHRONOLOGY = 1130;
-            se5_21.IS_TEMPLATE = 10;
+            se5_21.IS_TEMPLATE = (int)TemplateType.TATemplate;
             se5_21.Namespace = NS_SE5;
             se5_21.Save();
             lst.Add(se5_21);
@@ -835,7 +835,7 @@ namespace CYVIVEX.DALVAVO
             se5_22.Name = "elecass";
             se5_22.Description = "Electrical assistance";
             se5_22.MP_AC_CHRONOLOGY = 1135;
-            se5_22.IS_TEMPLATE = 10;
+            se5_22.IS_TEMPLATE = (int)TemplateType.TATemplate;
             se5_22.Namespace = NS_SE5;
             se5_22.Save();
             lst.Add(se5_22);
@@ -845,7 +845,7 @@ namespace CYVIVEX.DALVAVO
             se5_23.Name = "softwupgrd";
             se5_23.Description = "Software upgrade";
             se5_23.MP_AC_CHRONOLOGY = 1140;
-            se5_23.IS_TEMPLATE = 10;
+            se5_23.IS_TEMPLATE = (int)TemplateType.TATemplate;
             se5_23.Namespace = NS_SE5;
             se5_23.Save();
             lst.Add(se5_23);
@@ -855,7 +855,7 @@ namespace CYVIVEX.DALVAVO
             se5_24.Name = "Vendorsrv";
             se5_24.Description = "Vendor service";
             se5_24.MP_AC_CHRONOLOGY = 1145;
-            se5_24.IS_TEMPLATE = 10;
+            se5_24.IS_TEMPLATE = (int)TemplateType.TATemplate;
             se5_24.Namespace = NS_SE5;
             se5_24.Save();
             lst.Add(se5_24);
@@ -865,7 +865,7 @@ namespace CYVIVEX.DALVAVO
             se5_25.Name = "dcsesdelma";
             se5_25.Description = "DCS / ESD / Elec Maintenace / upgrade";
             se5_25.MP_AC_CHRONOLOGY = 1150;
-            se5_25.IS_TEMPLATE = 10;
+            se5_25.IS_TEMPLATE = (int)TemplateType.TATemplate;
             se5_25.Namespace = NS_SE5;
             se5_25.Save();
             lst.Add(se5_25);
@@ -875,7 +875,7 @@ namespace CYVIVEX.DALVAVO
             se5_26.Name = "inspint";
             se5_26.Description = "Inspection internal";
             se5_26.MP_AC_CHRONOLOGY = 1160;
-            se5_26.IS_TEMPLATE = 10;
+            se5_26.IS_TEMPLATE = (int)TemplateType.TATemplate;
             se5_26.Namespace = NS_SE5;
             se5_26.Save();
             lst.Add(se5_26);
@@ -885,7 +885,7 @@ namespace CYVIVEX.DALVAVO
             se5_27.Name = "geninsp";
             se5_27.Description = "General inspection";
             se5_27.MP_AC_CHRONOLOGY = 1165;
-            se5_27.IS_TEMPLATE = 10;
+            se5_27.IS_TEMPLATE = (int)TemplateType.TATemplate;
             se5_27.Namespace = NS_SE5;
             se5_27.Save();
             lst.Add(se5_27);
@@ -895,7 +895,7 @@ namespace CYVIVEX.DALVAVO
             se5_28.Name = "repair";
             se5_28.Description = "Part repair / welding";
             se5_28.MP_AC_CHRONOLOGY = 1170;
-            se5_28.IS_TEMPLATE = 10;
+            se5_28.IS_TEMPLATE = (int)TemplateType.TATemplate;
             se5_28.Namespace = NS_SE5;
             se5_28.Save();
             lst.Add(se5_28);
@@ -905,7 +905,7 @@ namespace CYVIVEX.DALVAVO
             se5_29.Name = "weldjob";
             se5_29.Description = "Welding job";
             se5_29.MP_AC_CHRONOLOGY = 1175;
-            se5_29.IS_TEMPLATE = 10;
+            se5_29.IS_TEMPLATE = (int)TemplateType.TATemplate;
             se5_29.Namespace = NS_SE5;
             se5_29.Save();
             lst.Add(se5_29);
@@ -915,7 +915,7 @@ namespace CYVIVEX.DALVAVO
             se5_30.Name = "obserchk";
             se5_30.Description = "Checking by Others";
             se5_30.MP_AC_CHRONOLOGY = 1180;
-            se5_30.IS_TEMPLATE = 10;
+            se5_30.IS_TEMPLATE = (int)TemplateType.TATemplate;
             se5_30.Namespace = NS_SE5;
             se5_30.Save();
             lst.Add(se5_30);
@@ -925,7 +925,7 @@ namespace CYVIVEX.DALVAVO
             se5_31.Name = "fabsupport";
             se5_31.Description = "Fabrication support";
             se5_31.MP_AC_CHRONOLOGY = 1185;
-            se5_31.IS_TEMPLATE = 10;
+            se5_31.IS_TEMPLATE = (int)TemplateType.TATemplate;
             se5_31.Namespace = NS_SE5;
             se5_31.Save();
             lst.Add(se5_31);
@@ -935,7 +935,7 @@ namespace CYVIVEX.DALVAVO
             se5_32.Name = "paint";
             se5_32.Description = "Painting works";
             se5_32.MP_AC_CHRONOLOGY = 1190;
-            se5_32.IS_TEMPLATE = 10;
+            se5_32.IS_TEMPLATE = (int)TemplateType.TATemplate;
             se5_32.Namespace = NS_SE5;
             se5_32.Save();
             lst.Add(se5_32);
@@ -945,7 +945,7 @@ namespace CYVIVEX.DALVAVO
             se5_33.Name = "catarep";
             se5_33.Description = "Catalyst/checmical replacement";
             se5_33.MP_AC_CHRONOLOGY = 1200;
-            se5_33.IS_TEMPLATE = 10;
+            se5_33.IS_TEMPLATE = (int)TemplateType.TATemplate;
             se5_33.Namespace = NS_SE5;
             se5_33.Save();
             lst.Add(se5_33);
@@ -955,7 +955,7 @@ namespace CYVIVEX.DALVAVO
             se5_34.Name = "shopfrom";
             se5_34.Description = "Back to site";
             se5_34.MP_AC_CHRONOLOGY = 1210;
-            se5_34.IS_TEMPLATE = 10;
+            se5_34.IS_TEMPLATE = (int)TemplateType.TATemplate;
             se5_34.Namespace = NS_SE5;
             se5_34.Save();
             lst.Add(se5_34);
@@ -965,7 +965,7 @@ namespace CYVIVEX.DALVAVO
             se5_35.Name = "scafintrem";
             se5_35.Description = "Removal internal scaffolding";
             se5_35.MP_AC_CHRONOLOGY = 1220;
-            se5_35.IS_TEMPLATE = 10;
+            se5_35.IS_TEMPLATE = (int)TemplateType.TATemplate;
             se5_35.Namespace = NS_SE5;
             se5_35.Save();
             lst.Add(se5_35);
@@ -975,7 +975,7 @@ namespace CYVIVEX.DALVAVO
             se5_36.Name = "eqboxup";
             se5_36.Description = "Equipment Box-up";
             se5_36.MP_AC_CHRONOLOGY = 1230;
-            se5_36.IS_TEMPLATE = 10;
+            se5_36.IS_TEMPLATE = (int)TemplateType.TATemplate;
             se5_36.Namespace = NS_SE5;
             se5_36.Save();
             lst.Add(se5_36);
@@ -985,7 +985,7 @@ namespace CYVIVEX.DALVAVO
             se5_37.Name = "decrane";
             se5_37.Description = "Crane demobilizing";
             se5_37.MP_AC_CHRONOLOGY = 1235;
-            se5_37.IS_TEMPLATE = 10;
+            se5_37.IS_TEMPLATE = (int)TemplateType.TATemplate;
             se5_37.Namespace = NS_SE5;
             se5_37.Save();
             lst.Add(se5_37);
@@ -995,7 +995,7 @@ namespace CYVIVEX.DALVAVO
             se5_38.Name = "roteqtrun";
             se5_38.Description = "Test Run of equipment";
             se5_38.MP_AC_CHRONOLOGY = 1240;
-            se5_38.IS_TEMPLATE = 10;
+            se5_38.IS_TEMPLATE = (int)TemplateType.TATemplate;
             se5_38.Namespace = NS_SE5;
             se5_38.Save();
             lst.Add(se5_38);
@@ -1005,7 +1005,7 @@ namespace CYVIVEX.DALVAVO
             se5_39.Name = "hydrotest";
             se5_39.Description = "Hydrotest";
             se5_39.MP_AC_CHRONOLOGY = 1245;
-            se5_39.IS_TEMPLATE = 10;
+            se5_39.IS_TEMPLATE = (int)TemplateType.TATemplate;
             se5_39.Namespace = NS_SE5;
             se5_39.Save();
             lst.Add(se5_39);
@@ -1015,7 +1015,7 @@ namespace CYVIVEX.DALVAVO
             se5_40.Name = "dblndsys";
             se5_40.Description = "De-blinding of system/equipment";
             se5_40.MP_AC_CHRONOLOGY = 1250;
-            se5_40.IS_TEMPLATE = 10;
+            se5_40.IS_TEMPLATE = (int)TemplateType.TATemplate;
             se5_40.Namespace = NS_SE5;
             se5_40.Save();
             lst.Add(se5_40);
@@ -1025,7 +1025,7 @@ namespace CYVIVEX.DALVAVO
             se5_41.Name = "boltorq";
             se5_41.Description = "Bolt torquing / tensioning";
             se5_41.MP_AC_CHRONOLOGY = 1260;
-            se5_41.IS_TEMPLATE = 10;
+            se5_41.IS_TEMPLATE = (int)TemplateType.TATemplate;
             se5_41.Namespace = NS_SE5;
             se5_41.Save();
             lst.Add(se5_41);
@@ -1035,7 +1035,7 @@ namespace CYVIVEX.DALVAVO
             se5_42.Name = "instcon";
             se5_42.Description = "Instrument connect";
             se5_42.MP_AC_CHRONOLOGY = 1270;
-            se5_42.IS_TEMPLATE = 10;
+            se5_42.IS_TEMPLATE = (int)TemplateType.TATemplate;
             se5_42.Namespace = NS_SE5;
             se5_42.Save();
             lst.Add(se5_42);
@@ -1045,7 +1045,7 @@ namespace CYVIVEX.DALVAVO
             se5_43.Name = "eleccon";
             se5_43.Description = "Electrical Connect";
             se5_43.MP_AC_CHRONOLOGY = 1280;
-            se5_43.IS_TEMPLATE = 10;
+            se5_43.IS_TEMPLATE = (int)TemplateType.TATemplate;
             se5_43.Namespace = NS_SE5;
             se5_43.Save();
             lst.Add(se5_43);
@@ -1055,7 +1055,7 @@ namespace CYVIVEX.DALVAVO
             se5_44.Name = "insulfix";
             se5_44.Description = "Fix back insulation";
             se5_44.MP_AC_CHRONOLOGY = 1290;
-            se5_44.IS_TEMPLATE = 10;
+            se5_44.IS_TEMPLATE = (int)TemplateType.TATemplate;
             se5_44.Namespace = NS_SE5;
             se5_44.Save();
             lst.Add(se5_44);
@@ -1065,7 +1065,7 @@ namespace CYVIVEX.DALVAVO
             se5_45.Name = "scafrem";
             se5_45.Description = "Removal external scaffolding";
             se5_45.MP_AC_CHRONOLOGY = 1300;
-            se5_45.IS_TEMPLATE = 10;
+            se5_45.IS_TEMPLATE = (int)TemplateType.TATemplate;
             se5_45.Namespace = NS_SE5;
             se5_45.Save();
             lst.Add(se5_45);
@@ -1076,7 +1076,7 @@ namespace CYVIVEX.DALVAVO
             se5_46.Description = "Other activities";
             // Others (1310) is not placed last. housekep (1320) still sorts after it.
             se5_46.MP_AC_CHRONOLOGY = 1310;
-            se5_46.IS_TEMPLATE = 10;
+            se5_46.IS_TEMPLATE = (int)TemplateType.TATemplate;
             se5_46.Namespace = NS_SE5;
             se5_46.Save();
             lst.Add(se5_46);
@@ -1088,7 +1088,7 @@ namespace CYVIVEX.DALVAVO
             // 1320 is the highest SE5 value. A new code that must come last in this namespace
             // needs a value above 1320.
             se5_47.MP_AC_CHRONOLOGY = 1320;
-            se5_47.IS_TEMPLATE = 10;
+            se5_47.IS_TEMPLATE = (int)TemplateType.TATemplate;
             se5_47.Namespace = NS_SE5;
             se5_47.Save();
             lst.Add(se5_47);

@@ -25,7 +25,7 @@ namespace CYVIVEX.DALVAVO
                     precom.Description = "Pre-commissioning ready";
                     // IS_TEMPLATE is set to 10 on both codes; keep the values identical so both
                     // are treated alike.
-                    precom.IS_TEMPLATE = 10;
+                    precom.IS_TEMPLATE = (int)TemplateType.TATemplate;
                     precom.Save();
                     result.Add(precom);
                 }
@@ -34,7 +34,7 @@ namespace CYVIVEX.DALVAVO
                 {
                     qchook.Name = "qchook";
                     qchook.Description = "Ready for punching";
-                    qchook.IS_TEMPLATE = 10;
+                    qchook.IS_TEMPLATE = (int)TemplateType.TATemplate;
                     qchook.Save();
                     result.Add(qchook);
                 }

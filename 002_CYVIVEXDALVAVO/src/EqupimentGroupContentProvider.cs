@@ -39,7 +39,7 @@ namespace CYVIVEX.DALVAVO
                     EqpGrpS7.Description = "Civil"; ;
                     // Every group in both namespaces gets the same IS_TEMPLATE value. Keep any new
                     // group consistent with the others.
-                    EqpGrpS7.IS_TEMPLATE = 10;
+                    EqpGrpS7.IS_TEMPLATE = (int)TemplateType.TATemplate;
                     EqpGrpS7.Namespace = NS_BOREALIS;
                     // Save runs only after all fields are set, so the stored record never holds a
                     // half-filled group. Adding to the list afterwards means the list only holds
@@ -53,7 +53,7 @@ namespace CYVIVEX.DALVAVO
                 {
                     EqpGrpPR.Name = "PR";
                     EqpGrpPR.Description = "Projects"; ;
-                    EqpGrpPR.IS_TEMPLATE = 10;
+                    EqpGrpPR.IS_TEMPLATE = (int)TemplateType.TATemplate;
                     EqpGrpPR.Namespace = NS_BOREALIS;
                     EqpGrpPR.Save();
                     ret.Add(EqpGrpPR);
@@ -64,7 +64,7 @@ namespace CYVIVEX.DALVAVO
                 {
                     EqpGrpS3.Name = "S3";
                     EqpGrpS3.Description = "Static equipment"; ;
-                    EqpGrpS3.IS_TEMPLATE = 10;
+                    EqpGrpS3.IS_TEMPLATE = (int)TemplateType.TATemplate;
                     EqpGrpS3.Namespace = NS_BOREALIS;
                     EqpGrpS3.Save();
                     ret.Add(EqpGrpS3);
@@ -75,7 +75,7 @@ namespace CYVIVEX.DALVAVO
                 {
                     EqpGrpS6.Name = "S6";
                     EqpGrpS6.Description = "Instrumentation"; ;
-                    EqpGrpS6.IS_TEMPLATE = 10;
+                    EqpGrpS6.IS_TEMPLATE = (int)TemplateType.TATemplate;
                     EqpGrpS6.Namespace = NS_BOREALIS;
                     EqpGrpS6.Save();
                     ret.Add(EqpGrpS6);
@@ -86,7 +86,7 @@ namespace CYVIVEX.DALVAVO
                 {
                     EqpGrpS4.Name = "S4";
                     EqpGrpS4.Description = "Rotating equipment"; ;
-                    EqpGrpS4.IS_TEMPLATE = 10;
+                    EqpGrpS4.IS_TEMPLATE = (int)TemplateType.TATemplate;
                     EqpGrpS4.Namespace = NS_BOREALIS;
                     EqpGrpS4.Save();
                     ret.Add(EqpGrpS4);
@@ -97,7 +97,7 @@ namespace CYVIVEX.DALVAVO
                 {
                     EqpGrpCO.Name = "CO";
                     EqpGrpCO.Description = "Contingency"; ;
-                    EqpGrpCO.IS_TEMPLATE = 10;
+                    EqpGrpCO.IS_TEMPLATE = (int)TemplateType.TATemplate;
                     EqpGrpCO.Namespace = NS_BOREALIS;
                     EqpGrpCO.Save();
                     ret.Add(EqpGrpCO);
@@ -108,7 +108,7 @@ namespace CYVIVEX.DALVAVO
                 {
                     EqpGrpS8.Name = "S8";
                     EqpGrpS8.Description = "Infrastructure"; ;
-                    EqpGrpS8.IS_TEMPLATE = 10;
+                    EqpGrpS8.IS_TEMPLATE = (int)TemplateType.TATemplate;
                     EqpGrpS8.Namespace = NS_BOREALIS;
                     EqpGrpS8.Save();
                     ret.Add(EqpGrpS8);
@@ -119,7 +119,7 @@ namespace CYVIVEX.DALVAVO
                 {
                     EqpGrpS5.Name = "S5";
                     EqpGrpS5.Description = "Electrical equipment"; ;
-                    EqpGrpS5.IS_TEMPLATE = 10;
+                    EqpGrpS5.IS_TEMPLATE = (int)TemplateType.TATemplate;
                     EqpGrpS5.Namespace = NS_BOREALIS;
                     EqpGrpS5.Save();
                     ret.Add(EqpGrpS5);
@@ -130,7 +130,7 @@ namespace CYVIVEX.DALVAVO
                 {
                     EqpGrpS2.Name = "S2";
                     EqpGrpS2.Description = "Inspection"; ;
-                    EqpGrpS2.IS_TEMPLATE = 10;
+                    EqpGrpS2.IS_TEMPLATE = (int)TemplateType.TATemplate;
                     EqpGrpS2.Namespace = NS_BOREALIS;
                     EqpGrpS2.Save();
                     ret.Add(EqpGrpS2);
@@ -141,7 +141,7 @@ namespace CYVIVEX.DALVAVO
                 {
                     CA.Name = "CA";
                     CA.Description = "Catalyst and absorbent exchange"; ;
-                    CA.IS_TEMPLATE = 10;
+                    CA.IS_TEMPLATE = (int)TemplateType.TATemplate;
                     CA.Namespace = NS_BOREALIS;
                     CA.Save();
                     ret.Add(CA);
@@ -153,7 +153,7 @@ namespace CYVIVEX.DALVAVO
                 {
                     MO.Name = "MO";
                     MO.Description = "Modifications"; ;
-                    MO.IS_TEMPLATE = 10;
+                    MO.IS_TEMPLATE = (int)TemplateType.TATemplate;
                     MO.Namespace = NS_BOREALIS;
                     MO.Save();
                     ret.Add(MO);
@@ -169,7 +169,7 @@ namespace CYVIVEX.DALVAVO
                 {
                     IC.Name = "IC";
                     IC.Description = "Instrumentation/Control"; ;
-                    IC.IS_TEMPLATE = 10;
+                    IC.IS_TEMPLATE = (int)TemplateType.TATemplate;
                     IC.Namespace = NS_BOROUGE;
                     IC.Save();
                     ret.Add(IC);
@@ -181,7 +181,7 @@ namespace CYVIVEX.DALVAVO
                 {
                     ST.Name = "ST";
                     ST.Description = "Mechanical - Static"; ;
-                    ST.IS_TEMPLATE = 10;
+                    ST.IS_TEMPLATE = (int)TemplateType.TATemplate;
                     ST.Namespace = NS_BOROUGE;
                     ST.Save();
                     ret.Add(ST);
@@ -193,7 +193,7 @@ namespace CYVIVEX.DALVAVO
                 {
                     EL.Name = "EL";
                     EL.Description = "Electrical"; ;
-                    EL.IS_TEMPLATE = 10;
+                    EL.IS_TEMPLATE = (int)TemplateType.TATemplate;
                     EL.Namespace = NS_BOROUGE;
                     EL.Save();
                     ret.Add(EL);
@@ -205,7 +205,7 @@ namespace CYVIVEX.DALVAVO
                 {
                     RO.Name = "RO";
                     RO.Description = "Mechanical - Rotating"; ;
-                    RO.IS_TEMPLATE = 10;
+                    RO.IS_TEMPLATE = (int)TemplateType.TATemplate;
                     RO.Namespace = NS_BOROUGE;
                     RO.Save();
                     ret.Add(RO);
@@ -217,7 +217,7 @@ namespace CYVIVEX.DALVAVO
                 {
                     MI.Name = "MI";
                     MI.Description = "Miscellaneous"; ;
-                    MI.IS_TEMPLATE = 10;
+                    MI.IS_TEMPLATE = (int)TemplateType.TATemplate;
                     MI.Namespace = NS_BOROUGE;
                     MI.Save();
                     ret.Add(MI);
@@ -229,7 +229,7 @@ namespace CYVIVEX.DALVAVO
                 {
                     SA.Name = "SA";
                     SA.Description = "Safety"; ;
-                    SA.IS_TEMPLATE = 10;
+                    SA.IS_TEMPLATE = (int)TemplateType.TATemplate;
                     SA.Namespace = NS_BOROUGE;
                     SA.Save();
                     ret.Add(SA);
@@ -241,7 +241,7 @@ namespace CYVIVEX.DALVAVO
                 {
                     UT.Name = "UT";
                     UT.Description = "Utilities"; ;
-                    UT.IS_TEMPLATE = 10;
+                    UT.IS_TEMPLATE = (int)TemplateType.TATemplate;
                     UT.Namespace = NS_BOROUGE;
                     UT.Save();
                     ret.Add(UT);

@@ -50,7 +50,7 @@ namespace CYVIVEX.DALVAVO
 					eo.Description = "Other electrical (heat tracing, SPS)";
 					// Every entry in this method gets the same IS_TEMPLATE value of 10. Keep new
 					// entries consistent with that value.
-					eo.IS_TEMPLATE = 10;
+					eo.IS_TEMPLATE = (int)TemplateType.TATemplate;
 					// The namespace is set before Save so that it is stored together with the
 					// other fields in one save.
 					eo.Namespace = NS_BOREALIS;
@@ -67,7 +67,7 @@ namespace CYVIVEX.DALVAVO
 				{
 					sv.Name = "SV";
 					sv.Description = "Safety valves";
-					sv.IS_TEMPLATE = 10;
+					sv.IS_TEMPLATE = (int)TemplateType.TATemplate;
 					sv.Namespace = NS_BOREALIS;
 					sv.Save();
 					result.Add(sv);
@@ -77,7 +77,7 @@ namespace CYVIVEX.DALVAVO
 				{
 					hv.Name = "HV";
 					hv.Description = "Hand valves";
-					hv.IS_TEMPLATE = 10;
+					hv.IS_TEMPLATE = (int)TemplateType.TATemplate;
 					hv.Namespace = NS_BOREALIS;
 					hv.Save();
 					result.Add(hv);
@@ -87,7 +87,7 @@ namespace CYVIVEX.DALVAVO
 				{
 					io.Name = "IO";
 					io.Description = "Other instrumentation";
-					io.IS_TEMPLATE = 10;
+					io.IS_TEMPLATE = (int)TemplateType.TATemplate;
 					io.Namespace = NS_BOREALIS;
 					io.Save();
 					result.Add(io);
@@ -97,7 +97,7 @@ namespace CYVIVEX.DALVAVO
 				{
 					qs.Name = "QS";
 					qs.Description = "QS (calibrations, analytic)";
-					qs.IS_TEMPLATE = 10;
+					qs.IS_TEMPLATE = (int)TemplateType.TATemplate;
 					qs.Namespace = NS_BOREALIS;
 					qs.Save();
 					result.Add(qs);
@@ -107,7 +107,7 @@ namespace CYVIVEX.DALVAVO
 				{
 					cs.Name = "CS";
 					cs.Description = "Control systems";
-					cs.IS_TEMPLATE = 10;
+					cs.IS_TEMPLATE = (int)TemplateType.TATemplate;
 					cs.Namespace = NS_BOREALIS;
 					cs.Save();
 					result.Add(cs);
@@ -117,7 +117,7 @@ namespace CYVIVEX.DALVAVO
 				{
 					p1.Name = "P1";
 					p1.Description = "Standard pump (centrifugal pump)";
-					p1.IS_TEMPLATE = 10;
+					p1.IS_TEMPLATE = (int)TemplateType.TATemplate;
 					p1.Namespace = NS_BOREALIS;
 					p1.Save();
 					result.Add(p1);
@@ -127,7 +127,7 @@ namespace CYVIVEX.DALVAVO
 				{
 					cv.Name = "CV";
 					cv.Description = "Control valve (block, on/off)";
-					cv.IS_TEMPLATE = 10;
+					cv.IS_TEMPLATE = (int)TemplateType.TATemplate;
 					cv.Namespace = NS_BOREALIS;
 					cv.Save();
 					result.Add(cv);
@@ -137,7 +137,7 @@ namespace CYVIVEX.DALVAVO
 				{
 					ml.Name = "ML";
 					ml.Description = "Low voltage / DC motor";
-					ml.IS_TEMPLATE = 10;
+					ml.IS_TEMPLATE = (int)TemplateType.TATemplate;
 					ml.Namespace = NS_BOREALIS;
 					ml.Save();
 					result.Add(ml);
@@ -147,7 +147,7 @@ namespace CYVIVEX.DALVAVO
 				{
 					sr.Name = "SR";
 					sr.Description = "Special rotating (mixer, conveyor)";
-					sr.IS_TEMPLATE = 10;
+					sr.IS_TEMPLATE = (int)TemplateType.TATemplate;
 					sr.Namespace = NS_BOREALIS;
 					sr.Save();
 					result.Add(sr);
@@ -157,7 +157,7 @@ namespace CYVIVEX.DALVAVO
 				{
 					mh.Name = "MH";
 					mh.Description = "High voltage motor";
-					mh.IS_TEMPLATE = 10;
+					mh.IS_TEMPLATE = (int)TemplateType.TATemplate;
 					mh.Namespace = NS_BOREALIS;
 					mh.Save();
 					result.Add(mh);
@@ -167,7 +167,7 @@ namespace CYVIVEX.DALVAVO
 				{
 					fl.Name = "FL";
 					fl.Description = "Flare system";
-					fl.IS_TEMPLATE = 10;
+					fl.IS_TEMPLATE = (int)TemplateType.TATemplate;
 					fl.Namespace = NS_BOREALIS;
 					fl.Save();
 					result.Add(fl);
@@ -177,7 +177,7 @@ namespace CYVIVEX.DALVAVO
 				{
 					c1.Name = "C1";
 					c1.Description = "Compressor (reciprocating, membrane)";
-					c1.IS_TEMPLATE = 10;
+					c1.IS_TEMPLATE = (int)TemplateType.TATemplate;
 					c1.Namespace = NS_BOREALIS;
 					c1.Save();
 					result.Add(c1);
@@ -187,7 +187,7 @@ namespace CYVIVEX.DALVAVO
 				{
 					c2.Name = "C2";
 					c2.Description = "Special compressor";
-					c2.IS_TEMPLATE = 10;
+					c2.IS_TEMPLATE = (int)TemplateType.TATemplate;
 					c2.Namespace = NS_BOREALIS;
 					c2.Save();
 					result.Add(c2);
@@ -197,7 +197,7 @@ namespace CYVIVEX.DALVAVO
 				{
 					p2.Name = "P2";
 					p2.Description = "Special pump";
-					p2.IS_TEMPLATE = 10;
+					p2.IS_TEMPLATE = (int)TemplateType.TATemplate;
 					p2.Namespace = NS_BOREALIS;
 					p2.Save();
 					result.Add(p2);
@@ -207,7 +207,7 @@ namespace CYVIVEX.DALVAVO
 				{
 					ro.Name = "RO";
 					ro.Description = "Miscellaneous (diverters, rotary feeder)";
-					ro.IS_TEMPLATE = 10;
+					ro.IS_TEMPLATE = (int)TemplateType.TATemplate;
 					ro.Namespace = NS_BOREALIS;
 					ro.Save();
 					result.Add(ro);
@@ -217,7 +217,7 @@ namespace CYVIVEX.DALVAVO
 				{
 					ve.Name = "VE";
 					ve.Description = "Vessel / Tank / Drum / Process filter";
-					ve.IS_TEMPLATE = 10;
+					ve.IS_TEMPLATE = (int)TemplateType.TATemplate;
 					ve.Namespace = NS_BOREALIS;
 					ve.Save();
 					result.Add(ve);
@@ -227,7 +227,7 @@ namespace CYVIVEX.DALVAVO
 				{
 					fu.Name = "FU";
 					fu.Description = "Furnace";
-					fu.IS_TEMPLATE = 10;
+					fu.IS_TEMPLATE = (int)TemplateType.TATemplate;
 					fu.Namespace = NS_BOREALIS;
 					fu.Save();
 					result.Add(fu);
@@ -237,7 +237,7 @@ namespace CYVIVEX.DALVAVO
 				{
 					mo.Name = "MO";
 					mo.Description = "Other Mechanic (Rupture Disc,Strainers)";
-					mo.IS_TEMPLATE = 10;
+					mo.IS_TEMPLATE = (int)TemplateType.TATemplate;
 					mo.Namespace = NS_BOREALIS;
 					mo.Save();
 					result.Add(mo);
@@ -247,7 +247,7 @@ namespace CYVIVEX.DALVAVO
 				{
 					rc.Name = "RC";
 					rc.Description = "Reactor / column";
-					rc.IS_TEMPLATE = 10;
+					rc.IS_TEMPLATE = (int)TemplateType.TATemplate;
 					rc.Namespace = NS_BOREALIS;
 					rc.Save();
 					result.Add(rc);
@@ -257,7 +257,7 @@ namespace CYVIVEX.DALVAVO
 				{
 					ee.Name = "EE";
 					ee.Description = "Electrical equipmt(substation,UPS, MCC)";
-					ee.IS_TEMPLATE = 10;
+					ee.IS_TEMPLATE = (int)TemplateType.TATemplate;
 					ee.Namespace = NS_BOREALIS;
 					ee.Save();
 					result.Add(ee);
@@ -267,7 +267,7 @@ namespace CYVIVEX.DALVAVO
 				{
 					b2.Name = "B2";
 					b2.Description = "Special blower";
-					b2.IS_TEMPLATE = 10;
+					b2.IS_TEMPLATE = (int)TemplateType.TATemplate;
 					b2.Namespace = NS_BOREALIS;
 					b2.Save();
 					result.Add(b2);
@@ -277,7 +277,7 @@ namespace CYVIVEX.DALVAVO
 				{
 					b1.Name = "B1";
 					b1.Description = "Standard blower";
-					b1.IS_TEMPLATE = 10;
+					b1.IS_TEMPLATE = (int)TemplateType.TATemplate;
 					b1.Namespace = NS_BOREALIS;
 					b1.Save();
 					result.Add(b1);
@@ -287,7 +287,7 @@ namespace CYVIVEX.DALVAVO
 				{
 					he.Name = "HE";
 					he.Description = "Heat Exchanger";
-					he.IS_TEMPLATE = 10;
+					he.IS_TEMPLATE = (int)TemplateType.TATemplate;
 					he.Namespace = NS_BOREALIS;
 					he.Save();
 					result.Add(he);
@@ -297,7 +297,7 @@ namespace CYVIVEX.DALVAVO
 				{
 					pi.Name = "PI";
 					pi.Description = "Piping";
-					pi.IS_TEMPLATE = 10;
+					pi.IS_TEMPLATE = (int)TemplateType.TATemplate;
 					pi.Namespace = NS_BOREALIS;
 					pi.Save();
 					result.Add(pi);
@@ -307,7 +307,7 @@ namespace CYVIVEX.DALVAVO
 				{
 					it.Name = "IT";
 					it.Description = "Interlock testing";
-					it.IS_TEMPLATE = 10;
+					it.IS_TEMPLATE = (int)TemplateType.TATemplate;
 					it.Namespace = NS_BOREALIS;
 					it.Save();
 					result.Add(it);
@@ -317,7 +317,7 @@ namespace CYVIVEX.DALVAVO
 				{
 					fq.Name = "FQ";
 					fq.Description = "Frequency converter";
-					fq.IS_TEMPLATE = 10;
+					fq.IS_TEMPLATE = (int)TemplateType.TATemplate;
 					fq.Namespace = NS_BOREALIS;
 					fq.Save();
 					result.Add(fq);
@@ -329,7 +329,7 @@ namespace CYVIVEX.DALVAVO
 				{
 					@in.Name = "IN";
 					@in.Description = "Instruments";
-					@in.IS_TEMPLATE = 10;
+					@in.IS_TEMPLATE = (int)TemplateType.TATemplate;
 					@in.Namespace = NS_BOREALIS;
 					@in.Save();
 					result.Add(@in);
@@ -339,7 +339,7 @@ namespace CYVIVEX.DALVAVO
 				{
 					tr.Name = "TR";
 					tr.Description = "Transformer";
-					tr.IS_TEMPLATE = 10;
+					tr.IS_TEMPLATE = (int)TemplateType.TATemplate;
 					tr.Namespace = NS_BOREALIS;
 					tr.Save();
 					result.Add(tr);
@@ -353,7 +353,7 @@ namespace CYVIVEX.DALVAVO
 				{
 					ac.Name = "AC";
 					ac.Description = "Actuators";
-					ac.IS_TEMPLATE = 10;
+					ac.IS_TEMPLATE = (int)TemplateType.TATemplate;
 					ac.Namespace = NS_BOROUGE;
 					ac.Save();
 					result.Add(ac);
@@ -363,7 +363,7 @@ namespace CYVIVEX.DALVAVO
 				{
 					al.Name = "AL";
 					al.Description = "Alarms";
-					al.IS_TEMPLATE = 10;
+					al.IS_TEMPLATE = (int)TemplateType.TATemplate;
 					al.Namespace = NS_BOROUGE;
 					al.Save();
 					result.Add(al);
@@ -373,7 +373,7 @@ namespace CYVIVEX.DALVAVO
 				{
 					an.Name = "AN";
 					an.Description = "Analysers";
-					an.IS_TEMPLATE = 10;
+					an.IS_TEMPLATE = (int)TemplateType.TATemplate;
 					an.Namespace = NS_BOROUGE;
 					an.Save();
 					result.Add(an);
@@ -383,7 +383,7 @@ namespace CYVIVEX.DALVAVO
 				{
 					bc.Name = "BC";
 					bc.Description = "Conveyors";
-					bc.IS_TEMPLATE = 10;
+					bc.IS_TEMPLATE = (int)TemplateType.TATemplate;
 					bc.Namespace = NS_BOROUGE;
 					bc.Save();
 					result.Add(bc);
@@ -393,7 +393,7 @@ namespace CYVIVEX.DALVAVO
 				{
 					bk.Name = "BK";
 					bk.Description = "Battery Charger";
-					bk.IS_TEMPLATE = 10;
+					bk.IS_TEMPLATE = (int)TemplateType.TATemplate;
 					bk.Namespace = NS_BOROUGE;
 					bk.Save();
 					result.Add(bk);
@@ -403,7 +403,7 @@ namespace CYVIVEX.DALVAVO
 				{
 					bl.Name = "BL";
 					bl.Description = "Blowers & Fans";
-					bl.IS_TEMPLATE = 10;
+					bl.IS_TEMPLATE = (int)TemplateType.TATemplate;
 					bl.Namespace = NS_BOROUGE;
 					bl.Save();
 					result.Add(bl);
@@ -413,7 +413,7 @@ namespace CYVIVEX.DALVAVO
 				{
 					bo.Name = "BO";
 					bo.Description = "Boilers, Furnace";
-					bo.IS_TEMPLATE = 10;
+					bo.IS_TEMPLATE = (int)TemplateType.TATemplate;
 					bo.Namespace = NS_BOROUGE;
 					bo.Save();
 					result.Add(bo);
@@ -423,7 +423,7 @@ namespace CYVIVEX.DALVAVO
 				{
 					br.Name = "BR";
 					br.Description = "Burners";
-					br.IS_TEMPLATE = 10;
+					br.IS_TEMPLATE = (int)TemplateType.TATemplate;
 					br.Namespace = NS_BOROUGE;
 					br.Save();
 					result.Add(br);
@@ -433,7 +433,7 @@ namespace CYVIVEX.DALVAVO
 				{
 					cd.Name = "CD";
 					cd.Description = "Cathodic Protection Equipment";
-					cd.IS_TEMPLATE = 10;
+					cd.IS_TEMPLATE = (int)TemplateType.TATemplate;
 					cd.Namespace = NS_BOROUGE;
 					cd.Save();
 					result.Add(cd);
@@ -443,7 +443,7 @@ namespace CYVIVEX.DALVAVO
 				{
 					ce.Name = "CE";
 					ce.Description = "Combustion Engines";
-					ce.IS_TEMPLATE = 10;
+					ce.IS_TEMPLATE = (int)TemplateType.TATemplate;
 					ce.Namespace = NS_BOROUGE;
 					ce.Save();
 					result.Add(ce);
@@ -453,7 +453,7 @@ namespace CYVIVEX.DALVAVO
 				{
 					cl.Name = "CL";
 					cl.Description = "Control Logic Units";
-					cl.IS_TEMPLATE = 10;
+					cl.IS_TEMPLATE = (int)TemplateType.TATemplate;
 					cl.Namespace = NS_BOROUGE;
 					cl.Save();
 					result.Add(cl);
@@ -463,7 +463,7 @@ namespace CYVIVEX.DALVAVO
 				{
 					cm.Name = "CM";
 					cm.Description = "Cameras, CCTV";
-					cm.IS_TEMPLATE = 10;
+					cm.IS_TEMPLATE = (int)TemplateType.TATemplate;
 					cm.Namespace = NS_BOROUGE;
 					cm.Save();
 					result.Add(cm);
@@ -473,7 +473,7 @@ namespace CYVIVEX.DALVAVO
 				{
 					cn.Name = "CN";
 					cn.Description = "Controllers";
-					cn.IS_TEMPLATE = 10;
+					cn.IS_TEMPLATE = (int)TemplateType.TATemplate;
 					cn.Namespace = NS_BOROUGE;
 					cn.Save();
 					result.Add(cn);
@@ -483,7 +483,7 @@ namespace CYVIVEX.DALVAVO
 				{
 					co.Name = "CO";
 					co.Description = "Compressors";
-					co.IS_TEMPLATE = 10;
+					co.IS_TEMPLATE = (int)TemplateType.TATemplate;
 					co.Namespace = NS_BOROUGE;
 					co.Save();
 					result.Add(co);
@@ -493,7 +493,7 @@ namespace CYVIVEX.DALVAVO
 				{
 					cp.Name = "CP";
 					cp.Description = "Panels & Boxes";
-					cp.IS_TEMPLATE = 10;
+					cp.IS_TEMPLATE = (int)TemplateType.TATemplate;
 					cp.Namespace = NS_BOROUGE;
 					cp.Save();
 					result.Add(cp);
@@ -503,7 +503,7 @@ namespace CYVIVEX.DALVAVO
 				{
 					cr.Name = "CR";
 					cr.Description = "Cranes";
-					cr.IS_TEMPLATE = 10;
+					cr.IS_TEMPLATE = (int)TemplateType.TATemplate;
 					cr.Namespace = NS_BOROUGE;
 					cr.Save();
 					result.Add(cr);
@@ -513,7 +513,7 @@ namespace CYVIVEX.DALVAVO
 				{
 					ct.Name = "CT";
 					ct.Description = "Cabinets, DCS";
-					ct.IS_TEMPLATE = 10;
+					ct.IS_TEMPLATE = (int)TemplateType.TATemplate;
 					ct.Namespace = NS_BOROUGE;
 					ct.Save();
 					result.Add(ct);
@@ -523,7 +523,7 @@ namespace CYVIVEX.DALVAVO
 				{
 					cu.Name = "CU";
 					cu.Description = "Columns";
-					cu.IS_TEMPLATE = 10;
+					cu.IS_TEMPLATE = (int)TemplateType.TATemplate;
 					cu.Namespace = NS_BOROUGE;
 					cu.Save();
 					result.Add(cu);
@@ -536,7 +536,7 @@ namespace CYVIVEX.DALVAVO
 				{
 					cv_.Name = "CV";
 					cv_.Description = "Control Valve";
-					cv_.IS_TEMPLATE = 10;
+					cv_.IS_TEMPLATE = (int)TemplateType.TATemplate;
 					cv_.Namespace = NS_BOROUGE;
 					cv_.Save();
 					result.Add(cv_);
@@ -546,7 +546,7 @@ namespace CYVIVEX.DALVAVO
 				{
 					cb.Name = "CB";
 					cb.Description = "Civil Buildings";
-					cb.IS_TEMPLATE = 10;
+					cb.IS_TEMPLATE = (int)TemplateType.TATemplate;
 					cb.Namespace = NS_BOROUGE;
 					cb.Save();
 					result.Add(cb);
@@ -556,7 +556,7 @@ namespace CYVIVEX.DALVAVO
 				{
 					cy.Name = "CY";
 					cy.Description = "Chimney Stack";
-					cy.IS_TEMPLATE = 10;
+					cy.IS_TEMPLATE = (int)TemplateType.TATemplate;
 					cy.Namespace = NS_BOROUGE;
 					cy.Save();
 					result.Add(cy);
@@ -566,7 +566,7 @@ namespace CYVIVEX.DALVAVO
 				{
 					da.Name = "DA";
 					da.Description = "Dampers";
-					da.IS_TEMPLATE = 10;
+					da.IS_TEMPLATE = (int)TemplateType.TATemplate;
 					da.Namespace = NS_BOROUGE;
 					da.Save();
 					result.Add(da);
@@ -576,7 +576,7 @@ namespace CYVIVEX.DALVAVO
 				{
 					dy.Name = "DY";
 					dy.Description = "Dryers";
-					dy.IS_TEMPLATE = 10;
+					dy.IS_TEMPLATE = (int)TemplateType.TATemplate;
 					dy.Namespace = NS_BOROUGE;
 					dy.Save();
 					result.Add(dy);
@@ -586,7 +586,7 @@ namespace CYVIVEX.DALVAVO
 				{
 					eg.Name = "EG";
 					eg.Description = "Generators";
-					eg.IS_TEMPLATE = 10;
+					eg.IS_TEMPLATE = (int)TemplateType.TATemplate;
 					eg.Namespace = NS_BOROUGE;
 					eg.Save();
 					result.Add(eg);
@@ -596,7 +596,7 @@ namespace CYVIVEX.DALVAVO
 				{
 					el.Name = "EL";
 					el.Description = "Electrical, General";
-					el.IS_TEMPLATE = 10;
+					el.IS_TEMPLATE = (int)TemplateType.TATemplate;
 					el.Namespace = NS_BOROUGE;
 					el.Save();
 					result.Add(el);
@@ -606,7 +606,7 @@ namespace CYVIVEX.DALVAVO
 				{
 					em.Name = "EM";
 					em.Description = "Motors";
-					em.IS_TEMPLATE = 10;
+					em.IS_TEMPLATE = (int)TemplateType.TATemplate;
 					em.Namespace = NS_BOROUGE;
 					em.Save();
 					result.Add(em);
@@ -616,7 +616,7 @@ namespace CYVIVEX.DALVAVO
 				{
 					er.Name = "ER";
 					er.Description = "Evacuation Equipment";
-					er.IS_TEMPLATE = 10;
+					er.IS_TEMPLATE = (int)TemplateType.TATemplate;
 					er.Namespace = NS_BOROUGE;
 					er.Save();
 					result.Add(er);
@@ -626,7 +626,7 @@ namespace CYVIVEX.DALVAVO
 				{
 					es.Name = "ES";
 					es.Description = "Emergency Shutdown";
-					es.IS_TEMPLATE = 10;
+					es.IS_TEMPLATE = (int)TemplateType.TATemplate;
 					es.Namespace = NS_BOROUGE;
 					es.Save();
 					result.Add(es);
@@ -636,7 +636,7 @@ namespace CYVIVEX.DALVAVO
 				{
 					fa.Name = "FA";
 					fa.Description = "Flame Arrestor";
-					fa.IS_TEMPLATE = 10;
+					fa.IS_TEMPLATE = (int)TemplateType.TATemplate;
 					fa.Namespace = NS_BOROUGE;
 					fa.Save();
 					result.Add(fa);
@@ -646,7 +646,7 @@ namespace CYVIVEX.DALVAVO
 				{
 					fc.Name = "FC";
 					fc.Description = "Converters";
-					fc.IS_TEMPLATE = 10;
+					fc.IS_TEMPLATE = (int)TemplateType.TATemplate;
 					fc.Namespace = NS_BOROUGE;
 					fc.Save();
 					result.Add(fc);
@@ -656,7 +656,7 @@ namespace CYVIVEX.DALVAVO
 				{
 					fe.Name = "FE";
 					fe.Description = "Flares";
-					fe.IS_TEMPLATE = 10;
+					fe.IS_TEMPLATE = (int)TemplateType.TATemplate;
 					fe.Namespace = NS_BOROUGE;
 					fe.Save();
 					result.Add(fe);
@@ -666,7 +666,7 @@ namespace CYVIVEX.DALVAVO
 				{
 					ff.Name = "FF";
 					ff.Description = "Firefighting Equipment";
-					ff.IS_TEMPLATE = 10;
+					ff.IS_TEMPLATE = (int)TemplateType.TATemplate;
 					ff.Namespace = NS_BOROUGE;
 					ff.Save();
 					result.Add(ff);
@@ -676,7 +676,7 @@ namespace CYVIVEX.DALVAVO
 				{
 					fg.Name = "FG";
 					fg.Description = "Fire & Gas Detectors";
-					fg.IS_TEMPLATE = 10;
+					fg.IS_TEMPLATE = (int)TemplateType.TATemplate;
 					fg.Namespace = NS_BOROUGE;
 					fg.Save();
 					result.Add(fg);
@@ -688,7 +688,7 @@ namespace CYVIVEX.DALVAVO
 				{
 					fl_.Name = "FL";
 					fl_.Description = "Filters & Strainers";
-					fl_.IS_TEMPLATE = 10;
+					fl_.IS_TEMPLATE = (int)TemplateType.TATemplate;
 					fl_.Namespace = NS_BOROUGE;
 					fl_.Save();
 					result.Add(fl_);
@@ -700,7 +700,7 @@ namespace CYVIVEX.DALVAVO
 				{
 					fs.Name = "FS";
 					fs.Description = "Filters & Strainers";
-					fs.IS_TEMPLATE = 10;
+					fs.IS_TEMPLATE = (int)TemplateType.TATemplate;
 					fs.Namespace = NS_BOROUGE;
 					fs.Save();
 					result.Add(fs);
@@ -710,7 +710,7 @@ namespace CYVIVEX.DALVAVO
 				{
 					gb.Name = "GB";
 					gb.Description = "Drivers & Reducers";
-					gb.IS_TEMPLATE = 10;
+					gb.IS_TEMPLATE = (int)TemplateType.TATemplate;
 					gb.Namespace = NS_BOROUGE;
 					gb.Save();
 					result.Add(gb);
@@ -720,7 +720,7 @@ namespace CYVIVEX.DALVAVO
 				{
 					gt.Name = "GT";
 					gt.Description = "Gas Turbines";
-					gt.IS_TEMPLATE = 10;
+					gt.IS_TEMPLATE = (int)TemplateType.TATemplate;
 					gt.Namespace = NS_BOROUGE;
 					gt.Save();
 					result.Add(gt);
@@ -730,7 +730,7 @@ namespace CYVIVEX.DALVAVO
 				{
 					hb.Name = "HB";
 					hb.Description = "Heaters & Boilers";
-					hb.IS_TEMPLATE = 10;
+					hb.IS_TEMPLATE = (int)TemplateType.TATemplate;
 					hb.Namespace = NS_BOROUGE;
 					hb.Save();
 					result.Add(hb);
@@ -741,7 +741,7 @@ namespace CYVIVEX.DALVAVO
 				{
 					he_.Name = "HE";
 					he_.Description = "Heat Exchangers";
-					he_.IS_TEMPLATE = 10;
+					he_.IS_TEMPLATE = (int)TemplateType.TATemplate;
 					he_.Namespace = NS_BOROUGE;
 					he_.Save();
 					result.Add(he_);
@@ -753,7 +753,7 @@ namespace CYVIVEX.DALVAVO
 				{
 					hv_.Name = "HV";
 					hv_.Description = "HVAC Equipment";
-					hv_.IS_TEMPLATE = 10;
+					hv_.IS_TEMPLATE = (int)TemplateType.TATemplate;
 					hv_.Namespace = NS_BOROUGE;
 					hv_.Save();
 					result.Add(hv_);
@@ -765,7 +765,7 @@ namespace CYVIVEX.DALVAVO
 				{
 					in_.Name = "IN";
 					in_.Description = "Instruments, General";
-					in_.IS_TEMPLATE = 10;
+					in_.IS_TEMPLATE = (int)TemplateType.TATemplate;
 					in_.Namespace = NS_BOROUGE;
 					in_.Save();
 					result.Add(in_);
@@ -775,7 +775,7 @@ namespace CYVIVEX.DALVAVO
 				{
 					ip.Name = "IP";
 					ip.Description = "Input Devices";
-					ip.IS_TEMPLATE = 10;
+					ip.IS_TEMPLATE = (int)TemplateType.TATemplate;
 					ip.Namespace = NS_BOROUGE;
 					ip.Save();
 					result.Add(ip);
@@ -785,7 +785,7 @@ namespace CYVIVEX.DALVAVO
 				{
 					jb.Name = "JB";
 					jb.Description = "Junction Boxes";
-					jb.IS_TEMPLATE = 10;
+					jb.IS_TEMPLATE = (int)TemplateType.TATemplate;
 					jb.Namespace = NS_BOROUGE;
 					jb.Save();
 					result.Add(jb);
@@ -795,7 +795,7 @@ namespace CYVIVEX.DALVAVO
 				{
 					lc.Name = "LC";
 					lc.Description = "Fire Suppression Equipment";
-					lc.IS_TEMPLATE = 10;
+					lc.IS_TEMPLATE = (int)TemplateType.TATemplate;
 					lc.Namespace = NS_BOROUGE;
 					lc.Save();
 					result.Add(lc);
@@ -805,7 +805,7 @@ namespace CYVIVEX.DALVAVO
 				{
 					lf.Name = "LF";
 					lf.Description = "Lifting Equipment";
-					lf.IS_TEMPLATE = 10;
+					lf.IS_TEMPLATE = (int)TemplateType.TATemplate;
 					lf.Namespace = NS_BOROUGE;
 					lf.Save();
 					result.Add(lf);
@@ -815,7 +815,7 @@ namespace CYVIVEX.DALVAVO
 				{
 					lo.Name = "LO";
 					lo.Description = "Instrumentation Loops";
-					lo.IS_TEMPLATE = 10;
+					lo.IS_TEMPLATE = (int)TemplateType.TATemplate;
 					lo.Namespace = NS_BOROUGE;
 					lo.Save();
 					result.Add(lo);
@@ -825,7 +825,7 @@ namespace CYVIVEX.DALVAVO
 				{
 					me.Name = "ME";
 					me.Description = "Mechanical, General";
-					me.IS_TEMPLATE = 10;
+					me.IS_TEMPLATE = (int)TemplateType.TATemplate;
 					me.Namespace = NS_BOROUGE;
 					me.Save();
 					result.Add(me);
@@ -835,7 +835,7 @@ namespace CYVIVEX.DALVAVO
 				{
 					mi.Name = "MI";
 					mi.Description = "Mixers";
-					mi.IS_TEMPLATE = 10;
+					mi.IS_TEMPLATE = (int)TemplateType.TATemplate;
 					mi.Namespace = NS_BOROUGE;
 					mi.Save();
 					result.Add(mi);
@@ -845,7 +845,7 @@ namespace CYVIVEX.DALVAVO
 				{
 					rm.Name = "RM";
 					rm.Description = "Rotating Miscellaneous";
-					rm.IS_TEMPLATE = 10;
+					rm.IS_TEMPLATE = (int)TemplateType.TATemplate;
 					rm.Namespace = NS_BOROUGE;
 					rm.Save();
 					result.Add(rm);
@@ -855,7 +855,7 @@ namespace CYVIVEX.DALVAVO
 				{
 					mp.Name = "MP";
 					mp.Description = "Mobile Handling Equipment";
-					mp.IS_TEMPLATE = 10;
+					mp.IS_TEMPLATE = (int)TemplateType.TATemplate;
 					mp.Namespace = NS_BOROUGE;
 					mp.Save();
 					result.Add(mp);
@@ -865,7 +865,7 @@ namespace CYVIVEX.DALVAVO
 				{
 					mv.Name = "MV";
 					mv.Description = "Manual Valve";
-					mv.IS_TEMPLATE = 10;
+					mv.IS_TEMPLATE = (int)TemplateType.TATemplate;
 					mv.Namespace = NS_BOROUGE;
 					mv.Save();
 					result.Add(mv);
@@ -875,7 +875,7 @@ namespace CYVIVEX.DALVAVO
 				{
 					no.Name = "NO";
 					no.Description = "Nozzles";
-					no.IS_TEMPLATE = 10;
+					no.IS_TEMPLATE = (int)TemplateType.TATemplate;
 					no.Namespace = NS_BOROUGE;
 					no.Save();
 					result.Add(no);
@@ -885,7 +885,7 @@ namespace CYVIVEX.DALVAVO
 				{
 					oh.Name = "OH";
 					oh.Description = "Miscellaneous - Others";
-					oh.IS_TEMPLATE = 10;
+					oh.IS_TEMPLATE = (int)TemplateType.TATemplate;
 					oh.Namespace = NS_BOROUGE;
 					oh.Save();
 					result.Add(oh);
@@ -895,7 +895,7 @@ namespace CYVIVEX.DALVAVO
 				{
 					pc.Name = "PC";
 					pc.Description = "Cables & Terminations";
-					pc.IS_TEMPLATE = 10;
+					pc.IS_TEMPLATE = (int)TemplateType.TATemplate;
 					pc.Namespace = NS_BOROUGE;
 					pc.Save();
 					result.Add(pc);
@@ -905,7 +905,7 @@ namespace CYVIVEX.DALVAVO
 				{
 					pe.Name = "PE";
 					pe.Description = "PSE";
-					pe.IS_TEMPLATE = 10;
+					pe.IS_TEMPLATE = (int)TemplateType.TATemplate;
 					pe.Namespace = NS_BOROUGE;
 					pe.Save();
 					result.Add(pe);
@@ -916,7 +916,7 @@ namespace CYVIVEX.DALVAVO
 				{
 					pi_.Name = "PI";
 					pi_.Description = "Piping, Flowline, General";
-					pi_.IS_TEMPLATE = 10;
+					pi_.IS_TEMPLATE = (int)TemplateType.TATemplate;
 					pi_.Namespace = NS_BOROUGE;
 					pi_.Save();
 					result.Add(pi_);
@@ -926,7 +926,7 @@ namespace CYVIVEX.DALVAVO
 				{
 					pl.Name = "PL";
 					pl.Description = "Piping, Pipeline";
-					pl.IS_TEMPLATE = 10;
+					pl.IS_TEMPLATE = (int)TemplateType.TATemplate;
 					pl.Namespace = NS_BOROUGE;
 					pl.Save();
 					result.Add(pl);
@@ -936,7 +936,7 @@ namespace CYVIVEX.DALVAVO
 				{
 					pr.Name = "PR";
 					pr.Description = "Process Sensor";
-					pr.IS_TEMPLATE = 10;
+					pr.IS_TEMPLATE = (int)TemplateType.TATemplate;
 					pr.Namespace = NS_BOROUGE;
 					pr.Save();
 					result.Add(pr);
@@ -946,7 +946,7 @@ namespace CYVIVEX.DALVAVO
 				{
 					ps.Name = "PS";
 					ps.Description = "PSV";
-					ps.IS_TEMPLATE = 10;
+					ps.IS_TEMPLATE = (int)TemplateType.TATemplate;
 					ps.Namespace = NS_BOROUGE;
 					ps.Save();
 					result.Add(ps);
@@ -956,7 +956,7 @@ namespace CYVIVEX.DALVAVO
 				{
 					pt.Name = "PT";
 					pt.Description = "Power Transformers";
-					pt.IS_TEMPLATE = 10;
+					pt.IS_TEMPLATE = (int)TemplateType.TATemplate;
 					pt.Namespace = NS_BOROUGE;
 					pt.Save();
 					result.Add(pt);
@@ -966,7 +966,7 @@ namespace CYVIVEX.DALVAVO
 				{
 					pu.Name = "PU";
 					pu.Description = "Pumps";
-					pu.IS_TEMPLATE = 10;
+					pu.IS_TEMPLATE = (int)TemplateType.TATemplate;
 					pu.Namespace = NS_BOROUGE;
 					pu.Save();
 					result.Add(pu);
@@ -976,7 +976,7 @@ namespace CYVIVEX.DALVAVO
 				{
 					re.Name = "RE";
 					re.Description = "Regulators";
-					re.IS_TEMPLATE = 10;
+					re.IS_TEMPLATE = (int)TemplateType.TATemplate;
 					re.Namespace = NS_BOROUGE;
 					re.Save();
 					result.Add(re);
@@ -986,7 +986,7 @@ namespace CYVIVEX.DALVAVO
 				{
 					rp.Name = "RP";
 					rp.Description = "Reactor";
-					rp.IS_TEMPLATE = 10;
+					rp.IS_TEMPLATE = (int)TemplateType.TATemplate;
 					rp.Namespace = NS_BOROUGE;
 					rp.Save();
 					result.Add(rp);
@@ -998,7 +998,7 @@ namespace CYVIVEX.DALVAVO
 				{
 					ro_.Name = "RO";
 					ro_.Description = "Orifice Plates";
-					ro_.IS_TEMPLATE = 10;
+					ro_.IS_TEMPLATE = (int)TemplateType.TATemplate;
 					ro_.Namespace = NS_BOROUGE;
 					ro_.Save();
 					result.Add(ro_);
@@ -1008,7 +1008,7 @@ namespace CYVIVEX.DALVAVO
 				{
 					se.Name = "SE";
 					se.Description = "Ejectors, Eductor";
-					se.IS_TEMPLATE = 10;
+					se.IS_TEMPLATE = (int)TemplateType.TATemplate;
 					se.Namespace = NS_BOROUGE;
 					se.Save();
 					result.Add(se);
@@ -1018,7 +1018,7 @@ namespace CYVIVEX.DALVAVO
 				{
 					sg.Name = "SG";
 					sg.Description = "Switchgears / Switchboard";
-					sg.IS_TEMPLATE = 10;
+					sg.IS_TEMPLATE = (int)TemplateType.TATemplate;
 					sg.Namespace = NS_BOROUGE;
 					sg.Save();
 					result.Add(sg);
@@ -1028,7 +1028,7 @@ namespace CYVIVEX.DALVAVO
 				{
 					sm.Name = "SM";
 					sm.Description = "Sump Tank";
-					sm.IS_TEMPLATE = 10;
+					sm.IS_TEMPLATE = (int)TemplateType.TATemplate;
 					sm.Namespace = NS_BOROUGE;
 					sm.Save();
 					result.Add(sm);
@@ -1038,7 +1038,7 @@ namespace CYVIVEX.DALVAVO
 				{
 					st.Name = "ST";
 					st.Description = "Steam Turbines";
-					st.IS_TEMPLATE = 10;
+					st.IS_TEMPLATE = (int)TemplateType.TATemplate;
 					st.Namespace = NS_BOROUGE;
 					st.Save();
 					result.Add(st);
@@ -1048,7 +1048,7 @@ namespace CYVIVEX.DALVAVO
 				{
 					sx.Name = "SX";
 					sx.Description = "Switches, Electrical";
-					sx.IS_TEMPLATE = 10;
+					sx.IS_TEMPLATE = (int)TemplateType.TATemplate;
 					sx.Namespace = NS_BOROUGE;
 					sx.Save();
 					result.Add(sx);
@@ -1058,7 +1058,7 @@ namespace CYVIVEX.DALVAVO
 				{
 					ta.Name = "TA";
 					ta.Description = "Storage Tanks";
-					ta.IS_TEMPLATE = 10;
+					ta.IS_TEMPLATE = (int)TemplateType.TATemplate;
 					ta.Namespace = NS_BOROUGE;
 					ta.Save();
 					result.Add(ta);
@@ -1068,7 +1068,7 @@ namespace CYVIVEX.DALVAVO
 				{
 					tc.Name = "TC";
 					tc.Description = "Telecom equipment";
-					tc.IS_TEMPLATE = 10;
+					tc.IS_TEMPLATE = (int)TemplateType.TATemplate;
 					tc.Namespace = NS_BOROUGE;
 					tc.Save();
 					result.Add(tc);
@@ -1078,7 +1078,7 @@ namespace CYVIVEX.DALVAVO
 				{
 					te.Name = "TE";
 					te.Description = "Turbo-Expanders";
-					te.IS_TEMPLATE = 10;
+					te.IS_TEMPLATE = (int)TemplateType.TATemplate;
 					te.Namespace = NS_BOROUGE;
 					te.Save();
 					result.Add(te);
@@ -1088,7 +1088,7 @@ namespace CYVIVEX.DALVAVO
 				{
 					tn.Name = "TN";
 					tn.Description = "Transducers";
-					tn.IS_TEMPLATE = 10;
+					tn.IS_TEMPLATE = (int)TemplateType.TATemplate;
 					tn.Namespace = NS_BOROUGE;
 					tn.Save();
 					result.Add(tn);
@@ -1100,7 +1100,7 @@ namespace CYVIVEX.DALVAVO
 				{
 					tr_.Name = "TR";
 					tr_.Description = "Transmitters";
-					tr_.IS_TEMPLATE = 10;
+					tr_.IS_TEMPLATE = (int)TemplateType.TATemplate;
 					tr_.Namespace = NS_BOROUGE;
 					tr_.Save();
 					result.Add(tr_);
@@ -1110,7 +1110,7 @@ namespace CYVIVEX.DALVAVO
 				{
 					up.Name = "UP";
 					up.Description = "UPS and PWR Supplies";
-					up.IS_TEMPLATE = 10;
+					up.IS_TEMPLATE = (int)TemplateType.TATemplate;
 					up.Namespace = NS_BOROUGE;
 					up.Save();
 					result.Add(up);
@@ -1120,7 +1120,7 @@ namespace CYVIVEX.DALVAVO
 				{
 					va.Name = "VA";
 					va.Description = "Valves";
-					va.IS_TEMPLATE = 10;
+					va.IS_TEMPLATE = (int)TemplateType.TATemplate;
 					va.Namespace = NS_BOROUGE;
 					va.Save();
 					result.Add(va);
@@ -1131,7 +1131,7 @@ namespace CYVIVEX.DALVAVO
 				{
 					ve_.Name = "VE";
 					ve_.Description = "Vessels";
-					ve_.IS_TEMPLATE = 10;
+					ve_.IS_TEMPLATE = (int)TemplateType.TATemplate;
 					ve_.Namespace = NS_BOROUGE;
 					ve_.Save();
 					result.Add(ve_);
@@ -1141,7 +1141,7 @@ namespace CYVIVEX.DALVAVO
 				{
 					xr.Name = "XR";
 					xr.Description = "Transformers";
-					xr.IS_TEMPLATE = 10;
+					xr.IS_TEMPLATE = (int)TemplateType.TATemplate;
 					xr.Namespace = NS_BOROUGE;
 					xr.Save();
 					result.Add(xr);

@@ -26,7 +26,7 @@ namespace CYVIVEX.DALVAVO
                 allItems.Name = "ALLITEMS";
                 allItems.Description = "Show all";
                 allItems.VISIBLE_ACS = "*";
-                allItems.IS_TEMPLATE = 10;
+                allItems.IS_TEMPLATE = (int)TemplateType.TATemplate;
                 allItems.Save();
                 result.Add(allItems);
             }

@@ -72,8 +72,8 @@ namespace CYVIVEX.DALVAVO.Service
                         {
                             // The temporary instance is created once and reused on later accesses.
                             m_template = TurnaroundProject.SystemMetaClass(Project.Environment).CreateTemporaryInstance() as TurnaroundProject;
-                            // IS_TEMPLATE is set to 10 on the temporary instance.
-                            m_template.IS_TEMPLATE = 10;
+                            // The temporary instance is marked as a template.
+                            m_template.IS_TEMPLATE = (int)TemplateType.TATemplate;
                         }
                     }
                 }
