@@ -686,10 +686,10 @@ namespace CYVIVEX.DALVAVO
                 }
                 // The remain-at-creation relation is added on every run, not only for new scopes.
                 // Whether a duplicate link is avoided depends on AddRelation.
-                Relationship relationship2 = environment.GetSystemRelation(SystemObjects.RELATION_REMAIN_IN_CREATION);
+                Relationship remainInCreationRelation = environment.GetSystemRelation(SystemObjects.RELATION_REMAIN_IN_CREATION);
                 RelationalObject remainClass = environment.CYVIVEXDataFactory().MetaClass(RemainAtCreationClassification.GUID);
                 // Only the punchpoint scopes and the operation scope get this classification.
-                newScope1.AddRelation(relationship2, remainClass);
+                newScope1.AddRelation(remainInCreationRelation, remainClass);
 
                 newScope1.Save();
                 creationEnabledScopes.Add(newScope1);
@@ -704,7 +704,7 @@ namespace CYVIVEX.DALVAVO
                 {
                     AddScopeProperties(newScope10);
                 }
-                newScope10.AddRelation(relationship2, remainClass);
+                newScope10.AddRelation(remainInCreationRelation, remainClass);
                 newScope10.Save();
                 creationEnabledScopes.Add(newScope10);
 
@@ -718,7 +718,7 @@ namespace CYVIVEX.DALVAVO
                 {
                     AddScopeProperties(newScope11);
                 }
-                newScope11.AddRelation(relationship2, remainClass);
+                newScope11.AddRelation(remainInCreationRelation, remainClass);
                 newScope11.Save();
                 creationEnabledScopes.Add(newScope11);
 
@@ -732,7 +732,7 @@ namespace CYVIVEX.DALVAVO
                 {
                     AddScopeProperties(newScope15);
                 }
-                newScope15.AddRelation(relationship2, remainClass);
+                newScope15.AddRelation(remainInCreationRelation, remainClass);
                 newScope15.Save();
                 creationEnabledScopes.Add(newScope15);
 
@@ -746,7 +746,7 @@ namespace CYVIVEX.DALVAVO
                 {
                     AddScopeProperties(newScope16);
                 }
-                newScope16.AddRelation(relationship2, remainClass);
+                newScope16.AddRelation(remainInCreationRelation, remainClass);
                 newScope16.Save();
                 creationEnabledScopes.Add(newScope16);
 
@@ -851,7 +851,7 @@ namespace CYVIVEX.DALVAVO
                 {
                     AddScopeProperties(newScope6);
                 }
-                newScope6.AddRelation(relationship2, remainClass);
+                newScope6.AddRelation(remainInCreationRelation, remainClass);
                 newScope6.Save();
                 creationEnabledScopes.Add(newScope6);
 

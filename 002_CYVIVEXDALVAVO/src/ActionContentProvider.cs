@@ -345,12 +345,12 @@ namespace CYVIVEX.DALVAVO
         {
             if (mc != null && actions != null)
             {
-                Relationship relationActivity = mc.Environment.GetSystemRelation(SystemObjects.Action);
-                if (relationActivity != null)
+                Relationship actionRelation = mc.Environment.GetSystemRelation(SystemObjects.Action);
+                if (actionRelation != null)
                 {
                     foreach (BaseAction action in actions)
                     {
-                        mc.AddRelation(relationActivity, action);
+                        mc.AddRelation(actionRelation, action);
                     }
 
                     // The meta class is saved only when it reports unsaved changes, which avoids a

@@ -18,10 +18,9 @@ namespace CYVIVEX.DALVAVO
         /// </summary>
         private const string NS_BOREALIS = "System.Matap.Borealis";
         /// <summary>
-        /// Namespace stamped on every record in the SE5 region. The constant's name and its string
-        /// value do not match, so rely on the string value.
+        /// Namespace stamped on every record in the SE5 region.
         /// </summary>
-        private const string NS_SE5 = "System.Matap.Borouge";
+        private const string NS_BOROUGE = "System.Matap.Borouge";
 
         /// <summary>
         /// Call this only with an environment whose data factory knows the activity-code meta
@@ -624,7 +623,7 @@ namespace CYVIVEX.DALVAVO
             // between elecdcon (1040) and blndsys (1050).
             se5_01.MP_AC_CHRONOLOGY = 1010;
             se5_01.IS_TEMPLATE = (int)TemplateType.TATemplate;
-            se5_01.Namespace = NS_SE5;
+            se5_01.Namespace = NS_BOROUGE;
             se5_01.Save();
             lst.Add(se5_01);
 
@@ -634,7 +633,7 @@ namespace CYVIVEX.DALVAVO
             se5_02.Description = "Errect external scaffolding";
             se5_02.MP_AC_CHRONOLOGY = 1020;
             se5_02.IS_TEMPLATE = (int)TemplateType.TATemplate;
-            se5_02.Namespace = NS_SE5;
+            se5_02.Namespace = NS_BOROUGE;
             se5_02.Save();
             lst.Add(se5_02);
 
@@ -644,7 +643,7 @@ namespace CYVIVEX.DALVAVO
             se5_03.Description = "Removal insulation";
             se5_03.MP_AC_CHRONOLOGY = 1030;
             se5_03.IS_TEMPLATE = (int)TemplateType.TATemplate;
-            se5_03.Namespace = NS_SE5;
+            se5_03.Namespace = NS_BOROUGE;
             se5_03.Save();
             lst.Add(se5_03);
 
@@ -654,7 +653,7 @@ namespace CYVIVEX.DALVAVO
             se5_04.Description = "Electrical Dis-connect";
             se5_04.MP_AC_CHRONOLOGY = 1040;
             se5_04.IS_TEMPLATE = (int)TemplateType.TATemplate;
-            se5_04.Namespace = NS_SE5;
+            se5_04.Namespace = NS_BOROUGE;
             se5_04.Save();
             lst.Add(se5_04);
 
@@ -666,7 +665,7 @@ namespace CYVIVEX.DALVAVO
             se5_05.Description = "fgt Activities";
             se5_05.MP_AC_CHRONOLOGY = 1045;
             se5_05.IS_TEMPLATE = (int)TemplateType.TATemplate;
-            se5_05.Namespace = NS_SE5;
+            se5_05.Namespace = NS_BOROUGE;
             se5_05.Save();
             lst.Add(se5_05);
 
@@ -676,7 +675,7 @@ namespace CYVIVEX.DALVAVO
             se5_06.Description = "Blinding of system/equipment";
             se5_06.MP_AC_CHRONOLOGY = 1050;
             se5_06.IS_TEMPLATE = (int)TemplateType.TATemplate;
-            se5_06.Namespace = NS_SE5;
+            se5_06.Namespace = NS_BOROUGE;
             se5_06.Save();
             lst.Add(se5_06);
 
@@ -686,7 +685,7 @@ namespace CYVIVEX.DALVAVO
             se5_07.Description = "Shifting machine";
             se5_07.MP_AC_CHRONOLOGY = 1055;
             se5_07.IS_TEMPLATE = (int)TemplateType.TATemplate;
-            se5_07.Namespace = NS_SE5;
+            se5_07.Namespace = NS_BOROUGE;
             se5_07.Save();
             lst.Add(se5_07);
 
@@ -696,7 +695,7 @@ namespace CYVIVEX.DALVAVO
             se5_08.Description = "Instrument disconnect/removal";
             se5_08.MP_AC_CHRONOLOGY = 1060;
             se5_08.IS_TEMPLATE = (int)TemplateType.TATemplate;
-            se5_08.Namespace = NS_SE5;
+            se5_08.Namespace = NS_BOROUGE;
             se5_08.Save();
             lst.Add(se5_08);
 
@@ -706,7 +705,7 @@ namespace CYVIVEX.DALVAVO
             se5_09.Description = "Instrument support";
             se5_09.MP_AC_CHRONOLOGY = 1065;
             se5_09.IS_TEMPLATE = (int)TemplateType.TATemplate;
-            se5_09.Namespace = NS_SE5;
+            se5_09.Namespace = NS_BOROUGE;
             se5_09.Save();
             lst.Add(se5_09);
 
@@ -716,7 +715,7 @@ namespace CYVIVEX.DALVAVO
             se5_10.Description = "Equipment Open";
             se5_10.MP_AC_CHRONOLOGY = 1070;
             se5_10.IS_TEMPLATE = (int)TemplateType.TATemplate;
-            se5_10.Namespace = NS_SE5;
+            se5_10.Namespace = NS_BOROUGE;
             se5_10.Save();
             lst.Add(se5_10);
 
@@ -726,7 +725,7 @@ namespace CYVIVEX.DALVAVO
             se5_11.Description = "Replacement";
             se5_11.MP_AC_CHRONOLOGY = 1075;
             se5_11.IS_TEMPLATE = (int)TemplateType.TATemplate;
-            se5_11.Namespace = NS_SE5;
+            se5_11.Namespace = NS_BOROUGE;
             se5_11.Save();
             lst.Add(se5_11);
 
@@ -736,7 +735,7 @@ namespace CYVIVEX.DALVAVO
             se5_12.Description = "Sent to workshop";
             se5_12.MP_AC_CHRONOLOGY = 1080;
             se5_12.IS_TEMPLATE = (int)TemplateType.TATemplate;
-            se5_12.Namespace = NS_SE5;
+            se5_12.Namespace = NS_BOROUGE;
             se5_12.Save();
             lst.Add(se5_12);
 
@@ -746,7 +745,7 @@ namespace CYVIVEX.DALVAVO
             se5_13.Description = "Shifting equipment";
             se5_13.MP_AC_CHRONOLOGY = 1085;
             se5_13.IS_TEMPLATE = (int)TemplateType.TATemplate;
-            se5_13.Namespace = NS_SE5;
+            se5_13.Namespace = NS_BOROUGE;
             se5_13.Save();
             lst.Add(se5_13);
 
@@ -756,7 +755,7 @@ namespace CYVIVEX.DALVAVO
             se5_14.Description = "Calibration";
             se5_14.MP_AC_CHRONOLOGY = 1090;
             se5_14.IS_TEMPLATE = (int)TemplateType.TATemplate;
-            se5_14.Namespace = NS_SE5;
+            se5_14.Namespace = NS_BOROUGE;
             se5_14.Save();
             lst.Add(se5_14);
 
@@ -766,7 +765,7 @@ namespace CYVIVEX.DALVAVO
             se5_15.Description = "Function test";
             se5_15.MP_AC_CHRONOLOGY = 1095;
             se5_15.IS_TEMPLATE = (int)TemplateType.TATemplate;
-            se5_15.Namespace = NS_SE5;
+            se5_15.Namespace = NS_BOROUGE;
             se5_15.Save();
             lst.Add(se5_15);
 
@@ -776,7 +775,7 @@ namespace CYVIVEX.DALVAVO
             se5_16.Description = "Air ventiation";
             se5_16.MP_AC_CHRONOLOGY = 1100;
             se5_16.IS_TEMPLATE = (int)TemplateType.TATemplate;
-            se5_16.Namespace = NS_SE5;
+            se5_16.Namespace = NS_BOROUGE;
             se5_16.Save();
             lst.Add(se5_16);
 
@@ -786,7 +785,7 @@ namespace CYVIVEX.DALVAVO
             se5_17.Description = "Errect internal scaffolding";
             se5_17.MP_AC_CHRONOLOGY = 1110;
             se5_17.IS_TEMPLATE = (int)TemplateType.TATemplate;
-            se5_17.Namespace = NS_SE5;
+            se5_17.Namespace = NS_BOROUGE;
             se5_17.Save();
             lst.Add(se5_17);
 
@@ -796,7 +795,7 @@ namespace CYVIVEX.DALVAVO
             se5_18.Description = "Crane erected/mobalized";
             se5_18.MP_AC_CHRONOLOGY = 1115;
             se5_18.IS_TEMPLATE = (int)TemplateType.TATemplate;
-            se5_18.Namespace = NS_SE5;
+            se5_18.Namespace = NS_BOROUGE;
             se5_18.Save();
             lst.Add(se5_18);
 
@@ -806,7 +805,7 @@ namespace CYVIVEX.DALVAVO
             se5_19.Description = "Cleaning of equipment";
             se5_19.MP_AC_CHRONOLOGY = 1120;
             se5_19.IS_TEMPLATE = (int)TemplateType.TATemplate;
-            se5_19.Namespace = NS_SE5;
+            se5_19.Namespace = NS_BOROUGE;
             se5_19.Save();
             lst.Add(se5_19);
 
@@ -816,7 +815,7 @@ namespace CYVIVEX.DALVAVO
             se5_20.Description = "Rigger support";
             se5_20.MP_AC_CHRONOLOGY = 1125;
             se5_20.IS_TEMPLATE = (int)TemplateType.TATemplate;
-            se5_20.Namespace = NS_SE5;
+            se5_20.Namespace = NS_BOROUGE;
             se5_20.Save();
             lst.Add(se5_20);
 
@@ -826,7 +825,7 @@ namespace CYVIVEX.DALVAVO
             se5_21.Description = "Equipment Overhaul";
             se5_21.MP_AC_CHRONOLOGY = 1130;
             se5_21.IS_TEMPLATE = (int)TemplateType.TATemplate;
-            se5_21.Namespace = NS_SE5;
+            se5_21.Namespace = NS_BOROUGE;
             se5_21.Save();
             lst.Add(se5_21);
 
@@ -836,7 +835,7 @@ namespace CYVIVEX.DALVAVO
             se5_22.Description = "Electrical assistance";
             se5_22.MP_AC_CHRONOLOGY = 1135;
             se5_22.IS_TEMPLATE = (int)TemplateType.TATemplate;
-            se5_22.Namespace = NS_SE5;
+            se5_22.Namespace = NS_BOROUGE;
             se5_22.Save();
             lst.Add(se5_22);
 
@@ -846,7 +845,7 @@ namespace CYVIVEX.DALVAVO
             se5_23.Description = "Software upgrade";
             se5_23.MP_AC_CHRONOLOGY = 1140;
             se5_23.IS_TEMPLATE = (int)TemplateType.TATemplate;
-            se5_23.Namespace = NS_SE5;
+            se5_23.Namespace = NS_BOROUGE;
             se5_23.Save();
             lst.Add(se5_23);
 
@@ -856,7 +855,7 @@ namespace CYVIVEX.DALVAVO
             se5_24.Description = "Vendor service";
             se5_24.MP_AC_CHRONOLOGY = 1145;
             se5_24.IS_TEMPLATE = (int)TemplateType.TATemplate;
-            se5_24.Namespace = NS_SE5;
+            se5_24.Namespace = NS_BOROUGE;
             se5_24.Save();
             lst.Add(se5_24);
 
@@ -866,7 +865,7 @@ namespace CYVIVEX.DALVAVO
             se5_25.Description = "DCS / ESD / Elec Maintenace / upgrade";
             se5_25.MP_AC_CHRONOLOGY = 1150;
             se5_25.IS_TEMPLATE = (int)TemplateType.TATemplate;
-            se5_25.Namespace = NS_SE5;
+            se5_25.Namespace = NS_BOROUGE;
             se5_25.Save();
             lst.Add(se5_25);
 
@@ -876,7 +875,7 @@ namespace CYVIVEX.DALVAVO
             se5_26.Description = "Inspection internal";
             se5_26.MP_AC_CHRONOLOGY = 1160;
             se5_26.IS_TEMPLATE = (int)TemplateType.TATemplate;
-            se5_26.Namespace = NS_SE5;
+            se5_26.Namespace = NS_BOROUGE;
             se5_26.Save();
             lst.Add(se5_26);
 
@@ -886,7 +885,7 @@ namespace CYVIVEX.DALVAVO
             se5_27.Description = "General inspection";
             se5_27.MP_AC_CHRONOLOGY = 1165;
             se5_27.IS_TEMPLATE = (int)TemplateType.TATemplate;
-            se5_27.Namespace = NS_SE5;
+            se5_27.Namespace = NS_BOROUGE;
             se5_27.Save();
             lst.Add(se5_27);
 
@@ -896,7 +895,7 @@ namespace CYVIVEX.DALVAVO
             se5_28.Description = "Part repair / welding";
             se5_28.MP_AC_CHRONOLOGY = 1170;
             se5_28.IS_TEMPLATE = (int)TemplateType.TATemplate;
-            se5_28.Namespace = NS_SE5;
+            se5_28.Namespace = NS_BOROUGE;
             se5_28.Save();
             lst.Add(se5_28);
 
@@ -906,7 +905,7 @@ namespace CYVIVEX.DALVAVO
             se5_29.Description = "Welding job";
             se5_29.MP_AC_CHRONOLOGY = 1175;
             se5_29.IS_TEMPLATE = (int)TemplateType.TATemplate;
-            se5_29.Namespace = NS_SE5;
+            se5_29.Namespace = NS_BOROUGE;
             se5_29.Save();
             lst.Add(se5_29);
 
@@ -916,7 +915,7 @@ namespace CYVIVEX.DALVAVO
             se5_30.Description = "Checking by Others";
             se5_30.MP_AC_CHRONOLOGY = 1180;
             se5_30.IS_TEMPLATE = (int)TemplateType.TATemplate;
-            se5_30.Namespace = NS_SE5;
+            se5_30.Namespace = NS_BOROUGE;
             se5_30.Save();
             lst.Add(se5_30);
 
@@ -926,7 +925,7 @@ namespace CYVIVEX.DALVAVO
             se5_31.Description = "Fabrication support";
             se5_31.MP_AC_CHRONOLOGY = 1185;
             se5_31.IS_TEMPLATE = (int)TemplateType.TATemplate;
-            se5_31.Namespace = NS_SE5;
+            se5_31.Namespace = NS_BOROUGE;
             se5_31.Save();
             lst.Add(se5_31);
 
@@ -936,7 +935,7 @@ namespace CYVIVEX.DALVAVO
             se5_32.Description = "Painting works";
             se5_32.MP_AC_CHRONOLOGY = 1190;
             se5_32.IS_TEMPLATE = (int)TemplateType.TATemplate;
-            se5_32.Namespace = NS_SE5;
+            se5_32.Namespace = NS_BOROUGE;
             se5_32.Save();
             lst.Add(se5_32);
 
@@ -946,7 +945,7 @@ namespace CYVIVEX.DALVAVO
             se5_33.Description = "Catalyst/checmical replacement";
             se5_33.MP_AC_CHRONOLOGY = 1200;
             se5_33.IS_TEMPLATE = (int)TemplateType.TATemplate;
-            se5_33.Namespace = NS_SE5;
+            se5_33.Namespace = NS_BOROUGE;
             se5_33.Save();
             lst.Add(se5_33);
 
@@ -956,7 +955,7 @@ namespace CYVIVEX.DALVAVO
             se5_34.Description = "Back to site";
             se5_34.MP_AC_CHRONOLOGY = 1210;
             se5_34.IS_TEMPLATE = (int)TemplateType.TATemplate;
-            se5_34.Namespace = NS_SE5;
+            se5_34.Namespace = NS_BOROUGE;
             se5_34.Save();
             lst.Add(se5_34);
 
@@ -966,7 +965,7 @@ namespace CYVIVEX.DALVAVO
             se5_35.Description = "Removal internal scaffolding";
             se5_35.MP_AC_CHRONOLOGY = 1220;
             se5_35.IS_TEMPLATE = (int)TemplateType.TATemplate;
-            se5_35.Namespace = NS_SE5;
+            se5_35.Namespace = NS_BOROUGE;
             se5_35.Save();
             lst.Add(se5_35);
 
@@ -976,7 +975,7 @@ namespace CYVIVEX.DALVAVO
             se5_36.Description = "Equipment Box-up";
             se5_36.MP_AC_CHRONOLOGY = 1230;
             se5_36.IS_TEMPLATE = (int)TemplateType.TATemplate;
-            se5_36.Namespace = NS_SE5;
+            se5_36.Namespace = NS_BOROUGE;
             se5_36.Save();
             lst.Add(se5_36);
 
@@ -986,7 +985,7 @@ namespace CYVIVEX.DALVAVO
             se5_37.Description = "Crane demobilizing";
             se5_37.MP_AC_CHRONOLOGY = 1235;
             se5_37.IS_TEMPLATE = (int)TemplateType.TATemplate;
-            se5_37.Namespace = NS_SE5;
+            se5_37.Namespace = NS_BOROUGE;
             se5_37.Save();
             lst.Add(se5_37);
 
@@ -996,7 +995,7 @@ namespace CYVIVEX.DALVAVO
             se5_38.Description = "Test Run of equipment";
             se5_38.MP_AC_CHRONOLOGY = 1240;
             se5_38.IS_TEMPLATE = (int)TemplateType.TATemplate;
-            se5_38.Namespace = NS_SE5;
+            se5_38.Namespace = NS_BOROUGE;
             se5_38.Save();
             lst.Add(se5_38);
 
@@ -1006,7 +1005,7 @@ namespace CYVIVEX.DALVAVO
             se5_39.Description = "Hydrotest";
             se5_39.MP_AC_CHRONOLOGY = 1245;
             se5_39.IS_TEMPLATE = (int)TemplateType.TATemplate;
-            se5_39.Namespace = NS_SE5;
+            se5_39.Namespace = NS_BOROUGE;
             se5_39.Save();
             lst.Add(se5_39);
 
@@ -1016,7 +1015,7 @@ namespace CYVIVEX.DALVAVO
             se5_40.Description = "De-blinding of system/equipment";
             se5_40.MP_AC_CHRONOLOGY = 1250;
             se5_40.IS_TEMPLATE = (int)TemplateType.TATemplate;
-            se5_40.Namespace = NS_SE5;
+            se5_40.Namespace = NS_BOROUGE;
             se5_40.Save();
             lst.Add(se5_40);
 
@@ -1026,7 +1025,7 @@ namespace CYVIVEX.DALVAVO
             se5_41.Description = "Bolt torquing / tensioning";
             se5_41.MP_AC_CHRONOLOGY = 1260;
             se5_41.IS_TEMPLATE = (int)TemplateType.TATemplate;
-            se5_41.Namespace = NS_SE5;
+            se5_41.Namespace = NS_BOROUGE;
             se5_41.Save();
             lst.Add(se5_41);
 
@@ -1036,7 +1035,7 @@ namespace CYVIVEX.DALVAVO
             se5_42.Description = "Instrument connect";
             se5_42.MP_AC_CHRONOLOGY = 1270;
             se5_42.IS_TEMPLATE = (int)TemplateType.TATemplate;
-            se5_42.Namespace = NS_SE5;
+            se5_42.Namespace = NS_BOROUGE;
             se5_42.Save();
             lst.Add(se5_42);
 
@@ -1046,7 +1045,7 @@ namespace CYVIVEX.DALVAVO
             se5_43.Description = "Electrical Connect";
             se5_43.MP_AC_CHRONOLOGY = 1280;
             se5_43.IS_TEMPLATE = (int)TemplateType.TATemplate;
-            se5_43.Namespace = NS_SE5;
+            se5_43.Namespace = NS_BOROUGE;
             se5_43.Save();
             lst.Add(se5_43);
 
@@ -1056,7 +1055,7 @@ namespace CYVIVEX.DALVAVO
             se5_44.Description = "Fix back insulation";
             se5_44.MP_AC_CHRONOLOGY = 1290;
             se5_44.IS_TEMPLATE = (int)TemplateType.TATemplate;
-            se5_44.Namespace = NS_SE5;
+            se5_44.Namespace = NS_BOROUGE;
             se5_44.Save();
             lst.Add(se5_44);
 
@@ -1066,7 +1065,7 @@ namespace CYVIVEX.DALVAVO
             se5_45.Description = "Removal external scaffolding";
             se5_45.MP_AC_CHRONOLOGY = 1300;
             se5_45.IS_TEMPLATE = (int)TemplateType.TATemplate;
-            se5_45.Namespace = NS_SE5;
+            se5_45.Namespace = NS_BOROUGE;
             se5_45.Save();
             lst.Add(se5_45);
 
@@ -1077,7 +1076,7 @@ namespace CYVIVEX.DALVAVO
             // Others (1310) is not placed last. housekep (1320) still sorts after it.
             se5_46.MP_AC_CHRONOLOGY = 1310;
             se5_46.IS_TEMPLATE = (int)TemplateType.TATemplate;
-            se5_46.Namespace = NS_SE5;
+            se5_46.Namespace = NS_BOROUGE;
             se5_46.Save();
             lst.Add(se5_46);
 
@@ -1089,7 +1088,7 @@ namespace CYVIVEX.DALVAVO
             // needs a value above 1320.
             se5_47.MP_AC_CHRONOLOGY = 1320;
             se5_47.IS_TEMPLATE = (int)TemplateType.TATemplate;
-            se5_47.Namespace = NS_SE5;
+            se5_47.Namespace = NS_BOROUGE;
             se5_47.Save();
             lst.Add(se5_47);
 

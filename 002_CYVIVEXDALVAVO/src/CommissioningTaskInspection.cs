@@ -42,9 +42,9 @@ namespace CYVIVEX.DALVAVO
 			MetaClass mc = Operation.SystemMetaClass(Environment);
 			if (mc != null)
 			{
-				List<Operation> l = new List<Operation>();
-				l.AddRange(ReferencedByObjects(mc, "LK_COMMISSIONING_TASK").OfType<Operation>());
-				return l;
+				List<Operation> operations = new List<Operation>();
+				operations.AddRange(ReferencedByObjects(mc, "LK_COMMISSIONING_TASK").OfType<Operation>());
+				return operations;
 			}
 			return null;
 		}

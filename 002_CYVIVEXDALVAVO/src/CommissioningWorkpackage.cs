@@ -293,23 +293,23 @@ namespace CYVIVEX.DALVAVO
         /// </summary>
         public virtual CYVIVEXClassList<CommissioningTaskInspection> GetCommissiongTasks(string code)
         {
-            CYVIVEXClassList<CommissioningTaskInspection> objs = new CYVIVEXClassList<CommissioningTaskInspection>();
+            CYVIVEXClassList<CommissioningTaskInspection> tasks = new CYVIVEXClassList<CommissioningTaskInspection>();
             // Every call queries the referencing objects again; nothing is cached.
             foreach (CommissioningTaskInspection t in ReferencedByObjects(CommissioningTaskInspection.SystemMetaClass(this.Environment), "LK_COMMISSIONING_WORKPACKAGE").OfType<CommissioningTaskInspection>())
             {
-                bool b = true;
+                bool matches = true;
                 if (!string.IsNullOrEmpty(code))
                 {
                     // A missing code or an empty name excludes the task, so no exception is
                     // thrown.
-                    b = t.COMMISSIONING_CODE != null && !string.IsNullOrEmpty(t.COMMISSIONING_CODE.Name) && t.COMMISSIONING_CODE.Name.Equals(code);
+                    matches = t.COMMISSIONING_CODE != null && !string.IsNullOrEmpty(t.COMMISSIONING_CODE.Name) && t.COMMISSIONING_CODE.Name.Equals(code);
                 }
-                if (b)
+                if (matches)
                 {
-                    objs.Add(t);
+                    tasks.Add(t);
                 }
             }
-            return objs;
+            return tasks;
         }
 
     }

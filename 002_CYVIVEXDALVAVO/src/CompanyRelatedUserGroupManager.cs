@@ -34,19 +34,19 @@ namespace CYVIVEX.DALVAVO
             lock (m_cacheLock)
             {
                 CYVIVEXList<BaseClass> references = Project.ReferencedByObjects(MobileUserGroup.SystemMetaClass(Environment), "LK_PROJECT_TURNAROUND");
-                foreach (MobileUserGroup obj in references)
+                foreach (MobileUserGroup group in references)
                 {
-                    UserGroupType groupType = obj.GroupType;
+                    UserGroupType groupType = group.GroupType;
                     if (groupType == UserGroupType.ResolvePunchPoint)
                     {
-                        Company companyGroup = obj.LK_COMPANY;
-                        if (companyGroup != null)
+                        Company company = group.LK_COMPANY;
+                        if (company != null)
                         {
                             // When several stored groups point at the same company, the first one
                             // found wins and the later ones are never maintained.
-                            if (!m_groups.ContainsKey(companyGroup.UID))
+                            if (!m_groups.ContainsKey(company.UID))
                             {
-                                m_groups.Add(companyGroup.UID, obj);
+                                m_groups.Add(company.UID, group);
                             }
                         }
                     }

@@ -133,12 +133,12 @@ namespace CYVIVEX.DALVAVO
         /// <param name="e">Provides the detailed information about the save process.</param>
         protected override void OnPrepareForSave(ObjectUpdatedEventArgs e)
         {
-            IProjectMember pjm = this as IProjectMember;
-            if (pjm != null)
+            IProjectMember projectMember = this as IProjectMember;
+            if (projectMember != null)
             {
                 // Project links are handled before KEY is filled, because the key reads the
                 // project that these links may set.
-                pjm.ManageProjectRelatedLinks();
+                projectMember.ManageProjectRelatedLinks();
             }
 
             // An existing KEY is never overwritten, so the key is assigned only once, on the first

@@ -146,7 +146,7 @@ namespace CYVIVEX.DALVAVO
                 // The pattern check also guards against a null link, falling back to the stored
                 // value.
                 if (LK_FUNCTIONAL_LOCATION is FunctionalLocation functionalLocation) return functionalLocation.MP_SORTFIELD;
-                if (TryGetPropertyValue("MP_SORTFIELD", out string x)) { return x; }
+                if (TryGetPropertyValue("MP_SORTFIELD", out string val)) { return val; }
 				return null;
 			}
 			set

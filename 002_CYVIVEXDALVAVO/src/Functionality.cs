@@ -463,8 +463,8 @@ namespace CYVIVEX.DALVAVO
             if (this.LK_PROJECT_TURNAROUND != null)
             {
                 List<GroupRight> rights = new List<GroupRight>();
-                UserGroup prj = LK_PROJECT_TURNAROUND.GetUserGroup(UserGroupType.ReadProject);
-                UserGroup ww = LK_PROJECT_TURNAROUND.GetUserGroup(UserGroupType.WallpaperWrite);
+                UserGroup readProjectGroup = LK_PROJECT_TURNAROUND.GetUserGroup(UserGroupType.ReadProject);
+                UserGroup wallpaperWriteGroup = LK_PROJECT_TURNAROUND.GetUserGroup(UserGroupType.WallpaperWrite);
            
 
                 // The type checks and visibility checks are not exclusive, so one functionality
@@ -472,41 +472,41 @@ namespace CYVIVEX.DALVAVO
                 // Hidden adds rights 0 then 20 then 10 for the wallpaper-write group.
                 if (this.FUNCTIONALITY_TYPE == (int)FunctionalityType.CommissioningCodes)
                 {
-                    AddUserRights(rights, prj, 0);
-                    AddUserRights(rights, ww, 0);
+                    AddUserRights(rights, readProjectGroup, 0);
+                    AddUserRights(rights, wallpaperWriteGroup, 0);
                 }
                 if (this.FUNCTIONALITY_TYPE == (int)FunctionalityType.Views ||
                     this.FUNCTIONALITY_TYPE == (int)FunctionalityType.Filters)
                 {
-                    AddUserRights(rights, prj, 0);
-                    AddUserRights(rights, ww, (UserRights)20);
+                    AddUserRights(rights, readProjectGroup, 0);
+                    AddUserRights(rights, wallpaperWriteGroup, (UserRights)20);
                 }
                 if (this.FUNCTIONALITY_TYPE == (int)FunctionalityType.ActivityCodes)
                 {
-                    AddUserRights(rights, prj, 0);
-                    AddUserRights(rights, ww, (UserRights)10);
+                    AddUserRights(rights, readProjectGroup, 0);
+                    AddUserRights(rights, wallpaperWriteGroup, (UserRights)10);
                 }
                 // Hidden and Visible give the same read-project rights value 10; they differ only
                 // in what the wallpaper-write group gets.
                 if (this.FUNC_VISIBILITY == (int)FunctionalityVisibility.Hidden)
                 {
-                    AddUserRights(rights, prj, (UserRights)10);
-                    AddUserRights(rights, ww, (UserRights)10);
+                    AddUserRights(rights, readProjectGroup, (UserRights)10);
+                    AddUserRights(rights, wallpaperWriteGroup, (UserRights)10);
                 }
                 if (this.FUNC_VISIBILITY == (int)FunctionalityVisibility.Secured)
                 {
-                    AddUserRights(rights, prj, 0);
-                    AddUserRights(rights, ww, (UserRights)10);
+                    AddUserRights(rights, readProjectGroup, 0);
+                    AddUserRights(rights, wallpaperWriteGroup, (UserRights)10);
                 }
                 if (this.FUNC_VISIBILITY == (int)FunctionalityVisibility.Visible)
                 {
-                    AddUserRights(rights, prj, (UserRights)10);
-                    AddUserRights(rights, ww, 0);
+                    AddUserRights(rights, readProjectGroup, (UserRights)10);
+                    AddUserRights(rights, wallpaperWriteGroup, 0);
                 }
                 if (this.FUNC_VISIBILITY == (int)FunctionalityVisibility.Editable)
                 {
-                    AddUserRights(rights, prj, 0);
-                    AddUserRights(rights, ww, 0);
+                    AddUserRights(rights, readProjectGroup, 0);
+                    AddUserRights(rights, wallpaperWriteGroup, 0);
                 }
                 // An empty array is returned when neither the type nor the visibility matched any
                 // case.
