@@ -262,7 +262,7 @@ namespace CYVIVEX.DALVAVO
                         }
                         else
                         {
-                            CYVIVEXKernel.LogWarning(MethodBase.GetCurrentMethod(), 401000, this, "Functionality with duplicate type found!");
+                            CYVIVEXKernel.LogWarning(MethodBase.GetCurrentMethod(), LogCodes.WRN_CACHE_FUNCTIONALITY, this, "Functionality with duplicate type found!");
                         }
                     }
                 }

@@ -219,7 +219,7 @@ namespace CYVIVEX.DALVAVO
             }
             else
             {
-                CYVIVEX.Kernel.CYVIVEXKernel.LogWarning(MethodBase.GetCurrentMethod(), 401003, this, $"Could not push item {item?.Item?.UID} because the project is null");
+                CYVIVEX.Kernel.CYVIVEXKernel.LogWarning(MethodBase.GetCurrentMethod(), LogCodes.WRN_LK_PROJECT_TURNAROUND_IS_NULL, this, $"Could not push item {item?.Item?.UID} because the project is null");
             }
         }
 
@@ -283,12 +283,12 @@ namespace CYVIVEX.DALVAVO
                 }
                 else
                 {
-                    CYVIVEX.Kernel.CYVIVEXKernel.LogWarning(MethodBase.GetCurrentMethod(), 401004, this, $"Could not push item {pushItem.Item.UID} because the WallpaperSlot is not defined");
+                    CYVIVEX.Kernel.CYVIVEXKernel.LogWarning(MethodBase.GetCurrentMethod(), LogCodes.WRN_WALLPAPER_SLOT_IS_NOT_DEFINED, this, $"Could not push item {pushItem.Item.UID} because the WallpaperSlot is not defined");
                 }
             }
             else
             {
-                CYVIVEX.Kernel.CYVIVEXKernel.LogWarning(MethodBase.GetCurrentMethod(), 401005, this, $"Could not push item {pushItem.Item.UID} because the Web Service Base Url is null");
+                CYVIVEX.Kernel.CYVIVEXKernel.LogWarning(MethodBase.GetCurrentMethod(), LogCodes.WRN_WEB_SERIVE_BASE_URL_SYSTEM_SETTING_IS_NULL, this, $"Could not push item {pushItem.Item.UID} because the Web Service Base Url is null");
             }
             // A null URL makes ExecuteAddPushDataRequest skip the post.
             return null;
