@@ -544,7 +544,7 @@ namespace CYVIVEX.DALVAVO
                     SEQUENCE = provider.GetSequence();
                     // SC_FLAG is reset to 0 whenever new scope change numbers are taken from the
                     // provider.
-                    SC_FLAG = 0;
+                    SC_FLAG = (int)ScopeChangeFlag.NoDiscussionNecessary;
                 }
 
                 // The first activity code flagged as a scope change wins. This runs even when no
@@ -1157,9 +1157,9 @@ namespace CYVIVEX.DALVAVO
                 // financially declined or approved. Other flag values are left alone.
                 if (ScopeChangeStatus == ScopeChangeStatus.FinancialDeclined || ScopeChangeStatus == ScopeChangeStatus.FinancialApproved)
                 {
-                    if (SC_FLAG == 10)
+                    if (SC_FLAG == (int)ScopeChangeFlag.DiscussionNecessary)
                     {
-                        SC_FLAG = 20;
+                        SC_FLAG = (int)ScopeChangeFlag.SettledInDiscussion;
                     }
                 }
             }
@@ -1514,11 +1514,11 @@ namespace CYVIVEX.DALVAVO
             }
 
             // This runs last so that every earlier step sees the stored scope change value. Only
-            // when the derived type casts to zero is MP_SCOPECHANGE set to 10. Because it goes
+            // when the derived type is Undefined is MP_SCOPECHANGE set to Regular. Because it goes
             // through the setter, the Planned price-type rule there also applies.
-            if ((int)ScopeChangeType == 0)
+            if (ScopeChangeType == ScopeChangeType.Undefined)
             {
-                MP_SCOPECHANGE = 10;
+                MP_SCOPECHANGE = (int)ScopeChangeType.Regular;
             }
         }
 

@@ -63,7 +63,7 @@ namespace CYVIVEX.DALVAVO
                 var defaultView = metaClass.GetOrCreateInstance(Guid.Parse("7251B92E-461F-40F9-9D07-572107F0AD96")) as DalvavoContentView;
                 defaultView.Name = "VIEW_DALVAVO_SLOT01";
                 defaultView.Description = "DALVAVO View (Slot 01)";
-                defaultView.SHOW_ON_WALLPAPER = 10;
+                defaultView.SHOW_ON_WALLPAPER = (int)WallpaperSlot.Slot01;
                 // The default view gets its view items through this Inheritance link, not through
                 // its own relations. The template is saved before this line, so the link points to
                 // a stored item.
@@ -344,7 +344,7 @@ namespace CYVIVEX.DALVAVO
                 var woFunctionality = funcViewItemMetaClass.GetOrCreateInstance(Guid.Parse("157868C6-6D86-4290-B424-57EC3838340D")) as DalvavoFunctionalityReferenceViewItem;
                 woFunctionality.Name = "VI_WORKORDERS";
                 woFunctionality.Description = "Workorders (Funcionality ViewItem)";
-                woFunctionality.FUNCTIONALITY_TYPE = 300;
+                woFunctionality.FUNCTIONALITY_TYPE = (int)FunctionalityType.TurnaroundWallpaper;
                 // Each functionality item is saved here but linked to the template only further
                 // down, after all items exist.
                 woFunctionality.Save();
@@ -352,25 +352,25 @@ namespace CYVIVEX.DALVAVO
                 var scFunctionality = funcViewItemMetaClass.GetOrCreateInstance(Guid.Parse("AFFB17DD-AECB-4C89-98AB-21FE53D3D98F")) as DalvavoFunctionalityReferenceViewItem;
                 scFunctionality.Name = "VI_SCOPECHANGES";
                 scFunctionality.Description = "Scope Changes (Funcionality ViewItem)";
-                scFunctionality.FUNCTIONALITY_TYPE = 7;
+                scFunctionality.FUNCTIONALITY_TYPE = (int)FunctionalityType.ScopeChanges;
                 scFunctionality.Save();
 
                 var activityCodeFunctionality = funcViewItemMetaClass.GetOrCreateInstance(Guid.Parse("CE6AE2B9-FE3C-4654-AD8B-BD9A9966F9F2")) as DalvavoFunctionalityReferenceViewItem;
                 activityCodeFunctionality.Name = "VI_ACTIVITYCODES";
                 activityCodeFunctionality.Description = "Activity Codes (Funcionality ViewItem)";
-                activityCodeFunctionality.FUNCTIONALITY_TYPE = 2;
+                activityCodeFunctionality.FUNCTIONALITY_TYPE = (int)FunctionalityType.ActivityCodes;
                 activityCodeFunctionality.Save();
 
                 var viewsFunctionality = funcViewItemMetaClass.GetOrCreateInstance(Guid.Parse("8F83D8B0-C1C6-48A5-865B-5CE627085CCD")) as DalvavoFunctionalityReferenceViewItem;
                 viewsFunctionality.Name = "VI_VIEWS";
                 viewsFunctionality.Description = "Views (Funcionality ViewItem)";
-                viewsFunctionality.FUNCTIONALITY_TYPE = 10;
+                viewsFunctionality.FUNCTIONALITY_TYPE = (int)FunctionalityType.Views;
                 viewsFunctionality.Save();
 
                 var filtersFunctionality = funcViewItemMetaClass.GetOrCreateInstance(Guid.Parse("561E8EB9-544B-4DCA-9D56-F481C8E7FF81")) as DalvavoFunctionalityReferenceViewItem;
                 filtersFunctionality.Name = "VI_FILTERS";
                 filtersFunctionality.Description = "Filters (Funcionality ViewItem)";
-                filtersFunctionality.FUNCTIONALITY_TYPE = 8;
+                filtersFunctionality.FUNCTIONALITY_TYPE = (int)FunctionalityType.Filters;
                 filtersFunctionality.Save();
 
                 // ************************************************************************
@@ -378,13 +378,13 @@ namespace CYVIVEX.DALVAVO
                 var ppFunctionality = funcViewItemMetaClass.GetOrCreateInstance(Guid.Parse("da661a8f-daeb-4b3d-8414-8022bf7be123")) as DalvavoFunctionalityReferenceViewItem;
                 ppFunctionality.Name = "VI_PUNCHPOINTS";
                 ppFunctionality.Description = "Punchpoints (Funcionality ViewItem)";
-                ppFunctionality.FUNCTIONALITY_TYPE = 5;
+                ppFunctionality.FUNCTIONALITY_TYPE = (int)FunctionalityType.PunchPoints;
                 ppFunctionality.Save();
 
                 var quickAccessFunctionality = funcViewItemMetaClass.GetOrCreateInstance(Guid.Parse("2a67ec98-4d80-43f2-8d75-f23fd0277ea0")) as DalvavoFunctionalityReferenceViewItem;
                 quickAccessFunctionality.Name = "VI_QUICK_ACCESS";
                 quickAccessFunctionality.Description = "QuickAccess (Funcionality ViewItem)";
-                quickAccessFunctionality.FUNCTIONALITY_TYPE = 3;
+                quickAccessFunctionality.FUNCTIONALITY_TYPE = (int)FunctionalityType.QuickAccessItems;
                 quickAccessFunctionality.Save();
 
                 // ************************************************************************
@@ -392,31 +392,31 @@ namespace CYVIVEX.DALVAVO
                 var dailyMeetingsFunctionality = funcViewItemMetaClass.GetOrCreateInstance(Guid.Parse("3c9305b5-913a-4eb3-9860-060c9197a5b0")) as DalvavoFunctionalityReferenceViewItem;
                 dailyMeetingsFunctionality.Name = "VI_SCURVE_DAILY_MEETINGS";
                 dailyMeetingsFunctionality.Description = "SCurve Daily Meetings (Funcionality ViewItem)";
-                dailyMeetingsFunctionality.FUNCTIONALITY_TYPE = 12;
+                dailyMeetingsFunctionality.FUNCTIONALITY_TYPE = (int)FunctionalityType.S_Curve;
                 dailyMeetingsFunctionality.Save();
 
                 var dailyHSEFunctionality = funcViewItemMetaClass.GetOrCreateInstance(Guid.Parse("635CCDF2-8379-4620-B195-B118665CCA77")) as DalvavoFunctionalityReferenceViewItem;
                 dailyHSEFunctionality.Name = "VI_DAILY_HSE";
                 dailyHSEFunctionality.Description = "Daily HSE (Funcionality ViewItem)";
-                dailyHSEFunctionality.FUNCTIONALITY_TYPE = 11;
+                dailyHSEFunctionality.FUNCTIONALITY_TYPE = (int)FunctionalityType.DailyHSEItems;
                 dailyHSEFunctionality.Save();
 
                 var plantLayoutFunctionality = funcViewItemMetaClass.GetOrCreateInstance(Guid.Parse("B99E071B-9754-4249-B444-6FC8BDEF7A8D")) as DalvavoFunctionalityReferenceViewItem;
                 plantLayoutFunctionality.Name = "VI_PLANT_LAYOUTS";
                 plantLayoutFunctionality.Description = "Plant Layouts (Funcionality ViewItem)";
-                plantLayoutFunctionality.FUNCTIONALITY_TYPE = 14;
+                plantLayoutFunctionality.FUNCTIONALITY_TYPE = (int)FunctionalityType.PlantLayouts;
                 plantLayoutFunctionality.Save();
 
                 var precomSubsystemFunctionality = funcViewItemMetaClass.GetOrCreateInstance(Guid.Parse("836e7cdf-0bea-495c-9857-ebd53a2257df")) as DalvavoFunctionalityReferenceViewItem;
                 precomSubsystemFunctionality.Name = "VI_PRECOM_SUMSYSTEMS";
                 precomSubsystemFunctionality.Description = "PreCom SubSystems (Funcionality ViewItem)";
-                precomSubsystemFunctionality.FUNCTIONALITY_TYPE = 15;
+                precomSubsystemFunctionality.FUNCTIONALITY_TYPE = (int)FunctionalityType.PreCom;
                 precomSubsystemFunctionality.Save();
 
                 var usersFunctionality = funcViewItemMetaClass.GetOrCreateInstance(Guid.Parse("4d155cb8-8365-453d-aec0-c08e4b9ae618")) as DalvavoFunctionalityReferenceViewItem;
                 usersFunctionality.Name = FUNC_USERSVIEWITEM;
                 usersFunctionality.Description = "Users (Functionality ViewItem)";
-                usersFunctionality.FUNCTIONALITY_TYPE = 100;
+                usersFunctionality.FUNCTIONALITY_TYPE = (int)FunctionalityType.Communication;
                 usersFunctionality.Save();
 
                 var companyFunctionality = funcViewItemMetaClass.GetOrCreateInstance(Guid.Parse("d8c44f45-e9e6-4df5-8f78-90c531346eba")) as DalvavoFunctionalityReferenceViewItem;
@@ -425,7 +425,7 @@ namespace CYVIVEX.DALVAVO
                 // Users and companies share the same FUNCTIONALITY_TYPE value of 100. Only their
                 // Name, taken from the shared constants, tells the two items apart, so rename them
                 // only through those constants.
-                companyFunctionality.FUNCTIONALITY_TYPE = 100;
+                companyFunctionality.FUNCTIONALITY_TYPE = (int)FunctionalityType.Communication;
                 companyFunctionality.Save();
 
                 // Relations are added in this order, with punchpoints first, which is not the

@@ -279,7 +279,7 @@ namespace CYVIVEX.DALVAVO
 				if(op.IsPrecom && op.TryGetProperty("VALUE", out prop))
 				{
 					prop.SetValidationTimestamp(DateTime.Now, null);
-					op.VALUE = 100;
+					op.VALUE = (int)ProgressReporting.Progress_100;
 					AddToUnsavedChildren(op);
 				}
 			}
