@@ -1293,18 +1293,18 @@ namespace CYVIVEX.DALVAVO
                 switch (GetOpStatus())
                 {
                     case OperationStatus.Completed:
-                        return -7155632;
+                        return (int)StatusColor.Green;
                     case OperationStatus.NotApplicable:
-                        return -3026479;
+                        return (int)StatusColor.Gray;
                     case OperationStatus.Open:
                     case OperationStatus.Planned:
-                        return -1;
+                        return (int)StatusColor.White;
                     case OperationStatus.InProgress:
-                        return -6367;
+                        return (int)StatusColor.Yellow;
                     case OperationStatus.OverdueCriticalButStarted:
-                        return -30464;
+                        return (int)StatusColor.Orange;
                     case OperationStatus.OverdueCritical:
-                        return -48578;
+                        return (int)StatusColor.Red;
                     default:
                         return base.STATUSCOLOR;
                 }

@@ -543,18 +543,16 @@ namespace CYVIVEX.DALVAVO
                 switch(this.MP_PRIORITY)
                 {
                     case PP_PRIORITY_A:
-                        // These are signed 32-bit ARGB colours; every value is negative because
-                        // the alpha byte is fully opaque. Unknown or empty priorities get the last
-                        // value.
-                        return -48578;
+                        // Unknown or empty priorities get Black.
+                        return (int)StatusColor.Red;
                     case PP_PRIORITY_B:
-                        return -30464;
+                        return (int)StatusColor.Orange;
                     case PP_PRIORITY_C:
-                        return -6367;
+                        return (int)StatusColor.Yellow;
                     case PP_PRIORITY_D:
-                        return -13908309;
+                        return (int)StatusColor.LightGreen;
                     default:
-                        return -16777216;
+                        return (int)StatusColor.Black;
                 }
             }
         }

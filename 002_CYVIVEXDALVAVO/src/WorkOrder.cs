@@ -295,8 +295,7 @@ namespace CYVIVEX.DALVAVO
         }
         
         /// <summary>
-        /// The values are ARGB colours packed as signed 32-bit integers. For example, -1 is
-        /// 0xFFFFFFFF and -16777216 is 0xFF000000. The default branch covers Undefined.
+        /// The values are the ARGB colours of ColorUtility. The default branch covers Undefined.
         /// </summary>
         public override int STATUSCOLOR
         {
@@ -304,12 +303,12 @@ namespace CYVIVEX.DALVAVO
 			{ 
 				switch(MilestoneStatus)
 				{
-					case MilestoneStatus.NotStarted: return -1;
-					case MilestoneStatus.Ongoing: return -256;
-					case MilestoneStatus.ReadyForPrecom: return -16776961;
-					case MilestoneStatus.PrecomDone: return -7278960;
-					case MilestoneStatus.Completed: return -16744448;
-					default: return -16777216;
+					case MilestoneStatus.NotStarted: return ColorUtility.WHITE;
+					case MilestoneStatus.Ongoing: return ColorUtility.YELLOW2;
+					case MilestoneStatus.ReadyForPrecom: return ColorUtility.BLUE2;
+					case MilestoneStatus.PrecomDone: return ColorUtility.LIGHTGREEN2;
+					case MilestoneStatus.Completed: return ColorUtility.DARKGREEN;
+					default: return ColorUtility.BLACK;
 				}			
 			}
         }
