@@ -80,9 +80,7 @@ namespace CYVIVEX.DALVAVO
         public override CYVIVEXClassList<MetaClass> DefineSystemClassifications(CYVIVEXEnvironment environment)
         {
             // Left empty on purpose; callers get a list with no items rather than null.
-            CYVIVEXClassList<MetaClass> metaClasses = new CYVIVEXClassList<MetaClass>();
-
-            return metaClasses;
+            return new CYVIVEXClassList<MetaClass>();
         }
 
         #region SystemMetaClasses (OperativeObjects)
@@ -263,7 +261,7 @@ namespace CYVIVEX.DALVAVO
             QrfSheetMetaClass qrfSheetMetaClass = new QrfSheetMetaClass(environment, engineeringObjectMetaClass);
             QrfTemplateMetaClass qrfTemplateMetaClass = new QrfTemplateMetaClass(environment, engineeringObjectMetaClass);
             FunctionalityMetaClass functionalityMetaClass = new FunctionalityMetaClass(environment, matapBaseMetaClass);
-            AdminToolMetaClass AdminToolBaseMetaClass = new AdminToolMetaClass(environment, matapBaseMetaClass);
+            AdminToolMetaClass adminToolBaseMetaClass = new AdminToolMetaClass(environment, matapBaseMetaClass);
             // Engineering and turnaround projects share this project base class.
             ProjectMetaClass projectMetaClass = new ProjectMetaClass(environment, matapBaseMetaClass);
             EngineeringProjectMetaClass = new EngineeringProjectMetaClass(environment, projectMetaClass);
@@ -287,7 +285,7 @@ namespace CYVIVEX.DALVAVO
             FilterMetaClass filterMetaClass = new FilterMetaClass(environment, wallpaperViewBaseMetaClass);
             ViewMetaClass viewMetaClass = new ViewMetaClass(environment, wallpaperViewBaseMetaClass); 
             // Built without a parent, so this class is not part of the base class hierarchy above.
-            UseCaseAdminToolQueryMetaClass UseCaseAdminToolQueryMetaClass = new UseCaseAdminToolQueryMetaClass(environment);
+            UseCaseAdminToolQueryMetaClass useCaseAdminToolQueryMetaClass = new UseCaseAdminToolQueryMetaClass(environment);
             // Document base with no parent. Calculation, import, execution, HSE, plot plan,
             // preparation, attachment and timesheet classes derive from it.
             SystemDefinitions.FileDocumentMetaClass fileDocumentMetaClass = new SystemDefinitions.FileDocumentMetaClass(environment);
@@ -362,7 +360,7 @@ namespace CYVIVEX.DALVAVO
             metaClasses.Add(qrfSheetMetaClass);
             metaClasses.Add(qrfTemplateMetaClass);
             metaClasses.Add(functionalityMetaClass);
-            metaClasses.Add(AdminToolBaseMetaClass);
+            metaClasses.Add(adminToolBaseMetaClass);
             metaClasses.Add(projectMetaClass);
             metaClasses.Add(EngineeringProjectMetaClass);
             metaClasses.Add(TaProjectMetaClass);
@@ -399,7 +397,7 @@ namespace CYVIVEX.DALVAVO
             metaClasses.Add(CompanyMetaClass);
             metaClasses.Add(companyIconMetaClass);
             metaClasses.Add(mobileUserGroupsMetaClass);
-            metaClasses.Add(UseCaseAdminToolQueryMetaClass);
+            metaClasses.Add(useCaseAdminToolQueryMetaClass);
             metaClasses.Add(iconQueryMetaClass);
             metaClasses.Add(workorderSearchQueryMetaClass);
             metaClasses.Add(urlDocumentMetaClass);
@@ -764,41 +762,39 @@ namespace CYVIVEX.DALVAVO
             functionalityVisibilityDefaultSLL.SetUID(DalvaVoMetaProperties.SLL_FUNC_VISIBILITY);
             functionalityVisibilityDefaultSLL.Name = FUNC_VISIBILITY;
 
-            // The list is built from ValidityType; the variable name does not affect what is
-            // registered.
-            SystemSelectiveList proposedByMatrixSLL = new SystemSelectiveList(environment, typeof(ValidityType));
+            SystemSelectiveList validityTypeSLL = new SystemSelectiveList(environment, typeof(ValidityType));
             // The UIDs for validity, user rights, user role, process, timesheet and document type
             // come from DalvaVoSystemMetaProperties. The other lists take theirs from
             // DalvaVoMetaProperties.
-            proposedByMatrixSLL.SetUID(DalvaVoSystemMetaProperties.SLL_VALIDITY_TYPE);
-            proposedByMatrixSLL.Name = VALIDITY_TYPE;
+            validityTypeSLL.SetUID(DalvaVoSystemMetaProperties.SLL_VALIDITY_TYPE);
+            validityTypeSLL.Name = VALIDITY_TYPE;
 
             SystemSelectiveList reportingUserRightsSLL = new SystemSelectiveList(environment, typeof(ReportingUserRights));
             reportingUserRightsSLL.SetUID(DalvaVoSystemMetaProperties.SLL_REPORTING_USERRIGHTS);
             reportingUserRightsSLL.Name = REPORTING_USERRIGHTS;
 
-            SystemSelectiveList PunchPointUserRights = new SystemSelectiveList(environment, typeof(PunchPointUserRights));
-            PunchPointUserRights.SetUID(DalvaVoSystemMetaProperties.SLL_USER_RIGHTS_PP);
-            PunchPointUserRights.Name = USER_RIGHTS_PP;
+            SystemSelectiveList punchPointUserRightsSLL = new SystemSelectiveList(environment, typeof(PunchPointUserRights));
+            punchPointUserRightsSLL.SetUID(DalvaVoSystemMetaProperties.SLL_USER_RIGHTS_PP);
+            punchPointUserRightsSLL.Name = USER_RIGHTS_PP;
 
-            SystemSelectiveList ScopeChangeUserRights = new SystemSelectiveList(environment, typeof(ScopeChangeUserRights));
-            ScopeChangeUserRights.SetUID(DalvaVoSystemMetaProperties.SLL_USER_RIGHTS_SC);
-            ScopeChangeUserRights.Name = USER_RIGHTS_SC;
+            SystemSelectiveList scopeChangeUserRightsSLL = new SystemSelectiveList(environment, typeof(ScopeChangeUserRights));
+            scopeChangeUserRightsSLL.SetUID(DalvaVoSystemMetaProperties.SLL_USER_RIGHTS_SC);
+            scopeChangeUserRightsSLL.Name = USER_RIGHTS_SC;
 
-            SystemSelectiveList SuperUserUserRights = new SystemSelectiveList(environment, typeof(SuperUserUserRights));
-            SuperUserUserRights.SetUID(DalvaVoSystemMetaProperties.SLL_USER_RIGHTS_SU);
-            SuperUserUserRights.Name = USER_RIGHTS_SU;
+            SystemSelectiveList superUserUserRightsSLL = new SystemSelectiveList(environment, typeof(SuperUserUserRights));
+            superUserUserRightsSLL.SetUID(DalvaVoSystemMetaProperties.SLL_USER_RIGHTS_SU);
+            superUserUserRightsSLL.Name = USER_RIGHTS_SU;
 
-            SystemSelectiveList turnaroundSystemStatusSLL = new SystemSelectiveList(environment, typeof(ProjectSystemStatus));
-            turnaroundSystemStatusSLL.SetUID(DalvaVoMetaProperties.SLL_PROJECT_SYSTEM_STATUS);
-            turnaroundSystemStatusSLL.Name = PROJECT_SYSTEM_STATUS;
+            SystemSelectiveList projectSystemStatusSLL = new SystemSelectiveList(environment, typeof(ProjectSystemStatus));
+            projectSystemStatusSLL.SetUID(DalvaVoMetaProperties.SLL_PROJECT_SYSTEM_STATUS);
+            projectSystemStatusSLL.Name = PROJECT_SYSTEM_STATUS;
 
-            SystemSelectiveList reportingStatusSLL = new SystemSelectiveList(environment, typeof(ProgressReporting));
-            reportingStatusSLL.SetUID(DalvaVoMetaProperties.SLL_PROGRESS_REPORTING);
+            SystemSelectiveList progressReportingSLL = new SystemSelectiveList(environment, typeof(ProgressReporting));
+            progressReportingSLL.SetUID(DalvaVoMetaProperties.SLL_PROGRESS_REPORTING);
             // Unlike the other enum-backed lists, progress reporting items are typed INT32
             // explicitly.
-            reportingStatusSLL.SetItemValueType(PropertyTypes.INT32);
-            reportingStatusSLL.Name = PROGRESS_REPORTING;
+            progressReportingSLL.SetItemValueType(PropertyTypes.INT32);
+            progressReportingSLL.Name = PROGRESS_REPORTING;
 
             SystemSelectiveList statusColorSLL = new SystemSelectiveList(environment, typeof(StatusColor));
             statusColorSLL.SetUID(DalvaVoMetaProperties.SLL_STATUSCOLOR);
@@ -884,13 +880,13 @@ namespace CYVIVEX.DALVAVO
             prioritySLL.SetItemValueType(PropertyTypes.STRING);
             prioritySLL.Name = PRIORITY;
 
-            SystemSelectiveList pricTypesSLL = new SystemSelectiveList(environment, typeof(string));
-            pricTypesSLL.AddSelectiveItem("Fixprice", "Fixprice");
-            pricTypesSLL.AddSelectiveItem("Hourly Rate", "Hourly Rate");
-            pricTypesSLL.AddSelectiveItem("Unit Rate", "Unit Rate");
-            pricTypesSLL.SetUID(DalvaVoMetaProperties.SLL_PRICE_TYPES);
-            pricTypesSLL.SetItemValueType(PropertyTypes.STRING);
-            pricTypesSLL.Name = PRICE_TYPES;
+            SystemSelectiveList priceTypesSLL = new SystemSelectiveList(environment, typeof(string));
+            priceTypesSLL.AddSelectiveItem("Fixprice", "Fixprice");
+            priceTypesSLL.AddSelectiveItem("Hourly Rate", "Hourly Rate");
+            priceTypesSLL.AddSelectiveItem("Unit Rate", "Unit Rate");
+            priceTypesSLL.SetUID(DalvaVoMetaProperties.SLL_PRICE_TYPES);
+            priceTypesSLL.SetItemValueType(PropertyTypes.STRING);
+            priceTypesSLL.Name = PRICE_TYPES;
 
             SystemSelectiveList documentTypeSLL = new SystemSelectiveList(environment, typeof(string));
             // In this list the two arguments differ for every item, for example "Execution" and
@@ -913,14 +909,14 @@ namespace CYVIVEX.DALVAVO
             selectiveLists.Add(templateTypeSLL);
             selectiveLists.Add(functionalityTypeSLL);
             selectiveLists.Add(functionalityVisibilityDefaultSLL);
-            selectiveLists.Add(proposedByMatrixSLL);
+            selectiveLists.Add(validityTypeSLL);
             
             selectiveLists.Add(reportingUserRightsSLL);
-            selectiveLists.Add(PunchPointUserRights);
-            selectiveLists.Add(ScopeChangeUserRights);
-            selectiveLists.Add(SuperUserUserRights);
-            selectiveLists.Add(turnaroundSystemStatusSLL);
-            selectiveLists.Add(reportingStatusSLL);
+            selectiveLists.Add(punchPointUserRightsSLL);
+            selectiveLists.Add(scopeChangeUserRightsSLL);
+            selectiveLists.Add(superUserUserRightsSLL);
+            selectiveLists.Add(projectSystemStatusSLL);
+            selectiveLists.Add(progressReportingSLL);
             selectiveLists.Add(statusColorSLL);
             selectiveLists.Add(commissioningTaskStatusSLL);
             selectiveLists.Add(projectTypeSLL);
@@ -929,7 +925,7 @@ namespace CYVIVEX.DALVAVO
             selectiveLists.Add(colorSLL);
             selectiveLists.Add(materialReservationSLL);
             selectiveLists.Add(scopeChangeFlagSLL);
-            selectiveLists.Add(pricTypesSLL);
+            selectiveLists.Add(priceTypesSLL);
             selectiveLists.Add(punchpointStatusSLL);
             selectiveLists.Add(prioritySLL);
             selectiveLists.Add(documentTypeSLL);
