@@ -1636,21 +1636,21 @@ namespace CYVIVEX.DALVAVO
             DefineProjectProxyReferences(refMetaClass);
             DefinePxWorkorderReference(refMetaClass);
             DefineActivityCodeReference(refMetaClass);
-            DefineCompanyReference(refMetaClass);
+            DefinePxCompanyReference(refMetaClass);
             DefinePxEquipmentReference(refMetaClass);
-            DefinePlantReference(refMetaClass);
+            DefinePxPlantReference(refMetaClass);
             DefineZoneReference(refMetaClass);
             DefinePlotPlanReference(refMetaClass);
             DefinePxSubsystemReference(refMetaClass);
-            DefineMainsystemReference(refMetaClass);
+            DefinePxMainSystemReference(refMetaClass);
             DefinePxMediumReference(refMetaClass);
-            DefineMaterialReference(refMetaClass);
+            DefinePxMaterialReference(refMetaClass);
             DefinePxOperationReference(refMetaClass);
             DefinePunchPointReference(refMetaClass);
             DefineUserReference(refMetaClass);
             // Company reference to the company class, separate from the proxy company reference
-            // created by DefineCompanyReference.
-            DefineCompayReference(refMetaClass);
+            // created by DefinePxCompanyReference.
+            DefineCompanyReference(refMetaClass);
             DefineIconReference(refMetaClass);
             DefineFunctionalityReference(refMetaClass);
             DefineProjectEngineeringReference(refMetaClass);
@@ -1669,13 +1669,13 @@ namespace CYVIVEX.DALVAVO
             DefineOperationReference(refMetaClass);
             DefineWorkorderReference(refMetaClass);
             DefinePxActivityCodeReference(refMetaClass);
-            DefineCommissioningTaskeReference(refMetaClass);
+            DefineCommissioningTaskReference(refMetaClass);
             DefineEquipmentReference(refMetaClass);
             DefineMaTapBaseClassReference(refMetaClass);
             DefineMaTapProjectReference(refMetaClass);
             DefineMaTapQueryReference(refMetaClass);
-            DefineMaTapCommissionningCodeReference(refMetaClass);
-            DefineMaTapCommissionningWorkPackageReference(refMetaClass);
+            DefineMaTapCommissioningCodeReference(refMetaClass);
+            DefineMaTapCommissioningWorkPackageReference(refMetaClass);
             DefineProxyUserReference(refMetaClass);
             DefineProxyEquipmentTypeReference(refMetaClass);
             DefineProxyEquipmentGroupReference(refMetaClass);
@@ -1692,7 +1692,7 @@ namespace CYVIVEX.DALVAVO
         /// the UID of the class it points at, and saves. Running a helper twice writes the same
         /// values to the same instance.
         /// </summary>
-        private void DefineMaTapCommissionningWorkPackageReference(MetaClass mc)
+        private void DefineMaTapCommissioningWorkPackageReference(MetaClass mc)
         {
             var reference = mc.GetOrCreateInstance(CYVIVEX.DALVAVO.SystemDefinitions.GuidUtility.REF_DALVAVO_COMMISSIONING_WORKPACAGE_UID) as Reference;
             reference.Name = "REF_COMMISSIONING_WORKPACKAGE";
@@ -1701,7 +1701,7 @@ namespace CYVIVEX.DALVAVO
             reference.TrySetValue<Guid?>(SystemStrings.ReferenceClientClassUID, CYVIVEX.DALVAVO.SystemDefinitions.GuidUtility.DALVAVO_COMMISSIONING_WORKPACKAGE_UID);
             reference.Save();
         }
-        private void DefineMaTapCommissionningCodeReference(MetaClass mc)
+        private void DefineMaTapCommissioningCodeReference(MetaClass mc)
         {
             var reference = mc.GetOrCreateInstance(CYVIVEX.DALVAVO.SystemDefinitions.GuidUtility.REF_COMMISSIONNING_CODE_UID) as Reference;
             reference.Name = "REF_COMMISSIONING_CODE";
@@ -1740,7 +1740,7 @@ namespace CYVIVEX.DALVAVO
             reference.TrySetValue<Guid?>(SystemStrings.ReferenceClientClassUID, CYVIVEX.DALVAVO.SystemDefinitions.GuidUtility.PX_MEDIUM_UID);
             reference.Save();
         }
-        private void DefineMainsystemReference(MetaClass mc)
+        private void DefinePxMainSystemReference(MetaClass mc)
         {
             var reference = mc.GetOrCreateInstance(CYVIVEX.DALVAVO.SystemDefinitions.GuidUtility.REF_PX_MAIN_SYSTEM) as Reference;
             reference.Name = "REF_MAIN_SYSTEM";
@@ -1768,7 +1768,7 @@ namespace CYVIVEX.DALVAVO
             reference.TrySetValue<Guid?>(SystemStrings.ReferenceClientClassUID, CYVIVEX.DALVAVO.SystemDefinitions.GuidUtility.PX_ZONE_UID);
             reference.Save();
         }
-        private void DefinePlantReference(MetaClass mc)
+        private void DefinePxPlantReference(MetaClass mc)
         {
             var reference = mc.GetOrCreateInstance(CYVIVEX.DALVAVO.SystemDefinitions.GuidUtility.REF_PX_PLANT) as Reference;
             reference.Name = "REF_PLANT";
@@ -1823,7 +1823,7 @@ namespace CYVIVEX.DALVAVO
             reference.Save();
         }
 
-        private void DefineCompanyReference(MetaClass mc)
+        private void DefinePxCompanyReference(MetaClass mc)
         {
             var reference = mc.GetOrCreateInstance(CYVIVEX.DALVAVO.SystemDefinitions.GuidUtility.REF_PX_COMPANY) as Reference;
             reference.Name = "REF_PX_COMPANY";
@@ -1831,7 +1831,7 @@ namespace CYVIVEX.DALVAVO
             reference.Save();
         }
 
-        private void DefineMaterialReference(MetaClass mc)
+        private void DefinePxMaterialReference(MetaClass mc)
         {
             var reference = mc.GetOrCreateInstance(CYVIVEX.DALVAVO.SystemDefinitions.GuidUtility.REF_PX_MATERIAL) as Reference;
             reference.Name = "REF_PX_MATERIAL";
@@ -1863,7 +1863,7 @@ namespace CYVIVEX.DALVAVO
             reference.Save();
         }
 
-        private void DefineCompayReference(MetaClass mc)
+        private void DefineCompanyReference(MetaClass mc)
         {
             var reference = mc.GetOrCreateInstance(CYVIVEX.DALVAVO.SystemDefinitions.GuidUtility.REF_COMPANY_UID) as Reference;
             reference.Name = "REF_COMPANY";
@@ -2018,7 +2018,7 @@ namespace CYVIVEX.DALVAVO
             reference.Save();
         }
 
-        private void DefineCommissioningTaskeReference(MetaClass mc)
+        private void DefineCommissioningTaskReference(MetaClass mc)
         {
             var reference = mc.GetOrCreateInstance(CYVIVEX.DALVAVO.SystemDefinitions.GuidUtility.REF_COMMISSIONING_TASK_UID) as Reference;
             reference.Name = "REF_ACTIVITY_CODE";
