@@ -52,11 +52,11 @@ namespace CYVIVEX.DALVAVO
 		{
 			get
 			{
-				int colORValue = default(int);
+				int colorValue = default(int);
 				// When the property is absent or cannot be read as an int, the getter yields 0, so
 				// a stored 0 and a missing colour look the same.
-				if (this.TryGetPropertyValue<int>("MP_COLOR", out colORValue))
-					return colORValue;
+				if (this.TryGetPropertyValue<int>("MP_COLOR", out colorValue))
+					return colorValue;
 				return default(int);
 			}
 			set { this.TrySetPropertyValue<int>("MP_COLOR", value); }

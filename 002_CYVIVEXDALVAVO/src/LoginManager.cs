@@ -204,11 +204,11 @@ namespace CYVIVEX.DALVAVO
         {
             if (login != null && DalvavoUser != null)
             {
-                string encryptedCurrentPassword = DalvavoUser.PASSWORD_UNENCRYPTED;
+                string currentPassword = DalvavoUser.PASSWORD_UNENCRYPTED;
                 // An empty password on the user leaves the login's current password untouched.
-                if (!string.IsNullOrEmpty(encryptedCurrentPassword))
+                if (!string.IsNullOrEmpty(currentPassword))
                 {
-                    login.Password = encryptedCurrentPassword;
+                    login.Password = currentPassword;
                 }
             }
         }

@@ -689,19 +689,19 @@ namespace CYVIVEX.DALVAVO
 
         public virtual CYVIVEXClassList<Timesheet> Timesheets()
         {
-            CYVIVEXClassList<Timesheet> retorno = new CYVIVEXClassList<Timesheet>();
+            CYVIVEXClassList<Timesheet> timesheets = new CYVIVEXClassList<Timesheet>();
             // Timesheets are the objects that reference this operation through their
             // LK_OPERATION_NUMBER link.
-            retorno.AddRange(ReferencedByObjects(Timesheet.SystemMetaClass(Environment), "LK_OPERATION_NUMBER").OfType<Timesheet>());
-            return retorno;
+            timesheets.AddRange(ReferencedByObjects(Timesheet.SystemMetaClass(Environment), "LK_OPERATION_NUMBER").OfType<Timesheet>());
+            return timesheets;
         }
 
         public void CalculateTimesheets()
         {
             CYVIVEXClassList<Timesheet> timesheets = Timesheets();
 
-            double floatSum = 0.0;
-            double floatValue = MP_PRICE;
+            double timesheetCostSum = 0.0;
+            double price = MP_PRICE;
 
             if (timesheets != null)
             {
@@ -711,20 +711,20 @@ namespace CYVIVEX.DALVAVO
                     // do.
                     if (timesheet.TimesheetStatus != TimesheetStatus.Declined)
                     {
-                        floatSum += timesheet.MP_COSTS;
+                        timesheetCostSum += timesheet.MP_COSTS;
                     }
                 }
             }
 
-            MP_SUM_OF_TIMESHEETS = floatSum;
+            MP_SUM_OF_TIMESHEETS = timesheetCostSum;
 
             // With a price of zero or less, only the sum is updated. The percentage and the 80/100
             // flags keep their previous values, and there is no division by zero. For example,
             // costs of 850 against a price of 1000 give 85 percent: SC_80_SPENT is true and
             // SC_100_SPENT is false.
-            if (floatValue > 0.0)
+            if (price > 0.0)
             {
-                double percent = (floatSum / floatValue) * 100.0;
+                double percent = (timesheetCostSum / price) * 100.0;
                 SC_PERCENTAGE_SPENT = percent;
                 SC_80_SPENT = percent >= 80.0;
                 SC_100_SPENT = percent >= 100.0;

@@ -385,10 +385,10 @@ namespace CYVIVEX.DALVAVO
                     {
                         // iterate over all users
                         var allUsers = view.Children(func, null);
-                        foreach (ContentClass customer in allUsers)
+                        foreach (ContentClass child in allUsers)
                         {
                             // Children of the view that are not DalvavoUser instances are ignored.
-                            DalvavoUser dalvavoUser = customer as DalvavoUser;
+                            DalvavoUser dalvavoUser = child as DalvavoUser;
                             if (dalvavoUser != null)
                             {
                                 // check for valid login name and add to map if not already present
@@ -462,18 +462,18 @@ namespace CYVIVEX.DALVAVO
         public bool RefreshWallpaperLinkage()
         {
             CYVIVEXClassList<Operation> save = new CYVIVEXClassList<Operation>();
-            foreach (Operation ops in Operations())
+            foreach (Operation operation in Operations())
             {
                 // Only operations that are commissioning relevant get their task link refreshed.
                 // Other operations keep their current link.
-                if (ops.IsCommissioningRelevant(null) == true)
+                if (operation.IsCommissioningRelevant(null) == true)
                 {
-                    ops.LK_COMMISSIONING_TASK = ops.GetRelatedCommissiongTask();
+                    operation.LK_COMMISSIONING_TASK = operation.GetRelatedCommissiongTask();
                     // Only operations left unsaved by the new link are added to the batch. The
                     // batch is saved even when it is empty.
-                    if (ops.IsSaved() == false)
+                    if (operation.IsSaved() == false)
                     {
-                        save.Add(ops);
+                        save.Add(operation);
                     }
                 }
             }

@@ -579,11 +579,11 @@ namespace CYVIVEX.DALVAVO
             base.ManageProjectRelatedLinks();
             // The project links are always copied from the work order, overwriting any set
             // directly on the point; with no work order they are left as they are.
-            WorkOrder tmpWO = this.LK_WORKORDER;
-            if(tmpWO != null)
+            WorkOrder workOrder = this.LK_WORKORDER;
+            if(workOrder != null)
             {
-                LK_PROJECT_TURNAROUND = tmpWO.TurnaroundProject;
-                LK_PROJECT_ENGINEERING = tmpWO.EngineeringProject;
+                LK_PROJECT_TURNAROUND = workOrder.TurnaroundProject;
+                LK_PROJECT_ENGINEERING = workOrder.EngineeringProject;
                 // The turnaround project wins over the engineering project when both are set.
                 if(this.TurnaroundProject != null)
                 {
@@ -596,9 +596,9 @@ namespace CYVIVEX.DALVAVO
 
                 // An explicitly set subsystem is kept; only an empty one is filled from the work
                 // order's equipment.
-                if(LK_SUBSYSTEM == null && tmpWO.LK_EQUIPMENT_NUMBER != null)
+                if(LK_SUBSYSTEM == null && workOrder.LK_EQUIPMENT_NUMBER != null)
                 {
-                    LK_SUBSYSTEM = tmpWO.LK_EQUIPMENT_NUMBER.LK_SUBSYSTEM;
+                    LK_SUBSYSTEM = workOrder.LK_EQUIPMENT_NUMBER.LK_SUBSYSTEM;
                 }
             }
         }

@@ -243,19 +243,19 @@ namespace CYVIVEX.DALVAVO
                     };
                     var request = new CyvivexWebRequest(pushUrl);
 
-                    var d = new PushUpdateDefinition();
-                    d.Data = pushData;
+                    var updateDefinition = new PushUpdateDefinition();
+                    updateDefinition.Data = pushData;
                     if (sequential)
                     {
-                        d.criteria = new PushCriterion[] { new SequentialCriterion() };
+                        updateDefinition.criteria = new PushCriterion[] { new SequentialCriterion() };
                     }
                     else
                     {
-                        d.criteria = new PushCriterion[] { };
+                        updateDefinition.criteria = new PushCriterion[] { };
                     }
                     // A failed post is only logged; the item has already left the queue and is not
                     // retried.
-                    postResult = request.Post(serviceParameters, d, out var postResponse, out var logMessage, "application/json");
+                    postResult = request.Post(serviceParameters, updateDefinition, out var postResponse, out var logMessage, "application/json");
                     if (!postResult)
                     { CYVIVEX.Kernel.CYVIVEXKernel.LogDebugOutput(System.Reflection.MethodBase.GetCurrentMethod(), -999, logMessage, null); }
                 }

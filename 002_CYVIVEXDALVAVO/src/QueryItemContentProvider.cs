@@ -157,11 +157,9 @@ namespace CYVIVEX.DALVAVO
                 {
                     ACTIVITY_CODE_QUERY.Name = QUERY_ITEM_NAME_ACTIVITY_CODE;
                     ACTIVITY_CODE_QUERY.Description = QUERY_ITEM_DESCR_ACTIVITY_CODE;
-                    // The local variable FunctionalityType hides the enum's name only inside
-                    // this block. The enum is still reached through DALVAVO.FunctionalityType.
-                    int FunctionalityType = (int)DALVAVO.FunctionalityType.ActivityCodes;
+                    int functionalityType = (int)DALVAVO.FunctionalityType.ActivityCodes;
                     ACTIVITY_CODE_QUERY.Namespace = QUERY_ITEM_NAMESPACE;
-                    ACTIVITY_CODE_QUERY.FilterValue = FunctionalityType.ToString();
+                    ACTIVITY_CODE_QUERY.FilterValue = functionalityType.ToString();
                     ACTIVITY_CODE_QUERY.Index = -1;
                     ACTIVITY_CODE_QUERY.IsNull = false;
                     ACTIVITY_CODE_QUERY.LikeComparison = false;
@@ -184,12 +182,12 @@ namespace CYVIVEX.DALVAVO
                 {
                     COMMISSIONING_CODE_QUERY.Name = QUERY_ITEM_NAME_COMMISSIONING_CODE;
                     COMMISSIONING_CODE_QUERY.Description = QUERY_ITEM_DESCR_COMMISSIONING_CODE;
-                    int FunctionalityType = (int)DALVAVO.FunctionalityType.CommissioningCodes;
+                    int functionalityType = (int)DALVAVO.FunctionalityType.CommissioningCodes;
                     COMMISSIONING_CODE_QUERY.Namespace = QUERY_ITEM_NAMESPACE;
                     // FilterValue holds the enum's integer as a string. Renumbering
                     // FunctionalityType breaks the match for stored records that still hold the
                     // old number.
-                    COMMISSIONING_CODE_QUERY.FilterValue = FunctionalityType.ToString();
+                    COMMISSIONING_CODE_QUERY.FilterValue = functionalityType.ToString();
                     COMMISSIONING_CODE_QUERY.Index = -1;
                     COMMISSIONING_CODE_QUERY.IsNull = false;
                     COMMISSIONING_CODE_QUERY.LikeComparison = false;
@@ -209,9 +207,9 @@ namespace CYVIVEX.DALVAVO
                 {
                     FILTER_QUERY.Name = QUERY_ITEM_NAME_FILTER;
                     FILTER_QUERY.Description = QUERY_ITEM_DESCR_FILTER;
-                    int FunctionalityType = (int)DALVAVO.FunctionalityType.Filters;
+                    int functionalityType = (int)DALVAVO.FunctionalityType.Filters;
                     FILTER_QUERY.Namespace = QUERY_ITEM_NAMESPACE;
-                    FILTER_QUERY.FilterValue = FunctionalityType.ToString();
+                    FILTER_QUERY.FilterValue = functionalityType.ToString();
                     FILTER_QUERY.Index = -1;
                     FILTER_QUERY.IsNull = false;
                     FILTER_QUERY.LikeComparison = false;
@@ -233,9 +231,9 @@ namespace CYVIVEX.DALVAVO
                 {
                     VIEW_QUERY.Name = QUERY_ITEM_NAME_VIEW;
                     VIEW_QUERY.Description = QUERY_ITEM_DESCR_VIEW;
-                    int FunctionalityType = (int)DALVAVO.FunctionalityType.Views;
+                    int functionalityType = (int)DALVAVO.FunctionalityType.Views;
                     VIEW_QUERY.Namespace = QUERY_ITEM_NAMESPACE;
-                    VIEW_QUERY.FilterValue = FunctionalityType.ToString();
+                    VIEW_QUERY.FilterValue = functionalityType.ToString();
                     VIEW_QUERY.Index = -1;
                     VIEW_QUERY.IsNull = false;
                     VIEW_QUERY.LikeComparison = false;

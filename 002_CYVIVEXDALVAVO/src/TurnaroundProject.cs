@@ -206,10 +206,10 @@ namespace CYVIVEX.DALVAVO
 
             //Activities
             CYVIVEXClassList<BaseClass> list;
-            Query query = Query.CreateTemporaryInstance(this.Environment, ActivityCode.SystemMetaClass(this.Environment));
-            query.AddSearchCriterion("LK_PROJECT_TURNAROUND", this.UID);
-            query.AddSearchCriterion("NAME", this.MP_PRECOM_ACT_CODE);
-            list = query.Evaluate();
+            Query precomActCodeQuery = Query.CreateTemporaryInstance(this.Environment, ActivityCode.SystemMetaClass(this.Environment));
+            precomActCodeQuery.AddSearchCriterion("LK_PROJECT_TURNAROUND", this.UID);
+            precomActCodeQuery.AddSearchCriterion("NAME", this.MP_PRECOM_ACT_CODE);
+            list = precomActCodeQuery.Evaluate();
             if (list.Count > 0)
             {
                 // When several codes share a name, the first result is used.
@@ -217,10 +217,10 @@ namespace CYVIVEX.DALVAVO
                 this.MP_PRECOM_ACT_CODE_ORDER = ac.MP_AC_CHRONOLOGY;
             }
 
-            Query query1 = Query.CreateTemporaryInstance(this.Environment, ActivityCode.SystemMetaClass(this.Environment));
-            query1.AddSearchCriterion("LK_PROJECT_TURNAROUND", this.UID);
-            query1.AddSearchCriterion("NAME", this.MP_H2C_ACT_CODE);
-            list = query1.Evaluate();
+            Query h2cActCodeQuery = Query.CreateTemporaryInstance(this.Environment, ActivityCode.SystemMetaClass(this.Environment));
+            h2cActCodeQuery.AddSearchCriterion("LK_PROJECT_TURNAROUND", this.UID);
+            h2cActCodeQuery.AddSearchCriterion("NAME", this.MP_H2C_ACT_CODE);
+            list = h2cActCodeQuery.Evaluate();
             if (list.Count > 0)
             {
                 ActivityCode ac = (ActivityCode)list[0];
@@ -228,10 +228,10 @@ namespace CYVIVEX.DALVAVO
             }
 
             //Commissioning
-            Query query2 = Query.CreateTemporaryInstance(this.Environment, CommissioningCode.SystemMetaClass(this.Environment));
-            query2.AddSearchCriterion("LK_PROJECT_TURNAROUND", this.UID);
-            query2.AddSearchCriterion("NAME", this.MP_PRECOM_COM_CODE);
-            list = query2.Evaluate();
+            Query precomComCodeQuery = Query.CreateTemporaryInstance(this.Environment, CommissioningCode.SystemMetaClass(this.Environment));
+            precomComCodeQuery.AddSearchCriterion("LK_PROJECT_TURNAROUND", this.UID);
+            precomComCodeQuery.AddSearchCriterion("NAME", this.MP_PRECOM_COM_CODE);
+            list = precomComCodeQuery.Evaluate();
             if (list.Count > 0)
             {
                 CommissioningCode cc = (CommissioningCode)list[0];
@@ -239,10 +239,10 @@ namespace CYVIVEX.DALVAVO
                 this.MP_PRECOM_COM_CODE_ORDER = cc.MP_AC_CHRONOLOGY;
             }
 
-            Query query3 = Query.CreateTemporaryInstance(this.Environment, CommissioningCode.SystemMetaClass(this.Environment));
-            query3.AddSearchCriterion("LK_PROJECT_TURNAROUND", this.UID);
-            query3.AddSearchCriterion("NAME", this.MP_H2C_COM_CODE);
-            list = query3.Evaluate();
+            Query h2cComCodeQuery = Query.CreateTemporaryInstance(this.Environment, CommissioningCode.SystemMetaClass(this.Environment));
+            h2cComCodeQuery.AddSearchCriterion("LK_PROJECT_TURNAROUND", this.UID);
+            h2cComCodeQuery.AddSearchCriterion("NAME", this.MP_H2C_COM_CODE);
+            list = h2cComCodeQuery.Evaluate();
             if (list.Count > 0)
             {
                 CommissioningCode cc = (CommissioningCode)list[0];

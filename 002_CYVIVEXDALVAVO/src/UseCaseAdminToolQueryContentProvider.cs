@@ -1227,10 +1227,10 @@ namespace CYVIVEX.DALVAVO
                     AddMetaPropertiesToColumnWhiteListRelation(environment, scopeChange, metaPropertyUIDs);
 
                     //Create Allowed Items Relations
-                    QueryItem functionalityQuery = queryItemMetaClass.GetOrCreateInstance(QueryItemContentProvider.QUERY_ITEM_UID_MP_SCOPE_CHANGE) as QueryItem;
+                    QueryItem scopeChangeQueryItem = queryItemMetaClass.GetOrCreateInstance(QueryItemContentProvider.QUERY_ITEM_UID_MP_SCOPE_CHANGE) as QueryItem;
                     // Scope changes get one extra query item instead of the four used by
                     // functionalities.
-                    scopeChange.AddRelation(useCaseToQueryItem, functionalityQuery);
+                    scopeChange.AddRelation(useCaseToQueryItem, scopeChangeQueryItem);
 
                     scopeChange.Save();
                     result.Add(scopeChange);

@@ -103,8 +103,8 @@ namespace CYVIVEX.DALVAVO
             {
                 foreach(BaseClass candidate in ReferencedByObjects(notificationMC, new string[] { "LK_WORKORDER_NUMBER" }))
                 {
-                    Notification noti = candidate as Notification;
-                    if(noti != null && !string.IsNullOrEmpty(noti.MP_NOTIFICATION_SHORT_TEXT)) return noti.MP_NOTIFICATION_SHORT_TEXT;
+                    Notification notification = candidate as Notification;
+                    if(notification != null && !string.IsNullOrEmpty(notification.MP_NOTIFICATION_SHORT_TEXT)) return notification.MP_NOTIFICATION_SHORT_TEXT;
                 }
             }
             
@@ -246,11 +246,11 @@ namespace CYVIVEX.DALVAVO
             }
             else
             {
-                FunctionalLocation func = FunctionalLocation;
-                if(func != null)
+                FunctionalLocation location = FunctionalLocation;
+                if(location != null)
                 {
-                    if(priorityIndex == 2) return func.MP_SORTFIELD;
-                    else if(priorityIndex == 3 ) return func.MP_EQUIPMENT_DESCRIPTION;
+                    if(priorityIndex == 2) return location.MP_SORTFIELD;
+                    else if(priorityIndex == 3 ) return location.MP_EQUIPMENT_DESCRIPTION;
                 }
             }
             
