@@ -1187,7 +1187,7 @@ namespace CYVIVEX.DALVAVO
                     scopeChange.Description = USE_CASE_ADMIN_TOOL_QUERY_DESCR_SCOPE_CHANGE;
                     scopeChange.Namespace = NS_ALL_OTHER;
                     // The filter class here is the operation meta class, the same one the
-                    // Operations query at 788 uses; the columns differ.
+                    // Operations query uses; the columns differ.
                     scopeChange.FilterClass = Operation.SystemMetaClass(environment);
                     scopeChange.IS_TEMPLATE = 10; // No
                     scopeChange.USECASE_CATEGORY = CATEGORY_EVENT_SECTION;
@@ -1388,7 +1388,7 @@ namespace CYVIVEX.DALVAVO
                     user.Name = USE_CASE_ADMIN_TOOL_QUERY_NAME_USER;
                     user.Description = USE_CASE_ADMIN_TOOL_QUERY_DESCR_USER;
                     user.Namespace = NS_ALL_OTHER;
-                    // Uses the same filter class and column list as the user template at 1653.
+                    // Uses the same filter class and column list as the user template below.
                     user.FilterClass = DalvavoUser.SystemMetaClass(environment);
                     user.IS_TEMPLATE = 10; // No
                     user.USECASE_CATEGORY = CATEGORY_USER_SECTION;
@@ -1666,7 +1666,7 @@ namespace CYVIVEX.DALVAVO
                     QueryItem templateQuery = queryItemMetaClass.GetOrCreateInstance(QueryItemContentProvider.QUERY_ITEM_UID_IS_TEMPLATE) as QueryItem;
                     functionalityTemplate.AddRelation(useCaseToQueryItem, templateQuery);
                     // Unlike the other templates, this one also carries the four items the
-                    // non-template functionality query links at 630.
+                    // non-template functionality query links.
                     functionalityTemplate.AddRelation(useCaseToQueryItem, queryItemMetaClass.GetOrCreateInstance(QueryItemContentProvider.QUERY_ITEM_UID_ACTIVITY_CODE) as QueryItem);
                     functionalityTemplate.AddRelation(useCaseToQueryItem, queryItemMetaClass.GetOrCreateInstance(QueryItemContentProvider.QUERY_ITEM_UID_COMMISSIONING_CODE) as QueryItem);
                     functionalityTemplate.AddRelation(useCaseToQueryItem, queryItemMetaClass.GetOrCreateInstance(QueryItemContentProvider.QUERY_ITEM_UID_FILTER) as QueryItem);
@@ -1684,8 +1684,8 @@ namespace CYVIVEX.DALVAVO
                     userTemplate.Name = USE_CASE_ADMIN_TOOL_QUERY_NAME_USERS_TEMPLATE;
                     userTemplate.Description = USE_CASE_ADMIN_TOOL_QUERY_DESCR_USERS_TEMPLATE;
                     userTemplate.Namespace = NS_TEMPLATES;
-                    // Column list matches the non-template Users query at 1370; a change to one
-                    // list is not carried to the other.
+                    // Column list matches the non-template Users query; a change to one list is
+                    // not carried to the other.
                     userTemplate.FilterClass = DalvavoUser.SystemMetaClass(environment);
                     userTemplate.IS_TEMPLATE = 0; // Yes
                     userTemplate.USECASE_CATEGORY = CATEGORY_USER_SECTION;
