@@ -291,8 +291,7 @@ namespace CYVIVEX.DALVAVO
 
         DateTime FindLatestPossibleStartDate(DateTime endDate, int workingDays)
         {
-            DateTime retorno = PLANNED_END;
-            return retorno;
+            return PLANNED_END;
         }
 
         #endregion           

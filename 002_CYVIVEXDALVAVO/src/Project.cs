@@ -1013,7 +1013,7 @@ namespace CYVIVEX.DALVAVO
 
                 if (TryGetPropertyValue("PROJECT_SYSTEM_STATUS", out value))
                 {
-                    return (Int32)value;
+                    return value;
                 }
 
                 return 0;
@@ -1421,7 +1421,7 @@ namespace CYVIVEX.DALVAVO
                 {
                     // This property has no setter. SetCreationStatus is the way to write
                     // CREATION_STATUS.
-                    return (Int32)value;
+                    return value;
                 }
 
                 return 0;
