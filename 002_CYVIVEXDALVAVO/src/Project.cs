@@ -1625,9 +1625,9 @@ namespace CYVIVEX.DALVAVO
                 OperationConfiguration = new OperationConfiguration()
                 {
                     OperationPadCharacter = '0',
-                    OperationLength = 4,
+                    OperationLength = Operation.STANDARD_ACTIVITY_LENGTH,
                     SubOperationPadCharacter = '0',
-                    SubOperationLength = 4,
+                    SubOperationLength = Operation.STANDARD_ACTIVITY_LENGTH,
                     ShowSubOperation = false,
                     ShowScopeChangeNumber = false,
                     ShowOperationDescription = true
@@ -1665,14 +1665,14 @@ namespace CYVIVEX.DALVAVO
                     // settings does not affect them.
                     return new DuplicatedScopeChangeDataProvider(
                             scopeChange,
-                            4,
+                            Operation.STANDARD_ACTIVITY_LENGTH,
                             '0'
                             );
                 }
 
                 return new StandardScopeChangeDataProvider(
                     scopeChange,
-                    4,
+                    Operation.STANDARD_ACTIVITY_LENGTH,
                     '0'
                 );
             }
