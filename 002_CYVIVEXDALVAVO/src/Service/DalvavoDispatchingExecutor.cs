@@ -57,14 +57,14 @@ namespace CYVIVEX.DALVAVO.Service
                 {
                     // An exception is logged and then treated like a false result, so the caller
                     // sees a single failure path.
-                    CYVIVEXKernel.LogException(400002, this, e);
+                    CYVIVEXKernel.LogException(LogCodes.EXC_DISPATCHING_JOB_EXECUTION, this, e);
                 }                
             }
 
             if (!success)
             {
                 CYVIVEXKernel.LogWarning(System.Reflection.MethodInfo.GetCurrentMethod(), 
-                                      401002, 
+                                      LogCodes.WRN_JOB_EXECUTION_FAILED, 
                                       this, "Dispatching error. Could not execute job!");
                 // Null signals failure to the caller. An empty list means success with no proxy
                 // updates to report.

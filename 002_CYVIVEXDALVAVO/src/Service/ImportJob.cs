@@ -62,7 +62,7 @@ namespace CYVIVEX.DALVAVO.Service
                         }
                         catch (Exception e)
                         {
-                            CYVIVEXKernel.LogException(400001, this, e);
+                            CYVIVEXKernel.LogException(LogCodes.EXC_IMPORT_JOB, this, e);
                         }
                     }
                 }

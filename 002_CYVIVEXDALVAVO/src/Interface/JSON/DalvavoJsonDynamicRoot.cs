@@ -73,7 +73,7 @@ namespace CYVIVEX.DALVAVO.Interface.JSON
 			}
 			catch (Exception ex)
 			{
-				CYVIVEXKernel.LogException(400000, this, ex);
+				CYVIVEXKernel.LogException(LogCodes.EXC_CREATE_JSON_DATA_ITEM, this, ex);
 			}
 			return null;
 		}
