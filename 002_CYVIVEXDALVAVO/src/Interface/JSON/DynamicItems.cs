@@ -182,123 +182,123 @@ namespace CYVIVEX.DALVAVO.Interface.JSON
 
             //Work through the right columns
             if (name.Equals("REPORTING_USERRIGHTS", StringComparison.OrdinalIgnoreCase) &&
-                this.TryGetValue("ReportingUserrights", out string s1))
+                this.TryGetValue("ReportingUserrights", out string reportingRights))
             {
                //Re-calculate the value
-               if (s1.Equals("Company Restrictive Reporting Right", StringComparison.OrdinalIgnoreCase))
+               if (reportingRights.Equals("Company Restrictive Reporting Right", StringComparison.OrdinalIgnoreCase))
                {
                   // Here "No rights" is 0, while the other rights columns use 10 for it.
-                  value = 8;
+                  value = (int)ReportingUserRights.CompanyRestrictive;
                   return true;
                }
-               if (s1.Equals("No rights", StringComparison.OrdinalIgnoreCase))
+               if (reportingRights.Equals("No rights", StringComparison.OrdinalIgnoreCase))
                {
-                  value = 0;
+                  value = (int)ReportingUserRights.NoRight;
                   return true;
                }
-               if (s1.Equals("General Progress Reporting Right", StringComparison.OrdinalIgnoreCase))
+               if (reportingRights.Equals("General Progress Reporting Right", StringComparison.OrdinalIgnoreCase))
                {
-                  value = 10;
+                  value = (int)ReportingUserRights.Progress;
                   return true;
                }
-               if (s1.Equals("Read Right", StringComparison.OrdinalIgnoreCase))
+               if (reportingRights.Equals("Read Right", StringComparison.OrdinalIgnoreCase))
                {
-                  value = 5;
+                  value = (int)ReportingUserRights.Read;
                   return true;
                }
             }//<if ... REPORTING_USERRIGHTS
 
             if (name.Equals("PUNCHPOINT_USERRIGHTS", StringComparison.OrdinalIgnoreCase) &&
-                this.TryGetValue("PunchpointUserrights", out string s2))
+                this.TryGetValue("PunchpointUserrights", out string punchpointRights))
             {
                //Re-calculate the value
-               if (s2.Equals("Create Punchpoint", StringComparison.OrdinalIgnoreCase))
+               if (punchpointRights.Equals("Create Punchpoint", StringComparison.OrdinalIgnoreCase))
                {
-                  value = 20;
+                  value = (int)PunchPointUserRights.CreatePunchpoint;
                   return true;
                }
-               if (s2.Equals("No rights", StringComparison.OrdinalIgnoreCase))
+               if (punchpointRights.Equals("No rights", StringComparison.OrdinalIgnoreCase))
                {
-                  value = 10;
+                  value = (int)PunchPointUserRights.NoRight;
                   return true;
                }
-               if (s2.Equals("Issue Punchpoint", StringComparison.OrdinalIgnoreCase))
+               if (punchpointRights.Equals("Issue Punchpoint", StringComparison.OrdinalIgnoreCase))
                {
-                  value = 30;
+                  value = (int)PunchPointUserRights.IssuePunchpoint;
                   return true;
                }
-               if (s2.Equals("Resolve Punchpoint", StringComparison.OrdinalIgnoreCase))
+               if (punchpointRights.Equals("Resolve Punchpoint", StringComparison.OrdinalIgnoreCase))
                {
-                  value = 40;
+                  value = (int)PunchPointUserRights.ResolvePunchpoint;
                   return true;
                }
-               if (s2.Equals("Accept Punchpoint", StringComparison.OrdinalIgnoreCase))
+               if (punchpointRights.Equals("Accept Punchpoint", StringComparison.OrdinalIgnoreCase))
                {
-                  value = 50;
+                  value = (int)PunchPointUserRights.AcceptPunchpoint;
                   return true;
                }
             }
 
             if (name.Equals("SCOPECHANGE_USERRIGHTS", StringComparison.OrdinalIgnoreCase) &&
-                this.TryGetValue("ScopechangeUserrights", out string s3))
+                this.TryGetValue("ScopechangeUserrights", out string scopeChangeRights))
             {
                //Re-calculate the value
-               if (s3.Equals("No rights", StringComparison.OrdinalIgnoreCase))
+               if (scopeChangeRights.Equals("No rights", StringComparison.OrdinalIgnoreCase))
                {
-                  value = 10;
+                  value = (int)ScopeChangeUserRights.NoRight;
                   return true;
                }
 
-               if (s3.Equals("Issue Scopechange", StringComparison.OrdinalIgnoreCase))
+               if (scopeChangeRights.Equals("Issue Scopechange", StringComparison.OrdinalIgnoreCase))
                {
-                  value = 30;
+                  value = (int)ScopeChangeUserRights.Issue;
                   return true;
                }
 
-               if (s3.Equals("Create Scopechange", StringComparison.OrdinalIgnoreCase))
+               if (scopeChangeRights.Equals("Create Scopechange", StringComparison.OrdinalIgnoreCase))
                {
-                  value = 20;
+                  value = (int)ScopeChangeUserRights.Create;
                   return true;
                }
 
-               if (s3.Equals("Technical Approve Scopechange", StringComparison.OrdinalIgnoreCase))
+               if (scopeChangeRights.Equals("Technical Approve Scopechange", StringComparison.OrdinalIgnoreCase))
                {
-                  value = 40;
+                  value = (int)ScopeChangeUserRights.TechnicalApprove;
                   return true;
                }
 
-               if (s3.Equals("Financial Approve Scopechange", StringComparison.OrdinalIgnoreCase))
+               if (scopeChangeRights.Equals("Financial Approve Scopechange", StringComparison.OrdinalIgnoreCase))
                {
-                  value = 50;
+                  value = (int)ScopeChangeUserRights.FinancialApprove;
                   return true;
                }
             }
 
             if (name.Equals("SUPERUSER_USERRIGHTS", StringComparison.OrdinalIgnoreCase) &&
-                this.TryGetValue("SuperuserUserrights", out string s4))
+                this.TryGetValue("SuperuserUserrights", out string superuserRights))
             {
                //Re-calculate the value
-               if (s4.Equals("No superuser rights", StringComparison.OrdinalIgnoreCase))
+               if (superuserRights.Equals("No superuser rights", StringComparison.OrdinalIgnoreCase))
                { 
-                  value = 10;
+                  value = (int)SuperUserUserRights.NoSuperUser;
                   return true;
                }
 
-               if (s4.Equals("Contractor Superuser", StringComparison.OrdinalIgnoreCase))
+               if (superuserRights.Equals("Contractor Superuser", StringComparison.OrdinalIgnoreCase))
                { 
-                  value = 20;
+                  value = (int)SuperUserUserRights.Contractor;
                   return true;              
                }
 
-               if (s4.Equals("Operator Superuser", StringComparison.OrdinalIgnoreCase))
+               if (superuserRights.Equals("Operator Superuser", StringComparison.OrdinalIgnoreCase))
                {
-                  value = 30;
+                  value = (int)SuperUserUserRights.Operator;
                   return true;
                }
 
-               if (s4.Equals("Supersuperuser", StringComparison.OrdinalIgnoreCase))
+               if (superuserRights.Equals("Supersuperuser", StringComparison.OrdinalIgnoreCase))
                {
-                  value = 40;
+                  value = (int)SuperUserUserRights.SuperSuperUser;
                   return true;
                }
             }
