@@ -34,17 +34,17 @@ namespace CYVIVEX.DALVAVO.Interface
         {
             if (!string.IsNullOrEmpty(Key))
             {
-                if (Key.Contains('~'))
+                if (Key.Contains(DalvavoBaseProxy.TA_SEP))
                 {
-                    var partsTa = Key.Split(new char[] { '~' });
+                    var partsTa = Key.Split(new char[] { DalvavoBaseProxy.TA_SEP });
                     if (partsTa.Length > 1)
                     {
                         return partsTa[1];
                     }
                 }
-                if (Key.Contains('§'))
+                if (Key.Contains(DalvavoBaseProxy.ENG_SEP))
                 {
-                    var partsEng = Key.Split(new char[] { '§' });
+                    var partsEng = Key.Split(new char[] { DalvavoBaseProxy.ENG_SEP });
                     if (partsEng.Length > 1)
                     {
                         return partsEng[1];
@@ -143,17 +143,17 @@ namespace CYVIVEX.DALVAVO.Interface
         /// </summary>
         private void ProcessID(string id)
         {
-            if (id.Contains('~'))
+            if (id.Contains(DalvavoBaseProxy.TA_SEP))
             {
-                var partsTa = id.Split(new char[] { '~' });
+                var partsTa = id.Split(new char[] { DalvavoBaseProxy.TA_SEP });
                 if (partsTa.Length > 1)
                 {
                     TrySetImportValue("PRJ_TURNAROUND", partsTa[0]);
                 }
             }
-            if (id.Contains('§'))
+            if (id.Contains(DalvavoBaseProxy.ENG_SEP))
             {
-                var partsEng = id.Split(new char[] { '§' });
+                var partsEng = id.Split(new char[] { DalvavoBaseProxy.ENG_SEP });
                 if (partsEng.Length > 1)
                 {
                     TrySetImportValue("PRJ_ENGINEERING", partsEng[0]);

@@ -23,18 +23,18 @@ namespace CYVIVEX.DALVAVO.Interface
         /// </summary>
         private void ProcessID(string id)
         {
-            if (id.Contains('~'))
+            if (id.Contains(TA_SEP))
             {
-                var partsTa = id.Split(new char[] { '~' });
+                var partsTa = id.Split(new char[] { TA_SEP });
                 if (partsTa.Length > 1)
                 {
                     TrySetImportValue("PRJ_TURNAROUND", partsTa[0]);
                     ProcessName(partsTa[1]);
                 }
             }
-            if (id.Contains('§'))
+            if (id.Contains(ENG_SEP))
             {
-                var partsEng = id.Split(new char[] { '§' });
+                var partsEng = id.Split(new char[] { ENG_SEP });
                 if (partsEng.Length > 1)
                 {
                     TrySetImportValue("PRJ_ENGINEERING", partsEng[0]);

@@ -580,7 +580,7 @@ namespace CYVIVEX.DALVAVO.Interface.JSON
          // they have a key.
          String s = GetExternalPrimaryKeyValue();
          return !(String.IsNullOrEmpty(s)) &&
-                (s.Contains('~'));
+                (s.Contains(DalvavoBaseProxy.TA_SEP));
       }
 
       #region Value/Item access
