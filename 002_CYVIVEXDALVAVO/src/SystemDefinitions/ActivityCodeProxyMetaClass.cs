@@ -53,12 +53,13 @@ namespace CYVIVEX.DALVAVO.SystemDefinitions
             List<MetaProxyPropertyInfo> initProperty = new List<MetaProxyPropertyInfo>();
 
             // The ID column is the only key and maps onto the key property of the target.
-            initProperty.Add(new MetaProxyPropertyInfo(environment, DalvaVoMetaProxyProperties.PROPERTY_UID_ID, true, -1, ProxyUpdateModes.GridImport, DalvaVoMetaProperties.PROPERTY_UID_KEY, ""));
+            initProperty.Add(new MetaProxyPropertyInfo(environment, DalvaVoMetaProxyProperties.PROPERTY_UID_ID, true, MetaProxyPropertyInfo.NO_ASSOCIATED_SYSTEM_ATTRIBUT, ProxyUpdateModes.GridImport, DalvaVoMetaProperties.PROPERTY_UID_KEY, ""));
             // The activity code maps onto the generic name meta property rather than a
             // MATAP-specific one.
-            initProperty.Add(new MetaProxyPropertyInfo(environment, DalvaVoMetaProxyProperties.PROPERTY_UID_ACTIVITYCODE, false, -1, ProxyUpdateModes.GridImport, GuidUtility.NAME_METAPROPERTY_UID, ""));
-            // This is the only entry in these proxies with 1 instead of -1 as its fourth argument.
-            // It maps onto the system description property.
+            initProperty.Add(new MetaProxyPropertyInfo(environment, DalvaVoMetaProxyProperties.PROPERTY_UID_ACTIVITYCODE, false, MetaProxyPropertyInfo.NO_ASSOCIATED_SYSTEM_ATTRIBUT, ProxyUpdateModes.GridImport, GuidUtility.NAME_METAPROPERTY_UID, ""));
+            // This is the only entry in these proxies with 1 instead of
+            // NO_ASSOCIATED_SYSTEM_ATTRIBUT as its fourth argument. It maps onto the system
+            // description property.
             initProperty.Add(new MetaProxyPropertyInfo(environment, DalvaVoMetaProxyProperties.PROPERTY_UID_PX_DESCR, false, 1, ProxyUpdateModes.GridImport, MainSystemMetaProperties.PROPERTY_UID_DESCR, ""));
 
             DefineMetaProxyProperties(initProperty);

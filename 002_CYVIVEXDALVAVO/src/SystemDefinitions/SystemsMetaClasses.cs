@@ -52,12 +52,12 @@ namespace CYVIVEX.DALVAVO.SystemDefinitions
         {
             // The ID entry is the only one flagged true and maps to the key property. The
             // description entry is the only one with 1 in the fourth argument, where the others
-            // pass -1. Every entry uses proxyModeNoUpdate.
+            // pass NO_ASSOCIATED_SYSTEM_ATTRIBUT. Every entry uses proxyModeNoUpdate.
             var metaProxyProperties = new List<MetaProxyPropertyInfo>
             {
-                new MetaProxyPropertyInfo(environment, DalvaVoMetaProxyProperties.PROPERTY_UID_ID, true, -1,
+                new MetaProxyPropertyInfo(environment, DalvaVoMetaProxyProperties.PROPERTY_UID_ID, true, MetaProxyPropertyInfo.NO_ASSOCIATED_SYSTEM_ATTRIBUT,
                     ProxyUpdateModes.proxyModeNoUpdate, DalvaVoMetaProperties.PROPERTY_UID_KEY, ""),
-                new MetaProxyPropertyInfo(environment, DalvaVoMetaProxyProperties.PROPERTY_UID_EQUIPMENT_TYPE, false, -1,
+                new MetaProxyPropertyInfo(environment, DalvaVoMetaProxyProperties.PROPERTY_UID_EQUIPMENT_TYPE, false, MetaProxyPropertyInfo.NO_ASSOCIATED_SYSTEM_ATTRIBUT,
                     ProxyUpdateModes.proxyModeNoUpdate, GuidUtility.NAME_METAPROPERTY_UID, ""),
                 new MetaProxyPropertyInfo(environment, DalvaVoMetaProxyProperties.PROPERTY_UID_PX_DESCR, false, 1,
                     ProxyUpdateModes.proxyModeNoUpdate,
@@ -132,12 +132,12 @@ namespace CYVIVEX.DALVAVO.SystemDefinitions
         protected virtual void DefineMetaProxyProperties(CYVIVEXEnvironment environment)
         {
             // ID is the single key entry, flagged true. The description carries 1 in the fourth
-            // argument where the others carry -1.
+            // argument where the others carry NO_ASSOCIATED_SYSTEM_ATTRIBUT.
             var metaProxyProperties = new List<MetaProxyPropertyInfo>
             {
-                new MetaProxyPropertyInfo(environment, DalvaVoMetaProxyProperties.PROPERTY_UID_ID, true, -1,
+                new MetaProxyPropertyInfo(environment, DalvaVoMetaProxyProperties.PROPERTY_UID_ID, true, MetaProxyPropertyInfo.NO_ASSOCIATED_SYSTEM_ATTRIBUT,
                     ProxyUpdateModes.proxyModeNoUpdate, DalvaVoMetaProperties.PROPERTY_UID_KEY, ""),
-                new MetaProxyPropertyInfo(environment, DalvaVoMetaProxyProperties.PROPERTY_UID_EQUIPMENT_GROUP, false, -1,
+                new MetaProxyPropertyInfo(environment, DalvaVoMetaProxyProperties.PROPERTY_UID_EQUIPMENT_GROUP, false, MetaProxyPropertyInfo.NO_ASSOCIATED_SYSTEM_ATTRIBUT,
                     ProxyUpdateModes.proxyModeNoUpdate, GuidUtility.NAME_METAPROPERTY_UID, ""),
                 new MetaProxyPropertyInfo(environment, DalvaVoMetaProxyProperties.PROPERTY_UID_PX_DESCR, false, 1,
                     ProxyUpdateModes.proxyModeNoUpdate,
@@ -218,12 +218,12 @@ namespace CYVIVEX.DALVAVO.SystemDefinitions
             // Each is paired with its own lookup property.
             var metaProxyProperties = new List<MetaProxyPropertyInfo>
             {
-                new MetaProxyPropertyInfo(environment, DalvaVoMetaProxyProperties.PROPERTY_UID_TARGET_NAME, false, -1,
+                new MetaProxyPropertyInfo(environment, DalvaVoMetaProxyProperties.PROPERTY_UID_TARGET_NAME, false, MetaProxyPropertyInfo.NO_ASSOCIATED_SYSTEM_ATTRIBUT,
                     ProxyUpdateModes.proxyModeNoUpdate,
                     CYVIVEX.Data.SystemDefinitions.MainSystemMetaProperties.PROPERTY_UID_DESCR, ""),
-                new MetaProxyPropertyInfo(environment, DalvaVoMetaProxyProperties.PROPERTY_UID_PROJECT_TURNAROUND, false, -1,
+                new MetaProxyPropertyInfo(environment, DalvaVoMetaProxyProperties.PROPERTY_UID_PROJECT_TURNAROUND, false, MetaProxyPropertyInfo.NO_ASSOCIATED_SYSTEM_ATTRIBUT,
                     ProxyUpdateModes.proxyModeNoUpdate, DalvaVoMetaProperties.PROPERTY_UID_LK_PROJECT_TURNAROUND, "PRJ_TURNAROUND"),
-                new MetaProxyPropertyInfo(environment, DalvaVoMetaProxyProperties.PROPERTY_UID_PROJECT_ENGINEERING, false, -1,
+                new MetaProxyPropertyInfo(environment, DalvaVoMetaProxyProperties.PROPERTY_UID_PROJECT_ENGINEERING, false, MetaProxyPropertyInfo.NO_ASSOCIATED_SYSTEM_ATTRIBUT,
                     ProxyUpdateModes.proxyModeNoUpdate, DalvaVoMetaProperties.PROPERTY_UID_LK_PROJECT_ENGINEERING, "PRJ_ENGINEERING")
             };
 
@@ -297,9 +297,9 @@ namespace CYVIVEX.DALVAVO.SystemDefinitions
             // number.
             var metaProxyProperties = new List<MetaProxyPropertyInfo>
             {
-                new MetaProxyPropertyInfo(environment, DalvaVoMetaProxyProperties.PROPERTY_UID_LK_WORKORDER, false, -1, ProxyUpdateModes.proxyModeNoUpdate,
+                new MetaProxyPropertyInfo(environment, DalvaVoMetaProxyProperties.PROPERTY_UID_LK_WORKORDER, false, MetaProxyPropertyInfo.NO_ASSOCIATED_SYSTEM_ATTRIBUT, ProxyUpdateModes.proxyModeNoUpdate,
                     DalvaVoMetaProperties.PROPERTY_UID_LK_WORKORDER_NUMBER, ""),
-                new MetaProxyPropertyInfo(environment, DalvaVoMetaProxyProperties.PROPERTY_UID_WORKORDER, false, -1,
+                new MetaProxyPropertyInfo(environment, DalvaVoMetaProxyProperties.PROPERTY_UID_WORKORDER, false, MetaProxyPropertyInfo.NO_ASSOCIATED_SYSTEM_ATTRIBUT,
                     ProxyUpdateModes.proxyModeNoUpdate, System.Guid.Empty, "")
             };
             DefineMetaProxyProperties(metaProxyProperties);
@@ -371,25 +371,25 @@ namespace CYVIVEX.DALVAVO.SystemDefinitions
             // paired with its own target.
             var metaProxyProperties = new List<MetaProxyPropertyInfo>
             {
-                new MetaProxyPropertyInfo(environment, DalvaVoMetaProxyProperties.PROPERTY_UID_ID, true, -1, ProxyUpdateModes.proxyModeNoUpdate, DalvaVoMetaProperties.PROPERTY_UID_KEY, ""),
-                new MetaProxyPropertyInfo(environment, DalvaVoMetaProxyProperties.PROPERTY_UID_NAME, false, -1, ProxyUpdateModes.proxyModeNoUpdate, CYVIVEX.Data.SystemDefinitions.SessionMetaProperties.PROPERTY_UID_DOMAINNAME, ""),
-                new MetaProxyPropertyInfo(environment, DalvaVoMetaProxyProperties.PROPERTY_UID_NFC, false, -1, ProxyUpdateModes.proxyModeNoUpdate, DalvaVoSystemMetaProperties.PROPERTY_UID_NFC_ID, ""),
-                new MetaProxyPropertyInfo(environment, DalvaVoMetaProxyProperties.PROPERTY_UID_DESKTOP_LOGIN, false, -1, ProxyUpdateModes.proxyModeNoUpdate, DalvaVoSystemMetaProperties.PROPERTY_UID_LOGINNAME, ""),
-                new MetaProxyPropertyInfo(environment, DalvaVoMetaProxyProperties.PROPERTY_UID_MOBILE_LOGIN, false, -1, ProxyUpdateModes.proxyModeNoUpdate, DalvaVoSystemMetaProperties.PROPERTY_UID_MOBILE_LOGINNAME, ""),
-                new MetaProxyPropertyInfo(environment, DalvaVoMetaProxyProperties.PROPERTY_UID_PASSWORD, false, -1, ProxyUpdateModes.proxyModeNoUpdate, CYVIVEX.Data.SystemDefinitions.SessionMetaProperties.PROPERTY_UID_PASSWORD, ""),
-                new MetaProxyPropertyInfo(environment, DalvaVoMetaProxyProperties.PROPERTY_UID_COMPANYCODE, false, -1, ProxyUpdateModes.proxyModeNoUpdate, System.Guid.Empty, ""),
-                new MetaProxyPropertyInfo(environment, DalvaVoMetaProxyProperties.PROPERTY_UID_LK_COMPANY, false, -1, ProxyUpdateModes.proxyModeNoUpdate, DalvaVoSystemMetaProperties.PROPERTY_UID_LK_COMPANY, ""),
-                new MetaProxyPropertyInfo(environment, DalvaVoMetaProxyProperties.PROPERTY_UID_REPORTING_USERRIGHTS, false, -1, ProxyUpdateModes.proxyModeNoUpdate, DalvaVoSystemMetaProperties.PROPERTY_UID_USER_RIGHTS, ""),
-                new MetaProxyPropertyInfo(environment, DalvaVoMetaProxyProperties.PROPERTY_UID_PUNCHPOINT_USERRIGHTS, false, -1, ProxyUpdateModes.proxyModeNoUpdate, DalvaVoSystemMetaProperties.PROPERTY_UID_USER_RIGHTS_PP, ""),
-                new MetaProxyPropertyInfo(environment, DalvaVoMetaProxyProperties.PPROPERTY_UID_SCOPECHANGE_USERRIGHTS, false, -1, ProxyUpdateModes.proxyModeNoUpdate, DalvaVoSystemMetaProperties.PROPERTY_UID_USER_RIGHT_SC,""),
-                new MetaProxyPropertyInfo(environment, DalvaVoMetaProxyProperties.PPROPERTY_UID_SUPERUSER_USERRIGHTS, false, -1, ProxyUpdateModes.proxyModeNoUpdate, DalvaVoSystemMetaProperties.PROPERTY_UID_USER_RIGHTS_SU, ""),
-                new MetaProxyPropertyInfo(environment, DalvaVoMetaProxyProperties.PROPERTY_UID_COMMENT, false, -1, ProxyUpdateModes.proxyModeNoUpdate, DalvaVoSystemMetaProperties.PROPERTY_UID_MP_USER_COMMENT, ""),
-                new MetaProxyPropertyInfo(environment, DalvaVoMetaProxyProperties.PROPERTY_UID_MP_POSITION, false, -1, ProxyUpdateModes.proxyModeNoUpdate, DalvaVoSystemMetaProperties.PROPERTY_UID_MP_POSITION, ""),
-                new MetaProxyPropertyInfo(environment, DalvaVoMetaProxyProperties.PROPERTY_UID_MP_AVAILABLITY, false, -1, ProxyUpdateModes.proxyModeNoUpdate, DalvaVoSystemMetaProperties.PROPERTY_UID_MP_AVAILABLITY, ""),
-                new MetaProxyPropertyInfo(environment, DalvaVoMetaProxyProperties.PROPERTY_UID_MP_ADRESS, false, -1, ProxyUpdateModes.proxyModeNoUpdate, DalvaVoSystemMetaProperties.PROPERTY_UID_MP_ADRESS, ""),
-                new MetaProxyPropertyInfo(environment, DalvaVoMetaProxyProperties.PROPERTY_UID_MP_SKYPE, false, -1, ProxyUpdateModes.proxyModeNoUpdate, DalvaVoSystemMetaProperties.PROPERTY_UID_MP_SKYPE_CONTACT, ""),
-                new MetaProxyPropertyInfo(environment, DalvaVoMetaProxyProperties.PROPERTY_UID_MP_TELEPHONE_NUMBER, false, -1, ProxyUpdateModes.proxyModeNoUpdate, DalvaVoSystemMetaProperties.PROPERTY_UID_MP_TELEPHONE_NUMER, ""),
-                new MetaProxyPropertyInfo(environment, DalvaVoMetaProxyProperties.PROPERTY_UID_MP_EMAIL, false, -1, ProxyUpdateModes.proxyModeNoUpdate, DalvaVoSystemMetaProperties.PROPERTY_UID_MP_EMAIL, "")
+                new MetaProxyPropertyInfo(environment, DalvaVoMetaProxyProperties.PROPERTY_UID_ID, true, MetaProxyPropertyInfo.NO_ASSOCIATED_SYSTEM_ATTRIBUT, ProxyUpdateModes.proxyModeNoUpdate, DalvaVoMetaProperties.PROPERTY_UID_KEY, ""),
+                new MetaProxyPropertyInfo(environment, DalvaVoMetaProxyProperties.PROPERTY_UID_NAME, false, MetaProxyPropertyInfo.NO_ASSOCIATED_SYSTEM_ATTRIBUT, ProxyUpdateModes.proxyModeNoUpdate, CYVIVEX.Data.SystemDefinitions.SessionMetaProperties.PROPERTY_UID_DOMAINNAME, ""),
+                new MetaProxyPropertyInfo(environment, DalvaVoMetaProxyProperties.PROPERTY_UID_NFC, false, MetaProxyPropertyInfo.NO_ASSOCIATED_SYSTEM_ATTRIBUT, ProxyUpdateModes.proxyModeNoUpdate, DalvaVoSystemMetaProperties.PROPERTY_UID_NFC_ID, ""),
+                new MetaProxyPropertyInfo(environment, DalvaVoMetaProxyProperties.PROPERTY_UID_DESKTOP_LOGIN, false, MetaProxyPropertyInfo.NO_ASSOCIATED_SYSTEM_ATTRIBUT, ProxyUpdateModes.proxyModeNoUpdate, DalvaVoSystemMetaProperties.PROPERTY_UID_LOGINNAME, ""),
+                new MetaProxyPropertyInfo(environment, DalvaVoMetaProxyProperties.PROPERTY_UID_MOBILE_LOGIN, false, MetaProxyPropertyInfo.NO_ASSOCIATED_SYSTEM_ATTRIBUT, ProxyUpdateModes.proxyModeNoUpdate, DalvaVoSystemMetaProperties.PROPERTY_UID_MOBILE_LOGINNAME, ""),
+                new MetaProxyPropertyInfo(environment, DalvaVoMetaProxyProperties.PROPERTY_UID_PASSWORD, false, MetaProxyPropertyInfo.NO_ASSOCIATED_SYSTEM_ATTRIBUT, ProxyUpdateModes.proxyModeNoUpdate, CYVIVEX.Data.SystemDefinitions.SessionMetaProperties.PROPERTY_UID_PASSWORD, ""),
+                new MetaProxyPropertyInfo(environment, DalvaVoMetaProxyProperties.PROPERTY_UID_COMPANYCODE, false, MetaProxyPropertyInfo.NO_ASSOCIATED_SYSTEM_ATTRIBUT, ProxyUpdateModes.proxyModeNoUpdate, System.Guid.Empty, ""),
+                new MetaProxyPropertyInfo(environment, DalvaVoMetaProxyProperties.PROPERTY_UID_LK_COMPANY, false, MetaProxyPropertyInfo.NO_ASSOCIATED_SYSTEM_ATTRIBUT, ProxyUpdateModes.proxyModeNoUpdate, DalvaVoSystemMetaProperties.PROPERTY_UID_LK_COMPANY, ""),
+                new MetaProxyPropertyInfo(environment, DalvaVoMetaProxyProperties.PROPERTY_UID_REPORTING_USERRIGHTS, false, MetaProxyPropertyInfo.NO_ASSOCIATED_SYSTEM_ATTRIBUT, ProxyUpdateModes.proxyModeNoUpdate, DalvaVoSystemMetaProperties.PROPERTY_UID_USER_RIGHTS, ""),
+                new MetaProxyPropertyInfo(environment, DalvaVoMetaProxyProperties.PROPERTY_UID_PUNCHPOINT_USERRIGHTS, false, MetaProxyPropertyInfo.NO_ASSOCIATED_SYSTEM_ATTRIBUT, ProxyUpdateModes.proxyModeNoUpdate, DalvaVoSystemMetaProperties.PROPERTY_UID_USER_RIGHTS_PP, ""),
+                new MetaProxyPropertyInfo(environment, DalvaVoMetaProxyProperties.PPROPERTY_UID_SCOPECHANGE_USERRIGHTS, false, MetaProxyPropertyInfo.NO_ASSOCIATED_SYSTEM_ATTRIBUT, ProxyUpdateModes.proxyModeNoUpdate, DalvaVoSystemMetaProperties.PROPERTY_UID_USER_RIGHT_SC,""),
+                new MetaProxyPropertyInfo(environment, DalvaVoMetaProxyProperties.PPROPERTY_UID_SUPERUSER_USERRIGHTS, false, MetaProxyPropertyInfo.NO_ASSOCIATED_SYSTEM_ATTRIBUT, ProxyUpdateModes.proxyModeNoUpdate, DalvaVoSystemMetaProperties.PROPERTY_UID_USER_RIGHTS_SU, ""),
+                new MetaProxyPropertyInfo(environment, DalvaVoMetaProxyProperties.PROPERTY_UID_COMMENT, false, MetaProxyPropertyInfo.NO_ASSOCIATED_SYSTEM_ATTRIBUT, ProxyUpdateModes.proxyModeNoUpdate, DalvaVoSystemMetaProperties.PROPERTY_UID_MP_USER_COMMENT, ""),
+                new MetaProxyPropertyInfo(environment, DalvaVoMetaProxyProperties.PROPERTY_UID_MP_POSITION, false, MetaProxyPropertyInfo.NO_ASSOCIATED_SYSTEM_ATTRIBUT, ProxyUpdateModes.proxyModeNoUpdate, DalvaVoSystemMetaProperties.PROPERTY_UID_MP_POSITION, ""),
+                new MetaProxyPropertyInfo(environment, DalvaVoMetaProxyProperties.PROPERTY_UID_MP_AVAILABLITY, false, MetaProxyPropertyInfo.NO_ASSOCIATED_SYSTEM_ATTRIBUT, ProxyUpdateModes.proxyModeNoUpdate, DalvaVoSystemMetaProperties.PROPERTY_UID_MP_AVAILABLITY, ""),
+                new MetaProxyPropertyInfo(environment, DalvaVoMetaProxyProperties.PROPERTY_UID_MP_ADRESS, false, MetaProxyPropertyInfo.NO_ASSOCIATED_SYSTEM_ATTRIBUT, ProxyUpdateModes.proxyModeNoUpdate, DalvaVoSystemMetaProperties.PROPERTY_UID_MP_ADRESS, ""),
+                new MetaProxyPropertyInfo(environment, DalvaVoMetaProxyProperties.PROPERTY_UID_MP_SKYPE, false, MetaProxyPropertyInfo.NO_ASSOCIATED_SYSTEM_ATTRIBUT, ProxyUpdateModes.proxyModeNoUpdate, DalvaVoSystemMetaProperties.PROPERTY_UID_MP_SKYPE_CONTACT, ""),
+                new MetaProxyPropertyInfo(environment, DalvaVoMetaProxyProperties.PROPERTY_UID_MP_TELEPHONE_NUMBER, false, MetaProxyPropertyInfo.NO_ASSOCIATED_SYSTEM_ATTRIBUT, ProxyUpdateModes.proxyModeNoUpdate, DalvaVoSystemMetaProperties.PROPERTY_UID_MP_TELEPHONE_NUMER, ""),
+                new MetaProxyPropertyInfo(environment, DalvaVoMetaProxyProperties.PROPERTY_UID_MP_EMAIL, false, MetaProxyPropertyInfo.NO_ASSOCIATED_SYSTEM_ATTRIBUT, ProxyUpdateModes.proxyModeNoUpdate, DalvaVoSystemMetaProperties.PROPERTY_UID_MP_EMAIL, "")
 
             };
 
@@ -461,26 +461,26 @@ namespace CYVIVEX.DALVAVO.SystemDefinitions
             // remaining entries map field to field with no update.
             var metaProxyProperties = new List<MetaProxyPropertyInfo>
             {
-                new MetaProxyPropertyInfo(environment, DalvaVoMetaProxyProperties.PROPERTY_UID_ID, true, -1,
+                new MetaProxyPropertyInfo(environment, DalvaVoMetaProxyProperties.PROPERTY_UID_ID, true, MetaProxyPropertyInfo.NO_ASSOCIATED_SYSTEM_ATTRIBUT,
                     ProxyUpdateModes.proxyModeNoUpdate, DalvaVoMetaProperties.PROPERTY_UID_KEY, ""),
                 new MetaProxyPropertyInfo(environment, DalvaVoMetaProxyProperties.PROPERTY_UID_OPERATIONID,
-                    false, -1, ProxyUpdateModes.proxyModeNoUpdate, System.Guid.Empty, ""),
+                    false, MetaProxyPropertyInfo.NO_ASSOCIATED_SYSTEM_ATTRIBUT, ProxyUpdateModes.proxyModeNoUpdate, System.Guid.Empty, ""),
                 new MetaProxyPropertyInfo(environment, DalvaVoMetaProxyProperties.PROPERTY_UID_LK_OPERATION_NUMBER, false,
-                    -1, ProxyUpdateModes.proxyModeNoUpdate, DalvaVoMetaProperties.PROPERTY_UID_LK_OPERATION_NUMBER, ""),
+                    MetaProxyPropertyInfo.NO_ASSOCIATED_SYSTEM_ATTRIBUT, ProxyUpdateModes.proxyModeNoUpdate, DalvaVoMetaProperties.PROPERTY_UID_LK_OPERATION_NUMBER, ""),
                 new MetaProxyPropertyInfo(environment, DalvaVoMetaProxyProperties.PROPERTY_UID_MATERIAL_NUMBER,
-                    false, -1, ProxyUpdateModes.proxyModeNoUpdate, DalvaVoMetaProperties.PROPERTY_UID_MATERIAL_NUMBER, ""),
+                    false, MetaProxyPropertyInfo.NO_ASSOCIATED_SYSTEM_ATTRIBUT, ProxyUpdateModes.proxyModeNoUpdate, DalvaVoMetaProperties.PROPERTY_UID_MATERIAL_NUMBER, ""),
                 new MetaProxyPropertyInfo(environment, DalvaVoMetaProxyProperties.PROPERTY_UID_MATERIAL_DESCR,
-                    false, -1, ProxyUpdateModes.proxyModeNoUpdate, DalvaVoMetaProperties.PROPERTY_UID_MATERIAL_DESCRIPTION, ""),
+                    false, MetaProxyPropertyInfo.NO_ASSOCIATED_SYSTEM_ATTRIBUT, ProxyUpdateModes.proxyModeNoUpdate, DalvaVoMetaProperties.PROPERTY_UID_MATERIAL_DESCRIPTION, ""),
                  new MetaProxyPropertyInfo(environment, DalvaVoMetaProxyProperties.PROPERTY_UID_BOMITEMNUMBER,
-                    false, -1, ProxyUpdateModes.proxyModeNoUpdate, DalvaVoMetaProperties.PROPERTY_UID_ITEM_NUMBER, ""),
+                    false, MetaProxyPropertyInfo.NO_ASSOCIATED_SYSTEM_ATTRIBUT, ProxyUpdateModes.proxyModeNoUpdate, DalvaVoMetaProperties.PROPERTY_UID_ITEM_NUMBER, ""),
                 new MetaProxyPropertyInfo(environment, DalvaVoMetaProxyProperties.PROPERTY_UID_ITEM_CATEGORY,
-                    false, -1, ProxyUpdateModes.proxyModeNoUpdate, DalvaVoMetaProperties.PROPERTY_UID_ITEM_CATEGORY, ""),
+                    false, MetaProxyPropertyInfo.NO_ASSOCIATED_SYSTEM_ATTRIBUT, ProxyUpdateModes.proxyModeNoUpdate, DalvaVoMetaProperties.PROPERTY_UID_ITEM_CATEGORY, ""),
                 new MetaProxyPropertyInfo(environment, DalvaVoMetaProxyProperties.PROPERTY_UID_REQUIREMENT_QUANTITY,
-                    false, -1, ProxyUpdateModes.proxyModeNoUpdate, DalvaVoMetaProperties.PROPERTY_UID_REQUIREMENT_QUANTITY, ""),
-                new MetaProxyPropertyInfo(environment, DalvaVoMetaProxyProperties.PROPERTY_UID_BASE_UNIT_OF_MEASURE, false, -1,
+                    false, MetaProxyPropertyInfo.NO_ASSOCIATED_SYSTEM_ATTRIBUT, ProxyUpdateModes.proxyModeNoUpdate, DalvaVoMetaProperties.PROPERTY_UID_REQUIREMENT_QUANTITY, ""),
+                new MetaProxyPropertyInfo(environment, DalvaVoMetaProxyProperties.PROPERTY_UID_BASE_UNIT_OF_MEASURE, false, MetaProxyPropertyInfo.NO_ASSOCIATED_SYSTEM_ATTRIBUT,
                     ProxyUpdateModes.proxyModeNoUpdate, DalvaVoMetaProperties.PROPERTY_UID_BASE_UNIT_OF_MEASURE, ""),
                 new MetaProxyPropertyInfo(environment, DalvaVoMetaProxyProperties.PROPERTY_UID_SHORTTEXT,
-                    false, -1, ProxyUpdateModes.proxyModeNoUpdate, DalvaVoMetaProperties.PROPERTY_UID_SHORT_TEXT, "")
+                    false, MetaProxyPropertyInfo.NO_ASSOCIATED_SYSTEM_ATTRIBUT, ProxyUpdateModes.proxyModeNoUpdate, DalvaVoMetaProperties.PROPERTY_UID_SHORT_TEXT, "")
             };
             DefineMetaProxyProperties(metaProxyProperties);
         }
@@ -544,15 +544,15 @@ namespace CYVIVEX.DALVAVO.SystemDefinitions
         protected virtual void DefineMetaProxyProperties(CYVIVEXEnvironment environment)
         {
             // ID is the key, and the description has 1 in the fourth argument where the others
-            // have -1. The plant entry maps to System.Guid.Empty. The plant section link comes
-            // from LK_PLANT.
+            // have NO_ASSOCIATED_SYSTEM_ATTRIBUT. The plant entry maps to System.Guid.Empty. The
+            // plant section link comes from LK_PLANT.
             var metaProxyProperties = new List<MetaProxyPropertyInfo>
             {
-                new MetaProxyPropertyInfo(environment, DalvaVoMetaProxyProperties.PROPERTY_UID_ID, true, -1, ProxyUpdateModes.proxyModeNoUpdate, DalvaVoMetaProperties.PROPERTY_UID_KEY, ""),
+                new MetaProxyPropertyInfo(environment, DalvaVoMetaProxyProperties.PROPERTY_UID_ID, true, MetaProxyPropertyInfo.NO_ASSOCIATED_SYSTEM_ATTRIBUT, ProxyUpdateModes.proxyModeNoUpdate, DalvaVoMetaProperties.PROPERTY_UID_KEY, ""),
                 new MetaProxyPropertyInfo(environment, DalvaVoMetaProxyProperties.PROPERTY_UID_PX_DESCR, false, 1, ProxyUpdateModes.proxyModeNoUpdate, CYVIVEX.Data.SystemDefinitions.MainSystemMetaProperties.PROPERTY_UID_DESCR, ""),
-                new MetaProxyPropertyInfo(environment, DalvaVoMetaProxyProperties.PROPERTY_UID_SYSTEM, false, -1, ProxyUpdateModes.proxyModeNoUpdate, GuidUtility.NAME_METAPROPERTY_UID, ""),
-                new MetaProxyPropertyInfo(environment, DalvaVoMetaProxyProperties.PROPERTY_UID_PLANT, false, -1, ProxyUpdateModes.proxyModeNoUpdate, System.Guid.Empty, ""),
-                new MetaProxyPropertyInfo(environment, DalvaVoMetaProxyProperties.PROPERTY_UID_LK_PLANT, false, -1, ProxyUpdateModes.proxyModeNoUpdate, DalvaVoMetaProperties.PROPERTY_UID_LK_PLANT_SECTION, "")
+                new MetaProxyPropertyInfo(environment, DalvaVoMetaProxyProperties.PROPERTY_UID_SYSTEM, false, MetaProxyPropertyInfo.NO_ASSOCIATED_SYSTEM_ATTRIBUT, ProxyUpdateModes.proxyModeNoUpdate, GuidUtility.NAME_METAPROPERTY_UID, ""),
+                new MetaProxyPropertyInfo(environment, DalvaVoMetaProxyProperties.PROPERTY_UID_PLANT, false, MetaProxyPropertyInfo.NO_ASSOCIATED_SYSTEM_ATTRIBUT, ProxyUpdateModes.proxyModeNoUpdate, System.Guid.Empty, ""),
+                new MetaProxyPropertyInfo(environment, DalvaVoMetaProxyProperties.PROPERTY_UID_LK_PLANT, false, MetaProxyPropertyInfo.NO_ASSOCIATED_SYSTEM_ATTRIBUT, ProxyUpdateModes.proxyModeNoUpdate, DalvaVoMetaProperties.PROPERTY_UID_LK_PLANT_SECTION, "")
             };
             DefineMetaProxyProperties(metaProxyProperties);
         }
@@ -619,12 +619,12 @@ namespace CYVIVEX.DALVAVO.SystemDefinitions
             // entry maps to the name property UID.
             var metaProxyProperties = new List<MetaProxyPropertyInfo>
             {
-                new MetaProxyPropertyInfo(environment, DalvaVoMetaProxyProperties.PROPERTY_UID_ID, true, -1,
+                new MetaProxyPropertyInfo(environment, DalvaVoMetaProxyProperties.PROPERTY_UID_ID, true, MetaProxyPropertyInfo.NO_ASSOCIATED_SYSTEM_ATTRIBUT,
                     ProxyUpdateModes.proxyModeNoUpdate, DalvaVoMetaProperties.PROPERTY_UID_KEY, ""),
                 new MetaProxyPropertyInfo(environment, DalvaVoMetaProxyProperties.PROPERTY_UID_PX_DESCR, false, 1,
                     ProxyUpdateModes.proxyModeNoUpdate,
                     CYVIVEX.Data.SystemDefinitions.MainSystemMetaProperties.PROPERTY_UID_DESCR, ""),
-                new MetaProxyPropertyInfo(environment, DalvaVoMetaProxyProperties.PROPERTY_UID_MEDIUM, false, -1, ProxyUpdateModes.proxyModeNoUpdate, GuidUtility.NAME_METAPROPERTY_UID, "")
+                new MetaProxyPropertyInfo(environment, DalvaVoMetaProxyProperties.PROPERTY_UID_MEDIUM, false, MetaProxyPropertyInfo.NO_ASSOCIATED_SYSTEM_ATTRIBUT, ProxyUpdateModes.proxyModeNoUpdate, GuidUtility.NAME_METAPROPERTY_UID, "")
             };
             DefineMetaProxyProperties(metaProxyProperties);
         }
@@ -690,16 +690,16 @@ namespace CYVIVEX.DALVAVO.SystemDefinitions
             // directly. Their LK_ partners resolve the plant section and the system.
             var metaProxyProperties = new List<MetaProxyPropertyInfo>
             {
-                new MetaProxyPropertyInfo(environment, DalvaVoMetaProxyProperties.PROPERTY_UID_ID, true, -1,
+                new MetaProxyPropertyInfo(environment, DalvaVoMetaProxyProperties.PROPERTY_UID_ID, true, MetaProxyPropertyInfo.NO_ASSOCIATED_SYSTEM_ATTRIBUT,
                     ProxyUpdateModes.proxyModeNoUpdate, DalvaVoMetaProperties.PROPERTY_UID_KEY, ""),
                 new MetaProxyPropertyInfo(environment, DalvaVoMetaProxyProperties.PROPERTY_UID_PX_DESCR, false, 1,
                     ProxyUpdateModes.proxyModeNoUpdate,
                     CYVIVEX.Data.SystemDefinitions.MainSystemMetaProperties.PROPERTY_UID_DESCR, ""),
-                new MetaProxyPropertyInfo(environment, DalvaVoMetaProxyProperties.PROPERTY_UID_SUBSYSTEM, false, -1, ProxyUpdateModes.proxyModeNoUpdate, GuidUtility.NAME_METAPROPERTY_UID, ""),
-                new MetaProxyPropertyInfo(environment, DalvaVoMetaProxyProperties.PROPERTY_UID_PLANT, false, -1, ProxyUpdateModes.proxyModeNoUpdate, System.Guid.Empty, ""),
-                new MetaProxyPropertyInfo(environment, DalvaVoMetaProxyProperties.PROPERTY_UID_LK_PLANT, false, -1, ProxyUpdateModes.proxyModeNoUpdate, DalvaVoMetaProperties.PROPERTY_UID_LK_PLANT_SECTION, ""),
-                new MetaProxyPropertyInfo(environment, DalvaVoMetaProxyProperties.PROPERTY_UID_SYSTEM, false, -1, ProxyUpdateModes.proxyModeNoUpdate, System.Guid.Empty, ""),
-                new MetaProxyPropertyInfo(environment, DalvaVoMetaProxyProperties.PROPERTY_UID_LK_SYSTEM, false, -1, ProxyUpdateModes.proxyModeNoUpdate, DalvaVoMetaProperties.PROPERTY_UID_LK_SYSTEM, "")
+                new MetaProxyPropertyInfo(environment, DalvaVoMetaProxyProperties.PROPERTY_UID_SUBSYSTEM, false, MetaProxyPropertyInfo.NO_ASSOCIATED_SYSTEM_ATTRIBUT, ProxyUpdateModes.proxyModeNoUpdate, GuidUtility.NAME_METAPROPERTY_UID, ""),
+                new MetaProxyPropertyInfo(environment, DalvaVoMetaProxyProperties.PROPERTY_UID_PLANT, false, MetaProxyPropertyInfo.NO_ASSOCIATED_SYSTEM_ATTRIBUT, ProxyUpdateModes.proxyModeNoUpdate, System.Guid.Empty, ""),
+                new MetaProxyPropertyInfo(environment, DalvaVoMetaProxyProperties.PROPERTY_UID_LK_PLANT, false, MetaProxyPropertyInfo.NO_ASSOCIATED_SYSTEM_ATTRIBUT, ProxyUpdateModes.proxyModeNoUpdate, DalvaVoMetaProperties.PROPERTY_UID_LK_PLANT_SECTION, ""),
+                new MetaProxyPropertyInfo(environment, DalvaVoMetaProxyProperties.PROPERTY_UID_SYSTEM, false, MetaProxyPropertyInfo.NO_ASSOCIATED_SYSTEM_ATTRIBUT, ProxyUpdateModes.proxyModeNoUpdate, System.Guid.Empty, ""),
+                new MetaProxyPropertyInfo(environment, DalvaVoMetaProxyProperties.PROPERTY_UID_LK_SYSTEM, false, MetaProxyPropertyInfo.NO_ASSOCIATED_SYSTEM_ATTRIBUT, ProxyUpdateModes.proxyModeNoUpdate, DalvaVoMetaProperties.PROPERTY_UID_LK_SYSTEM, "")
             };
 
             DefineMetaProxyProperties(metaProxyProperties);
