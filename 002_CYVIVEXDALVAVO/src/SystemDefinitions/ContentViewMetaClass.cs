@@ -6,7 +6,7 @@ using CYVIVEX.Kernel;
 namespace CYVIVEX.DALVAVO.SystemDefinitions
 {
     /// <summary>
-    /// This class specifies the structure/design of a <see cref="cContentViewMetaClass"/>.
+    /// This class specifies the structure/design of a <see cref="ContentViewMetaClass"/>.
     /// <remarks>
     /// The MetaClass is a basic component of the CYVIVEX system. It has to exist for all classes, 
     /// which should be manageable in the environment.
@@ -26,7 +26,7 @@ namespace CYVIVEX.DALVAVO.SystemDefinitions
         private const string NAMESPACE = "System.Matap.Content";
         private const string DESCRIPTION = "Matap View";
         /// <summary>
-        /// This constructor construct a <see cref="cContentViewMetaClass"/> 
+        /// This constructor construct a <see cref="ContentViewMetaClass"/> 
         ///  with the given environment.
         /// </summary>
         public ContentViewMetaClass(CYVIVEXEnvironment environment)

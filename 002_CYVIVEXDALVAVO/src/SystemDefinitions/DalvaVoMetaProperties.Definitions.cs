@@ -157,8 +157,8 @@ namespace CYVIVEX.DALVAVO.SystemDefinitions
             MetaProperty mpAffectsSchedule = SystemDesignMetaProperty.CreateSystemDesignMetaProperty(environment, PropertyTypes.BOOL, PROPERTY_NAME_AFFECTS_SCHEDULE, NS_SYSTEM_DALVAVO, PROPERTY_UID_AFFECTS_SCHEDULE, false, 0);
             mpAffectsSchedule.Description = "Affects Schedule";
 
-            MetaProperty mpEigthyPercent = SystemDesignMetaProperty.CreateSystemDesignMetaProperty(environment, PropertyTypes.BOOL, PROPERTY_NAME_SC_80_SPENT, NS_SYSTEM_DALVAVO, PROPERTY_UID_SC_80_SPENT, false, 0);
-            mpEigthyPercent.Description = "80% of Budget Spent";
+            MetaProperty mpEightyPercent = SystemDesignMetaProperty.CreateSystemDesignMetaProperty(environment, PropertyTypes.BOOL, PROPERTY_NAME_SC_80_SPENT, NS_SYSTEM_DALVAVO, PROPERTY_UID_SC_80_SPENT, false, 0);
+            mpEightyPercent.Description = "80% of Budget Spent";
 
             MetaProperty mpIsForPrimaVeraExport = SystemDesignMetaProperty.CreateSystemDesignMetaProperty(environment, PropertyTypes.BOOL, PROPERTY_NAME_PRIMAVERA_EXPORT, NS_SYSTEM_DALVAVO, PROPERTY_UID_PRIMAVERA_EXPORT, false, 0);
             mpIsForPrimaVeraExport.Description = "Mark for PrimaVera Export";
@@ -166,8 +166,8 @@ namespace CYVIVEX.DALVAVO.SystemDefinitions
             MetaProperty mpScFinApproval = SystemDesignMetaProperty.CreateSystemDesignMetaProperty(environment, PropertyTypes.BOOL, PROPERTY_NAME_SC_FINANCIAL_APPROVED, NS_SYSTEM_DALVAVO, PROPERTY_UID_SC_FINANCIAL_APPROVED, false, 0);
             mpScFinApproval.Description = "Financially Approved";
 
-            MetaProperty mpScIsssed = SystemDesignMetaProperty.CreateSystemDesignMetaProperty(environment, PropertyTypes.BOOL, PROPERTY_NAME_SC_ISSUED, NS_SYSTEM_DALVAVO, PROPERTY_UID_SC_ISSUED, false, 0);
-            mpScIsssed.Description = "Issued";
+            MetaProperty mpScIssued = SystemDesignMetaProperty.CreateSystemDesignMetaProperty(environment, PropertyTypes.BOOL, PROPERTY_NAME_SC_ISSUED, NS_SYSTEM_DALVAVO, PROPERTY_UID_SC_ISSUED, false, 0);
+            mpScIssued.Description = "Issued";
 
             MetaProperty mpScFinDeclined = SystemDesignMetaProperty.CreateSystemDesignMetaProperty(environment, PropertyTypes.BOOL, PROPERTY_NAME_SC_FINANCIAL_DECLINED, NS_SYSTEM_DALVAVO, PROPERTY_UID_SC_FINANCIAL_DECLINED, false, 0);
             mpScFinDeclined.Description = "Financially Declined";
@@ -243,8 +243,8 @@ namespace CYVIVEX.DALVAVO.SystemDefinitions
             MetaProperty mpUseCaseCategory = SystemDesignMetaProperty.CreateStringSystemDesignMetaProperty(environment, PROPERTY_NAME_USECASE_CATEGORY, NS_SYSTEM_DALVAVO, PROPERTY_UID_USECASE_CATEGORY, false, 0, 0);
             mpUseCaseCategory.Description = "Usecase Category";
 
-            MetaProperty mpH2CConCode = SystemDesignMetaProperty.CreateStringSystemDesignMetaProperty(environment, PROPERTY_NAME_H2C_COM_CODE, NS_SYSTEM_DALVAVO, PROPERTY_UID_H2C_COM_CODE, false, 0, 0);
-            mpH2CConCode.Description = "Handover to Contractor Commissioning Code";
+            MetaProperty mpH2CComCode = SystemDesignMetaProperty.CreateStringSystemDesignMetaProperty(environment, PROPERTY_NAME_H2C_COM_CODE, NS_SYSTEM_DALVAVO, PROPERTY_UID_H2C_COM_CODE, false, 0, 0);
+            mpH2CComCode.Description = "Handover to Contractor Commissioning Code";
 
             MetaProperty mpSapImportLog = SystemDesignMetaProperty.CreateStringSystemDesignMetaProperty(environment, PROPERTY_NAME_SAP_IMPORT_LOG, NS_SYSTEM_DALVAVO, PROPERTY_UID_SAP_IMPORT_LOG, false, 0, 0);
             mpSapImportLog.Description = "SAP Import Log";
@@ -309,8 +309,8 @@ namespace CYVIVEX.DALVAVO.SystemDefinitions
             MetaProperty mpFLName = SystemDesignMetaProperty.CreateStringSystemDesignMetaProperty(environment, PROPERTY_NAME_FL_NAME, NS_SYSTEM_DALVAVO, PROPERTY_UID_FL_NAME, false, 0, 255);
             mpFLName.Description = "Functional Location Name";
 
-            MetaProperty mpEquipmentDesctiption = SystemDesignMetaProperty.CreateStringSystemDesignMetaProperty(environment, PROPERTY_NAME_EQUIPMENT_DESCRIPTION, NS_SYSTEM_DALVAVO, PROPERTY_UID_EQUIPMENT_DESCRIPTION, false, 0, 255);
-            mpEquipmentDesctiption.Description = "Equipment Description";
+            MetaProperty mpEquipmentDescription = SystemDesignMetaProperty.CreateStringSystemDesignMetaProperty(environment, PROPERTY_NAME_EQUIPMENT_DESCRIPTION, NS_SYSTEM_DALVAVO, PROPERTY_UID_EQUIPMENT_DESCRIPTION, false, 0, 255);
+            mpEquipmentDescription.Description = "Equipment Description";
 
             MetaProperty mpVisibleAcs = SystemDesignMetaProperty.CreateStringSystemDesignMetaProperty(environment, PROPERTY_NAME_VISIBLE_ACS, NS_SYSTEM_DALVAVO, PROPERTY_UID_VISIBLE_ACS, false, 0, 0);
             mpVisibleAcs.Description = "Visible ACS";
@@ -663,9 +663,9 @@ namespace CYVIVEX.DALVAVO.SystemDefinitions
             mpLkEquipmentType.SetMetaReferenceID(GuidUtility.REF_EQUIPMENT_TYPE_UID);
             mpLkEquipmentType.Description = "Equipment Type";
 
-            SystemDesignMetaProperty mpLkFlfference = SystemDesignMetaProperty.CreateSystemDesignMetaProperty(environment, PropertyTypes.OBJECT_LINK, PROPERTY_NAME_LK_FUNCTIONAL_LOCATION, NS_SYSTEM_DALVAVO, PROPERTY_UID_LK_FUNCTIONAL_LOCATION, false, 0);
-            mpLkFlfference.SetMetaReferenceID(GuidUtility.REF_FUNCTIONAL_LOCATION_UID);
-            mpLkFlfference.Description = "Functional Location";
+            SystemDesignMetaProperty mpLkFunctionalLocation = SystemDesignMetaProperty.CreateSystemDesignMetaProperty(environment, PropertyTypes.OBJECT_LINK, PROPERTY_NAME_LK_FUNCTIONAL_LOCATION, NS_SYSTEM_DALVAVO, PROPERTY_UID_LK_FUNCTIONAL_LOCATION, false, 0);
+            mpLkFunctionalLocation.SetMetaReferenceID(GuidUtility.REF_FUNCTIONAL_LOCATION_UID);
+            mpLkFunctionalLocation.Description = "Functional Location";
 
             SystemDesignMetaProperty mpLkEquipmentGroup = SystemDesignMetaProperty.CreateSystemDesignMetaProperty(environment, PropertyTypes.OBJECT_LINK, PROPERTY_NAME_LK_EQUIPMENT_GROUP, NS_SYSTEM_DALVAVO, PROPERTY_UID_LK_EQUIPMENT_GROUP, false, 0);
             mpLkEquipmentGroup.SetMetaReferenceID(GuidUtility.REF_EQUIPMENT_GROUP_UID);
@@ -673,8 +673,8 @@ namespace CYVIVEX.DALVAVO.SystemDefinitions
 
             // This link is created without a SetMetaReferenceID call, so no link target is set on
             // it here.
-            MetaProperty mpParentPoiGorupID = SystemDesignMetaProperty.CreateSystemDesignMetaProperty(environment, PropertyTypes.OBJECT_LINK, PROPERTY_NAME_PARENT_POI_GROUP_ID, NS_SYSTEM_DALVAVO, PROPERTY_UID_PARENT_POI_GROUP_ID, false, 0);
-            mpParentPoiGorupID.Description = "Parent POI Group ID";
+            MetaProperty mpParentPoiGroupID = SystemDesignMetaProperty.CreateSystemDesignMetaProperty(environment, PropertyTypes.OBJECT_LINK, PROPERTY_NAME_PARENT_POI_GROUP_ID, NS_SYSTEM_DALVAVO, PROPERTY_UID_PARENT_POI_GROUP_ID, false, 0);
+            mpParentPoiGroupID.Description = "Parent POI Group ID";
 
             SystemDesignMetaProperty mpLkJobType = SystemDesignMetaProperty.CreateSystemDesignMetaProperty(environment, PropertyTypes.OBJECT_LINK, PROPERTY_NAME_LK_JOB_TYPE, NS_SYSTEM_DALVAVO, PROPERTY_UID_LK_JOB_TYPE, false, 0);
             mpLkJobType.SetMetaReferenceID(GuidUtility.REF_JOB_TYPE_UID);
@@ -951,7 +951,7 @@ namespace CYVIVEX.DALVAVO.SystemDefinitions
             mpMetaPropertyList.Add(mpLkBaseclass);
             mpMetaPropertyList.Add(mpPlannedEnd);
             mpMetaPropertyList.Add(mpPrecomComCodeOrder);
-            mpMetaPropertyList.Add(mpH2CConCode);
+            mpMetaPropertyList.Add(mpH2CComCode);
             mpMetaPropertyList.Add(mpSapImportLog);
             mpMetaPropertyList.Add(mpH2CComCodeOrder);
             mpMetaPropertyList.Add(mpBackupExportPath);
@@ -993,7 +993,7 @@ namespace CYVIVEX.DALVAVO.SystemDefinitions
             mpMetaPropertyList.Add(mpPidNumber);
             mpMetaPropertyList.Add(mpFLName);
             mpMetaPropertyList.Add(mpLkMedium2);
-            mpMetaPropertyList.Add(mpEquipmentDesctiption);
+            mpMetaPropertyList.Add(mpEquipmentDescription);
             mpMetaPropertyList.Add(mpLkMedium3);
             mpMetaPropertyList.Add(mpShowOnPrecom);
             mpMetaPropertyList.Add(mpVisibleAcs);
@@ -1032,7 +1032,7 @@ namespace CYVIVEX.DALVAVO.SystemDefinitions
             mpMetaPropertyList.Add(mpEquipmentNumber);
             mpMetaPropertyList.Add(mpGridCode);
             mpMetaPropertyList.Add(mpLkEquipmentType);
-            mpMetaPropertyList.Add(mpLkFlfference);
+            mpMetaPropertyList.Add(mpLkFunctionalLocation);
             mpMetaPropertyList.Add(mpLocationHeight);
             mpMetaPropertyList.Add(mpLocationStage);
             // mpProjectStatus is also added earlier in the list.
@@ -1042,7 +1042,7 @@ namespace CYVIVEX.DALVAVO.SystemDefinitions
             mpMetaPropertyList.Add(mpSAPPriority);
             mpMetaPropertyList.Add(mpLkEquipmentGroup);
             mpMetaPropertyList.Add(mpPidNumber1);
-            mpMetaPropertyList.Add(mpParentPoiGorupID);
+            mpMetaPropertyList.Add(mpParentPoiGroupID);
             mpMetaPropertyList.Add(mpLkJobType);
             mpMetaPropertyList.Add(mpColor);
             mpMetaPropertyList.Add(mpFreetext);
@@ -1099,7 +1099,7 @@ namespace CYVIVEX.DALVAVO.SystemDefinitions
             mpMetaPropertyList.Add(mpOpDescription);
             mpMetaPropertyList.Add(mpAffectsSchedule);
             mpMetaPropertyList.Add(mpOpStatus1);
-            mpMetaPropertyList.Add(mpEigthyPercent);
+            mpMetaPropertyList.Add(mpEightyPercent);
             mpMetaPropertyList.Add(mpLkCommTask);
             mpMetaPropertyList.Add(mpLkFeedbackLogin);
             mpMetaPropertyList.Add(mpDurationUnit);
@@ -1114,7 +1114,7 @@ namespace CYVIVEX.DALVAVO.SystemDefinitions
             mpMetaPropertyList.Add(mpScFinApproval);
             mpMetaPropertyList.Add(mpScStatus);
             mpMetaPropertyList.Add(mpWorkPercentage);
-            mpMetaPropertyList.Add(mpScIsssed);
+            mpMetaPropertyList.Add(mpScIssued);
             mpMetaPropertyList.Add(mpActPrice);
             mpMetaPropertyList.Add(mpLateStartPrimavera);
             mpMetaPropertyList.Add(mpScIssuedDate);

@@ -633,11 +633,11 @@ namespace CYVIVEX.DALVAVO.SystemDefinitions
             propCacheLocationheight.MetaAttribute = environment.GetSystemMetaClass(SystemObjects.SysClsidObject);
             propCacheLocationheight.SetStringLen(STR_LEN_LONG);
 
-            SystemDesignMetaProxyProperty propCacheLocationstep = new SystemDesignMetaProxyProperty(environment, PROPERTY_UID_LOCATIONSTAGE, PROPERTY_NAME_LOCATIONSTAGE, NAMESPACE, PropertyTypes.PTText, Guid.Parse("4CE304B6-AFFA-4FA0-970C-063EB7BDC100"), Guid.Parse("4690DFDD-1169-4549-A0EE-35352068312E"));
-            propCacheLocationstep.Description = "Location Stage";
-            propCacheLocationstep.SetMetaClassId(GuidUtility.COMOS_METAPROXY_PROPERTY_UID);
-            propCacheLocationstep.MetaAttribute = environment.GetSystemMetaClass(SystemObjects.SysClsidObject);
-            propCacheLocationstep.SetStringLen(STR_LEN_LONG);
+            SystemDesignMetaProxyProperty propCacheLocationstage = new SystemDesignMetaProxyProperty(environment, PROPERTY_UID_LOCATIONSTAGE, PROPERTY_NAME_LOCATIONSTAGE, NAMESPACE, PropertyTypes.PTText, Guid.Parse("4CE304B6-AFFA-4FA0-970C-063EB7BDC100"), Guid.Parse("4690DFDD-1169-4549-A0EE-35352068312E"));
+            propCacheLocationstage.Description = "Location Stage";
+            propCacheLocationstage.SetMetaClassId(GuidUtility.COMOS_METAPROXY_PROPERTY_UID);
+            propCacheLocationstage.MetaAttribute = environment.GetSystemMetaClass(SystemObjects.SysClsidObject);
+            propCacheLocationstage.SetStringLen(STR_LEN_LONG);
 
             SystemDesignMetaProxyProperty propCacheLocation = new SystemDesignMetaProxyProperty(environment, PROPERTY_UID_LOCATION, PROPERTY_NAME_LOCATION, NAMESPACE, PropertyTypes.PTText, Guid.Parse("B1A9A8F4-92BA-41DA-B3C9-EF632342BF9B"), Guid.Parse("F30B5B53-28BB-4D45-98C2-412B26DD6B96"));
             propCacheLocation.Description = "Location";
@@ -738,13 +738,13 @@ namespace CYVIVEX.DALVAVO.SystemDefinitions
             propLkCacheMedium.SetMetaReferenceID(GuidUtility.REF_PX_MEDIUM);
             propLkCacheMedium.IndexType = PropertyIndexTypes.IdxRowSearchtable;
 
-            SystemDesignMetaProxyProperty propCachePidnubmer = new SystemDesignMetaProxyProperty(environment, PROPERTY_UID_PIDNUMBER, PROPERTY_NAME_PIDNUMBER, NAMESPACE, PropertyTypes.PTText, Guid.Parse("CB6C04CE-3336-41E7-AAD4-6ECE7AEBE2C8"), Guid.Parse("BDAFA64D-B413-4DA2-A78B-8E2344BBC167"));
-            propCachePidnubmer.Description = "PID Number";
-            propCachePidnubmer.SetMetaClassId(GuidUtility.COMOS_METAPROXY_PROPERTY_UID);
+            SystemDesignMetaProxyProperty propCachePidnumber = new SystemDesignMetaProxyProperty(environment, PROPERTY_UID_PIDNUMBER, PROPERTY_NAME_PIDNUMBER, NAMESPACE, PropertyTypes.PTText, Guid.Parse("CB6C04CE-3336-41E7-AAD4-6ECE7AEBE2C8"), Guid.Parse("BDAFA64D-B413-4DA2-A78B-8E2344BBC167"));
+            propCachePidnumber.Description = "PID Number";
+            propCachePidnumber.SetMetaClassId(GuidUtility.COMOS_METAPROXY_PROPERTY_UID);
             // From here on, several properties call SetStringLen before setting MetaAttribute. The
             // two calls are independent setters, so their order does not matter.
-            propCachePidnubmer.SetStringLen(STR_LEN_LONG);
-            propCachePidnubmer.MetaAttribute = environment.GetSystemMetaClass(SystemObjects.SysClsidObject);
+            propCachePidnumber.SetStringLen(STR_LEN_LONG);
+            propCachePidnumber.MetaAttribute = environment.GetSystemMetaClass(SystemObjects.SysClsidObject);
 
             SystemDesignMetaProxyProperty propCacheEquipmentid = new SystemDesignMetaProxyProperty(environment, PROPERTY_UID_EQUIPMENTID, PROPERTY_NAME_EQUIPMENTID, NAMESPACE, PropertyTypes.PTText, Guid.Parse("92376FEB-4215-4DBF-BADC-118D8E5A0E2F"), Guid.Parse("4815FE8E-A4C4-4E52-9922-536F41503E5F"));
             propCacheEquipmentid.Description = "Equipment ID";
@@ -764,7 +764,7 @@ namespace CYVIVEX.DALVAVO.SystemDefinitions
             metaProperties.Add(propCacheTagnr);
             metaProperties.Add(propCachePrioritysap);
             metaProperties.Add(propCacheLocationheight);
-            metaProperties.Add(propCacheLocationstep);
+            metaProperties.Add(propCacheLocationstage);
             metaProperties.Add(propCacheLocation);
             metaProperties.Add(propCacheGridcode);
             metaProperties.Add(propCachePlant);
@@ -779,17 +779,17 @@ namespace CYVIVEX.DALVAVO.SystemDefinitions
             metaProperties.Add(propLKCacheSystem);            
             metaProperties.Add(propCacheMedium);
             metaProperties.Add(propLkCacheMedium);
-            metaProperties.Add(propCachePidnubmer);
+            metaProperties.Add(propCachePidnumber);
             metaProperties.Add(propCacheEquipmentid);
 
             // The operation-number link refers to REF_PX_OPERATION.
-            SystemDesignMetaProxyProperty propLKCacheEquipmentoperation = new SystemDesignMetaProxyProperty(environment, PROPERTY_UID_LK_OPERATION_NUMBER, PROPERTY_NAME_LK_OPERATION_NUMBER, NAMESPACE, PropertyTypes.PTText, Guid.Parse("E27331D7-FF6F-411C-9CE6-3A8D88CB3A93"), Guid.Parse("F65B4F50-F9DD-4D94-A9AF-587EC52D88EE"), Guid.Parse("0B64CDD3-1FF0-44C5-96CE-4DE4FA58A5C1"), Guid.Parse("10767A64-539D-46EF-8570-25695077D009"));
-            propLKCacheEquipmentoperation.Description = "Link to Operation Number";
-            propLKCacheEquipmentoperation.SetMetaClassId(GuidUtility.COMOS_METAPROXY_PROPERTY_UID);
-            propLKCacheEquipmentoperation.MetaAttribute = environment.GetSystemMetaClass(SystemObjects.SysClsidObject);
-            propLKCacheEquipmentoperation.SetStringLen(STR_LEN_LONG);
-            propLKCacheEquipmentoperation.SetMetaReferenceID(GuidUtility.REF_PX_OPERATION);
-            propLKCacheEquipmentoperation.IndexType = PropertyIndexTypes.IdxRowSearchtable;
+            SystemDesignMetaProxyProperty propLKCacheOperationNumber = new SystemDesignMetaProxyProperty(environment, PROPERTY_UID_LK_OPERATION_NUMBER, PROPERTY_NAME_LK_OPERATION_NUMBER, NAMESPACE, PropertyTypes.PTText, Guid.Parse("E27331D7-FF6F-411C-9CE6-3A8D88CB3A93"), Guid.Parse("F65B4F50-F9DD-4D94-A9AF-587EC52D88EE"), Guid.Parse("0B64CDD3-1FF0-44C5-96CE-4DE4FA58A5C1"), Guid.Parse("10767A64-539D-46EF-8570-25695077D009"));
+            propLKCacheOperationNumber.Description = "Link to Operation Number";
+            propLKCacheOperationNumber.SetMetaClassId(GuidUtility.COMOS_METAPROXY_PROPERTY_UID);
+            propLKCacheOperationNumber.MetaAttribute = environment.GetSystemMetaClass(SystemObjects.SysClsidObject);
+            propLKCacheOperationNumber.SetStringLen(STR_LEN_LONG);
+            propLKCacheOperationNumber.SetMetaReferenceID(GuidUtility.REF_PX_OPERATION);
+            propLKCacheOperationNumber.IndexType = PropertyIndexTypes.IdxRowSearchtable;
 
             SystemDesignMetaProxyProperty propCacheMaterialnumber = new SystemDesignMetaProxyProperty(environment, PROPERTY_UID_MATERIAL_NUMBER, PROPERTY_NAME_MATERIAL_NUMBER, NAMESPACE, PropertyTypes.PTText, Guid.Parse("8D10E051-FE37-400C-BF11-4F6DDFC11046"), Guid.Parse("06F33D2A-437A-447C-B562-E385964855F2"));
             propCacheMaterialnumber.Description = "Material Number";
@@ -828,7 +828,7 @@ namespace CYVIVEX.DALVAVO.SystemDefinitions
             propCacheUnitofmeasure.SetStringLen(STR_LEN_LONG);
             propCacheUnitofmeasure.MetaAttribute = environment.GetSystemMetaClass(SystemObjects.SysClsidObject);
 
-            metaProperties.Add(propLKCacheEquipmentoperation);
+            metaProperties.Add(propLKCacheOperationNumber);
             metaProperties.Add(propCacheMaterialnumber);
             metaProperties.Add(propCacheMaterialDescription);
             metaProperties.Add(propCacheBomitemnumber);

@@ -329,13 +329,13 @@ namespace CYVIVEX.DALVAVO.SystemDefinitions
             MetaProperty mprop_mp_country;
             MetaProperty mprop_mp_street;
             MetaProperty mprop_mp_company_category;
-            MetaProperty mprop_too_unknown;
+            MetaProperty mprop_mp_contact_person;
             MetaProperty mprop_mp_postal_code;
             SystemDesignMetaProperty mprop_company;
             MetaProperty mprop_mp_house;
             SystemDesignMetaProperty mprop_logo;
             MetaProperty mprop_mp_nbr_of_users;
-            MetaProperty mprop_mp_usergrop_type;
+            MetaProperty mprop_mp_usergroup_type;
             MetaProperty mprop_mp_costs;
             MetaProperty mprop_mp_ts_user;
             MetaProperty mprop_mp_ts_description;
@@ -374,7 +374,7 @@ namespace CYVIVEX.DALVAVO.SystemDefinitions
             MetaProperty mprop_mp_sc_right_budget;
             MetaProperty mprop_mp_sc_right_issue;
             MetaProperty mprop_mp_right_commissioningreporting;
-            MetaProperty too_mp_pw_unencrypted;
+            MetaProperty mprop_mp_pw_unencrypted;
             MetaProperty mprop_mp_email;
             MetaProperty mprop_mp_annotations;
             MetaProperty mprop_mp_right_admin;
@@ -455,8 +455,8 @@ namespace CYVIVEX.DALVAVO.SystemDefinitions
 
             // This is the String variant of the contact person. It has its own UID and name,
             // separate from LK_CONTACT_PERSON above.
-            mprop_too_unknown = SystemDesignMetaProperty.CreateSystemDesignMetaProperty(environment, PropertyTypes.String, PROPERTY_NAME_MP_CONTACT_PERSON, NS_SYSTEM_DALVAVO, PROPERTY_UID_MP_CONTACT_PERSON);
-            mprop_too_unknown.Description = "Contact Person";
+            mprop_mp_contact_person = SystemDesignMetaProperty.CreateSystemDesignMetaProperty(environment, PropertyTypes.String, PROPERTY_NAME_MP_CONTACT_PERSON, NS_SYSTEM_DALVAVO, PROPERTY_UID_MP_CONTACT_PERSON);
+            mprop_mp_contact_person.Description = "Contact Person";
 
             mprop_mp_postal_code = SystemDesignMetaProperty.CreateSystemDesignMetaProperty(environment, PropertyTypes.String, PROPERTY_NAME_MP_POSTAL_CODE, NS_SYSTEM_DALVAVO, PROPERTY_UID_MP_POSTAL_CODE);
             mprop_mp_postal_code.Description = "Postal Code";
@@ -476,8 +476,8 @@ namespace CYVIVEX.DALVAVO.SystemDefinitions
             mprop_mp_nbr_of_users = SystemDesignMetaProperty.CreateSystemDesignMetaProperty(environment, PropertyTypes.PropList, PROPERTY_NAME_MP_NBR_OF_USERS, NS_SYSTEM_DALVAVO, PROPERTY_UID_MP_NBR_OF_USERS);
             mprop_mp_nbr_of_users.Description = "Number of Users";
 
-            mprop_mp_usergrop_type = SystemDesignMetaProperty.CreateSystemDesignMetaProperty(environment, PropertyTypes.PropList, PROPERTY_NAME_GROUP_TYPE, NS_SYSTEM_DALVAVO, PROPERTY_UID_GROUP_TYPE);
-            mprop_mp_usergrop_type.Description = "Type of Usergroup";
+            mprop_mp_usergroup_type = SystemDesignMetaProperty.CreateSystemDesignMetaProperty(environment, PropertyTypes.PropList, PROPERTY_NAME_GROUP_TYPE, NS_SYSTEM_DALVAVO, PROPERTY_UID_GROUP_TYPE);
+            mprop_mp_usergroup_type.Description = "Type of Usergroup";
 
             // Costs is the only FloatNumber property in this set.
             mprop_mp_costs = SystemDesignMetaProperty.CreateSystemDesignMetaProperty(environment, PropertyTypes.FloatNumber, PROPERTY_NAME_MP_COSTS, NS_SYSTEM_DALVAVO, PROPERTY_UID_MP_COSTS);
@@ -615,8 +615,8 @@ namespace CYVIVEX.DALVAVO.SystemDefinitions
 
             // The name constant marks this as the unencrypted password, while the description
             // shows only "Password".
-            too_mp_pw_unencrypted = SystemDesignMetaProperty.CreateSystemDesignMetaProperty(environment, PropertyTypes.String, PROPERTY_NAME_PASSWORD_UNENCRYPTED, NS_SYSTEM_DALVAVO, PROPERTY_UID_PASSWORD_UNENCRYPTED);
-            too_mp_pw_unencrypted.Description = "Password";
+            mprop_mp_pw_unencrypted = SystemDesignMetaProperty.CreateSystemDesignMetaProperty(environment, PropertyTypes.String, PROPERTY_NAME_PASSWORD_UNENCRYPTED, NS_SYSTEM_DALVAVO, PROPERTY_UID_PASSWORD_UNENCRYPTED);
+            mprop_mp_pw_unencrypted.Description = "Password";
 
             mprop_mp_email = SystemDesignMetaProperty.CreateSystemDesignMetaProperty(environment, PropertyTypes.String, PROPERTY_NAME_MP_EMAIL, NS_SYSTEM_DALVAVO, PROPERTY_UID_MP_EMAIL);
             mprop_mp_email.Description = "Email";
@@ -679,13 +679,13 @@ namespace CYVIVEX.DALVAVO.SystemDefinitions
             list_mprops.Add(mprop_mp_company_category);
             // This adds the String contact person. The reference variant was added as
             // mprop_contact_person a few lines earlier.
-            list_mprops.Add(mprop_too_unknown);
+            list_mprops.Add(mprop_mp_contact_person);
             list_mprops.Add(mprop_mp_postal_code);
             list_mprops.Add(mprop_company);
             list_mprops.Add(mprop_mp_house);
             list_mprops.Add(mprop_logo);
             list_mprops.Add(mprop_mp_nbr_of_users);
-            list_mprops.Add(mprop_mp_usergrop_type);
+            list_mprops.Add(mprop_mp_usergroup_type);
             list_mprops.Add(mprop_mp_costs);
             list_mprops.Add(mprop_mp_ts_description);
             list_mprops.Add(mprop_mp_ts_user);
@@ -724,7 +724,7 @@ namespace CYVIVEX.DALVAVO.SystemDefinitions
             list_mprops.Add(mprop_mp_sc_right_budget);
             list_mprops.Add(mprop_mp_sc_right_issue);
             list_mprops.Add(mprop_mp_right_commissioningreporting);
-            list_mprops.Add(too_mp_pw_unencrypted);
+            list_mprops.Add(mprop_mp_pw_unencrypted);
             list_mprops.Add(mprop_mp_email);
             list_mprops.Add(mprop_mp_annotations);
             list_mprops.Add(mprop_mp_right_admin);

@@ -55,49 +55,49 @@ namespace CYVIVEX.DALVAVO.SystemDefinitions
         /// </summary>
         protected virtual void DefineMetaProxyProperties(CYVIVEXEnvironment environment)
             {
-            List<MetaProxyPropertyInfo> initPropertyMStructure = new List<MetaProxyPropertyInfo>();
+            List<MetaProxyPropertyInfo> proxyProperties = new List<MetaProxyPropertyInfo>();
 
 
             // Only the ID entry passes true, which marks it as the key column that identifies an
             // operation on import. It maps onto the key property of the target.
-            initPropertyMStructure.Add(new MetaProxyPropertyInfo(environment, DalvaVoMetaProxyProperties.PROPERTY_UID_ID, true, MetaProxyPropertyInfo.NO_ASSOCIATED_SYSTEM_ATTRIBUT, ProxyUpdateModes.GridImport, DalvaVoMetaProperties.PROPERTY_UID_KEY, ""));
-            initPropertyMStructure.Add(new MetaProxyPropertyInfo(environment, DalvaVoMetaProxyProperties.PROPERTY_UID_OPERATIONID, false, MetaProxyPropertyInfo.NO_ASSOCIATED_SYSTEM_ATTRIBUT, ProxyUpdateModes.GridImport, DalvaVoMetaProperties.PROPERTY_UID_OPERATION_NUMBER, ""));
-            initPropertyMStructure.Add(new MetaProxyPropertyInfo(environment, DalvaVoMetaProxyProperties.PROPERTY_UID_OPERATION, false, MetaProxyPropertyInfo.NO_ASSOCIATED_SYSTEM_ATTRIBUT, ProxyUpdateModes.GridImport, DalvaVoMetaProperties.PROPERTY_UID_ACTIVITY, ""));
-            initPropertyMStructure.Add(new MetaProxyPropertyInfo(environment, DalvaVoMetaProxyProperties.PROPERTY_UID_SUBOPERATION, false, MetaProxyPropertyInfo.NO_ASSOCIATED_SYSTEM_ATTRIBUT, ProxyUpdateModes.GridImport, DalvaVoMetaProperties.PROPERTY_UID_SUBOPERATION, ""));
+            proxyProperties.Add(new MetaProxyPropertyInfo(environment, DalvaVoMetaProxyProperties.PROPERTY_UID_ID, true, MetaProxyPropertyInfo.NO_ASSOCIATED_SYSTEM_ATTRIBUT, ProxyUpdateModes.GridImport, DalvaVoMetaProperties.PROPERTY_UID_KEY, ""));
+            proxyProperties.Add(new MetaProxyPropertyInfo(environment, DalvaVoMetaProxyProperties.PROPERTY_UID_OPERATIONID, false, MetaProxyPropertyInfo.NO_ASSOCIATED_SYSTEM_ATTRIBUT, ProxyUpdateModes.GridImport, DalvaVoMetaProperties.PROPERTY_UID_OPERATION_NUMBER, ""));
+            proxyProperties.Add(new MetaProxyPropertyInfo(environment, DalvaVoMetaProxyProperties.PROPERTY_UID_OPERATION, false, MetaProxyPropertyInfo.NO_ASSOCIATED_SYSTEM_ATTRIBUT, ProxyUpdateModes.GridImport, DalvaVoMetaProperties.PROPERTY_UID_ACTIVITY, ""));
+            proxyProperties.Add(new MetaProxyPropertyInfo(environment, DalvaVoMetaProxyProperties.PROPERTY_UID_SUBOPERATION, false, MetaProxyPropertyInfo.NO_ASSOCIATED_SYSTEM_ATTRIBUT, ProxyUpdateModes.GridImport, DalvaVoMetaProperties.PROPERTY_UID_SUBOPERATION, ""));
             // Workorder carries Guid.Empty as its target, so its value is not written to any
             // property of the operation. The linked workorder number on the next entry is the one
             // that lands on the target.
-            initPropertyMStructure.Add(new MetaProxyPropertyInfo(environment, DalvaVoMetaProxyProperties.PROPERTY_UID_WORKORDER, false, MetaProxyPropertyInfo.NO_ASSOCIATED_SYSTEM_ATTRIBUT, ProxyUpdateModes.GridImport, Guid.Empty, ""));
-            initPropertyMStructure.Add(new MetaProxyPropertyInfo(environment, DalvaVoMetaProxyProperties.PROPERTY_UID_LK_WORKORDER, false, MetaProxyPropertyInfo.NO_ASSOCIATED_SYSTEM_ATTRIBUT, ProxyUpdateModes.GridImport, DalvaVoMetaProperties.PROPERTY_UID_LK_WORKORDER_NUMBER, ""));
+            proxyProperties.Add(new MetaProxyPropertyInfo(environment, DalvaVoMetaProxyProperties.PROPERTY_UID_WORKORDER, false, MetaProxyPropertyInfo.NO_ASSOCIATED_SYSTEM_ATTRIBUT, ProxyUpdateModes.GridImport, Guid.Empty, ""));
+            proxyProperties.Add(new MetaProxyPropertyInfo(environment, DalvaVoMetaProxyProperties.PROPERTY_UID_LK_WORKORDER, false, MetaProxyPropertyInfo.NO_ASSOCIATED_SYSTEM_ATTRIBUT, ProxyUpdateModes.GridImport, DalvaVoMetaProperties.PROPERTY_UID_LK_WORKORDER_NUMBER, ""));
             // Activity code and company code likewise map to Guid.Empty. Their LK_ counterparts
             // carry the actual target properties, the activity code and the contractor.
-            initPropertyMStructure.Add(new MetaProxyPropertyInfo(environment, DalvaVoMetaProxyProperties.PROPERTY_UID_ACTIVITYCODE, false, MetaProxyPropertyInfo.NO_ASSOCIATED_SYSTEM_ATTRIBUT, ProxyUpdateModes.GridImport, Guid.Empty, ""));
-            initPropertyMStructure.Add(new MetaProxyPropertyInfo(environment, DalvaVoMetaProxyProperties.PROPERTY_UID_LK_ACTIVITYCODE, false, MetaProxyPropertyInfo.NO_ASSOCIATED_SYSTEM_ATTRIBUT, ProxyUpdateModes.GridImport, DalvaVoMetaProperties.PROPERTY_UID_ACTIVITY_CODE, ""));
-            initPropertyMStructure.Add(new MetaProxyPropertyInfo(environment, DalvaVoMetaProxyProperties.PROPERTY_UID_COMPANYCODE, false, MetaProxyPropertyInfo.NO_ASSOCIATED_SYSTEM_ATTRIBUT, ProxyUpdateModes.GridImport, Guid.Empty, ""));
-            initPropertyMStructure.Add(new MetaProxyPropertyInfo(environment, DalvaVoMetaProxyProperties.PROPERTY_UID_LK_COMPANY, false, MetaProxyPropertyInfo.NO_ASSOCIATED_SYSTEM_ATTRIBUT, ProxyUpdateModes.GridImport, DalvaVoMetaProperties.PROPERTY_UID_LK_CONTRACTOR, ""));
-            initPropertyMStructure.Add(new MetaProxyPropertyInfo(environment, DalvaVoMetaProxyProperties.PROPERTY_UID_NUMBER, false, MetaProxyPropertyInfo.NO_ASSOCIATED_SYSTEM_ATTRIBUT, ProxyUpdateModes.GridImport, DalvaVoMetaProperties.PROPERTY_UID_NUMBER_OF_RESOURCES, ""));
+            proxyProperties.Add(new MetaProxyPropertyInfo(environment, DalvaVoMetaProxyProperties.PROPERTY_UID_ACTIVITYCODE, false, MetaProxyPropertyInfo.NO_ASSOCIATED_SYSTEM_ATTRIBUT, ProxyUpdateModes.GridImport, Guid.Empty, ""));
+            proxyProperties.Add(new MetaProxyPropertyInfo(environment, DalvaVoMetaProxyProperties.PROPERTY_UID_LK_ACTIVITYCODE, false, MetaProxyPropertyInfo.NO_ASSOCIATED_SYSTEM_ATTRIBUT, ProxyUpdateModes.GridImport, DalvaVoMetaProperties.PROPERTY_UID_ACTIVITY_CODE, ""));
+            proxyProperties.Add(new MetaProxyPropertyInfo(environment, DalvaVoMetaProxyProperties.PROPERTY_UID_COMPANYCODE, false, MetaProxyPropertyInfo.NO_ASSOCIATED_SYSTEM_ATTRIBUT, ProxyUpdateModes.GridImport, Guid.Empty, ""));
+            proxyProperties.Add(new MetaProxyPropertyInfo(environment, DalvaVoMetaProxyProperties.PROPERTY_UID_LK_COMPANY, false, MetaProxyPropertyInfo.NO_ASSOCIATED_SYSTEM_ATTRIBUT, ProxyUpdateModes.GridImport, DalvaVoMetaProperties.PROPERTY_UID_LK_CONTRACTOR, ""));
+            proxyProperties.Add(new MetaProxyPropertyInfo(environment, DalvaVoMetaProxyProperties.PROPERTY_UID_NUMBER, false, MetaProxyPropertyInfo.NO_ASSOCIATED_SYSTEM_ATTRIBUT, ProxyUpdateModes.GridImport, DalvaVoMetaProperties.PROPERTY_UID_NUMBER_OF_RESOURCES, ""));
             // Duration and its unit are mapped as separate columns and are stored without any
             // conversion here.
-            initPropertyMStructure.Add(new MetaProxyPropertyInfo(environment, DalvaVoMetaProxyProperties.PROPERTY_UID_NORMALDURATION, false, MetaProxyPropertyInfo.NO_ASSOCIATED_SYSTEM_ATTRIBUT, ProxyUpdateModes.GridImport, DalvaVoMetaProperties.PROPERTY_UID_DURATION, ""));
-            initPropertyMStructure.Add(new MetaProxyPropertyInfo(environment, DalvaVoMetaProxyProperties.PROPERTY_UID_NORMALDURATIONUNIT, false, MetaProxyPropertyInfo.NO_ASSOCIATED_SYSTEM_ATTRIBUT, ProxyUpdateModes.GridImport, DalvaVoMetaProperties.PROPERTY_UID_DURATION_UNIT, ""));
-            initPropertyMStructure.Add(new MetaProxyPropertyInfo(environment, DalvaVoMetaProxyProperties.PROPERTY_UID_WORKUNIT, false, MetaProxyPropertyInfo.NO_ASSOCIATED_SYSTEM_ATTRIBUT, ProxyUpdateModes.GridImport, DalvaVoMetaProperties.PROPERTY_UID_WORK_UNIT, ""));
-            initPropertyMStructure.Add(new MetaProxyPropertyInfo(environment, DalvaVoMetaProxyProperties.PROPERTY_UID_WORKCENTER, false, MetaProxyPropertyInfo.NO_ASSOCIATED_SYSTEM_ATTRIBUT, ProxyUpdateModes.GridImport, DalvaVoMetaProperties.PROPERTY_UID_WORKCENTER, ""));
+            proxyProperties.Add(new MetaProxyPropertyInfo(environment, DalvaVoMetaProxyProperties.PROPERTY_UID_NORMALDURATION, false, MetaProxyPropertyInfo.NO_ASSOCIATED_SYSTEM_ATTRIBUT, ProxyUpdateModes.GridImport, DalvaVoMetaProperties.PROPERTY_UID_DURATION, ""));
+            proxyProperties.Add(new MetaProxyPropertyInfo(environment, DalvaVoMetaProxyProperties.PROPERTY_UID_NORMALDURATIONUNIT, false, MetaProxyPropertyInfo.NO_ASSOCIATED_SYSTEM_ATTRIBUT, ProxyUpdateModes.GridImport, DalvaVoMetaProperties.PROPERTY_UID_DURATION_UNIT, ""));
+            proxyProperties.Add(new MetaProxyPropertyInfo(environment, DalvaVoMetaProxyProperties.PROPERTY_UID_WORKUNIT, false, MetaProxyPropertyInfo.NO_ASSOCIATED_SYSTEM_ATTRIBUT, ProxyUpdateModes.GridImport, DalvaVoMetaProperties.PROPERTY_UID_WORK_UNIT, ""));
+            proxyProperties.Add(new MetaProxyPropertyInfo(environment, DalvaVoMetaProxyProperties.PROPERTY_UID_WORKCENTER, false, MetaProxyPropertyInfo.NO_ASSOCIATED_SYSTEM_ATTRIBUT, ProxyUpdateModes.GridImport, DalvaVoMetaProperties.PROPERTY_UID_WORKCENTER, ""));
             // The four schedule dates map to the MATAP-specific early and late start and finish
             // properties.
-            initPropertyMStructure.Add(new MetaProxyPropertyInfo(environment, DalvaVoMetaProxyProperties.PROPERTY_UID_ESTART, false, MetaProxyPropertyInfo.NO_ASSOCIATED_SYSTEM_ATTRIBUT, ProxyUpdateModes.GridImport, DalvaVoMetaProperties.PROPERTY_UID_EARLY_START_DALVAVO, ""));
-            initPropertyMStructure.Add(new MetaProxyPropertyInfo(environment, DalvaVoMetaProxyProperties.PROPERTY_UID_EFINISH, false, MetaProxyPropertyInfo.NO_ASSOCIATED_SYSTEM_ATTRIBUT, ProxyUpdateModes.GridImport, DalvaVoMetaProperties.PROPERTY_UID_EARLY_FINISH_DALVAVO, ""));
-            initPropertyMStructure.Add(new MetaProxyPropertyInfo(environment, DalvaVoMetaProxyProperties.PROPERTY_UID_LSTART, false, MetaProxyPropertyInfo.NO_ASSOCIATED_SYSTEM_ATTRIBUT, ProxyUpdateModes.GridImport, DalvaVoMetaProperties.PROPERTY_UID_LATE_START_DALVAVO, ""));
-            initPropertyMStructure.Add(new MetaProxyPropertyInfo(environment, DalvaVoMetaProxyProperties.PROPERTY_UID_LFINISH, false, MetaProxyPropertyInfo.NO_ASSOCIATED_SYSTEM_ATTRIBUT, ProxyUpdateModes.GridImport, DalvaVoMetaProperties.PROPERTY_UID_LATE_FINISH_DALVAVO, ""));
-            initPropertyMStructure.Add(new MetaProxyPropertyInfo(environment, DalvaVoMetaProxyProperties.PROPERTY_UID_PLANNER, false, MetaProxyPropertyInfo.NO_ASSOCIATED_SYSTEM_ATTRIBUT, ProxyUpdateModes.GridImport, DalvaVoMetaProperties.PROPERTY_UID_PLANNER, ""));
-            initPropertyMStructure.Add(new MetaProxyPropertyInfo(environment, DalvaVoMetaProxyProperties.PROPERTY_UID_PERMITCODE, false, MetaProxyPropertyInfo.NO_ASSOCIATED_SYSTEM_ATTRIBUT, ProxyUpdateModes.GridImport, DalvaVoMetaProperties.PROPERTY_UID_PERMIT_CODE, ""));
-            initPropertyMStructure.Add(new MetaProxyPropertyInfo(environment, DalvaVoMetaProxyProperties.PROPERTY_UID_COMMENT, false, MetaProxyPropertyInfo.NO_ASSOCIATED_SYSTEM_ATTRIBUT, ProxyUpdateModes.GridImport, DalvaVoMetaProperties.PROPERTY_UID_COMMENT, ""));
-            initPropertyMStructure.Add(new MetaProxyPropertyInfo(environment, DalvaVoMetaProxyProperties.PROPERTY_UID_LONGTEXT, false, MetaProxyPropertyInfo.NO_ASSOCIATED_SYSTEM_ATTRIBUT, ProxyUpdateModes.GridImport, DalvaVoMetaProperties.PROPERTY_UID_LONGTEXT, ""));
+            proxyProperties.Add(new MetaProxyPropertyInfo(environment, DalvaVoMetaProxyProperties.PROPERTY_UID_ESTART, false, MetaProxyPropertyInfo.NO_ASSOCIATED_SYSTEM_ATTRIBUT, ProxyUpdateModes.GridImport, DalvaVoMetaProperties.PROPERTY_UID_EARLY_START_DALVAVO, ""));
+            proxyProperties.Add(new MetaProxyPropertyInfo(environment, DalvaVoMetaProxyProperties.PROPERTY_UID_EFINISH, false, MetaProxyPropertyInfo.NO_ASSOCIATED_SYSTEM_ATTRIBUT, ProxyUpdateModes.GridImport, DalvaVoMetaProperties.PROPERTY_UID_EARLY_FINISH_DALVAVO, ""));
+            proxyProperties.Add(new MetaProxyPropertyInfo(environment, DalvaVoMetaProxyProperties.PROPERTY_UID_LSTART, false, MetaProxyPropertyInfo.NO_ASSOCIATED_SYSTEM_ATTRIBUT, ProxyUpdateModes.GridImport, DalvaVoMetaProperties.PROPERTY_UID_LATE_START_DALVAVO, ""));
+            proxyProperties.Add(new MetaProxyPropertyInfo(environment, DalvaVoMetaProxyProperties.PROPERTY_UID_LFINISH, false, MetaProxyPropertyInfo.NO_ASSOCIATED_SYSTEM_ATTRIBUT, ProxyUpdateModes.GridImport, DalvaVoMetaProperties.PROPERTY_UID_LATE_FINISH_DALVAVO, ""));
+            proxyProperties.Add(new MetaProxyPropertyInfo(environment, DalvaVoMetaProxyProperties.PROPERTY_UID_PLANNER, false, MetaProxyPropertyInfo.NO_ASSOCIATED_SYSTEM_ATTRIBUT, ProxyUpdateModes.GridImport, DalvaVoMetaProperties.PROPERTY_UID_PLANNER, ""));
+            proxyProperties.Add(new MetaProxyPropertyInfo(environment, DalvaVoMetaProxyProperties.PROPERTY_UID_PERMITCODE, false, MetaProxyPropertyInfo.NO_ASSOCIATED_SYSTEM_ATTRIBUT, ProxyUpdateModes.GridImport, DalvaVoMetaProperties.PROPERTY_UID_PERMIT_CODE, ""));
+            proxyProperties.Add(new MetaProxyPropertyInfo(environment, DalvaVoMetaProxyProperties.PROPERTY_UID_COMMENT, false, MetaProxyPropertyInfo.NO_ASSOCIATED_SYSTEM_ATTRIBUT, ProxyUpdateModes.GridImport, DalvaVoMetaProperties.PROPERTY_UID_COMMENT, ""));
+            proxyProperties.Add(new MetaProxyPropertyInfo(environment, DalvaVoMetaProxyProperties.PROPERTY_UID_LONGTEXT, false, MetaProxyPropertyInfo.NO_ASSOCIATED_SYSTEM_ATTRIBUT, ProxyUpdateModes.GridImport, DalvaVoMetaProperties.PROPERTY_UID_LONGTEXT, ""));
             // Short text fills the operation description, not a separate short text property.
-            initPropertyMStructure.Add(new MetaProxyPropertyInfo(environment, DalvaVoMetaProxyProperties.PROPERTY_UID_SHORTTEXT, false, MetaProxyPropertyInfo.NO_ASSOCIATED_SYSTEM_ATTRIBUT, ProxyUpdateModes.GridImport, DalvaVoMetaProperties.PROPERTY_UID_OPERATION_DESCRIPTION, ""));
+            proxyProperties.Add(new MetaProxyPropertyInfo(environment, DalvaVoMetaProxyProperties.PROPERTY_UID_SHORTTEXT, false, MetaProxyPropertyInfo.NO_ASSOCIATED_SYSTEM_ATTRIBUT, ProxyUpdateModes.GridImport, DalvaVoMetaProperties.PROPERTY_UID_OPERATION_DESCRIPTION, ""));
 
 
 
-            DefineMetaProxyProperties(initPropertyMStructure);
+            DefineMetaProxyProperties(proxyProperties);
             }
         #endregion
 
