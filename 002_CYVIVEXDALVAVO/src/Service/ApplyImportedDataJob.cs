@@ -32,10 +32,10 @@ namespace CYVIVEX.DALVAVO.Service
             if (Project != null)
             {
                 // The data comes first, so the documents find the work orders they link.
-                MetaClass activity = Project.Environment.CYVIVEXDataFactory().MetaClass(GuidUtility.INTERFACE_ADMIN_DALVAVO_JSON_IMPORT);
-                if (activity != null)
+                MetaClass jsonImportAdmin = Project.Environment.CYVIVEXDataFactory().MetaClass(GuidUtility.INTERFACE_ADMIN_DALVAVO_JSON_IMPORT);
+                if (jsonImportAdmin != null)
                 {
-                    if (activity is InterfaceAdministration inInterface)
+                    if (jsonImportAdmin is InterfaceAdministration interfaceAdmin)
                     {
                         // The project is passed under the TURNAROUND_PROJECT key, which
                         // ImportExecutor uses to limit its scan to this project's queued proxies.
@@ -43,20 +43,20 @@ namespace CYVIVEX.DALVAVO.Service
                         {
                             { ImportExecutor.TURNAROUND_PROJECT, Project },
                         };
-                        inInterface.Execute(InterfaceUpdateModes.Remote, attributes);
+                        interfaceAdmin.Execute(InterfaceUpdateModes.Remote, attributes);
                         result = true;
                     }
                 }
-                MetaClass activity2 = Project.Environment.CYVIVEXDataFactory().MetaClass(GuidUtility.INTERFACE_ADMIN_DALVAVO_DOCUMENT_JSON_IMPORT);
-                if (activity2 != null)
+                MetaClass documentImportAdmin = Project.Environment.CYVIVEXDataFactory().MetaClass(GuidUtility.INTERFACE_ADMIN_DALVAVO_DOCUMENT_JSON_IMPORT);
+                if (documentImportAdmin != null)
                 {
-                    if (activity2 is InterfaceAdministration inInterface)
+                    if (documentImportAdmin is InterfaceAdministration interfaceAdmin)
                     {
                         var attributes = new Dictionary<string, object>()
                         {
                             { ImportExecutor.TURNAROUND_PROJECT, Project },
                         };
-                        inInterface.Execute(InterfaceUpdateModes.Remote, attributes);
+                        interfaceAdmin.Execute(InterfaceUpdateModes.Remote, attributes);
                         result = true;
                     }
                 }
@@ -114,8 +114,8 @@ namespace CYVIVEX.DALVAVO.Service
         public virtual List<Proxy> GetProxiesThatAreQuedForImport()
         {
             List<Proxy> result = new List<Proxy>();
-            ProjectTurnaroundProxy scanObject = (ProjectTurnaroundProxy)Project.GetProxy();
-            if (scanObject != null)
+            ProjectTurnaroundProxy projectProxy = (ProjectTurnaroundProxy)Project.GetProxy();
+            if (projectProxy != null)
             {
                 List<MetaProxy> metaProxies = new List<MetaProxy>
                 {
@@ -129,7 +129,7 @@ namespace CYVIVEX.DALVAVO.Service
 
                 foreach (var mProxy in metaProxies)
                 {
-                    var scanner = new Interface.Scanner.ProxyByImportStatusScanner(mProxy, ProxyImportStatus.Queued, scanObject);
+                    var scanner = new Interface.Scanner.ProxyByImportStatusScanner(mProxy, ProxyImportStatus.Queued, projectProxy);
                     if (scanner != null)
                         result.AddRange(scanner.Scan());
                 }

@@ -83,9 +83,9 @@ namespace CYVIVEX.DALVAVO.Service
         {
             // Only objects that are DynamicObject get links. For any other object, OnScheduling
             // leaves the execution unchanged.
-            DynamicObject o = DalvavoObject as DynamicObject;
+            DynamicObject dynamicObject = DalvavoObject as DynamicObject;
             //1st: Proxy Name definition. Can be overwritten by OnScheduling of the child.
-            if (o != null)
+            if (dynamicObject != null)
             {
                 // The name is set before the links so a subclass override that runs afterwards can
                 // replace it.
@@ -94,8 +94,8 @@ namespace CYVIVEX.DALVAVO.Service
 
                 if (DalvavoObject != null)
                     dispatchingExecution.LK_DALVAVO_BASE_OBJECT = DalvavoObject;
-                if (o.TurnaroundProject != null)
-                    dispatchingExecution.LK_PROJECT_TURNAROUND = o.TurnaroundProject;
+                if (dynamicObject.TurnaroundProject != null)
+                    dispatchingExecution.LK_PROJECT_TURNAROUND = dynamicObject.TurnaroundProject;
             }
         }
 

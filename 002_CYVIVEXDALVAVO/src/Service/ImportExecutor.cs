@@ -42,11 +42,11 @@ namespace CYVIVEX.DALVAVO.Service
         {
             if (Attributes != null)
             {
-                if (Attributes.TryGetValue(TURNAROUND_PROJECT, out var jsonAttributeValue))
+                if (Attributes.TryGetValue(TURNAROUND_PROJECT, out var projectAttributeValue))
                 {
-                    if (jsonAttributeValue is TurnaroundProject Project)
+                    if (projectAttributeValue is TurnaroundProject project)
                     {
-                        if (Project.GetProxy() is ProjectTurnaroundProxy projectTurnaroundProxy)
+                        if (project.GetProxy() is ProjectTurnaroundProxy projectTurnaroundProxy)
                         {
                             return new ProxyByImportStatusScanner(metaProxy, ProxyImportStatus.Queued, projectTurnaroundProxy);
                         }

@@ -26,10 +26,10 @@ namespace CYVIVEX.DALVAVO.Service
             // If the project has no Filters functionality, the job returns false.
             if (func != null && Project != null)
             {
-                FilterDetailsJsonWriter cdw = GetFilterDetailsJsonWriter(Project);
-                if (cdw != null)
+                FilterDetailsJsonWriter filterWriter = GetFilterDetailsJsonWriter(Project);
+                if (filterWriter != null)
                 {
-                    func.JSON = cdw.Values();
+                    func.JSON = filterWriter.Values();
 
                     // Saves only when there are unsaved changes. The return value is the saved
                     // state after that.

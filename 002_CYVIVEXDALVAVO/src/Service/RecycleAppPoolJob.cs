@@ -19,16 +19,16 @@ namespace CYVIVEX.DALVAVO.Service
 
         public override bool Execute()
         {
-            var List = GetEnabledDalvavoContexts();
+            var enabledContexts = GetEnabledDalvavoContexts();
             // With no enabled contexts the job reports failure. Otherwise it succeeds only if
             // every recycle succeeds, and every context is still tried after one fails.
-            bool Successful = List.Count > 0;
-            foreach (DalvavoContext context in List)
+            bool successful = enabledContexts.Count > 0;
+            foreach (DalvavoContext context in enabledContexts)
             {
                 bool success = context.RecycleApplicationPools();
-                Successful &= success;
+                successful &= success;
             }
-            return Successful;
+            return successful;
         }
 
         /// <summary>
@@ -50,10 +50,10 @@ namespace CYVIVEX.DALVAVO.Service
             var enabledContexts = new List<DalvavoContext>();
 
             {
-                var context = DalvavoContext.SystemMetaClass(Environment) as ContextMetaClass;
-                if (context != null)
+                var contextMetaClass = DalvavoContext.SystemMetaClass(Environment) as ContextMetaClass;
+                if (contextMetaClass != null)
                 {
-                    foreach (DalvavoContext c in context.AllChilds())
+                    foreach (DalvavoContext c in contextMetaClass.AllChilds())
                     {
                         // Only contexts whose SHOW_ON_WALLPAPER equals the project's flag are
                         // included.

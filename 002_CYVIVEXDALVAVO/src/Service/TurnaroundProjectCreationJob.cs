@@ -229,10 +229,10 @@ namespace CYVIVEX.DALVAVO.Service
         protected virtual bool ReplicateWBSEquipmentType()
         {
             var result = Replicate(new WBSEquipmentTypeReplication(Project.Environment), Template.WBSEquipmentTypes());
-            var newCodes = ExtractUbiqules<EquipmentType>(result);
-            foreach (var code in newCodes)
+            var newEquipmentTypes = ExtractUbiqules<EquipmentType>(result);
+            foreach (var equipmentType in newEquipmentTypes)
             {
-                code.AssignProject(Project);
+                equipmentType.AssignProject(Project);
             }
             return Save(result);
         }
@@ -245,10 +245,10 @@ namespace CYVIVEX.DALVAVO.Service
         protected virtual bool ReplicateWBSEquipmentGroup()
         {
             var result = Replicate(new WBSEquipmentGroupReplication(Project.Environment), Template.WBSEquipmentGroups());
-            var newCodes = ExtractUbiqules<EquipmentGroup>(result);
-            foreach (var code in newCodes)
+            var newEquipmentGroups = ExtractUbiqules<EquipmentGroup>(result);
+            foreach (var equipmentGroup in newEquipmentGroups)
             {
-                code.AssignProject(Project);
+                equipmentGroup.AssignProject(Project);
             }
             return Save(result);
         }
@@ -292,8 +292,8 @@ namespace CYVIVEX.DALVAVO.Service
         protected virtual bool ReplicateFilters()
         {
             var result = Replicate(new FilterReplication(Project.Environment), Template.DalvavoFilters());
-            var newIDalvavoAssignableProjectFilters = ExtractUbiqules<DalvavoFilter>(result);
-            foreach (var filter in newIDalvavoAssignableProjectFilters)
+            var newFilters = ExtractUbiqules<DalvavoFilter>(result);
+            foreach (var filter in newFilters)
             {
                 filter.AssignProject(Project);
             }
@@ -308,8 +308,8 @@ namespace CYVIVEX.DALVAVO.Service
         protected virtual bool ReplicateViews()
         {
             var result = Replicate(new ViewReplication(Project.Environment), Template.DalvavoViews());
-            var newIDalvavoAssignableProjectFilters = ExtractUbiqules<DalvavoView>(result);
-            foreach (var view in newIDalvavoAssignableProjectFilters)
+            var newViews = ExtractUbiqules<DalvavoView>(result);
+            foreach (var view in newViews)
             {
                 view.AssignProject(Project);
             }
@@ -391,8 +391,8 @@ namespace CYVIVEX.DALVAVO.Service
         {
             // Runs last, after the use case queries and their query item.
             var result = Replicate(new DalvavoProjectQueryReplication(Project.Environment), Template.ProjectQueries());
-            var useCaseAdminToolQueries = ExtractUbiqules<DalvavoProjectQuery>(result);
-            foreach (var dalvavoProjectQuery in useCaseAdminToolQueries)
+            var newProjectQueries = ExtractUbiqules<DalvavoProjectQuery>(result);
+            foreach (var dalvavoProjectQuery in newProjectQueries)
             {
                 dalvavoProjectQuery.AssignProject(Project);
             }
