@@ -96,13 +96,13 @@ namespace CYVIVEX.DALVAVO.Actions
             columns.AddRange(defaultColumnDefinitions);
             if (project != null)
             {
-                var colLocation = new ColumnDefinition()
+                var projectColumn = new ColumnDefinition()
                 {
                     Name = "Project",
                     WriteType = ExportType.String,
                     InitialValue = project.KEY
                 };
-                columns.Add(colLocation);
+                columns.Add(projectColumn);
             }
 
             return columns;
@@ -139,16 +139,16 @@ namespace CYVIVEX.DALVAVO.Actions
 				        {
 					        // The dialog starts in the process working directory; the result is
 					        // cast, so a non-file result counts as cancelled.
-					        FileInfo uFile = Environment.GetEventManager().RequestFilePick(this, "Choose Import Excel", "Excel Files|*.xls;*.xlsx;*.xlsm", new DirectoryInfo(System.Environment.CurrentDirectory)) as FileInfo;
-                            if (uFile != null && uFile.Exists)
+					        FileInfo pickedFile = Environment.GetEventManager().RequestFilePick(this, "Choose Import Excel", "Excel Files|*.xls;*.xlsx;*.xlsm", new DirectoryInfo(System.Environment.CurrentDirectory)) as FileInfo;
+                            if (pickedFile != null && pickedFile.Exists)
 					        {
-                                FileInfo movedFile = UploadFile(uFile, importProject);
+                                FileInfo movedFile = UploadFile(pickedFile, importProject);
                                 if (movedFile != null)
                                 {
-                                    string importExcelData = GetJsonFromFile(movedFile, importProject);
-                                    if (importExcelData != null)
+                                    string importJson = GetJsonFromFile(movedFile, importProject);
+                                    if (importJson != null)
                                     {
-                                        importJob.SetImportJson(importExcelData);
+                                        importJob.SetImportJson(importJson);
                                         fileWasSelected = true;
                                     }
                                 }

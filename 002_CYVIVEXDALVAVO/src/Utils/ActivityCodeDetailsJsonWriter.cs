@@ -56,22 +56,22 @@ namespace CYVIVEX.DALVAVO.Utils
         /// </summary>
         private Nullable<DateTime> GetPlannedStart()
         {
-            Nullable<DateTime> earlySTart = default;
+            Nullable<DateTime> earlyStart = default;
 
             foreach (Operation operation in Operations)
             {
                 // The first set value seeds the minimum, and later values only replace it when
                 // they are earlier.
-                if (!earlySTart.HasValue)
+                if (!earlyStart.HasValue)
                 {
-                    if (PropertyValueUtility.DateTimeValueSet(operation.MP_EARLY_START_DALVAVO)) earlySTart = operation.MP_EARLY_START_DALVAVO;
+                    if (PropertyValueUtility.DateTimeValueSet(operation.MP_EARLY_START_DALVAVO)) earlyStart = operation.MP_EARLY_START_DALVAVO;
                 }
                 else
                 {
-                    if (PropertyValueUtility.DateTimeValueSet(operation.MP_EARLY_START_DALVAVO) && earlySTart > operation.MP_EARLY_START_DALVAVO) earlySTart = operation.MP_EARLY_START_DALVAVO;
+                    if (PropertyValueUtility.DateTimeValueSet(operation.MP_EARLY_START_DALVAVO) && earlyStart > operation.MP_EARLY_START_DALVAVO) earlyStart = operation.MP_EARLY_START_DALVAVO;
                 }
             }
-            return earlySTart;
+            return earlyStart;
         }
 
         /// <summary>

@@ -64,9 +64,9 @@ namespace CYVIVEX.DALVAVO.Utils
         /// </summary>
         private int? GetScopeChangeStatus(Content.ContentClass content)
         {
-            if (content != null && content.TryGetValue("SC_STATUS", out int scopeChangeType))
+            if (content != null && content.TryGetValue("SC_STATUS", out int scopeChangeStatus))
             {
-                return scopeChangeType;
+                return scopeChangeStatus;
             }
             return null;
         }

@@ -30,9 +30,9 @@ namespace CYVIVEX.DALVAVO.Utils
         {
             List<PunchPointItemDetails> punchPointItemDetailsList = new List<PunchPointItemDetails>();
             Dictionary<string, List<PunchPoint>> punchPointsOfPriorities = GetPunchpointsOfPriorities();
-            foreach (string status in punchPointsOfPriorities.Keys)
+            foreach (string priority in punchPointsOfPriorities.Keys)
             {
-                punchPointItemDetailsList.Add(new PunchPointItemDetailsJsonWriter(status, punchPointsOfPriorities[status]).AssembleDetails());
+                punchPointItemDetailsList.Add(new PunchPointItemDetailsJsonWriter(priority, punchPointsOfPriorities[priority]).AssembleDetails());
             }
             return new PunchPointDetails
             {
@@ -42,12 +42,11 @@ namespace CYVIVEX.DALVAVO.Utils
         }
 
         /// <summary>
-        /// Groups unfinished punch points by MP_PRIORITY. The dictionary is keyed by priority even
-        /// though the variable is named by status.
+        /// Groups unfinished punch points by MP_PRIORITY.
         /// </summary>
         private Dictionary<string, List<PunchPoint>> GetPunchpointsOfPriorities()
         {
-            Dictionary<string, List<PunchPoint>> punchPointsOfStatus = new Dictionary<string, List<PunchPoint>>();
+            Dictionary<string, List<PunchPoint>> punchPointsOfPriorities = new Dictionary<string, List<PunchPoint>>();
             foreach (PunchPoint punchPoint in PunchPoints)
             {
                 if (!punchPoint.Finished() && punchPoint.TryGetValue("MP_PRIORITY", out string priority))
@@ -60,15 +59,15 @@ namespace CYVIVEX.DALVAVO.Utils
                     
                     // The first point with a given priority creates that group's list, and later
                     // points with the same priority are appended to it.
-                    if (!punchPointsOfStatus.TryGetValue(priority, out List<PunchPoint> punchPointSubList))
+                    if (!punchPointsOfPriorities.TryGetValue(priority, out List<PunchPoint> punchPointSubList))
                     {
                         punchPointSubList = new List<PunchPoint>();
-                        punchPointsOfStatus.Add(priority, punchPointSubList);
+                        punchPointsOfPriorities.Add(priority, punchPointSubList);
                     }
                     punchPointSubList.Add(punchPoint);
                 }
             }
-            return punchPointsOfStatus;
+            return punchPointsOfPriorities;
         }
 
     }

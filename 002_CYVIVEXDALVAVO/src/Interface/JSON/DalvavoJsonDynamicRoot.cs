@@ -44,9 +44,9 @@ namespace CYVIVEX.DALVAVO.Interface.JSON
 				{
 					// Entries of "Data" that are not JSON objects are skipped, and so are entries
 					// whose item could not be created.
-					foreach (object obj2 in ((IEnumerable)data))
+					foreach (object entry in ((IEnumerable)data))
 					{
-						JObject jObject = obj2 as JObject;
+						JObject jObject = entry as JObject;
 						if (jObject != null)
 						{
 							DalvavoJsonDynamicItem dalvavoJsonDynamicItem = CreateDalvavoJsonDynamicItem(jObject);

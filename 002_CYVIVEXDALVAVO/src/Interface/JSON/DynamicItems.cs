@@ -404,13 +404,13 @@ namespace CYVIVEX.DALVAVO.Interface.JSON
       {
          // Materials are keyed by operation plus material number, e.g. project "P1", operation
          // "10" and material "M5" give the operation key followed by "|M5".
-         String s = base.ConcatProjectIDAndKey("OPERATIONID");
+         String key = base.ConcatProjectIDAndKey("OPERATIONID");
 
          //just to not crash in case of we do not receive MATERIALNR in json
-         if (base.TryGetValue("MATERIALNR", out object _temp) && _temp is String)
-            s += '|' + (String)_temp;
+         if (base.TryGetValue("MATERIALNR", out object materialNumber) && materialNumber is String)
+            key += '|' + (String)materialNumber;
 
-         return s;
+         return key;
       }
 
       public override Boolean TryGetValue(String name, out object value)
