@@ -169,7 +169,7 @@ namespace CYVIVEX.DALVAVO.DefaultContent
 		public override bool IsDefinedForChildsEvaluation(IACMCyvivexContent owner)
 		{
 			Functionality func = null;
-			if (owner is CyvivexContent uc)
+			if (owner is CyvivexContent)
 			{
 				func = this.ConvertToContentClass(owner) as Functionality;
 			}

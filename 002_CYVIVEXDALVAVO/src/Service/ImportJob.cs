@@ -57,7 +57,7 @@ namespace CYVIVEX.DALVAVO.Service
                     {
                         try
                         {
-                            importOrchestrator.ProcessJson(null as IExecutionRequest, Project.Environment, ImportJson);
+                            importOrchestrator.ProcessJson(null, Project.Environment, ImportJson);
                             success = true;
                         }
                         catch (Exception e)

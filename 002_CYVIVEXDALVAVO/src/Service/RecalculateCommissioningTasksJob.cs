@@ -33,8 +33,7 @@ namespace CYVIVEX.DALVAVO.Service
                         var job = new RecalculateCommissioningTaskJob(task);
                         if (job != null)
                         {
-                            bool sscs = job.Execute();
-                            success &= sscs;
+                            success &= job.Execute();
                         }
                     }
                 }

@@ -28,8 +28,7 @@ namespace CYVIVEX.DALVAVO.Service
                 RecalculateOperationJob job = GetRecalculateOperationJob(op);
                 if (job != null)
                 {
-                    bool sscs = job.Execute();
-                    success &= sscs;
+                    success &= job.Execute();
                 }
             }
 

@@ -30,22 +30,19 @@ namespace CYVIVEX.DALVAVO.Service
                     var job = GetRecalculateFilterValuesJob(Project);
                     if (job != null)
                     {
-                        bool sscs = job.Execute();
-                        success &= sscs;
+                        success &= job.Execute();
                     }
 
-                    var job2 = GetRecalculateWorkordersJob(Project);
-                    if (job2 != null)
+                    var workordersJob = GetRecalculateWorkordersJob(Project);
+                    if (workordersJob != null)
                     {
-                        bool sscs = job2.Execute();
-                        success &= sscs;
+                        success &= workordersJob.Execute();
                     }
 
-                    var job3 = GetRecalculateCommissioningTasksJob(Project);
-                    if (job3 != null)
+                    var commissioningTasksJob = GetRecalculateCommissioningTasksJob(Project);
+                    if (commissioningTasksJob != null)
                     {
-                        bool sscs = job3.Execute();
-                        success &= sscs;
+                        success &= commissioningTasksJob.Execute();
                     }
                 }
 

@@ -50,14 +50,14 @@ namespace CYVIVEX.DALVAVO.Service
                     Workorder.JSON = jsonWriter.Values();
                     // Save is called only when the object is not already saved, so an unchanged
                     // work order causes no write.
-                    if (!(Workorder as BaseClass).IsSaved())
+                    if (!Workorder.IsSaved())
                     {
-                        (Workorder as BaseClass).Save();
+                        Workorder.Save();
 
                     }
                     // The result reflects the saved state after the save attempt, not the return
                     // value of Save.
-                    return (Workorder as BaseClass).IsSaved();
+                    return Workorder.IsSaved();
                 }
             }
             return false;

@@ -49,8 +49,7 @@ namespace CYVIVEX.DALVAVO.Service
             // can be shorter than the input.
             foreach (var item in items)
             {
-                var itemRelationalObject = item as RelationalObject;
-                var result = replication.Replicate(itemRelationalObject);
+                var result = replication.Replicate(item);
 
                 if (result != null)
                 {
@@ -120,10 +119,8 @@ namespace CYVIVEX.DALVAVO.Service
 
                 foreach (var replicationItem in items)
                 {
-                    var baseClass = replicationItem as BaseClass;
-
                     // Items that did not save get no proxy.
-                    if (baseClass.IsSaved())
+                    if (replicationItem.IsSaved())
                     {
                         if(replicationItem is IDataImportItem dataImportItem)
                         {
@@ -165,7 +162,7 @@ namespace CYVIVEX.DALVAVO.Service
                         // The proxy target is set to the item even when the proxy already existed,
                         // and the proxy is saved right away.
                         proxy.Target = item as Content.ContentClass;
-                        (proxy as BaseClass).Save();
+                        proxy.Save();
 
                         return proxy;
                     }

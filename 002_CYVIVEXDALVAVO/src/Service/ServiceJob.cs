@@ -116,7 +116,7 @@ namespace CYVIVEX.DALVAVO.Service
                         // listed on this class must include every job type.
                         dispatchingExecution.DETAILS = details;
                         OnScheduling(dispatchingExecution);
-                        (dispatchingExecution as BaseClass).Save();                        
+                        dispatchingExecution.Save();                        
                     }
                 }
                 return execution;

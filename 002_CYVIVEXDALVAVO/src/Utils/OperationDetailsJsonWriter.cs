@@ -28,7 +28,7 @@ namespace CYVIVEX.DALVAVO.Utils
         {
             // If the operation is not a ContentClass, the result is null, and Values then returns
             // null.
-            if (Operation != null && (Operation as Content.ContentClass) is Content.ContentClass operation)
+            if (Operation != null && Operation is Content.ContentClass operation)
             {
                 return new OperationDetails
                 {
