@@ -102,17 +102,17 @@ namespace CYVIVEX.CUI.Processors
             if (this.InterfaceInformation.ProcessDescription)
             {
                 proxyUpdateInfo.Proxy.GetComosDescription(ComosProxy.ImportDirection.Import, this.CyvivexLanguageIndex);
-                bool nameConflict;
-                this.ProcessProxyPropertyConflictInfomation(
+                bool descriptionConflict;
+                this.ProcessProxyPropertyConflictInformation(
                     proxyUpdateInfo.Description,
                     ComosNames.MultiLanguageDescription,
                     proxyUpdateInfo.Proxy,
                     out updateDescrToComos,
-                    out nameConflict);
+                    out descriptionConflict);
 
                 // Conflicts and export flags are accumulated with OR, so further checks added here
                 // cannot clear an earlier result.
-                isConflict |= nameConflict;
+                isConflict |= descriptionConflict;
                 updateToComos = updateToComos || updateDescrToComos;
             }
         }
@@ -120,18 +120,18 @@ namespace CYVIVEX.CUI.Processors
         protected override IProxyPropertyUpdateInfo SetSpecificationStringImportValues(
             ComosProxy proxy, SpecificationResponse spec, string propertyName, ImportType importType, DateTime? timeStamp)
         {
-            IProxyPropertyUpdateInfo desc =
+            IProxyPropertyUpdateInfo info =
                 this.ProcessProxyUpdateInfo<string>(proxy, spec.NestedName, propertyName, spec);
             string stringValue = GetStringValue(spec, importType);
             // The import value is written and the tracking info refreshed only when the value
             // actually differs, which avoids needless changes on unchanged data.
-            if (desc != null && desc.ValueUpdated(stringValue))
+            if (info != null && info.ValueUpdated(stringValue))
             {
                 proxy.TrySetImportValue(propertyName, this.CyvivexLanguageIndex, stringValue, timeStamp);
-                desc.Refresh();
+                info.Refresh();
             }
 
-            return desc;
+            return info;
         }
 
         protected override void SetSpecificationMemoSpecImportValues(

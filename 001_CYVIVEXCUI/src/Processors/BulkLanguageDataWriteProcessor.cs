@@ -167,8 +167,8 @@ namespace CYVIVEX.CUI.Processors
 
             foreach (MetaProxyProperty mpp in mps)
             {
-                string curNN;
-                if (ComosNames.TryGetValidNestedName(mpp, out curNN) && curNN.Equals(nestedName) && mpp.MultiLanguage)
+                string compareNestedName;
+                if (ComosNames.TryGetValidNestedName(mpp, out compareNestedName) && compareNestedName.Equals(nestedName) && mpp.MultiLanguage)
                 {
                     property = mpp;
                     return true;

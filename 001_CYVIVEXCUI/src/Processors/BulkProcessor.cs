@@ -142,7 +142,7 @@ namespace CYVIVEX.CUI.Processors
             return value;
         }
 
-        protected static SystemEvent CreateSystemEvent(CYVIVEXEnvironment environment, ComosProxy.ImportDirection direction, Proxy proxy, string propertyName, int index, string comosValue, string cyvivexVaLue, CUIEventAction action)
+        protected static SystemEvent CreateSystemEvent(CYVIVEXEnvironment environment, ComosProxy.ImportDirection direction, Proxy proxy, string propertyName, int index, string comosValue, string cyvivexValue, CUIEventAction action)
         {
             SystemEvent systemEvent = SystemEvent.Create(environment, direction, SystemEventLevel.Standard, "Conflict solved for " + propertyName, proxy);
             if (systemEvent != null)
@@ -152,7 +152,7 @@ namespace CYVIVEX.CUI.Processors
                 // The index is stored negated, so an index of 1 is written as -1.
                 systemEvent.TrySetValue<int>("PROPERTY_INDEX", -index);
                 systemEvent.TrySetValue<string>("VALUE_COMOS", comosValue);
-                systemEvent.TrySetValue<string>("VALUE_CYVIVEX", cyvivexVaLue);
+                systemEvent.TrySetValue<string>("VALUE_CYVIVEX", cyvivexValue);
                 systemEvent.TrySetValue<int>("ACTION", (int)action);
                 systemEvent.Save();
             }
@@ -226,16 +226,16 @@ namespace CYVIVEX.CUI.Processors
                 throw new ArgumentNullException("Proxy must not be null!");
             if (proxy.MetaClass is MetaProxy)
             {
-                var filtered = (CYVIVEXClassList<MetaProxyProperty>)((MetaProxy)proxy.MetaClass).ImportMetaProxyProperties();
+                var importProperties = ((MetaProxy)proxy.MetaClass).ImportMetaProxyProperties();
                 var properties = new List<MetaProxyProperty>();
-                foreach (var oriProperty in filtered)
+                foreach (var oriProperty in importProperties)
                 {
                     if (!oriProperty.MultiLanguage)
                         properties.Add(oriProperty);
                 }
                 if (properties != null && properties.Count() > 0)
                     return properties;
-                return filtered.GetList();
+                return importProperties.GetList();
             }
             return null;
         }

@@ -189,7 +189,7 @@ namespace CYVIVEX.CUI.Processors
                         {
                             bool updateProp;
                             bool conflict;
-                            ProcessProxyPropertyConflictInfomation(propUpdateInfo, propUpdateInfo.NestedName, updateInfoBase.Proxy, out updateProp, out conflict);
+                            ProcessProxyPropertyConflictInformation(propUpdateInfo, propUpdateInfo.NestedName, updateInfoBase.Proxy, out updateProp, out conflict);
 
                             isConflict |= conflict;
                             // A spec is only sent back when there was a conflict and the mode is
@@ -248,22 +248,22 @@ namespace CYVIVEX.CUI.Processors
 
             if (InterfaceInformation.ProcessName)
             {
-                ProcessProxyPropertyConflictInfomation(proxyUpdateInfo.Name, ComosNames.Name, proxyUpdateInfo.Proxy, out updateNameToComos, out var conflict5);
-                isConflict |= conflict5;
+                ProcessProxyPropertyConflictInformation(proxyUpdateInfo.Name, ComosNames.Name, proxyUpdateInfo.Proxy, out updateNameToComos, out var nameConflict);
+                isConflict |= nameConflict;
                 updateToComos = updateToComos || updateNameToComos;
             }
 
             if (InterfaceInformation.ProcessLabel)
             {
-                ProcessProxyPropertyConflictInfomation(proxyUpdateInfo.Label, ComosNames.Label, proxyUpdateInfo.Proxy, out updateLabelToComos, out var conflict6);
-                isConflict |= conflict6;
+                ProcessProxyPropertyConflictInformation(proxyUpdateInfo.Label, ComosNames.Label, proxyUpdateInfo.Proxy, out updateLabelToComos, out var labelConflict);
+                isConflict |= labelConflict;
                 updateToComos = updateToComos || updateLabelToComos;
             }
 
             if (InterfaceInformation.ProcessDescription)
             {
-                ProcessProxyPropertyConflictInfomation(proxyUpdateInfo.Description, ComosNames.Description, proxyUpdateInfo.Proxy, out updateDescrToComos, out var conflict7);
-                isConflict |= conflict7;
+                ProcessProxyPropertyConflictInformation(proxyUpdateInfo.Description, ComosNames.Description, proxyUpdateInfo.Proxy, out updateDescrToComos, out var descriptionConflict);
+                isConflict |= descriptionConflict;
                 updateToComos = updateToComos || updateDescrToComos;
             }
         }
@@ -277,7 +277,7 @@ namespace CYVIVEX.CUI.Processors
         /// Only a changed value that also conflicts counts; the conflict is logged before
         /// ResolveConflict so the log holds both values as they were.
         /// </summary>
-        protected void ProcessProxyPropertyConflictInfomation(IProxyPropertyUpdateInfo proxyUpdateInfo, string propertyName,
+        protected void ProcessProxyPropertyConflictInformation(IProxyPropertyUpdateInfo proxyUpdateInfo, string propertyName,
             ComosProxy proxy, out bool updateComos, out bool conflict)
         {
             updateComos = false;

@@ -355,9 +355,9 @@ namespace CYVIVEX.CUI.Processors
 										// Skips properties whose info was not built for int, so a
 										// type change between building and reading cannot throw
 										// here.
-										if (!(propertyInfo is ProxyPropertyWriteInfo<int> propertyWritInt) || propertyWritInt == null)
+										if (!(propertyInfo is ProxyPropertyWriteInfo<int> propertyWriteInt) || propertyWriteInt == null)
 											break;
-										if (!propertyWritInt.LanguageIndex.HasValue)
+										if (!propertyWriteInt.LanguageIndex.HasValue)
 										{
 											if (Int32.TryParse(specification.Value, out int intvalue))
 											{
@@ -370,9 +370,9 @@ namespace CYVIVEX.CUI.Processors
 											// the entry in XValues, 0 for one bound and 1 for the
 											// other; a shorter array leaves the compare value
 											// unset.
-											if (specification.XValues != null && specification.XValues.Length > propertyWritInt.LanguageIndex.Value)
+											if (specification.XValues != null && specification.XValues.Length > propertyWriteInt.LanguageIndex.Value)
 											{
-												(propertyInfo as ProxyPropertyWriteInfo<int>).CompareValue = Convert.ToInt32(specification.XValues[propertyWritInt.LanguageIndex.Value].SIXValue);
+												(propertyInfo as ProxyPropertyWriteInfo<int>).CompareValue = Convert.ToInt32(specification.XValues[propertyWriteInt.LanguageIndex.Value].SIXValue);
 											}
 										}
 										break;

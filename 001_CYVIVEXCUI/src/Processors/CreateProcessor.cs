@@ -33,18 +33,18 @@ namespace CYVIVEX.CUI.Processors
                 // unsuccessful.
                 foreach (ComosProxy proxy in Proxies.Values)
                 {
-                    bool succ = false;
+                    bool hasResult = false;
 
                     foreach (ProxyUpdateInformationBase res in result)
                     {
                         if (res.ProxyInstance != null && res.ProxyInstance.Equals(proxy))
                         {
-                            succ = true;
+                            hasResult = true;
                             break;
                         }
                     }
 
-                    if (!succ)
+                    if (!hasResult)
                     {
                         proxy.ExportStatus = ProxyExportStatus.SuccessNoActionNeeded;
                         result.Add(new ProxyExportInformation(proxy) { Successfull = false, Status = ProxyExportStatus.SuccessNoActionNeeded });
@@ -97,36 +97,36 @@ namespace CYVIVEX.CUI.Processors
         /// Creation needs both an owner and a name, and the proxy takes its UID, name, label and
         /// description from the created object only when no error came back.
         /// </summary>
-        protected bool CreationSingleProxy(ComosProxy proxy, CreationInfo infos, ref List<ProxyUpdateInformationBase> result)
+        protected bool CreationSingleProxy(ComosProxy proxy, CreationInfo creationInfo, ref List<ProxyUpdateInformationBase> result)
         {
-            bool conflictResolveSuccess = false;
+            bool uidStored = false;
 
-            infos.Owner = !string.IsNullOrEmpty(proxy.GetComosOwner(ComosProxy.ImportDirection.Export)) ?
+            creationInfo.Owner = !string.IsNullOrEmpty(proxy.GetComosOwner(ComosProxy.ImportDirection.Export)) ?
                 new OwnerInfo() { UID = ComosNames.StandardizeComosUID(proxy.GetComosOwner(ComosProxy.ImportDirection.Export)) } : null;
-            infos.CDevice = !string.IsNullOrEmpty(proxy.GetComosCDevice(ComosProxy.ImportDirection.Export)) ?
+            creationInfo.CDevice = !string.IsNullOrEmpty(proxy.GetComosCDevice(ComosProxy.ImportDirection.Export)) ?
                 new CDeviceInfo() { UID = proxy.GetComosCDevice(ComosProxy.ImportDirection.Export) } : null;
 
-            infos.Name = proxy.GetComosName(ComosProxy.ImportDirection.Export);
-            infos.Label = proxy.GetComosLabel(ComosProxy.ImportDirection.Export);
-            infos.Description = proxy.GetComosDescription(ComosProxy.ImportDirection.Export);
+            creationInfo.Name = proxy.GetComosName(ComosProxy.ImportDirection.Export);
+            creationInfo.Label = proxy.GetComosLabel(ComosProxy.ImportDirection.Export);
+            creationInfo.Description = proxy.GetComosDescription(ComosProxy.ImportDirection.Export);
 
-            if (infos.Owner != null && !string.IsNullOrEmpty(infos.Name))
+            if (creationInfo.Owner != null && !string.IsNullOrEmpty(creationInfo.Name))
             {
                 string creationResponse;
                 string error;
 
-                var created = APIHandler.Create(DatabaseID, Project, Overlay, infos, out creationResponse, out error);
+                var created = APIHandler.Create(DatabaseID, Project, Overlay, creationInfo, out creationResponse, out error);
 
                 if (created != null && error == null)
                 {
-                    conflictResolveSuccess = proxy.TrySetImportValue(ComosNames.UID, ComosNames.StandardizeComosUID(created.UID), System.DateTime.Now);
+                    uidStored = proxy.TrySetImportValue(ComosNames.UID, ComosNames.StandardizeComosUID(created.UID), System.DateTime.Now);
                     proxy.SetComosName(ComosProxy.ImportDirection.Import, created.Name, System.DateTime.Now);
                     proxy.SetComosLabel(ComosProxy.ImportDirection.Import, created.Label, System.DateTime.Now);
                     proxy.SetComosDescription(ComosProxy.ImportDirection.Import, created.Description, System.DateTime.Now);
 
                     // The status counts as saved only when the returned UID could be stored on the
                     // proxy.
-                    if (conflictResolveSuccess)
+                    if (uidStored)
                     {
                         proxy.ExportStatus = ProxyExportStatus.SuccessSavedToComos;
 
@@ -139,7 +139,7 @@ namespace CYVIVEX.CUI.Processors
                 }
             }
 
-            return conflictResolveSuccess;
+            return uidStored;
         }
     }
 }

@@ -30,7 +30,7 @@ namespace CYVIVEX.CUI.Processors
         {
             var result = new List<ProxyUpdateInformationBase>();
 
-            string failreason = null;
+            string deletionResponse = null;
 
             // When the handler is not connected nothing is deleted and an empty list is returned.
             if (this.APIHandler.Connected)
@@ -43,7 +43,7 @@ namespace CYVIVEX.CUI.Processors
                     // remotely.
                     if (proxy.ExportStatus.Equals(ProxyExportStatus.ReadyForExport) && proxy.ExportDeleted)
                     {
-                        string details = null;
+                        string error = null;
 
                         // Falls back to the proxy ID when no COMOS UID is known; with neither, the
                         // proxy is skipped.
@@ -52,7 +52,7 @@ namespace CYVIVEX.CUI.Processors
                         if (!String.IsNullOrEmpty(uid))
                         {
                             if (this.APIHandler.Delete(this.DatabaseID, this.Project, this.Overlay, uid,
-                                    out failreason, out details))
+                                    out deletionResponse, out error))
                             {
                                 // After a successful delete the proxy is reset to not exported and
                                 // marked as deleted.
@@ -68,10 +68,10 @@ namespace CYVIVEX.CUI.Processors
                             }
                         }
 
-                        // Details only come back from a Delete call; when present the proxy is
+                        // An error only comes back from a Delete call; when present the proxy is
                         // marked as a framework error, even if the call returned true and a
                         // success entry was already added.
-                        if (details != null)
+                        if (error != null)
                         {
                             //if not null an error happend during the process -> mark it
                             proxy.ExportStatus = ProxyExportStatus.FrameworkError;

@@ -209,15 +209,15 @@ namespace CYVIVEX.CUI.Processors
         {
             docObjProxy = null;
 
-            MetaProxy mpstart = documentProxy.GetDocObjMetaProxy();
+            MetaProxy mpDocObj = documentProxy.GetDocObjMetaProxy();
 
-            if (mpstart != null)
+            if (mpDocObj != null)
             {
                 // Primary key
                 var pks = new IExternalPrimaryKey[] { new ExternalPrimaryKey<string>(ComosNames.UID, ComosNames.StandardizeComosUID(docObj.UID)) };
 
                 // Get proxy
-                docObjProxy = ProxyManager.FindOrPrepareProxy(mpstart, pks) as ComosDocObjProxy;
+                docObjProxy = ProxyManager.FindOrPrepareProxy(mpDocObj, pks) as ComosDocObjProxy;
 
                 if (docObjProxy != null)
                 {

@@ -127,11 +127,11 @@ namespace CYVIVEX.CUI.Processors
 
             // This overload selects the meta proxy by template, but the CDevice UID passed on is
             // still comosCUid.
-            var metaProxyByCDeviceID = GetMetaProxyByTemplateID(templateUid); 
+            var metaProxyByTemplateID = GetMetaProxyByTemplateID(templateUid); 
                 
-            if (metaProxyByCDeviceID != null)
+            if (metaProxyByTemplateID != null)
             {
-                return Process(metaProxyByCDeviceID, comosUid, comosCUid, out proxy);
+                return Process(metaProxyByTemplateID, comosUid, comosCUid, out proxy);
             }
             
             return false;
