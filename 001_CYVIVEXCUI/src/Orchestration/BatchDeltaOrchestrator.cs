@@ -20,8 +20,8 @@ namespace CYVIVEX.CUI.Orchestration
         {
             if (environment != null && oParameter != null)
             {
-                ServiceParameter asm = oParameter as ServiceParameter;
-                if (asm != null && TryLoadInterfaceAdmin(asm.RestAPIInterfaceAdmin, environment, out InterfaceAdministration restAPIAdmin))
+                ServiceParameter serviceParameter = oParameter as ServiceParameter;
+                if (serviceParameter != null && TryLoadInterfaceAdmin(serviceParameter.RestAPIInterfaceAdmin, environment, out InterfaceAdministration restAPIAdmin))
                 {
                     var execution = this.ExecuteDeltaSync(restAPIAdmin);
                     // The follow-up read runs only when the validity check reported results; those
@@ -29,7 +29,7 @@ namespace CYVIVEX.CUI.Orchestration
                     if (execution != null && execution.Results.Count > 0)
                     {
                         // The read's own execution is discarded; the delta execution is returned.
-                        new BatchReadOrchestrator() { PriorExecution = execution }.InternalExecuteInterface(asm, environment);
+                        new BatchReadOrchestrator() { PriorExecution = execution }.InternalExecuteInterface(serviceParameter, environment);
                     }
 
                     return execution;

@@ -21,16 +21,16 @@ namespace CYVIVEX.CUI.Orchestration
         {
             if (environment != null && oParameter != null)
             {
-                ServiceParameter asm = oParameter as ServiceParameter;
-                if (asm != null && TryLoadInterfaceAdmin(asm.RestAPIInterfaceAdmin, environment, out InterfaceAdministration restAPIAdmin))
+                ServiceParameter serviceParameter = oParameter as ServiceParameter;
+                if (serviceParameter != null && TryLoadInterfaceAdmin(serviceParameter.RestAPIInterfaceAdmin, environment, out InterfaceAdministration restAPIAdmin))
                 {
-                    List<Proxy> allProxies = new List<Proxy>();
-                    List<Proxy> readProxies = new List<Proxy>();
+                    List<Proxy> proxiesToRead = new List<Proxy>();
+                    List<Proxy> deletedProxies = new List<Proxy>();
                     List<Proxy> importProxies = new List<Proxy>();                    
 
                     // With no explicit proxies, the prior execution's follow-ups are used; if both
                     // are missing, there is nothing to read and null is returned.
-                    if (!TryLoadProxies(asm.Proxies, environment, out List<Proxy> proxies))
+                    if (!TryLoadProxies(serviceParameter.Proxies, environment, out List<Proxy> proxies))
                     {
                         if (this.PriorExecution != null)
                         {
@@ -48,21 +48,21 @@ namespace CYVIVEX.CUI.Orchestration
                         // import marked Critical.
                         if (!proxy.ImportDeleted)
                         {
-                            allProxies.Add(proxy);
+                            proxiesToRead.Add(proxy);
                         }
                         else
                         {
-                            readProxies.Add(proxy);
+                            deletedProxies.Add(proxy);
                         }
                     }
-                    SetImportStatus(allProxies, ProxyImportStatus.InProcess);
-                    SetImportStatus(readProxies, ProxyImportStatus.Critical);
+                    SetImportStatus(proxiesToRead, ProxyImportStatus.InProcess);
+                    SetImportStatus(deletedProxies, ProxyImportStatus.Critical);
 
                     // One bulk read covers all non-deleted proxies; its results select which
                     // proxies are imported.
-                    var execution = this.ExecuteBulkRead(restAPIAdmin, allProxies);
+                    var execution = this.ExecuteBulkRead(restAPIAdmin, proxiesToRead);
                     // Deleted-flagged proxies go first, then the ones the bulk read returned.
-                    importProxies.AddRange(readProxies);
+                    importProxies.AddRange(deletedProxies);
                     if (execution != null && execution.Results.Count > 0)
                     {
                         importProxies.AddRange(CreateFollowUpProxyList(execution));

@@ -21,18 +21,18 @@ namespace CYVIVEX.CUI.Orchestration
         {
             if (environment != null && oParameter != null)
             {
-                ServiceParameter asm = oParameter as ServiceParameter;
+                ServiceParameter serviceParameter = oParameter as ServiceParameter;
                 // Both admins must load, or nothing runs.
-                if (asm != null 
-                    && TryLoadInterfaceAdmin(asm.RegistrationInterfaceAdmin, environment, out InterfaceAdministration registrationAdmin) 
-                    && TryLoadInterfaceAdmin(asm.RestAPIInterfaceAdmin, environment, out InterfaceAdministration restAPIAdmin))
+                if (serviceParameter != null 
+                    && TryLoadInterfaceAdmin(serviceParameter.RegistrationInterfaceAdmin, environment, out InterfaceAdministration registrationAdmin) 
+                    && TryLoadInterfaceAdmin(serviceParameter.RestAPIInterfaceAdmin, environment, out InterfaceAdministration restAPIAdmin))
                 {
                     var execution = this.ExecuteRegistration(registrationAdmin);
                     if (execution != null)
                     {                        
                         // Unlike the delta run, this read follows any non-null registration, even
                         // one with no results.
-                        new BatchReadOrchestrator() { PriorExecution = execution }.InternalExecuteInterface(asm, environment);
+                        new BatchReadOrchestrator() { PriorExecution = execution }.InternalExecuteInterface(serviceParameter, environment);
                     }
 
                     return execution;

@@ -21,11 +21,11 @@ namespace CYVIVEX.CUI.Orchestration
         {
             if (environment != null && oParameter != null)
             {
-                ServiceParameter asm = oParameter as ServiceParameter;
-                if (asm != null && TryLoadInterfaceAdmin(asm.RestAPIInterfaceAdmin, environment, out InterfaceAdministration restAPIAdmin))
+                ServiceParameter serviceParameter = oParameter as ServiceParameter;
+                if (serviceParameter != null && TryLoadInterfaceAdmin(serviceParameter.RestAPIInterfaceAdmin, environment, out InterfaceAdministration restAPIAdmin))
                 {
                     // With no explicit proxies and no prior execution, proxies stays null.
-                    if (!TryLoadProxies(asm.Proxies, environment, out List<Proxy> proxies))
+                    if (!TryLoadProxies(serviceParameter.Proxies, environment, out List<Proxy> proxies))
                     {
                         if (this.PriorExecution != null)
                         {

@@ -159,9 +159,9 @@ namespace CYVIVEX.CUI.Orchestration
             {
                 // Only admins with a Comos login have service URL and port, so others queue
                 // nothing.
-                if (ifAdmin.ServiceLogin is ComosLogin compar)
+                if (ifAdmin.ServiceLogin is ComosLogin comosLogin)
                 {                
-                    Client client = new Client(ifAdmin.Environment, compar.EnterpriseServiceUrl, compar.EnterpriseServicePort);
+                    Client client = new Client(ifAdmin.Environment, comosLogin.EnterpriseServiceUrl, comosLogin.EnterpriseServicePort);
                     client.QueueJITBatchRead(ifAdmin, ubiqules);
                 }
             }
@@ -176,9 +176,9 @@ namespace CYVIVEX.CUI.Orchestration
         {
             if (ifAdmin != null && ubiqules != null && ubiqules.Count > 0)
             {
-                if (ifAdmin.ServiceLogin is ComosLogin compar)
+                if (ifAdmin.ServiceLogin is ComosLogin comosLogin)
                 {                
-                    Client client = new Client(ifAdmin.Environment, compar.EnterpriseServiceUrl, compar.EnterpriseServicePort);
+                    Client client = new Client(ifAdmin.Environment, comosLogin.EnterpriseServiceUrl, comosLogin.EnterpriseServicePort);
                     client.QueueJITBatchWrite(ifAdmin, ubiqules);
                 }
             }

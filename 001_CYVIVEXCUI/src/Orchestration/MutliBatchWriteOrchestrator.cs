@@ -28,12 +28,12 @@ namespace CYVIVEX.CUI.Orchestration
             if (parameter != null && environment != null)
             {
                 // Any parameter that is not a ServiceParameter makes this a no-op returning null.
-                ServiceParameter asm = parameter as ServiceParameter;
-                if (asm != null)
+                ServiceParameter serviceParameter = parameter as ServiceParameter;
+                if (serviceParameter != null)
                 {
                     // Falls back to the prior execution's follow-ups; with neither, proxies may
                     // stay null and is passed on as is.
-                    if (!TryLoadProxies(asm.Proxies, environment, out List<Proxy> proxies))
+                    if (!TryLoadProxies(serviceParameter.Proxies, environment, out List<Proxy> proxies))
                     {
                         if (this.PriorExecution != null)
                         {
@@ -43,11 +43,11 @@ namespace CYVIVEX.CUI.Orchestration
 
                     List<InterfaceAdministration> restAdmins = new List<InterfaceAdministration>();
                     
-                    if (asm.RestAPIInterfaceAdmin.HasValue)
+                    if (serviceParameter.RestAPIInterfaceAdmin.HasValue)
                     {
                         // Collects every derivate of the given admin meta class, not just the
                         // admin itself.
-                        var derivates = environment.CYVIVEXDataFactory().MetaClass(asm.RestAPIInterfaceAdmin.Value)?.AllDerivates();
+                        var derivates = environment.CYVIVEXDataFactory().MetaClass(serviceParameter.RestAPIInterfaceAdmin.Value)?.AllDerivates();
                         if (derivates != null)
                         {
                             foreach (InterfaceAdministration ifAdmin in derivates.OfType<InterfaceAdministration>())

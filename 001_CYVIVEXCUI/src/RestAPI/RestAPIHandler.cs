@@ -203,9 +203,9 @@ namespace CYVIVEX.CUI.RestAPI {
         private void AddToDeviceResponse<T>(Dictionary<string, T> deviceResponse, T[] response) where T : BulkDeviceResponse {
             if ((response != null) && (deviceResponse != null)) {
                 foreach (T device in response) {
-                    T dict;
-                    if (deviceResponse.TryGetValue(device.UID, out dict)) {
-                        dict.Specifications = CombineSpecs(dict.Specifications, device.Specifications);
+                    T existing;
+                    if (deviceResponse.TryGetValue(device.UID, out existing)) {
+                        existing.Specifications = CombineSpecs(existing.Specifications, device.Specifications);
                     } else {
                         deviceResponse.Add(device.UID, device);
                     }

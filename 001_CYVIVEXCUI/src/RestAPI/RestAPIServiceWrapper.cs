@@ -190,7 +190,7 @@ namespace CYVIVEX.CUI.RestAPI
             error = default;
             deletionResponse = default;
 
-            CyvivexWebRequest.ServiceMethodParameter postRequest = new CyvivexWebRequest.ServiceMethodParameter()
+            CyvivexWebRequest.ServiceMethodParameter deleteRequest = new CyvivexWebRequest.ServiceMethodParameter()
             {
                 Name = this.ProjectsMethodName(dbID),
             };
@@ -200,12 +200,12 @@ namespace CYVIVEX.CUI.RestAPI
             string uid = fullProjectUID.Replace(":", "%3A");
             string deviceuid = fullDeviceUID.Replace(":", "%3A");
 
-            postRequest.Parameters = new string[] { uid, "objects", deviceuid };
+            deleteRequest.Parameters = new string[] { uid, "objects", deviceuid };
 
             if (!string.IsNullOrEmpty(overlayID))
             {
-                postRequest.QueryParameters = new Dictionary<string, string>();
-                postRequest.QueryParameters.Add("overlayid", overlayID.Replace(":", "%3A"));
+                deleteRequest.QueryParameters = new Dictionary<string, string>();
+                deleteRequest.QueryParameters.Add("overlayid", overlayID.Replace(":", "%3A"));
             }
 
             // error was set to default just above and is not written before this check, so this
@@ -221,7 +221,7 @@ namespace CYVIVEX.CUI.RestAPI
 
             // Returns the outcome of the DELETE itself; deletionResponse, error and code are
             // filled by this call, not by the lines above.
-            return this.request.Delete(postRequest, ref deletionResponse, ref error, out code);
+            return this.request.Delete(deleteRequest, ref deletionResponse, ref error, out code);
         }
 
         public BulkDeviceResponse CreateDevice(string dbID, string projectID, string overlayID, CreationInfo creationInfo, out string creationResponse, out string error)
@@ -690,9 +690,9 @@ namespace CYVIVEX.CUI.RestAPI
                 MultipartFormDataContent multipartFormData =  PreparePayLoad(content, filename);
 
                 DocumentWriteResponse response = null;
-                if (this.request.Post(multipartFormData, parameter, out string htmlResponse, out string error))
+                if (this.request.Post(multipartFormData, parameter, out string responseContent, out string error))
                 {
-                    if (htmlResponse.TryDeSerialize<DocumentWriteResponse>(out response)
+                    if (responseContent.TryDeSerialize<DocumentWriteResponse>(out response)
                             && response != null)
                     {
                         // The caller's UID is attached so the written document can be tied back to
