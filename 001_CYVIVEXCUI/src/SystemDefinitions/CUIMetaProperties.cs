@@ -468,41 +468,36 @@ namespace CYVIVEX.CUI.SystemDefinitions
             systemMetaProperties.Add(metaProp51);
 
             // LCID (Comos)
-            SystemDesignMetaProperty PROPERTY_UID_LCID;
-            // The local variable has the same name as the static Guid field and hides it inside
-            // this method. The field must therefore be written with the class name. Without that
-            // prefix, the call would pass the uninitialized out variable, which does not compile.
-            CreatingNewMetaProperties(environment, PropertyTypes.tpString2Char, PROPERTY_NAME_LCID, CUIMetaProperties.PROPERTY_UID_LCID, false, 0, out PROPERTY_UID_LCID);
-            PROPERTY_UID_LCID.Namespace = NAMESPACE;
-            PROPERTY_UID_LCID.Description = "Comos LCID";
-            PROPERTY_UID_LCID.SetStringLen(STR_LEN_SHORT);
-            systemMetaProperties.Add(PROPERTY_UID_LCID);
+            SystemDesignMetaProperty lcidProperty;
+            CreatingNewMetaProperties(environment, PropertyTypes.tpString2Char, PROPERTY_NAME_LCID, CUIMetaProperties.PROPERTY_UID_LCID, false, 0, out lcidProperty);
+            lcidProperty.Namespace = NAMESPACE;
+            lcidProperty.Description = "Comos LCID";
+            lcidProperty.SetStringLen(STR_LEN_SHORT);
+            systemMetaProperties.Add(lcidProperty);
 
-            // The same shadowing applies here. The class-qualified name on the next line is what
-            // supplies the stored Guid.
-            SystemDesignMetaProperty PROPERTY_UID_ISPRIMARY;
-            CreatingNewMetaProperties(environment, PropertyTypes.tpBool, PROPERTY_NAME_ISPRIMARY, CUIMetaProperties.PROPERTY_UID_ISPRIMARY, false, 0, out PROPERTY_UID_ISPRIMARY);
-            PROPERTY_UID_ISPRIMARY.Namespace = NAMESPACE;
-            PROPERTY_UID_ISPRIMARY.Description = "Is Comos Primary Language";
-            systemMetaProperties.Add(PROPERTY_UID_ISPRIMARY);
+            SystemDesignMetaProperty isPrimaryProperty;
+            CreatingNewMetaProperties(environment, PropertyTypes.tpBool, PROPERTY_NAME_ISPRIMARY, CUIMetaProperties.PROPERTY_UID_ISPRIMARY, false, 0, out isPrimaryProperty);
+            isPrimaryProperty.Namespace = NAMESPACE;
+            isPrimaryProperty.Description = "Is Comos Primary Language";
+            systemMetaProperties.Add(isPrimaryProperty);
 
-            SystemDesignMetaProperty PROPERTY_UID_ISCURRENT;
-            CreatingNewMetaProperties(environment, PropertyTypes.tpBool, PROPERTY_NAME_ISCURRENT, CUIMetaProperties.PROPERTY_UID_ISCURRENT, false, 0, out PROPERTY_UID_ISCURRENT);
-            PROPERTY_UID_ISCURRENT.Namespace = NAMESPACE;
-            PROPERTY_UID_ISCURRENT.Description = "Is Comos Current Language";
-            systemMetaProperties.Add(PROPERTY_UID_ISCURRENT);
+            SystemDesignMetaProperty isCurrentProperty;
+            CreatingNewMetaProperties(environment, PropertyTypes.tpBool, PROPERTY_NAME_ISCURRENT, CUIMetaProperties.PROPERTY_UID_ISCURRENT, false, 0, out isCurrentProperty);
+            isCurrentProperty.Namespace = NAMESPACE;
+            isCurrentProperty.Description = "Is Comos Current Language";
+            systemMetaProperties.Add(isCurrentProperty);
 
-            SystemDesignMetaProperty PROPERTY_UID_ISUSERDEFAULT;
-            CreatingNewMetaProperties(environment, PropertyTypes.tpBool, PROPERTY_NAME_ISUSERDEFAULT, CUIMetaProperties.PROPERTY_UID_ISUSERDEFAULT, false, 0, out PROPERTY_UID_ISUSERDEFAULT);
-            PROPERTY_UID_ISUSERDEFAULT.Namespace = NAMESPACE;
-            PROPERTY_UID_ISUSERDEFAULT.Description = "Is Comos User Default Language";
-            systemMetaProperties.Add(PROPERTY_UID_ISUSERDEFAULT);
+            SystemDesignMetaProperty isUserDefaultProperty;
+            CreatingNewMetaProperties(environment, PropertyTypes.tpBool, PROPERTY_NAME_ISUSERDEFAULT, CUIMetaProperties.PROPERTY_UID_ISUSERDEFAULT, false, 0, out isUserDefaultProperty);
+            isUserDefaultProperty.Namespace = NAMESPACE;
+            isUserDefaultProperty.Description = "Is Comos User Default Language";
+            systemMetaProperties.Add(isUserDefaultProperty);
 
-            SystemDesignMetaProperty PROPERTY_UID_ISPROJSTRUCTURE;
-            CreatingNewMetaProperties(environment, PropertyTypes.tpBool, PROPERTY_NAME_ISPROJSTRUCTURE, CUIMetaProperties.PROPERTY_UID_ISPROJSTRUCTURE, false, 0, out PROPERTY_UID_ISPROJSTRUCTURE);
-            PROPERTY_UID_ISPROJSTRUCTURE.Namespace = NAMESPACE;
-            PROPERTY_UID_ISPROJSTRUCTURE.Description = "Is Comos Project Structure Language";
-            systemMetaProperties.Add(PROPERTY_UID_ISPROJSTRUCTURE);
+            SystemDesignMetaProperty isProjectStructureProperty;
+            CreatingNewMetaProperties(environment, PropertyTypes.tpBool, PROPERTY_NAME_ISPROJSTRUCTURE, CUIMetaProperties.PROPERTY_UID_ISPROJSTRUCTURE, false, 0, out isProjectStructureProperty);
+            isProjectStructureProperty.Namespace = NAMESPACE;
+            isProjectStructureProperty.Description = "Is Comos Project Structure Language";
+            systemMetaProperties.Add(isProjectStructureProperty);
 
             // Add meta properties for Proxy
             systemMetaProperties.AddRange(DefineSystemMetaProxyProperties(environment));
@@ -529,69 +524,69 @@ namespace CYVIVEX.CUI.SystemDefinitions
             // different Guids. Lookups by name have to tell them apart, for example by meta class.
             // The constructor reads elements [0] and [1] of the virtual property array, so that
             // array needs at least two entries.
-            SystemDesignMetaProxyProperty PROPERTY_UID_COMOSUID = new SystemDesignMetaProxyProperty(environment, GuidUtility.MPP_COMOS_UID, PROPERTY_NAME_COMOSUID, NAMESPACE, PropertyTypes.tpString2Char, GuidUtility.MPP_COMOS_UID_VIRTUAL_PROPERTIES[0], GuidUtility.MPP_COMOS_UID_VIRTUAL_PROPERTIES[1]);
+            SystemDesignMetaProxyProperty comosUidProxyProperty = new SystemDesignMetaProxyProperty(environment, GuidUtility.MPP_COMOS_UID, PROPERTY_NAME_COMOSUID, NAMESPACE, PropertyTypes.tpString2Char, GuidUtility.MPP_COMOS_UID_VIRTUAL_PROPERTIES[0], GuidUtility.MPP_COMOS_UID_VIRTUAL_PROPERTIES[1]);
             // The meta class id and the proxy-property system meta class are set on every proxy.
             // Leaving them out would make the object a plain design property, not a proxy.
-            PROPERTY_UID_COMOSUID.SetMetaClassId(GuidUtility.COMOS_METAPROXY_PROPERTY_UID);
-            PROPERTY_UID_COMOSUID.MetaAttribute = environment.GetSystemMetaClass(SystemObjects.tpPROXYPROP);
-            PROPERTY_UID_COMOSUID.SetStringLen(STR_LEN_SHORT);
+            comosUidProxyProperty.SetMetaClassId(GuidUtility.COMOS_METAPROXY_PROPERTY_UID);
+            comosUidProxyProperty.MetaAttribute = environment.GetSystemMetaClass(SystemObjects.tpPROXYPROP);
+            comosUidProxyProperty.SetStringLen(STR_LEN_SHORT);
             // Of the proxy properties, only UID and Owner get an explicit hash index. The others
             // keep whatever default the proxy constructor gives them, because the helper's
             // tpObject rule does not apply here.
-            PROPERTY_UID_COMOSUID.IndexType = PropertyIndexTypes.tpHashIndex;
-            systemMetaProperties.Add(PROPERTY_UID_COMOSUID);
+            comosUidProxyProperty.IndexType = PropertyIndexTypes.tpHashIndex;
+            systemMetaProperties.Add(comosUidProxyProperty);
 
-            SystemDesignMetaProxyProperty PROPERTY_UID_COMOSNAME = new SystemDesignMetaProxyProperty(environment, GuidUtility.MPP_COMOS_NAME, PROPERTY_NAME_COMOSNAME, NAMESPACE, PropertyTypes.tpString2Char, GuidUtility.MPP_COMOS_NAME_VIRTUAL_PROPERTIES[0], GuidUtility.MPP_COMOS_NAME_VIRTUAL_PROPERTIES[1]);
-            PROPERTY_UID_COMOSNAME.SetMetaClassId(GuidUtility.COMOS_METAPROXY_PROPERTY_UID);
-            PROPERTY_UID_COMOSNAME.MetaAttribute = environment.GetSystemMetaClass(SystemObjects.tpPROXYPROP);
-            PROPERTY_UID_COMOSNAME.SetStringLen(STR_LEN_MED);
-            systemMetaProperties.Add(PROPERTY_UID_COMOSNAME);
+            SystemDesignMetaProxyProperty comosNameProxyProperty = new SystemDesignMetaProxyProperty(environment, GuidUtility.MPP_COMOS_NAME, PROPERTY_NAME_COMOSNAME, NAMESPACE, PropertyTypes.tpString2Char, GuidUtility.MPP_COMOS_NAME_VIRTUAL_PROPERTIES[0], GuidUtility.MPP_COMOS_NAME_VIRTUAL_PROPERTIES[1]);
+            comosNameProxyProperty.SetMetaClassId(GuidUtility.COMOS_METAPROXY_PROPERTY_UID);
+            comosNameProxyProperty.MetaAttribute = environment.GetSystemMetaClass(SystemObjects.tpPROXYPROP);
+            comosNameProxyProperty.SetStringLen(STR_LEN_MED);
+            systemMetaProperties.Add(comosNameProxyProperty);
 
-            SystemDesignMetaProxyProperty PROPERTY_UID_COMOSLABEL = new SystemDesignMetaProxyProperty(environment, GuidUtility.MPP_COMOS_LABEL, PROPERTY_NAME_COMOSLABEL, NAMESPACE, PropertyTypes.tpString2Char, GuidUtility.MPP_COMOS_LABEL_VIRTUAL_PROPERTIES[0], GuidUtility.MPP_COMOS_LABEL_VIRTUAL_PROPERTIES[1]);
-            PROPERTY_UID_COMOSLABEL.SetMetaClassId(GuidUtility.COMOS_METAPROXY_PROPERTY_UID);
-            PROPERTY_UID_COMOSLABEL.MetaAttribute = environment.GetSystemMetaClass(SystemObjects.tpPROXYPROP);
-            PROPERTY_UID_COMOSLABEL.SetStringLen(STR_LEN_MED);
-            systemMetaProperties.Add(PROPERTY_UID_COMOSLABEL);
+            SystemDesignMetaProxyProperty comosLabelProxyProperty = new SystemDesignMetaProxyProperty(environment, GuidUtility.MPP_COMOS_LABEL, PROPERTY_NAME_COMOSLABEL, NAMESPACE, PropertyTypes.tpString2Char, GuidUtility.MPP_COMOS_LABEL_VIRTUAL_PROPERTIES[0], GuidUtility.MPP_COMOS_LABEL_VIRTUAL_PROPERTIES[1]);
+            comosLabelProxyProperty.SetMetaClassId(GuidUtility.COMOS_METAPROXY_PROPERTY_UID);
+            comosLabelProxyProperty.MetaAttribute = environment.GetSystemMetaClass(SystemObjects.tpPROXYPROP);
+            comosLabelProxyProperty.SetStringLen(STR_LEN_MED);
+            systemMetaProperties.Add(comosLabelProxyProperty);
 
-            SystemDesignMetaProxyProperty PROPERTY_UID_COMOSDESCR = new SystemDesignMetaProxyProperty(environment, GuidUtility.MPP_COMOS_DESCR, PROPERTY_NAME_COMOSDESCR, NAMESPACE, PropertyTypes.tpString2Char, GuidUtility.MPP_COMOS_DESCR_VIRTUAL_PROPERTIES[0], GuidUtility.MPP_COMOS_DESCR_VIRTUAL_PROPERTIES[1]);
-            PROPERTY_UID_COMOSDESCR.SetMetaClassId(GuidUtility.COMOS_METAPROXY_PROPERTY_UID);
-            PROPERTY_UID_COMOSDESCR.MetaAttribute = environment.GetSystemMetaClass(SystemObjects.tpPROXYPROP);
-            PROPERTY_UID_COMOSDESCR.SetStringLen(STR_LEN_HIGH);
-            systemMetaProperties.Add(PROPERTY_UID_COMOSDESCR);
+            SystemDesignMetaProxyProperty comosDescriptionProxyProperty = new SystemDesignMetaProxyProperty(environment, GuidUtility.MPP_COMOS_DESCR, PROPERTY_NAME_COMOSDESCR, NAMESPACE, PropertyTypes.tpString2Char, GuidUtility.MPP_COMOS_DESCR_VIRTUAL_PROPERTIES[0], GuidUtility.MPP_COMOS_DESCR_VIRTUAL_PROPERTIES[1]);
+            comosDescriptionProxyProperty.SetMetaClassId(GuidUtility.COMOS_METAPROXY_PROPERTY_UID);
+            comosDescriptionProxyProperty.MetaAttribute = environment.GetSystemMetaClass(SystemObjects.tpPROXYPROP);
+            comosDescriptionProxyProperty.SetStringLen(STR_LEN_HIGH);
+            systemMetaProperties.Add(comosDescriptionProxyProperty);
 
-            SystemDesignMetaProxyProperty PROPERTY_UID_COMOSDESCRMULTILANG = new SystemDesignMetaProxyProperty(environment, GuidUtility.MPP_COMOS_DESCR_M, PROPERTY_NAME_COMOSDESCRMULTILANG, NAMESPACE, PropertyTypes.tpString2Char, GuidUtility.MPP_COMOS_DESCR_M_VIRTUAL_PROPERTIES[0], GuidUtility.MPP_COMOS_DESCR_M_VIRTUAL_PROPERTIES[1]);
-            PROPERTY_UID_COMOSDESCRMULTILANG.SetMetaClassId(GuidUtility.COMOS_METAPROXY_PROPERTY_UID);
-            PROPERTY_UID_COMOSDESCRMULTILANG.MetaAttribute = environment.GetSystemMetaClass(SystemObjects.tpPROXYPROP);
+            SystemDesignMetaProxyProperty comosDescriptionMultiLanguageProxyProperty = new SystemDesignMetaProxyProperty(environment, GuidUtility.MPP_COMOS_DESCR_M, PROPERTY_NAME_COMOSDESCRMULTILANG, NAMESPACE, PropertyTypes.tpString2Char, GuidUtility.MPP_COMOS_DESCR_M_VIRTUAL_PROPERTIES[0], GuidUtility.MPP_COMOS_DESCR_M_VIRTUAL_PROPERTIES[1]);
+            comosDescriptionMultiLanguageProxyProperty.SetMetaClassId(GuidUtility.COMOS_METAPROXY_PROPERTY_UID);
+            comosDescriptionMultiLanguageProxyProperty.MetaAttribute = environment.GetSystemMetaClass(SystemObjects.tpPROXYPROP);
             // The multilanguage flag is set after construction. This matches the regular
             // multilanguage description, which was created with multiLang set to true.
-            PROPERTY_UID_COMOSDESCRMULTILANG.SetMultiLanguage(true);
-            PROPERTY_UID_COMOSDESCRMULTILANG.SetStringLen(STR_LEN_HIGH);
-            systemMetaProperties.Add(PROPERTY_UID_COMOSDESCRMULTILANG);
+            comosDescriptionMultiLanguageProxyProperty.SetMultiLanguage(true);
+            comosDescriptionMultiLanguageProxyProperty.SetStringLen(STR_LEN_HIGH);
+            systemMetaProperties.Add(comosDescriptionMultiLanguageProxyProperty);
 
             // The Owner proxy passes four virtual properties, so its array needs at least four
             // entries. The other proxies pass two.
-            SystemDesignMetaProxyProperty PROPERTY_UID_COMOSOWNER = new SystemDesignMetaProxyProperty(environment, GuidUtility.MPP_COMOS_OWNER, PROPERTY_NAME_COMOSOWNER, NAMESPACE, PropertyTypes.tpString2Char, GuidUtility.MPP_COMOS_OWNER_VIRTUAL_PROPERTIES[0], GuidUtility.MPP_COMOS_OWNER_VIRTUAL_PROPERTIES[1], GuidUtility.MPP_COMOS_OWNER_VIRTUAL_PROPERTIES[2], GuidUtility.MPP_COMOS_OWNER_VIRTUAL_PROPERTIES[3]);
-            PROPERTY_UID_COMOSOWNER.SetMetaClassId(GuidUtility.COMOS_METAPROXY_PROPERTY_UID);
-            PROPERTY_UID_COMOSOWNER.MetaAttribute = environment.GetSystemMetaClass(SystemObjects.tpPROXYPROP);
+            SystemDesignMetaProxyProperty comosOwnerProxyProperty = new SystemDesignMetaProxyProperty(environment, GuidUtility.MPP_COMOS_OWNER, PROPERTY_NAME_COMOSOWNER, NAMESPACE, PropertyTypes.tpString2Char, GuidUtility.MPP_COMOS_OWNER_VIRTUAL_PROPERTIES[0], GuidUtility.MPP_COMOS_OWNER_VIRTUAL_PROPERTIES[1], GuidUtility.MPP_COMOS_OWNER_VIRTUAL_PROPERTIES[2], GuidUtility.MPP_COMOS_OWNER_VIRTUAL_PROPERTIES[3]);
+            comosOwnerProxyProperty.SetMetaClassId(GuidUtility.COMOS_METAPROXY_PROPERTY_UID);
+            comosOwnerProxyProperty.MetaAttribute = environment.GetSystemMetaClass(SystemObjects.tpPROXYPROP);
             // The proxy uses the same reference target as the regular Owner property, so both
             // resolve owners in the same way.
-            PROPERTY_UID_COMOSOWNER.SetMetaReferenceID(GuidUtility.REF_COMOSOWNER);
-            PROPERTY_UID_COMOSOWNER.IndexType = PropertyIndexTypes.tpHashIndex;
-            PROPERTY_UID_COMOSOWNER.SetStringLen(STR_LEN_SHORT);
-            systemMetaProperties.Add(PROPERTY_UID_COMOSOWNER);
+            comosOwnerProxyProperty.SetMetaReferenceID(GuidUtility.REF_COMOSOWNER);
+            comosOwnerProxyProperty.IndexType = PropertyIndexTypes.tpHashIndex;
+            comosOwnerProxyProperty.SetStringLen(STR_LEN_SHORT);
+            systemMetaProperties.Add(comosOwnerProxyProperty);
 
-            SystemDesignMetaProxyProperty PROPERTY_UID_COMOSCDEVICE = new SystemDesignMetaProxyProperty(environment, GuidUtility.MPP_COMOS_CDEVICE, PROPERTY_NAME_COMOSCDEVICE, NAMESPACE, PropertyTypes.tpString2Char, GuidUtility.MPP_COMOS_CDEVICE_VIRTUAL_PROPERTIES[0], GuidUtility.MPP_COMOS_CDEVICE_VIRTUAL_PROPERTIES[1]);
-            PROPERTY_UID_COMOSCDEVICE.SetMetaClassId(GuidUtility.COMOS_METAPROXY_PROPERTY_UID);
-            PROPERTY_UID_COMOSCDEVICE.MetaAttribute = environment.GetSystemMetaClass(SystemObjects.tpPROXYPROP);
-            PROPERTY_UID_COMOSCDEVICE.SetStringLen(STR_LEN_SHORT);
-            systemMetaProperties.Add(PROPERTY_UID_COMOSCDEVICE);
+            SystemDesignMetaProxyProperty comosCDeviceProxyProperty = new SystemDesignMetaProxyProperty(environment, GuidUtility.MPP_COMOS_CDEVICE, PROPERTY_NAME_COMOSCDEVICE, NAMESPACE, PropertyTypes.tpString2Char, GuidUtility.MPP_COMOS_CDEVICE_VIRTUAL_PROPERTIES[0], GuidUtility.MPP_COMOS_CDEVICE_VIRTUAL_PROPERTIES[1]);
+            comosCDeviceProxyProperty.SetMetaClassId(GuidUtility.COMOS_METAPROXY_PROPERTY_UID);
+            comosCDeviceProxyProperty.MetaAttribute = environment.GetSystemMetaClass(SystemObjects.tpPROXYPROP);
+            comosCDeviceProxyProperty.SetStringLen(STR_LEN_SHORT);
+            systemMetaProperties.Add(comosCDeviceProxyProperty);
 
             // The CTS proxy is date-typed like its regular counterpart, so no string length is
             // set.
-            SystemDesignMetaProxyProperty PROPERTY_UID_COMOSCTS = new SystemDesignMetaProxyProperty(environment, GuidUtility.MPP_COMOS_CTS, PROPERTY_NAME_COMOSCTS, NAMESPACE, PropertyTypes.tpDate, GuidUtility.MPP_COMOS_CTS_VIRTUAL_PROPERTIES[0], GuidUtility.MPP_COMOS_CTS_VIRTUAL_PROPERTIES[1]);
-            PROPERTY_UID_COMOSCTS.SetMetaClassId(GuidUtility.COMOS_METAPROXY_PROPERTY_UID);
-            PROPERTY_UID_COMOSCTS.MetaAttribute = environment.GetSystemMetaClass(SystemObjects.tpPROXYPROP);
-            systemMetaProperties.Add(PROPERTY_UID_COMOSCTS);
+            SystemDesignMetaProxyProperty comosCtsProxyProperty = new SystemDesignMetaProxyProperty(environment, GuidUtility.MPP_COMOS_CTS, PROPERTY_NAME_COMOSCTS, NAMESPACE, PropertyTypes.tpDate, GuidUtility.MPP_COMOS_CTS_VIRTUAL_PROPERTIES[0], GuidUtility.MPP_COMOS_CTS_VIRTUAL_PROPERTIES[1]);
+            comosCtsProxyProperty.SetMetaClassId(GuidUtility.COMOS_METAPROXY_PROPERTY_UID);
+            comosCtsProxyProperty.MetaAttribute = environment.GetSystemMetaClass(SystemObjects.tpPROXYPROP);
+            systemMetaProperties.Add(comosCtsProxyProperty);
 
             return systemMetaProperties;
         }

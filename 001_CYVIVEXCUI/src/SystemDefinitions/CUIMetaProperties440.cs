@@ -33,7 +33,7 @@ namespace CYVIVEX.CUI.SystemDefinitions
         /// </summary>
         public static CYVIVEXClassList<MetaProperty> DefineSystemMetaProperties(CYVIVEXEnvironment environment)
         {
-            CYVIVEXClassList<MetaProperty> cyviVexClassList = new CYVIVEXClassList<MetaProperty>();
+            CYVIVEXClassList<MetaProperty> result = new CYVIVEXClassList<MetaProperty>();
             SystemDesignMetaProperty systemDesignMetaProperty = SystemDesignMetaProperty.CreateSystemDesignMetaProperty(environment, PropertyTypes.hlkStringProp, CUIMetaProperties440.PROPERTY_NAME_DOC_TYPE, new Guid?(CUIMetaProperties440.PROPERTY_UID_DOC_TYPE));
             systemDesignMetaProperty.Namespace = "Comos.Interface";
             systemDesignMetaProperty.Description = "Document Type";
@@ -41,29 +41,29 @@ namespace CYVIVEX.CUI.SystemDefinitions
             // Links document type to the REF_DOC_TYPE reference. The document-type proxy below
             // uses the same reference, so both resolve against the same target.
             systemDesignMetaProperty.SetMetaReferenceID(GuidUtility.REF_DOC_TYPE);
-            cyviVexClassList.Add(systemDesignMetaProperty);
+            result.Add(systemDesignMetaProperty);
             SystemDesignMetaProperty systemDesignMetaProperty2 = SystemDesignMetaProperty.CreateSystemDesignMetaProperty(environment, PropertyTypes.hlkStringProp, CUIMetaProperties440.PROPERTY_NAME_FILE_ENDING, new Guid?(CUIMetaProperties440.PROPERTY_UID_FILE_ENDING));
             systemDesignMetaProperty2.Namespace = "Comos.Interface";
             systemDesignMetaProperty2.Description = "File Ending";
             systemDesignMetaProperty2.SetStringLen(25);
-            cyviVexClassList.Add(systemDesignMetaProperty2);
+            result.Add(systemDesignMetaProperty2);
             SystemDesignMetaProperty systemDesignMetaProperty3 = SystemDesignMetaProperty.CreateSystemDesignMetaProperty(environment, PropertyTypes.hlkIntegerProp, CUIMetaProperties440.PROPERTY_NAME_IMPORT_TYPE, new Guid?(CUIMetaProperties440.PROPERTY_UID_IMPORT_TYPE));
             systemDesignMetaProperty3.Namespace = "Comos.Interface";
             systemDesignMetaProperty3.Description = "Import Type";
             // An integer property restricted to the values of the import-type selective list, so
             // it takes no free-entry numbers.
             systemDesignMetaProperty3.SetSelectiveList(GuidUtility.CUI_COMOS_IMPORT_TYPE_SELECTIVE_LIST);
-            cyviVexClassList.Add(systemDesignMetaProperty3);
+            result.Add(systemDesignMetaProperty3);
             // The proxies come last. They reuse the names of the plain file-ending and
             // document-type properties but take their ids from GuidUtility, not from the Guids
             // above.
-            cyviVexClassList.AddRange(DefineSystemMetaProxyProperties(environment));
-            return cyviVexClassList;
+            result.AddRange(DefineSystemMetaProxyProperties(environment));
+            return result;
         }
 
         private static CYVIVEXClassList<MetaProperty> DefineSystemMetaProxyProperties(CYVIVEXEnvironment environment)
         {
-            CYVIVEXClassList<MetaProperty> cyviVexClassList = new CYVIVEXClassList<MetaProperty>();
+            CYVIVEXClassList<MetaProperty> result = new CYVIVEXClassList<MetaProperty>();
             // The file-ending proxy takes exactly two virtual-property ids, read by index. The
             // GuidUtility array must hold at least two entries, or this throws
             // IndexOutOfRangeException.
@@ -71,7 +71,7 @@ namespace CYVIVEX.CUI.SystemDefinitions
             systemDesignMetaProxyProperty.SetMetaClassId(new Guid?(GuidUtility.COMOS_METAPROXY_PROPERTY_UID));
             systemDesignMetaProxyProperty.MetaAttribute = environment.GetSystemMetaClass(SystemObjects.META_PROXY_PROPERTY);
             systemDesignMetaProxyProperty.SetStringLen(25);
-            cyviVexClassList.Add(systemDesignMetaProxyProperty);
+            result.Add(systemDesignMetaProxyProperty);
             // The document-type proxy reads four virtual-property ids. The array needs at least
             // four entries.
             SystemDesignMetaProxyProperty systemDesignMetaProxyProperty2 = new SystemDesignMetaProxyProperty(environment, GuidUtility.MPP_COMOS_DOCUMENT_TYPE, CUIMetaProperties440.PROPERTY_NAME_DOC_TYPE, "Comos.Interface", PropertyTypes.hlkStringProp, GuidUtility.MPP_COMOS_DOCUMENT_TYPE_VIRTUAL_PROPERTIES[0], GuidUtility.MPP_COMOS_DOCUMENT_TYPE_VIRTUAL_PROPERTIES[1], GuidUtility.MPP_COMOS_DOCUMENT_TYPE_VIRTUAL_PROPERTIES[2], GuidUtility.MPP_COMOS_DOCUMENT_TYPE_VIRTUAL_PROPERTIES[3]);
@@ -81,8 +81,8 @@ namespace CYVIVEX.CUI.SystemDefinitions
             // This proxy is indexed in parallel and the file-ending proxy is not.
             systemDesignMetaProxyProperty2.IndexType = PropertyIndexTypes.indexParallel;
             systemDesignMetaProxyProperty2.SetStringLen(25);
-            cyviVexClassList.Add(systemDesignMetaProxyProperty2);
-            return cyviVexClassList;
+            result.Add(systemDesignMetaProxyProperty2);
+            return result;
         }
     }
 }

@@ -41,7 +41,7 @@ namespace CYVIVEX.CUI.SystemDefinitions
         /// </summary>
         public static CYVIVEXClassList<MetaProperty> DefineSystemMetaProperties(CYVIVEXEnvironment environment)
         {
-            CYVIVEXClassList<MetaProperty> cyviVexClassList = new CYVIVEXClassList<MetaProperty>();
+            CYVIVEXClassList<MetaProperty> result = new CYVIVEXClassList<MetaProperty>();
             SystemDesignMetaProperty systemDesignMetaProperty = SystemDesignMetaProperty.CreateSystemDesignMetaProperty(environment, PropertyTypes.hlkStringProp, CUIMetaProperties450.PROPERTY_NAME_COMOS_ORG_DOCUMENT, new Guid?(CUIMetaProperties450.PROPERTY_UID_COMOS_ORG_DOCUMENT));
             systemDesignMetaProperty.Namespace = "Comos.Interface";
             systemDesignMetaProperty.Description = "Comos Original Document";
@@ -65,13 +65,13 @@ namespace CYVIVEX.CUI.SystemDefinitions
             SystemDesignMetaProperty systemDesignMetaProperty5 = SystemDesignMetaProperty.CreateSystemDesignMetaProperty(environment, PropertyTypes.hlkBoolProp, CUIMetaProperties450.PROPERTY_NAME_PRE_AUTH, new Guid?(CUIMetaProperties450.PROPERTY_UID_PRE_AUTH));
             systemDesignMetaProperty5.Namespace = "Comos.Interface";
             systemDesignMetaProperty5.Description = "Pre Authenticate on Rest API Web Request";
-            cyviVexClassList.Add(systemDesignMetaProperty);
-            cyviVexClassList.Add(systemDesignMetaProperty2);
-            cyviVexClassList.Add(systemDesignMetaProperty3);
-            cyviVexClassList.Add(systemDesignMetaProperty4);
-            cyviVexClassList.Add(systemDesignMetaProperty5);
-            cyviVexClassList.AddRange(DefineSystemMetaProxyProperties(environment));
-            return cyviVexClassList;
+            result.Add(systemDesignMetaProperty);
+            result.Add(systemDesignMetaProperty2);
+            result.Add(systemDesignMetaProperty3);
+            result.Add(systemDesignMetaProperty4);
+            result.Add(systemDesignMetaProperty5);
+            result.AddRange(DefineSystemMetaProxyProperties(environment));
+            return result;
         }
 
         /// <summary>
@@ -80,7 +80,7 @@ namespace CYVIVEX.CUI.SystemDefinitions
         /// </summary>
         private static CYVIVEXClassList<MetaProperty> DefineSystemMetaProxyProperties(CYVIVEXEnvironment environment)
         {
-            CYVIVEXClassList<MetaProperty> cyviVexClassList = new CYVIVEXClassList<MetaProperty>();
+            CYVIVEXClassList<MetaProperty> result = new CYVIVEXClassList<MetaProperty>();
             // The proxy id here is GuidUtility.COMOS_ORG_DOC, not PROPERTY_UID_COMOS_ORG_DOCUMENT.
             // It reads four entries from MPP_COMOS_ORG_DOCUMENT.
             SystemDesignMetaProxyProperty systemDesignMetaProxyProperty = new SystemDesignMetaProxyProperty(environment, GuidUtility.COMOS_ORG_DOC, CUIMetaProperties450.PROPERTY_NAME_COMOS_ORG_DOCUMENT, "Comos.Interface", PropertyTypes.hlkStringProp, GuidUtility.MPP_COMOS_ORG_DOCUMENT[0], GuidUtility.MPP_COMOS_ORG_DOCUMENT[1], GuidUtility.MPP_COMOS_ORG_DOCUMENT[2], GuidUtility.MPP_COMOS_ORG_DOCUMENT[3]);
@@ -89,7 +89,7 @@ namespace CYVIVEX.CUI.SystemDefinitions
             systemDesignMetaProxyProperty.SetMetaReferenceID(GuidUtility.COMOS_ORG_DOC_REFERENCE);
             systemDesignMetaProxyProperty.IndexType = PropertyIndexTypes.indexParallel;
             systemDesignMetaProxyProperty.SetStringLen(25);
-            cyviVexClassList.Add(systemDesignMetaProxyProperty);
+            result.Add(systemDesignMetaProxyProperty);
             // The description proxies are multilingual and hold 2000 characters, the same length
             // as the read-only plain properties with these names.
             SystemDesignMetaProxyProperty systemDesignMetaProxyProperty2 = new SystemDesignMetaProxyProperty(environment, GuidUtility.MPP_COMOS_DOCUMENT_DESC_2, CUIMetaProperties450.PROPERTY_NAME_COMOS_ORG_DOCUMENT_DESC_2, "Comos.Interface", PropertyTypes.hlkStringProp, GuidUtility.MPP_COMOS_DOCUMENT_DESC_2_VIRTUAL_PROPERTIES[0], GuidUtility.MPP_COMOS_DOCUMENT_DESC_2_VIRTUAL_PROPERTIES[1]);
@@ -97,13 +97,13 @@ namespace CYVIVEX.CUI.SystemDefinitions
             systemDesignMetaProxyProperty2.MetaAttribute = environment.GetSystemMetaClass(SystemObjects.META_PROXY_PROPERTY);
             systemDesignMetaProxyProperty2.SetMultiLanguage(multilingual: true);
             systemDesignMetaProxyProperty2.SetStringLen(2000);
-            cyviVexClassList.Add(systemDesignMetaProxyProperty2);
+            result.Add(systemDesignMetaProxyProperty2);
             SystemDesignMetaProxyProperty systemDesignMetaProxyProperty3 = new SystemDesignMetaProxyProperty(environment, GuidUtility.MPP_COMOS_DOCUMENT_DESC_3, CUIMetaProperties450.PROPERTY_NAME_COMOS_ORG_DOCUMENT_DESC_3, "Comos.Interface", PropertyTypes.hlkStringProp, GuidUtility.MPP_COMOS_DOCUMENT_DESC_3_VIRTUAL_PROPERTIES[0], GuidUtility.MPP_COMOS_DOCUMENT_DESC_3_VIRTUAL_PROPERTIES[1]);
             systemDesignMetaProxyProperty3.SetMetaClassId(new Guid?(GuidUtility.COMOS_METAPROXY_PROPERTY_UID));
             systemDesignMetaProxyProperty3.MetaAttribute = environment.GetSystemMetaClass(SystemObjects.META_PROXY_PROPERTY);
             systemDesignMetaProxyProperty3.SetMultiLanguage(multilingual: true);
             systemDesignMetaProxyProperty3.SetStringLen(2000);
-            cyviVexClassList.Add(systemDesignMetaProxyProperty3);
+            result.Add(systemDesignMetaProxyProperty3);
             // Two reference proxies follow. They differ only in name, id and virtual-property
             // array, and both point to REF_COMOS_DEVICE_PROXY with parallel indexing. Each array
             // must hold at least four entries.
@@ -113,15 +113,15 @@ namespace CYVIVEX.CUI.SystemDefinitions
             systemDesignMetaProxyProperty4.SetStringLen(25);
             systemDesignMetaProxyProperty4.SetMetaReferenceID(GuidUtility.REF_COMOS_DEVICE_PROXY);
             systemDesignMetaProxyProperty4.IndexType = PropertyIndexTypes.indexParallel;
-            cyviVexClassList.Add(systemDesignMetaProxyProperty4);
+            result.Add(systemDesignMetaProxyProperty4);
             SystemDesignMetaProxyProperty systemDesignMetaProxyProperty5 = new SystemDesignMetaProxyProperty(environment, GuidUtility.MPP_COMOS_DOCOBJS_REFERENCE_2, CUIMetaProperties450.PROPERTY_NAME_COMOS_REFERENCE_2, "Comos.Interface", PropertyTypes.hlkStringProp, GuidUtility.MPP_COMOS_DOCOBJS_REFERNCES_2[0], GuidUtility.MPP_COMOS_DOCOBJS_REFERNCES_2[1], GuidUtility.MPP_COMOS_DOCOBJS_REFERNCES_2[2], GuidUtility.MPP_COMOS_DOCOBJS_REFERNCES_2[3]);
             systemDesignMetaProxyProperty5.SetMetaClassId(new Guid?(GuidUtility.COMOS_METAPROXY_PROPERTY_UID));
             systemDesignMetaProxyProperty5.MetaAttribute = environment.GetSystemMetaClass(SystemObjects.META_PROXY_PROPERTY);
             systemDesignMetaProxyProperty5.SetStringLen(25);
             systemDesignMetaProxyProperty5.SetMetaReferenceID(GuidUtility.REF_COMOS_DEVICE_PROXY);
             systemDesignMetaProxyProperty5.IndexType = PropertyIndexTypes.indexParallel;
-            cyviVexClassList.Add(systemDesignMetaProxyProperty5);
-            return cyviVexClassList;
+            result.Add(systemDesignMetaProxyProperty5);
+            return result;
         }
     }
 }

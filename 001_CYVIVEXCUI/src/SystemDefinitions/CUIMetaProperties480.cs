@@ -34,10 +34,10 @@ namespace CYVIVEX.CUI.SystemDefinitions
             // Refers to COMOS_DOC_TYPE_REFERENCE, which is a different reference id from the
             // REF_DOC_TYPE used by the older document-type definitions.
             systemDesignMetaProperty2.SetMetaReferenceID(GuidUtility.COMOS_DOC_TYPE_REFERENCE);
-            CYVIVEXClassList<MetaProperty> cyviVexClassList = new CYVIVEXClassList<MetaProperty>();
-            cyviVexClassList.Add(systemDesignMetaProperty);
-            cyviVexClassList.Add(systemDesignMetaProperty2);
-            return cyviVexClassList;
+            CYVIVEXClassList<MetaProperty> result = new CYVIVEXClassList<MetaProperty>();
+            result.Add(systemDesignMetaProperty);
+            result.Add(systemDesignMetaProperty2);
+            return result;
         }
     }
 }
