@@ -142,14 +142,14 @@ namespace CYVIVEX.CUI
 
         private List<ComosLanguageInfo> m_languages;
 
-        private object m_cache = new object();
+        private object m_languagesLock = new object();
         /// <summary>
         /// Built once per instance under the lock and never rebuilt, so languages related after the
         /// first call are not picked up. Callers share and receive the cached list itself.
         /// </summary>
         public List<ComosLanguageInfo> GetLanguageInfo()
         {
-            lock (m_cache)
+            lock (m_languagesLock)
             {
                 if (m_languages == null)
                 {

@@ -28,7 +28,7 @@ namespace CYVIVEX.CUI
 
         public InterfaceAdministration InterfaceAdministration { get; private set; }
 
-        private static object m_cache = new object();
+        private static object m_instancesLock = new object();
         private static List<InterfaceAdminWrapper> m_instances = null;
 
         /// <summary>
@@ -37,7 +37,7 @@ namespace CYVIVEX.CUI
         /// </summary>
         public static void Terminate(CYVIVEXEnvironment environment)
         {
-            lock (m_cache)
+            lock (m_instancesLock)
             {
                 if (m_instances != null)
                 {
@@ -71,7 +71,7 @@ namespace CYVIVEX.CUI
             {
                 throw new ArgumentNullException("environment");
             }
-            lock (m_cache)
+            lock (m_instancesLock)
             {
                 if (m_instances == null)
                 {

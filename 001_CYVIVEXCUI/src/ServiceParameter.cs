@@ -14,7 +14,7 @@ namespace CYVIVEX.CUI
         /// Holds an explicit REST interface admin. While it is unset, the getter falls back to
         /// InterfaceAdmin.
         /// </summary>
-        private Guid? m_restAP;
+        private Guid? m_restAPIInterfaceAdmin;
 
         [DataMember]
         public Guid? RegistrationInterfaceAdmin { get; set; }
@@ -24,11 +24,11 @@ namespace CYVIVEX.CUI
         {
             get
             {
-                return m_restAP ?? InterfaceAdmin;
+                return m_restAPIInterfaceAdmin ?? InterfaceAdmin;
             }
             set
             {
-                m_restAP = value;
+                m_restAPIInterfaceAdmin = value;
             }
         }
 

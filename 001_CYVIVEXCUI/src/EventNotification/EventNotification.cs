@@ -177,11 +177,11 @@ namespace CYVIVEX.CUI.EventNotification
             // Only a status that is present and differs from SuccessfullyProcessed blocks
             // deletion; a missing status property allows auto-deletion, and an undefined number
             // counts as Unknwon and blocks it.
-            int eventNOtificationStatus;
-            if (this.TryGetPropertyValue(ComosNames.NOTIFICATON_EVENT_STATUS, out eventNOtificationStatus))
+            int eventNotificationStatus;
+            if (this.TryGetPropertyValue(ComosNames.NOTIFICATON_EVENT_STATUS, out eventNotificationStatus))
             {
                 if (!EventNotificationStatus.SuccessfullyProcessed.Equals(
-                    this.ConvertToEventNotificationTypes(eventNOtificationStatus)))
+                    this.ConvertToEventNotificationStatus(eventNotificationStatus)))
                 {
                     return false;
                 }
@@ -190,7 +190,7 @@ namespace CYVIVEX.CUI.EventNotification
             return true;
         }
 
-        private EventNotificationStatus ConvertToEventNotificationTypes(int value)
+        private EventNotificationStatus ConvertToEventNotificationStatus(int value)
         {
             if (Enum.IsDefined(typeof(EventNotificationStatus), value))
             {

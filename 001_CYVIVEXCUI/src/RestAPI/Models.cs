@@ -144,11 +144,10 @@ namespace CYVIVEX.CUI.RestAPI
         [DataMember(Name = "Created")]
         private string CreatedSerialized { get; set; }
         /// <summary>
-        /// Runs after deserialization; the method name says deserializing but the attribute is
-        /// OnDeserialized.
+        /// Runs after deserialization.
         /// </summary>
         [OnDeserialized]
-        private void OnDeserializing(StreamingContext context)
+        private void OnDeserialized(StreamingContext context)
         {
             // Missing value gives DateTime.MinValue.
             if (CreatedSerialized == null)
