@@ -47,12 +47,12 @@ namespace CYVIVEX.CUI
    public CYVIVEXClassList<ComosRevisionProxy> Revisions()
    {
      CYVIVEXClassList<ComosRevisionProxy> result = new CYVIVEXClassList<ComosRevisionProxy>();
-     var ownerRefMp = GetRevisionMetaProxy();
-     if (ownerRefMp != null)
+     var revisionMetaProxy = GetRevisionMetaProxy();
+     if (revisionMetaProxy != null)
      {
        // Revisions are the revision proxies whose import owner reference points back to this
        // document.
-       result.AddRange(this.ReferencedByObjects(ownerRefMp, ComosNames.Owner + "_IMP_REF").OfType<ComosRevisionProxy>());
+       result.AddRange(this.ReferencedByObjects(revisionMetaProxy, ComosNames.Owner + "_IMP_REF").OfType<ComosRevisionProxy>());
      }
      return result;
    }

@@ -30,10 +30,10 @@ namespace CYVIVEX.CUI
         public static CYVIVEXClassList<ComosLogin> Logins(CYVIVEXEnvironment environment)
         {
             var res = new CYVIVEXClassList<ComosLogin>();
-            MetaClass Mlogin = SystemMetaClass(environment);
-            if (Mlogin != null)
+            MetaClass loginMetaClass = SystemMetaClass(environment);
+            if (loginMetaClass != null)
             {
-                res.AddRangeUnique(Mlogin.AllInstances().OfType<ComosLogin>());
+                res.AddRangeUnique(loginMetaClass.AllInstances().OfType<ComosLogin>());
             }
             return res;
         }

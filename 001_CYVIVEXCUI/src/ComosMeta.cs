@@ -95,9 +95,9 @@ namespace CYVIVEX.CUI
             if (!string.IsNullOrEmpty(CDevices))
             {
                 List<string> list = new List<string>();
-                foreach (var tmp in CDevices.Split(';'))
+                foreach (var cDevice in CDevices.Split(';'))
                 {
-                    list.Add(ComosNames.GetCDeviceUID(tmp));
+                    list.Add(ComosNames.GetCDeviceUID(cDevice));
                 }
                 return list.ToArray();
             }
@@ -117,10 +117,10 @@ namespace CYVIVEX.CUI
                 {
                     if (string.IsNullOrEmpty(val))
                     {
-                        var dt = this.DocumentTypeProxy;
-                        if (dt != null)
+                        var documentTypeProxy = this.DocumentTypeProxy;
+                        if (documentTypeProxy != null)
                         {
-                            return ComosNames.GetDocGroupUID(dt.ComosUID);
+                            return ComosNames.GetDocGroupUID(documentTypeProxy.ComosUID);
                         }
                     }
                     return val;

@@ -254,10 +254,10 @@ namespace CYVIVEX.CUI
             var owner = GetIntefaceValue<string>(type, ComosNames.Owner);
             if (type == ImportDirection.Export && string.IsNullOrEmpty(owner))
             {
-                var otmp = GetLinkedObject(ComosNames.Owner + "_EXP_REF") as ComosProxy;
-                if (otmp != null)
+                var ownerProxy = GetLinkedObject(ComosNames.Owner + "_EXP_REF") as ComosProxy;
+                if (ownerProxy != null)
                 {
-                    owner = otmp.ComosUID;
+                    owner = ownerProxy.ComosUID;
                 }
             }
             return owner;
@@ -353,11 +353,11 @@ namespace CYVIVEX.CUI
         [MethodCustomizing(virtualized: true)]
         protected virtual string GetExportCDevice()
         {
-            var mcom = this.MetaClass as ComosMetaProxy;
-            if (mcom != null)
+            var comosMetaProxy = this.MetaClass as ComosMetaProxy;
+            if (comosMetaProxy != null)
             {
-                var cDevices = mcom.SupportedCDevices();
-                if (mcom != null && cDevices != null && cDevices.Length > 0)
+                var cDevices = comosMetaProxy.SupportedCDevices();
+                if (comosMetaProxy != null && cDevices != null && cDevices.Length > 0)
                 {
                     return ComosNames.StandardizeComosUID(cDevices[0]);
                 }
@@ -371,10 +371,10 @@ namespace CYVIVEX.CUI
             {
                 if (Target != null)
                 {
-                    var dt = Target as IComosContent;
-                    if (dt != null)
+                    var comosContent = Target as IComosContent;
+                    if (comosContent != null)
                     {
-                        return dt;
+                        return comosContent;
                     }
                 }
                 return null;
@@ -399,13 +399,13 @@ namespace CYVIVEX.CUI
         /// </summary>
         public virtual ComosLogin EvaluateServiceLogin()
         {
-            var own = GetLinkedObject(ComosNames.Owner + "_EXP_REF") as ComosProxy ?? GetLinkedObject(ComosNames.Owner + "_IMP_REF") as ComosProxy;
-            while (own != null)
+            var owner = GetLinkedObject(ComosNames.Owner + "_EXP_REF") as ComosProxy ?? GetLinkedObject(ComosNames.Owner + "_IMP_REF") as ComosProxy;
+            while (owner != null)
             {
-                if (own.ServiceLogin != null)
-                    return own.ServiceLogin;
+                if (owner.ServiceLogin != null)
+                    return owner.ServiceLogin;
 
-                own = own.GetLinkedObject(ComosNames.Owner + "_EXP_REF") as ComosProxy ?? own.GetLinkedObject(ComosNames.Owner + "_IMP_REF") as ComosProxy;
+                owner = owner.GetLinkedObject(ComosNames.Owner + "_EXP_REF") as ComosProxy ?? owner.GetLinkedObject(ComosNames.Owner + "_IMP_REF") as ComosProxy;
             }
             return null;
         }

@@ -35,15 +35,14 @@ namespace CYVIVEX.CUI
         {
             if (proxy != null && proxy.ExportDeleted == false)
             {
-                // Despite the name, true means the hash equals the stored EXPORT_HASH, i.e.
-                // content unchanged; those items are filtered out.
-                bool hashChanged = proxy.CalculateExportTargetHashCode().Equals(proxy.EXPORT_HASH);
-                if (hashChanged)
+                // Items whose hash equals the stored EXPORT_HASH are unchanged and filtered out.
+                bool hashUnchanged = proxy.CalculateExportTargetHashCode().Equals(proxy.EXPORT_HASH);
+                if (hashUnchanged)
                 {
                     lock (lockObj) m_filteredOutItems.AddUnique(proxy);
                 }
                 // Return all proxies with changed hash codes
-                return !hashChanged;
+                return !hashUnchanged;
             }
             return false;
         }

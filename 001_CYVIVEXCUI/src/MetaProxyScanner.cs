@@ -90,15 +90,15 @@ namespace CYVIVEX.CUI
             // example, depths 1 and 3 give the depth 1 proxy, and on a tie the first one found is
             // kept. Returns null if no target is an ancestor.
             result = null;
-            int tmpDepth = int.MaxValue;
+            int minDepth = int.MaxValue;
             int depth = 0;
             foreach (MetaProxy mp in m_metaProxies.Values)
             {
                 if (mc.CalculateInheritanceDepth(mp.TargetType, ref depth))
                 {
-                    if (depth < tmpDepth)
+                    if (depth < minDepth)
                     {
-                        tmpDepth = depth;
+                        minDepth = depth;
                         result = mp;
                     }
                 }

@@ -76,13 +76,13 @@ namespace CYVIVEX.CUI
         private DateTime GetUpdateSinceTS()
         {
             DateTime stdMax = DateTime.Now.Subtract(new TimeSpan(0, MAX_UPDATEINTERVAL_MINUTES, 0));
-            InterfaceExecution prio = Execution.InfoTag as InterfaceExecution;
-            if (prio != null)
+            InterfaceExecution priorExecution = Execution.InfoTag as InterfaceExecution;
+            if (priorExecution != null)
             {
-                DateTime prioTS = GetPriorExcutionFinishTimeStemp(prio);
-                if (stdMax < prioTS)
+                DateTime priorFinishedTS = GetPriorExecutionFinishTimeStamp(priorExecution);
+                if (stdMax < priorFinishedTS)
                 {
-                    return prioTS; // we can start where the last update finished successfully --> delta read
+                    return priorFinishedTS; // we can start where the last update finished successfully --> delta read
                 }
             }
             return stdMax;
@@ -92,7 +92,7 @@ namespace CYVIVEX.CUI
         /// Follows the InfoTag chain back to the nearest successful execution; DateTime.MinValue
         /// when none exists, which makes the caller use the 24-hour limit.
         /// </summary>
-        private DateTime GetPriorExcutionFinishTimeStemp(InterfaceExecution priorExecution)
+        private DateTime GetPriorExecutionFinishTimeStamp(InterfaceExecution priorExecution)
         {
             InterfaceExecution ie = priorExecution;
             while (ie != null && !ie.Status.Equals(InterfaceExecutionStatus.SUCCESSFUL))
@@ -143,8 +143,8 @@ namespace CYVIVEX.CUI
         {
             // Last character of the owner's UID; an owner ending in "R" is not accepted as
             // revision parent.
-            String id = item.Owner.UID.Substring(item.Owner.UID.Length - 1);
-            if (item.UID != null && item.Class.Equals("R") && !id.Equals("R") && TryFindProxy(item.Owner.UID, out Proxy parentProxy) && parentProxy is ComosDocumentProxy)
+            String ownerUidLastChar = item.Owner.UID.Substring(item.Owner.UID.Length - 1);
+            if (item.UID != null && item.Class.Equals("R") && !ownerUidLastChar.Equals("R") && TryFindProxy(item.Owner.UID, out Proxy parentProxy) && parentProxy is ComosDocumentProxy)
             {
                 MetaProxy revisionMeta = ((ComosDocumentProxy)parentProxy).GetRevisionMetaProxy();
                 if (revisionMeta != null)

@@ -109,7 +109,7 @@ namespace CYVIVEX.CUI
            bool allSucceeded = false;
            string comosUid = null;
            string nestedName = null;
-           string templateID = null;
+           string cDeviceUid = null;
            // The element name must contain a standalone token of exactly 10 upper-case letters or
            // digits to count as a nested name.
            Regex nestedNameRegex = new Regex(@"\b[A-Z0-9]{10}\b");
@@ -143,7 +143,7 @@ namespace CYVIVEX.CUI
                }
                if (node.Attributes["comosCDUid"] != null)
                {
-                 templateID = node.Attributes["comosCDUid"].Value;
+                 cDeviceUid = node.Attributes["comosCDUid"].Value;
                }
                if (node.Attributes["metaGuid"] != null)
                {
@@ -157,7 +157,7 @@ namespace CYVIVEX.CUI
                  if (currentSuccess)
                  {
                    ComosProxy proxy;
-                   if (processor.Execute(comosUid, nestedName, templateID, out proxy))
+                   if (processor.Execute(comosUid, nestedName, cDeviceUid, out proxy))
                    {
                      // Only proxies that are not yet saved are reported in the result as imported.
                      if(!proxy.IsSaved())

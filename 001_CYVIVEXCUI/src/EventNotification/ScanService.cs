@@ -441,13 +441,13 @@ namespace CYVIVEX.CUI.EventNotification
                 // administration then triggers one JIT batch read or one schedule, not one per
                 // notification.
                 Dictionary<InterfaceAdminWrapper, CYVIVEXClassList<Proxy>> proxiesByAdmin = new Dictionary<InterfaceAdminWrapper, CYVIVEXClassList<Proxy>>();
-                foreach (GroupedEventNotifications noti in groupedEventNotifications)
+                foreach (GroupedEventNotifications groupedNotification in groupedEventNotifications)
                 {
                     // Each group is sent through the processors as a request with exactly one
                     // body.
-                    NotificationRequest request = new NotificationRequest() { DbKey = noti.DbKey };
-                    request.Body = new NotificationBody[] { noti.Body };
-                    if (request != null && !string.IsNullOrEmpty(noti.DbKey))
+                    NotificationRequest request = new NotificationRequest() { DbKey = groupedNotification.DbKey };
+                    request.Body = new NotificationBody[] { groupedNotification.Body };
+                    if (request != null && !string.IsNullOrEmpty(groupedNotification.DbKey))
                     {
                         // Stays NoProcessorFound when preprocessing finds no login, template or
                         // interface administration.
@@ -482,7 +482,7 @@ namespace CYVIVEX.CUI.EventNotification
                                 }
                             }
                         }
-                        foreach (EventNotification notification in noti.Notifications)
+                        foreach (EventNotification notification in groupedNotification.Notifications)
                         {
                             // Folds this pass's result into the stored status. For example, stored
                             // SuccessfullyProcessed combined with NoProcessorFound gives
