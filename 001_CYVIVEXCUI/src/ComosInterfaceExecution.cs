@@ -14,7 +14,7 @@ namespace CYVIVEX.CUI
     {
       if (environment != null)
       {
-        return (MetaClass)environment.CYVIVEXDataFactory().MetaClass(GuidUtility.COMOS_INTERFACE_ADMIN);
+        return environment.CYVIVEXDataFactory().MetaClass(GuidUtility.COMOS_INTERFACE_ADMIN);
       }
       return null;
     }

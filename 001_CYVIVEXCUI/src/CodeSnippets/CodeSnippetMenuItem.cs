@@ -40,7 +40,7 @@ namespace CYVIVEX.CUI.CodeSnippets
 			Key = key;
 			// Every item starts with the code-file icon and magenta transparency; callers override
 			// Image in the object initializer.
-			Image = Image = Resources.VSProject_CSCodefile;
+			Image = Resources.VSProject_CSCodefile;
 			ImageTransparentColor = Color.Magenta;
 		}
 

@@ -23,12 +23,10 @@ namespace CYVIVEX.CUI.Processors
         /// </summary>
         protected override BulkDeviceResponse[] ReadDevices()
         {
-            BulkDeviceResponse[] result = APIHandler.BulkReadDocuments(
+            return APIHandler.BulkReadDocuments(
                     DatabaseID, Project, Overlay,
                     Proxies.Keys.ToArray(),
                     InterfaceInformation.NestedNames);
-
-            return result;
         }
 
         /// <summary>

@@ -30,9 +30,7 @@ namespace CYVIVEX.CUI.Processors
         {
             // The keys of the proxy dictionary are passed as the UIDs to read, so only objects
             // already held as proxies are requested in one bulk call.
-            var responses = this.APIHandler.BulkReadReferenceDocuments(this.DatabaseID, this.Project, this.Overlay, this.Proxies.Keys.ToArray());
-
-            return responses;
+            return this.APIHandler.BulkReadReferenceDocuments(this.DatabaseID, this.Project, this.Overlay, this.Proxies.Keys.ToArray());
         }
 
         /// <summary>

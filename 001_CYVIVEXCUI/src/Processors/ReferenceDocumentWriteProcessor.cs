@@ -48,10 +48,8 @@ namespace CYVIVEX.CUI.Processors
 
         protected override BulkDeviceResponse[] FetchCorrespondingComosValue(List<string> uids, List<string> nestedNames)
         {
-            var deviceResponses = this.APIHandler.BulkReadReferenceDocuments(this.DatabaseID, this.Project, this.Overlay,
+            return this.APIHandler.BulkReadReferenceDocuments(this.DatabaseID, this.Project, this.Overlay,
                 uids.ToArray());
-
-            return deviceResponses;
         }
 
         protected override void ProcessDeviceResponse(Dictionary<string, ProxyUpdateInfo> infos, BulkDeviceResponse[] bulkDeviceResponses)

@@ -536,8 +536,7 @@ namespace CYVIVEX.CUI.RestAPI
 
         public StandardValueResponse[] StandardValues(string dbID, string fullProjectUID, string overlayID, string standardTableUID, string sessionId)
         {
-            CyvivexWebRequest.ServiceMethodParameter parameter = new CyvivexWebRequest.ServiceMethodParameter();
-            parameter = this.CreateServiceMethodForStandardValues(dbID, fullProjectUID, standardTableUID, sessionId);
+            CyvivexWebRequest.ServiceMethodParameter parameter = this.CreateServiceMethodForStandardValues(dbID, fullProjectUID, standardTableUID, sessionId);
 
             if (this.request.Get(parameter, out string content, out _) &&
                 content.TryDeSerialize<StandardValueResponse[]>(out StandardValueResponse[] response))

@@ -34,7 +34,7 @@ namespace CYVIVEX.CUI.SystemDefinitions
         public static CYVIVEXClassList<MetaProperty> DefineSystemMetaProperties(CYVIVEXEnvironment environment)
         {
             CYVIVEXClassList<MetaProperty> result = new CYVIVEXClassList<MetaProperty>();
-            SystemDesignMetaProperty systemDesignMetaProperty = SystemDesignMetaProperty.CreateSystemDesignMetaProperty(environment, PropertyTypes.hlkStringProp, CUIMetaProperties440.PROPERTY_NAME_DOC_TYPE, new Guid?(CUIMetaProperties440.PROPERTY_UID_DOC_TYPE));
+            SystemDesignMetaProperty systemDesignMetaProperty = SystemDesignMetaProperty.CreateSystemDesignMetaProperty(environment, PropertyTypes.hlkStringProp, CUIMetaProperties440.PROPERTY_NAME_DOC_TYPE, CUIMetaProperties440.PROPERTY_UID_DOC_TYPE);
             systemDesignMetaProperty.Namespace = "Comos.Interface";
             systemDesignMetaProperty.Description = "Document Type";
             systemDesignMetaProperty.SetStringLen(25);
@@ -42,12 +42,12 @@ namespace CYVIVEX.CUI.SystemDefinitions
             // uses the same reference, so both resolve against the same target.
             systemDesignMetaProperty.SetMetaReferenceID(GuidUtility.REF_DOC_TYPE);
             result.Add(systemDesignMetaProperty);
-            SystemDesignMetaProperty systemDesignMetaProperty2 = SystemDesignMetaProperty.CreateSystemDesignMetaProperty(environment, PropertyTypes.hlkStringProp, CUIMetaProperties440.PROPERTY_NAME_FILE_ENDING, new Guid?(CUIMetaProperties440.PROPERTY_UID_FILE_ENDING));
+            SystemDesignMetaProperty systemDesignMetaProperty2 = SystemDesignMetaProperty.CreateSystemDesignMetaProperty(environment, PropertyTypes.hlkStringProp, CUIMetaProperties440.PROPERTY_NAME_FILE_ENDING, CUIMetaProperties440.PROPERTY_UID_FILE_ENDING);
             systemDesignMetaProperty2.Namespace = "Comos.Interface";
             systemDesignMetaProperty2.Description = "File Ending";
             systemDesignMetaProperty2.SetStringLen(25);
             result.Add(systemDesignMetaProperty2);
-            SystemDesignMetaProperty systemDesignMetaProperty3 = SystemDesignMetaProperty.CreateSystemDesignMetaProperty(environment, PropertyTypes.hlkIntegerProp, CUIMetaProperties440.PROPERTY_NAME_IMPORT_TYPE, new Guid?(CUIMetaProperties440.PROPERTY_UID_IMPORT_TYPE));
+            SystemDesignMetaProperty systemDesignMetaProperty3 = SystemDesignMetaProperty.CreateSystemDesignMetaProperty(environment, PropertyTypes.hlkIntegerProp, CUIMetaProperties440.PROPERTY_NAME_IMPORT_TYPE, CUIMetaProperties440.PROPERTY_UID_IMPORT_TYPE);
             systemDesignMetaProperty3.Namespace = "Comos.Interface";
             systemDesignMetaProperty3.Description = "Import Type";
             // An integer property restricted to the values of the import-type selective list, so
@@ -68,14 +68,14 @@ namespace CYVIVEX.CUI.SystemDefinitions
             // GuidUtility array must hold at least two entries, or this throws
             // IndexOutOfRangeException.
             SystemDesignMetaProxyProperty systemDesignMetaProxyProperty = new SystemDesignMetaProxyProperty(environment, GuidUtility.MPP_COMOS_FILE_ENDING, CUIMetaProperties440.PROPERTY_NAME_FILE_ENDING, "Comos.Interface", PropertyTypes.hlkStringProp, GuidUtility.MPP_COMOS_FILE_ENDING_VIRTUAL_PROPERTIES[0], GuidUtility.MPP_COMOS_FILE_ENDING_VIRTUAL_PROPERTIES[1]);
-            systemDesignMetaProxyProperty.SetMetaClassId(new Guid?(GuidUtility.COMOS_METAPROXY_PROPERTY_UID));
+            systemDesignMetaProxyProperty.SetMetaClassId(GuidUtility.COMOS_METAPROXY_PROPERTY_UID);
             systemDesignMetaProxyProperty.MetaAttribute = environment.GetSystemMetaClass(SystemObjects.META_PROXY_PROPERTY);
             systemDesignMetaProxyProperty.SetStringLen(25);
             result.Add(systemDesignMetaProxyProperty);
             // The document-type proxy reads four virtual-property ids. The array needs at least
             // four entries.
             SystemDesignMetaProxyProperty systemDesignMetaProxyProperty2 = new SystemDesignMetaProxyProperty(environment, GuidUtility.MPP_COMOS_DOCUMENT_TYPE, CUIMetaProperties440.PROPERTY_NAME_DOC_TYPE, "Comos.Interface", PropertyTypes.hlkStringProp, GuidUtility.MPP_COMOS_DOCUMENT_TYPE_VIRTUAL_PROPERTIES[0], GuidUtility.MPP_COMOS_DOCUMENT_TYPE_VIRTUAL_PROPERTIES[1], GuidUtility.MPP_COMOS_DOCUMENT_TYPE_VIRTUAL_PROPERTIES[2], GuidUtility.MPP_COMOS_DOCUMENT_TYPE_VIRTUAL_PROPERTIES[3]);
-            systemDesignMetaProxyProperty2.SetMetaClassId(new Guid?(GuidUtility.COMOS_METAPROXY_PROPERTY_UID));
+            systemDesignMetaProxyProperty2.SetMetaClassId(GuidUtility.COMOS_METAPROXY_PROPERTY_UID);
             systemDesignMetaProxyProperty2.MetaAttribute = environment.GetSystemMetaClass(SystemObjects.META_PROXY_PROPERTY);
             systemDesignMetaProxyProperty2.SetMetaReferenceID(GuidUtility.REF_DOC_TYPE);
             // This proxy is indexed in parallel and the file-ending proxy is not.

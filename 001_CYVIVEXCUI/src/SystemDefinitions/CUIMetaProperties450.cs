@@ -42,7 +42,7 @@ namespace CYVIVEX.CUI.SystemDefinitions
         public static CYVIVEXClassList<MetaProperty> DefineSystemMetaProperties(CYVIVEXEnvironment environment)
         {
             CYVIVEXClassList<MetaProperty> result = new CYVIVEXClassList<MetaProperty>();
-            SystemDesignMetaProperty systemDesignMetaProperty = SystemDesignMetaProperty.CreateSystemDesignMetaProperty(environment, PropertyTypes.hlkStringProp, CUIMetaProperties450.PROPERTY_NAME_COMOS_ORG_DOCUMENT, new Guid?(CUIMetaProperties450.PROPERTY_UID_COMOS_ORG_DOCUMENT));
+            SystemDesignMetaProperty systemDesignMetaProperty = SystemDesignMetaProperty.CreateSystemDesignMetaProperty(environment, PropertyTypes.hlkStringProp, CUIMetaProperties450.PROPERTY_NAME_COMOS_ORG_DOCUMENT, CUIMetaProperties450.PROPERTY_UID_COMOS_ORG_DOCUMENT);
             systemDesignMetaProperty.Namespace = "Comos.Interface";
             systemDesignMetaProperty.Description = "Comos Original Document";
             systemDesignMetaProperty.SetStringLen(25);
@@ -51,18 +51,18 @@ namespace CYVIVEX.CUI.SystemDefinitions
             systemDesignMetaProperty.SetMetaReferenceID(GuidUtility.COMOS_ORG_DOC_REFERENCE);
             // Both description properties are created read-only and hold up to 2000 characters,
             // while the other strings here are limited to 25.
-            SystemDesignMetaProperty systemDesignMetaProperty2 = SystemDesignMetaProperty.CreateSystemDesignMetaProperty(environment, PropertyTypes.hlkStringProp, CUIMetaProperties450.PROPERTY_NAME_COMOS_ORG_DOCUMENT_DESC_2, new Guid?(CUIMetaProperties450.PROPERTY_UID_COMOS_ORG_DOCUMENT_DESC_2), readOnly: true);
+            SystemDesignMetaProperty systemDesignMetaProperty2 = SystemDesignMetaProperty.CreateSystemDesignMetaProperty(environment, PropertyTypes.hlkStringProp, CUIMetaProperties450.PROPERTY_NAME_COMOS_ORG_DOCUMENT_DESC_2, CUIMetaProperties450.PROPERTY_UID_COMOS_ORG_DOCUMENT_DESC_2, readOnly: true);
             systemDesignMetaProperty2.Namespace = "Comos.Interface";
             systemDesignMetaProperty2.Description = "Comos Description 2";
             systemDesignMetaProperty2.SetStringLen(2000);
-            SystemDesignMetaProperty systemDesignMetaProperty3 = SystemDesignMetaProperty.CreateSystemDesignMetaProperty(environment, PropertyTypes.hlkStringProp, CUIMetaProperties450.PROPERTY_NAME_COMOS_ORG_DOCUMENT_DESC_3, new Guid?(CUIMetaProperties450.PROPERTY_UID_COMOS_ORG_DOCUMENT_DESC_3), readOnly: true);
+            SystemDesignMetaProperty systemDesignMetaProperty3 = SystemDesignMetaProperty.CreateSystemDesignMetaProperty(environment, PropertyTypes.hlkStringProp, CUIMetaProperties450.PROPERTY_NAME_COMOS_ORG_DOCUMENT_DESC_3, CUIMetaProperties450.PROPERTY_UID_COMOS_ORG_DOCUMENT_DESC_3, readOnly: true);
             systemDesignMetaProperty3.Namespace = "Comos.Interface";
             systemDesignMetaProperty3.Description = "Comos Description 3";
             systemDesignMetaProperty3.SetStringLen(2000);
-            SystemDesignMetaProperty systemDesignMetaProperty4 = SystemDesignMetaProperty.CreateSystemDesignMetaProperty(environment, PropertyTypes.hlkBoolProp, CUIMetaProperties450.PROPERTY_NAME_SYNC_DOCOBJS, new Guid?(GuidUtility.SYNC_DOCOBJS));
+            SystemDesignMetaProperty systemDesignMetaProperty4 = SystemDesignMetaProperty.CreateSystemDesignMetaProperty(environment, PropertyTypes.hlkBoolProp, CUIMetaProperties450.PROPERTY_NAME_SYNC_DOCOBJS, GuidUtility.SYNC_DOCOBJS);
             systemDesignMetaProperty4.Namespace = "Comos.Interface";
             systemDesignMetaProperty4.Description = "Sync DocObjs";
-            SystemDesignMetaProperty systemDesignMetaProperty5 = SystemDesignMetaProperty.CreateSystemDesignMetaProperty(environment, PropertyTypes.hlkBoolProp, CUIMetaProperties450.PROPERTY_NAME_PRE_AUTH, new Guid?(CUIMetaProperties450.PROPERTY_UID_PRE_AUTH));
+            SystemDesignMetaProperty systemDesignMetaProperty5 = SystemDesignMetaProperty.CreateSystemDesignMetaProperty(environment, PropertyTypes.hlkBoolProp, CUIMetaProperties450.PROPERTY_NAME_PRE_AUTH, CUIMetaProperties450.PROPERTY_UID_PRE_AUTH);
             systemDesignMetaProperty5.Namespace = "Comos.Interface";
             systemDesignMetaProperty5.Description = "Pre Authenticate on Rest API Web Request";
             result.Add(systemDesignMetaProperty);
@@ -84,7 +84,7 @@ namespace CYVIVEX.CUI.SystemDefinitions
             // The proxy id here is GuidUtility.COMOS_ORG_DOC, not PROPERTY_UID_COMOS_ORG_DOCUMENT.
             // It reads four entries from MPP_COMOS_ORG_DOCUMENT.
             SystemDesignMetaProxyProperty systemDesignMetaProxyProperty = new SystemDesignMetaProxyProperty(environment, GuidUtility.COMOS_ORG_DOC, CUIMetaProperties450.PROPERTY_NAME_COMOS_ORG_DOCUMENT, "Comos.Interface", PropertyTypes.hlkStringProp, GuidUtility.MPP_COMOS_ORG_DOCUMENT[0], GuidUtility.MPP_COMOS_ORG_DOCUMENT[1], GuidUtility.MPP_COMOS_ORG_DOCUMENT[2], GuidUtility.MPP_COMOS_ORG_DOCUMENT[3]);
-            systemDesignMetaProxyProperty.SetMetaClassId(new Guid?(GuidUtility.COMOS_METAPROXY_PROPERTY_UID));
+            systemDesignMetaProxyProperty.SetMetaClassId(GuidUtility.COMOS_METAPROXY_PROPERTY_UID);
             systemDesignMetaProxyProperty.MetaAttribute = environment.GetSystemMetaClass(SystemObjects.META_PROXY_PROPERTY);
             systemDesignMetaProxyProperty.SetMetaReferenceID(GuidUtility.COMOS_ORG_DOC_REFERENCE);
             systemDesignMetaProxyProperty.IndexType = PropertyIndexTypes.indexParallel;
@@ -93,13 +93,13 @@ namespace CYVIVEX.CUI.SystemDefinitions
             // The description proxies are multilingual and hold 2000 characters, the same length
             // as the read-only plain properties with these names.
             SystemDesignMetaProxyProperty systemDesignMetaProxyProperty2 = new SystemDesignMetaProxyProperty(environment, GuidUtility.MPP_COMOS_DOCUMENT_DESC_2, CUIMetaProperties450.PROPERTY_NAME_COMOS_ORG_DOCUMENT_DESC_2, "Comos.Interface", PropertyTypes.hlkStringProp, GuidUtility.MPP_COMOS_DOCUMENT_DESC_2_VIRTUAL_PROPERTIES[0], GuidUtility.MPP_COMOS_DOCUMENT_DESC_2_VIRTUAL_PROPERTIES[1]);
-            systemDesignMetaProxyProperty2.SetMetaClassId(new Guid?(GuidUtility.COMOS_METAPROXY_PROPERTY_UID));
+            systemDesignMetaProxyProperty2.SetMetaClassId(GuidUtility.COMOS_METAPROXY_PROPERTY_UID);
             systemDesignMetaProxyProperty2.MetaAttribute = environment.GetSystemMetaClass(SystemObjects.META_PROXY_PROPERTY);
             systemDesignMetaProxyProperty2.SetMultiLanguage(multilingual: true);
             systemDesignMetaProxyProperty2.SetStringLen(2000);
             result.Add(systemDesignMetaProxyProperty2);
             SystemDesignMetaProxyProperty systemDesignMetaProxyProperty3 = new SystemDesignMetaProxyProperty(environment, GuidUtility.MPP_COMOS_DOCUMENT_DESC_3, CUIMetaProperties450.PROPERTY_NAME_COMOS_ORG_DOCUMENT_DESC_3, "Comos.Interface", PropertyTypes.hlkStringProp, GuidUtility.MPP_COMOS_DOCUMENT_DESC_3_VIRTUAL_PROPERTIES[0], GuidUtility.MPP_COMOS_DOCUMENT_DESC_3_VIRTUAL_PROPERTIES[1]);
-            systemDesignMetaProxyProperty3.SetMetaClassId(new Guid?(GuidUtility.COMOS_METAPROXY_PROPERTY_UID));
+            systemDesignMetaProxyProperty3.SetMetaClassId(GuidUtility.COMOS_METAPROXY_PROPERTY_UID);
             systemDesignMetaProxyProperty3.MetaAttribute = environment.GetSystemMetaClass(SystemObjects.META_PROXY_PROPERTY);
             systemDesignMetaProxyProperty3.SetMultiLanguage(multilingual: true);
             systemDesignMetaProxyProperty3.SetStringLen(2000);
@@ -108,14 +108,14 @@ namespace CYVIVEX.CUI.SystemDefinitions
             // array, and both point to REF_COMOS_DEVICE_PROXY with parallel indexing. Each array
             // must hold at least four entries.
             SystemDesignMetaProxyProperty systemDesignMetaProxyProperty4 = new SystemDesignMetaProxyProperty(environment, GuidUtility.MPP_COMOS_DOCOBJS_REFERENCE, CUIMetaProperties450.PROPERTY_NAME_COMOS_REFERENCE, "Comos.Interface", PropertyTypes.hlkStringProp, GuidUtility.MPP_COMOS_DOCOBJS_REFERNCES_1[0], GuidUtility.MPP_COMOS_DOCOBJS_REFERNCES_1[1], GuidUtility.MPP_COMOS_DOCOBJS_REFERNCES_1[2], GuidUtility.MPP_COMOS_DOCOBJS_REFERNCES_1[3]);
-            systemDesignMetaProxyProperty4.SetMetaClassId(new Guid?(GuidUtility.COMOS_METAPROXY_PROPERTY_UID));
+            systemDesignMetaProxyProperty4.SetMetaClassId(GuidUtility.COMOS_METAPROXY_PROPERTY_UID);
             systemDesignMetaProxyProperty4.MetaAttribute = environment.GetSystemMetaClass(SystemObjects.META_PROXY_PROPERTY);
             systemDesignMetaProxyProperty4.SetStringLen(25);
             systemDesignMetaProxyProperty4.SetMetaReferenceID(GuidUtility.REF_COMOS_DEVICE_PROXY);
             systemDesignMetaProxyProperty4.IndexType = PropertyIndexTypes.indexParallel;
             result.Add(systemDesignMetaProxyProperty4);
             SystemDesignMetaProxyProperty systemDesignMetaProxyProperty5 = new SystemDesignMetaProxyProperty(environment, GuidUtility.MPP_COMOS_DOCOBJS_REFERENCE_2, CUIMetaProperties450.PROPERTY_NAME_COMOS_REFERENCE_2, "Comos.Interface", PropertyTypes.hlkStringProp, GuidUtility.MPP_COMOS_DOCOBJS_REFERNCES_2[0], GuidUtility.MPP_COMOS_DOCOBJS_REFERNCES_2[1], GuidUtility.MPP_COMOS_DOCOBJS_REFERNCES_2[2], GuidUtility.MPP_COMOS_DOCOBJS_REFERNCES_2[3]);
-            systemDesignMetaProxyProperty5.SetMetaClassId(new Guid?(GuidUtility.COMOS_METAPROXY_PROPERTY_UID));
+            systemDesignMetaProxyProperty5.SetMetaClassId(GuidUtility.COMOS_METAPROXY_PROPERTY_UID);
             systemDesignMetaProxyProperty5.MetaAttribute = environment.GetSystemMetaClass(SystemObjects.META_PROXY_PROPERTY);
             systemDesignMetaProxyProperty5.SetStringLen(25);
             systemDesignMetaProxyProperty5.SetMetaReferenceID(GuidUtility.REF_COMOS_DEVICE_PROXY);

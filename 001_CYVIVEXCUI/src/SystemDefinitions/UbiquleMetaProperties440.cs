@@ -34,12 +34,12 @@ namespace CYVIVEX.CUI.SystemDefinitions
         public static CYVIVEXClassList<MetaProperty> DefineSystemMetaProperties(CYVIVEXEnvironment environment)
         {
             CYVIVEXClassList<MetaProperty> result = new CYVIVEXClassList<MetaProperty>();
-            SystemDesignMetaProperty systemDesignMetaProperty = SystemDesignMetaProperty.CreateSystemDesignMetaProperty(environment, PropertyTypes.hlkStringProp, UbiquleMetaProperties440.PROPERTY_NAME_COMOS_UID, new Guid?(UbiquleMetaProperties440.PROPERTY_UID_COMOS_UID));
+            SystemDesignMetaProperty systemDesignMetaProperty = SystemDesignMetaProperty.CreateSystemDesignMetaProperty(environment, PropertyTypes.hlkStringProp, UbiquleMetaProperties440.PROPERTY_NAME_COMOS_UID, UbiquleMetaProperties440.PROPERTY_UID_COMOS_UID);
             systemDesignMetaProperty.Namespace = "Comos.Interface";
             systemDesignMetaProperty.Description = "Comos SystemUID";
             systemDesignMetaProperty.SetStringLen(25);
             result.Add(systemDesignMetaProperty);
-            SystemDesignMetaProperty systemDesignMetaProperty2 = SystemDesignMetaProperty.CreateSystemDesignMetaProperty(environment, PropertyTypes.hlkStringProp, UbiquleMetaProperties440.PROPERTY_NAME_COMOS_LABEL, new Guid?(UbiquleMetaProperties440.PROPERTY_UID_COMOS_LABEL));
+            SystemDesignMetaProperty systemDesignMetaProperty2 = SystemDesignMetaProperty.CreateSystemDesignMetaProperty(environment, PropertyTypes.hlkStringProp, UbiquleMetaProperties440.PROPERTY_NAME_COMOS_LABEL, UbiquleMetaProperties440.PROPERTY_UID_COMOS_LABEL);
             systemDesignMetaProperty2.Namespace = "Comos.Interface";
             systemDesignMetaProperty2.Description = "Comos Label";
             // The label allows 255 characters, while the identifier and owner allow 25.
@@ -47,14 +47,14 @@ namespace CYVIVEX.CUI.SystemDefinitions
             result.Add(systemDesignMetaProperty2);
             // The owner name is a literal, not the constant. Both owner entries are external
             // proxies that share the name "COMOS_OWNER", so only their Guids tell them apart.
-            SystemDesignMetaProperty systemDesignMetaProperty3 = SystemDesignMetaProperty.CreateSystemDesignMetaProperty(environment, PropertyTypes.hlkExtPropertyProxy, "COMOS_OWNER", new Guid?(UbiquleMetaProperties440.PROPERTY_UID_COMOS_OWNER));
+            SystemDesignMetaProperty systemDesignMetaProperty3 = SystemDesignMetaProperty.CreateSystemDesignMetaProperty(environment, PropertyTypes.hlkExtPropertyProxy, "COMOS_OWNER", UbiquleMetaProperties440.PROPERTY_UID_COMOS_OWNER);
             systemDesignMetaProperty3.Namespace = "Comos.Interface";
             systemDesignMetaProperty3.Description = "Comos Owner";
             systemDesignMetaProperty3.SetStringLen(25);
             result.Add(systemDesignMetaProperty3);
             // This second owner definition sets a reference id and no string length, while the
             // first sets a length and no reference.
-            SystemDesignMetaProperty systemDesignMetaProperty4 = SystemDesignMetaProperty.CreateSystemDesignMetaProperty(environment, PropertyTypes.hlkExtPropertyProxy, "COMOS_OWNER", new Guid?(UbiquleMetaProperties440.PROPERTY_UID_COMOS_OWNER_WITH_REF));
+            SystemDesignMetaProperty systemDesignMetaProperty4 = SystemDesignMetaProperty.CreateSystemDesignMetaProperty(environment, PropertyTypes.hlkExtPropertyProxy, "COMOS_OWNER", UbiquleMetaProperties440.PROPERTY_UID_COMOS_OWNER_WITH_REF);
             systemDesignMetaProperty4.Namespace = "Comos.Interface";
             systemDesignMetaProperty4.Description = "Comos Owner";
             systemDesignMetaProperty4.SetMetaReferenceID(GuidUtility.REF_UBIQULE_COMOS_OWNER);
