@@ -51,7 +51,7 @@ namespace CYVIVEX.CUI.EventNotification
 
 
         private int m_maxScanSize = MAX_SCAN_SIZE;
-        private int m_delayInSeconds = 0;
+        private int m_delayInSeconds = SCAN_DELAY_SECONDS;
         private int m_maxProxies = MAX_PROCESSED_PROXIES;
         private int m_processedProxies = 0;
         private int m_maxNotifications = MAX_PROCESSED_NOTIFICATIONS;

@@ -134,8 +134,8 @@ namespace CYVIVEX.CUI.Processors
 										// yield three entries.
 										if (property.IsMinMaxProperty())
 										{
-											detailInfo2 = CreateUpdateInfoInstance<int>(proxy, property.Name, 0);
-											detailInfo3 = CreateUpdateInfoInstance<int>(proxy, property.Name, 1);
+											detailInfo2 = CreateUpdateInfoInstance<int>(proxy, property.Name, MIN_VALUE_INDEX);
+											detailInfo3 = CreateUpdateInfoInstance<int>(proxy, property.Name, MAX_VALUE_INDEX);
 										}
 										break;
 
@@ -143,8 +143,8 @@ namespace CYVIVEX.CUI.Processors
 										detailInfo = CreateUpdateInfoInstance<double>(proxy, property.Name);
 										if (property.IsMinMaxProperty())
 										{
-											detailInfo2 = CreateUpdateInfoInstance<double>(proxy, property.Name, 0);
-											detailInfo3 = CreateUpdateInfoInstance<double>(proxy, property.Name, 1);
+											detailInfo2 = CreateUpdateInfoInstance<double>(proxy, property.Name, MIN_VALUE_INDEX);
+											detailInfo3 = CreateUpdateInfoInstance<double>(proxy, property.Name, MAX_VALUE_INDEX);
 										}
 										break;
 

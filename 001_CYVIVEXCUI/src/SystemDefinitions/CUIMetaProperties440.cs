@@ -37,7 +37,7 @@ namespace CYVIVEX.CUI.SystemDefinitions
             SystemDesignMetaProperty systemDesignMetaProperty = SystemDesignMetaProperty.CreateSystemDesignMetaProperty(environment, PropertyTypes.hlkStringProp, CUIMetaProperties440.PROPERTY_NAME_DOC_TYPE, CUIMetaProperties440.PROPERTY_UID_DOC_TYPE);
             systemDesignMetaProperty.Namespace = "Comos.Interface";
             systemDesignMetaProperty.Description = "Document Type";
-            systemDesignMetaProperty.SetStringLen(25);
+            systemDesignMetaProperty.SetStringLen(CUIMetaProperties.STR_LEN_SHORT);
             // Links document type to the REF_DOC_TYPE reference. The document-type proxy below
             // uses the same reference, so both resolve against the same target.
             systemDesignMetaProperty.SetMetaReferenceID(GuidUtility.REF_DOC_TYPE);
@@ -45,7 +45,7 @@ namespace CYVIVEX.CUI.SystemDefinitions
             SystemDesignMetaProperty systemDesignMetaProperty2 = SystemDesignMetaProperty.CreateSystemDesignMetaProperty(environment, PropertyTypes.hlkStringProp, CUIMetaProperties440.PROPERTY_NAME_FILE_ENDING, CUIMetaProperties440.PROPERTY_UID_FILE_ENDING);
             systemDesignMetaProperty2.Namespace = "Comos.Interface";
             systemDesignMetaProperty2.Description = "File Ending";
-            systemDesignMetaProperty2.SetStringLen(25);
+            systemDesignMetaProperty2.SetStringLen(CUIMetaProperties.STR_LEN_SHORT);
             result.Add(systemDesignMetaProperty2);
             SystemDesignMetaProperty systemDesignMetaProperty3 = SystemDesignMetaProperty.CreateSystemDesignMetaProperty(environment, PropertyTypes.hlkIntegerProp, CUIMetaProperties440.PROPERTY_NAME_IMPORT_TYPE, CUIMetaProperties440.PROPERTY_UID_IMPORT_TYPE);
             systemDesignMetaProperty3.Namespace = "Comos.Interface";
@@ -70,7 +70,7 @@ namespace CYVIVEX.CUI.SystemDefinitions
             SystemDesignMetaProxyProperty systemDesignMetaProxyProperty = new SystemDesignMetaProxyProperty(environment, GuidUtility.MPP_COMOS_FILE_ENDING, CUIMetaProperties440.PROPERTY_NAME_FILE_ENDING, "Comos.Interface", PropertyTypes.hlkStringProp, GuidUtility.MPP_COMOS_FILE_ENDING_VIRTUAL_PROPERTIES[0], GuidUtility.MPP_COMOS_FILE_ENDING_VIRTUAL_PROPERTIES[1]);
             systemDesignMetaProxyProperty.SetMetaClassId(GuidUtility.COMOS_METAPROXY_PROPERTY_UID);
             systemDesignMetaProxyProperty.MetaAttribute = environment.GetSystemMetaClass(SystemObjects.META_PROXY_PROPERTY);
-            systemDesignMetaProxyProperty.SetStringLen(25);
+            systemDesignMetaProxyProperty.SetStringLen(CUIMetaProperties.STR_LEN_SHORT);
             result.Add(systemDesignMetaProxyProperty);
             // The document-type proxy reads four virtual-property ids. The array needs at least
             // four entries.
@@ -80,7 +80,7 @@ namespace CYVIVEX.CUI.SystemDefinitions
             systemDesignMetaProxyProperty2.SetMetaReferenceID(GuidUtility.REF_DOC_TYPE);
             // This proxy is indexed in parallel and the file-ending proxy is not.
             systemDesignMetaProxyProperty2.IndexType = PropertyIndexTypes.indexParallel;
-            systemDesignMetaProxyProperty2.SetStringLen(25);
+            systemDesignMetaProxyProperty2.SetStringLen(CUIMetaProperties.STR_LEN_SHORT);
             result.Add(systemDesignMetaProxyProperty2);
             return result;
         }

@@ -45,7 +45,7 @@ namespace CYVIVEX.CUI.SystemDefinitions
             SystemDesignMetaProperty systemDesignMetaProperty = SystemDesignMetaProperty.CreateSystemDesignMetaProperty(environment, PropertyTypes.hlkStringProp, CUIMetaProperties450.PROPERTY_NAME_COMOS_ORG_DOCUMENT, CUIMetaProperties450.PROPERTY_UID_COMOS_ORG_DOCUMENT);
             systemDesignMetaProperty.Namespace = "Comos.Interface";
             systemDesignMetaProperty.Description = "Comos Original Document";
-            systemDesignMetaProperty.SetStringLen(25);
+            systemDesignMetaProperty.SetStringLen(CUIMetaProperties.STR_LEN_SHORT);
             // Uses the same reference id as the original-document proxy below, so both point to
             // the same target.
             systemDesignMetaProperty.SetMetaReferenceID(GuidUtility.COMOS_ORG_DOC_REFERENCE);
@@ -54,11 +54,11 @@ namespace CYVIVEX.CUI.SystemDefinitions
             SystemDesignMetaProperty systemDesignMetaProperty2 = SystemDesignMetaProperty.CreateSystemDesignMetaProperty(environment, PropertyTypes.hlkStringProp, CUIMetaProperties450.PROPERTY_NAME_COMOS_ORG_DOCUMENT_DESC_2, CUIMetaProperties450.PROPERTY_UID_COMOS_ORG_DOCUMENT_DESC_2, readOnly: true);
             systemDesignMetaProperty2.Namespace = "Comos.Interface";
             systemDesignMetaProperty2.Description = "Comos Description 2";
-            systemDesignMetaProperty2.SetStringLen(2000);
+            systemDesignMetaProperty2.SetStringLen(CUIMetaProperties.STR_LEN_HIGH);
             SystemDesignMetaProperty systemDesignMetaProperty3 = SystemDesignMetaProperty.CreateSystemDesignMetaProperty(environment, PropertyTypes.hlkStringProp, CUIMetaProperties450.PROPERTY_NAME_COMOS_ORG_DOCUMENT_DESC_3, CUIMetaProperties450.PROPERTY_UID_COMOS_ORG_DOCUMENT_DESC_3, readOnly: true);
             systemDesignMetaProperty3.Namespace = "Comos.Interface";
             systemDesignMetaProperty3.Description = "Comos Description 3";
-            systemDesignMetaProperty3.SetStringLen(2000);
+            systemDesignMetaProperty3.SetStringLen(CUIMetaProperties.STR_LEN_HIGH);
             SystemDesignMetaProperty systemDesignMetaProperty4 = SystemDesignMetaProperty.CreateSystemDesignMetaProperty(environment, PropertyTypes.hlkBoolProp, CUIMetaProperties450.PROPERTY_NAME_SYNC_DOCOBJS, GuidUtility.SYNC_DOCOBJS);
             systemDesignMetaProperty4.Namespace = "Comos.Interface";
             systemDesignMetaProperty4.Description = "Sync DocObjs";
@@ -88,7 +88,7 @@ namespace CYVIVEX.CUI.SystemDefinitions
             systemDesignMetaProxyProperty.MetaAttribute = environment.GetSystemMetaClass(SystemObjects.META_PROXY_PROPERTY);
             systemDesignMetaProxyProperty.SetMetaReferenceID(GuidUtility.COMOS_ORG_DOC_REFERENCE);
             systemDesignMetaProxyProperty.IndexType = PropertyIndexTypes.indexParallel;
-            systemDesignMetaProxyProperty.SetStringLen(25);
+            systemDesignMetaProxyProperty.SetStringLen(CUIMetaProperties.STR_LEN_SHORT);
             result.Add(systemDesignMetaProxyProperty);
             // The description proxies are multilingual and hold 2000 characters, the same length
             // as the read-only plain properties with these names.
@@ -96,13 +96,13 @@ namespace CYVIVEX.CUI.SystemDefinitions
             systemDesignMetaProxyProperty2.SetMetaClassId(GuidUtility.COMOS_METAPROXY_PROPERTY_UID);
             systemDesignMetaProxyProperty2.MetaAttribute = environment.GetSystemMetaClass(SystemObjects.META_PROXY_PROPERTY);
             systemDesignMetaProxyProperty2.SetMultiLanguage(multilingual: true);
-            systemDesignMetaProxyProperty2.SetStringLen(2000);
+            systemDesignMetaProxyProperty2.SetStringLen(CUIMetaProperties.STR_LEN_HIGH);
             result.Add(systemDesignMetaProxyProperty2);
             SystemDesignMetaProxyProperty systemDesignMetaProxyProperty3 = new SystemDesignMetaProxyProperty(environment, GuidUtility.MPP_COMOS_DOCUMENT_DESC_3, CUIMetaProperties450.PROPERTY_NAME_COMOS_ORG_DOCUMENT_DESC_3, "Comos.Interface", PropertyTypes.hlkStringProp, GuidUtility.MPP_COMOS_DOCUMENT_DESC_3_VIRTUAL_PROPERTIES[0], GuidUtility.MPP_COMOS_DOCUMENT_DESC_3_VIRTUAL_PROPERTIES[1]);
             systemDesignMetaProxyProperty3.SetMetaClassId(GuidUtility.COMOS_METAPROXY_PROPERTY_UID);
             systemDesignMetaProxyProperty3.MetaAttribute = environment.GetSystemMetaClass(SystemObjects.META_PROXY_PROPERTY);
             systemDesignMetaProxyProperty3.SetMultiLanguage(multilingual: true);
-            systemDesignMetaProxyProperty3.SetStringLen(2000);
+            systemDesignMetaProxyProperty3.SetStringLen(CUIMetaProperties.STR_LEN_HIGH);
             result.Add(systemDesignMetaProxyProperty3);
             // Two reference proxies follow. They differ only in name, id and virtual-property
             // array, and both point to REF_COMOS_DEVICE_PROXY with parallel indexing. Each array
@@ -110,14 +110,14 @@ namespace CYVIVEX.CUI.SystemDefinitions
             SystemDesignMetaProxyProperty systemDesignMetaProxyProperty4 = new SystemDesignMetaProxyProperty(environment, GuidUtility.MPP_COMOS_DOCOBJS_REFERENCE, CUIMetaProperties450.PROPERTY_NAME_COMOS_REFERENCE, "Comos.Interface", PropertyTypes.hlkStringProp, GuidUtility.MPP_COMOS_DOCOBJS_REFERNCES_1[0], GuidUtility.MPP_COMOS_DOCOBJS_REFERNCES_1[1], GuidUtility.MPP_COMOS_DOCOBJS_REFERNCES_1[2], GuidUtility.MPP_COMOS_DOCOBJS_REFERNCES_1[3]);
             systemDesignMetaProxyProperty4.SetMetaClassId(GuidUtility.COMOS_METAPROXY_PROPERTY_UID);
             systemDesignMetaProxyProperty4.MetaAttribute = environment.GetSystemMetaClass(SystemObjects.META_PROXY_PROPERTY);
-            systemDesignMetaProxyProperty4.SetStringLen(25);
+            systemDesignMetaProxyProperty4.SetStringLen(CUIMetaProperties.STR_LEN_SHORT);
             systemDesignMetaProxyProperty4.SetMetaReferenceID(GuidUtility.REF_COMOS_DEVICE_PROXY);
             systemDesignMetaProxyProperty4.IndexType = PropertyIndexTypes.indexParallel;
             result.Add(systemDesignMetaProxyProperty4);
             SystemDesignMetaProxyProperty systemDesignMetaProxyProperty5 = new SystemDesignMetaProxyProperty(environment, GuidUtility.MPP_COMOS_DOCOBJS_REFERENCE_2, CUIMetaProperties450.PROPERTY_NAME_COMOS_REFERENCE_2, "Comos.Interface", PropertyTypes.hlkStringProp, GuidUtility.MPP_COMOS_DOCOBJS_REFERNCES_2[0], GuidUtility.MPP_COMOS_DOCOBJS_REFERNCES_2[1], GuidUtility.MPP_COMOS_DOCOBJS_REFERNCES_2[2], GuidUtility.MPP_COMOS_DOCOBJS_REFERNCES_2[3]);
             systemDesignMetaProxyProperty5.SetMetaClassId(GuidUtility.COMOS_METAPROXY_PROPERTY_UID);
             systemDesignMetaProxyProperty5.MetaAttribute = environment.GetSystemMetaClass(SystemObjects.META_PROXY_PROPERTY);
-            systemDesignMetaProxyProperty5.SetStringLen(25);
+            systemDesignMetaProxyProperty5.SetStringLen(CUIMetaProperties.STR_LEN_SHORT);
             systemDesignMetaProxyProperty5.SetMetaReferenceID(GuidUtility.REF_COMOS_DEVICE_PROXY);
             systemDesignMetaProxyProperty5.IndexType = PropertyIndexTypes.indexParallel;
             result.Add(systemDesignMetaProxyProperty5);

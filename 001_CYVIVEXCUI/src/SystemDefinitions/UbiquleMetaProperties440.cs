@@ -37,20 +37,20 @@ namespace CYVIVEX.CUI.SystemDefinitions
             SystemDesignMetaProperty systemDesignMetaProperty = SystemDesignMetaProperty.CreateSystemDesignMetaProperty(environment, PropertyTypes.hlkStringProp, UbiquleMetaProperties440.PROPERTY_NAME_COMOS_UID, UbiquleMetaProperties440.PROPERTY_UID_COMOS_UID);
             systemDesignMetaProperty.Namespace = "Comos.Interface";
             systemDesignMetaProperty.Description = "Comos SystemUID";
-            systemDesignMetaProperty.SetStringLen(25);
+            systemDesignMetaProperty.SetStringLen(CUIMetaProperties.STR_LEN_SHORT);
             result.Add(systemDesignMetaProperty);
             SystemDesignMetaProperty systemDesignMetaProperty2 = SystemDesignMetaProperty.CreateSystemDesignMetaProperty(environment, PropertyTypes.hlkStringProp, UbiquleMetaProperties440.PROPERTY_NAME_COMOS_LABEL, UbiquleMetaProperties440.PROPERTY_UID_COMOS_LABEL);
             systemDesignMetaProperty2.Namespace = "Comos.Interface";
             systemDesignMetaProperty2.Description = "Comos Label";
             // The label allows 255 characters, while the identifier and owner allow 25.
-            systemDesignMetaProperty2.SetStringLen(255);
+            systemDesignMetaProperty2.SetStringLen(CUIMetaProperties.STR_LEN_MED);
             result.Add(systemDesignMetaProperty2);
             // The owner name is a literal, not the constant. Both owner entries are external
             // proxies that share the name "COMOS_OWNER", so only their Guids tell them apart.
             SystemDesignMetaProperty systemDesignMetaProperty3 = SystemDesignMetaProperty.CreateSystemDesignMetaProperty(environment, PropertyTypes.hlkExtPropertyProxy, "COMOS_OWNER", UbiquleMetaProperties440.PROPERTY_UID_COMOS_OWNER);
             systemDesignMetaProperty3.Namespace = "Comos.Interface";
             systemDesignMetaProperty3.Description = "Comos Owner";
-            systemDesignMetaProperty3.SetStringLen(25);
+            systemDesignMetaProperty3.SetStringLen(CUIMetaProperties.STR_LEN_SHORT);
             result.Add(systemDesignMetaProperty3);
             // This second owner definition sets a reference id and no string length, while the
             // first sets a length and no reference.
