@@ -215,8 +215,8 @@ namespace CYVIVEX.CUI.RestAPI
             {
                 this.ProcessingHttpErrorMessage(error, out string message, out code);
 
-                CYVIVEXKernel.LogWarning(MethodInfo.GetCurrentMethod(), 200313, this, $"RestAPI_DELETE_DEVICE warning:{error}");
-                CYVIVEXKernel.LogWarning(MethodInfo.GetCurrentMethod(), 200313, this, $"RestAPI_DELETE_DEVICE warning:{message}, HttpStauts:{code}");
+                CYVIVEXKernel.LogWarning(MethodInfo.GetCurrentMethod(), CUILogCodes.WRN_RESTAPI_DELETE_DEVICE, this, $"RestAPI_DELETE_DEVICE warning:{error}");
+                CYVIVEXKernel.LogWarning(MethodInfo.GetCurrentMethod(), CUILogCodes.WRN_RESTAPI_DELETE_DEVICE, this, $"RestAPI_DELETE_DEVICE warning:{message}, HttpStauts:{code}");
             }
 
             // Returns the outcome of the DELETE itself; deletionResponse, error and code are
@@ -254,8 +254,8 @@ namespace CYVIVEX.CUI.RestAPI
             {
                 this.ProcessingHttpErrorMessage(error, out string message, out HttpStatusCode code);
 
-                CYVIVEXKernel.LogWarning(MethodInfo.GetCurrentMethod(), 200312, this, "RestAPI_CREATE_DEVICE warning:" + error);
-                CYVIVEXKernel.LogWarning(MethodInfo.GetCurrentMethod(), 200312, this, $"RestAPI_CREATE_DEVICE warning:{message}, HttpStatus: {code}");
+                CYVIVEXKernel.LogWarning(MethodInfo.GetCurrentMethod(), CUILogCodes.WRN_RESTAPI_CREATE_DEVICE, this, "RestAPI_CREATE_DEVICE warning:" + error);
+                CYVIVEXKernel.LogWarning(MethodInfo.GetCurrentMethod(), CUILogCodes.WRN_RESTAPI_CREATE_DEVICE, this, $"RestAPI_CREATE_DEVICE warning:{message}, HttpStatus: {code}");
             }
 
             return default;
@@ -400,8 +400,8 @@ namespace CYVIVEX.CUI.RestAPI
             {
                 this.ProcessingHttpErrorMessage(error, out string message, out HttpStatusCode code);
 
-                CYVIVEXKernel.LogWarning(MethodInfo.GetCurrentMethod(), 200310, this, "RestAPI_READ warning:" + error);
-                CYVIVEXKernel.LogWarning(MethodInfo.GetCurrentMethod(), 200310, this, $"RestAPI_READ warning:{message}, HttpStatus:{code}");
+                CYVIVEXKernel.LogWarning(MethodInfo.GetCurrentMethod(), CUILogCodes.WRN_RESTAPI_READ_DEVICES, this, "RestAPI_READ warning:" + error);
+                CYVIVEXKernel.LogWarning(MethodInfo.GetCurrentMethod(), CUILogCodes.WRN_RESTAPI_READ_DEVICES, this, $"RestAPI_READ warning:{message}, HttpStatus:{code}");
             }
 
             return default;
@@ -415,7 +415,7 @@ namespace CYVIVEX.CUI.RestAPI
             if (this.request.Post(postRequest, deviceUIDs, out string content, out string error, MIME_JSON) &&
                 content.TryDeSerialize<BulkDeviceResponse[]>(out BulkDeviceResponse[] response))
             {
-                this.CreateDebugLog<BulkDeviceResponse[]>(MethodInfo.GetCurrentMethod(), response, "BulkReadDevices - RESPONSE", 200300);
+                this.CreateDebugLog<BulkDeviceResponse[]>(MethodInfo.GetCurrentMethod(), response, "BulkReadDevices - RESPONSE", CUILogCodes.DBG_BULK_READ_RESPONSE);
                 return response;
             }
 
@@ -423,8 +423,8 @@ namespace CYVIVEX.CUI.RestAPI
             {
                 this.ProcessingHttpErrorMessage(error, out string message, out HttpStatusCode code);
 
-                CYVIVEXKernel.LogWarning(MethodInfo.GetCurrentMethod(), 200310, this, "RestAPI_READ warning:" + error);
-                CYVIVEXKernel.LogWarning(MethodInfo.GetCurrentMethod(), 200310, this, $"RestAPI_READ warning:{message}, HttpStatus:{code}");
+                CYVIVEXKernel.LogWarning(MethodInfo.GetCurrentMethod(), CUILogCodes.WRN_RESTAPI_READ_DEVICES, this, "RestAPI_READ warning:" + error);
+                CYVIVEXKernel.LogWarning(MethodInfo.GetCurrentMethod(), CUILogCodes.WRN_RESTAPI_READ_DEVICES, this, $"RestAPI_READ warning:{message}, HttpStatus:{code}");
             }
 
             return default;
@@ -438,7 +438,7 @@ namespace CYVIVEX.CUI.RestAPI
             if (this.request.Post(postRequest, deviceUIDs, out string content, out string error, MIME_JSON) &&
                 content.TryDeSerialize<BulkDocumentResponse[]>(out BulkDocumentResponse[] response))
             {
-                this.CreateDebugLog<BulkDocumentResponse[]>(MethodInfo.GetCurrentMethod(), response, "BulkReadDocuments - RESPONSE", 200301);
+                this.CreateDebugLog<BulkDocumentResponse[]>(MethodInfo.GetCurrentMethod(), response, "BulkReadDocuments - RESPONSE", CUILogCodes.DBG_BULK_READ_DOCS_RESPONSE);
                 return response;
             }
 
@@ -446,8 +446,8 @@ namespace CYVIVEX.CUI.RestAPI
             {
                 this.ProcessingHttpErrorMessage(error, out string message, out HttpStatusCode code);
 
-                CYVIVEXKernel.LogWarning(MethodInfo.GetCurrentMethod(), 200311, this, "RestAPI_READ warning:" + error);
-                CYVIVEXKernel.LogWarning(MethodInfo.GetCurrentMethod(), 200311, this, $"RestAPI_READ warning:{message}, HttpStatus:{code}");
+                CYVIVEXKernel.LogWarning(MethodInfo.GetCurrentMethod(), CUILogCodes.WRN_RESTAPI_READ_DOCUMENTS, this, "RestAPI_READ warning:" + error);
+                CYVIVEXKernel.LogWarning(MethodInfo.GetCurrentMethod(), CUILogCodes.WRN_RESTAPI_READ_DOCUMENTS, this, $"RestAPI_READ warning:{message}, HttpStatus:{code}");
             }
 
             return default;
@@ -461,7 +461,7 @@ namespace CYVIVEX.CUI.RestAPI
             if (this.request.Post(postRequest, deviceUIDs, out string content, out string error, MIME_JSON) &&
                 content.TryDeSerialize<BulkReferenceDocumentResponse[]>(out BulkReferenceDocumentResponse[] response))
             {
-                this.CreateDebugLog<BulkReferenceDocumentResponse[]>(MethodInfo.GetCurrentMethod(), response, "BulkReadReferenceDocuments - RESPONSE", 200302);
+                this.CreateDebugLog<BulkReferenceDocumentResponse[]>(MethodInfo.GetCurrentMethod(), response, "BulkReadReferenceDocuments - RESPONSE", CUILogCodes.DBG_BULK_READ_REFDOCS_RESPONSE);
                 return response;
             }
 
@@ -469,8 +469,8 @@ namespace CYVIVEX.CUI.RestAPI
             {
                 this.ProcessingHttpErrorMessage(error, out string message, out HttpStatusCode code);
 
-                CYVIVEXKernel.LogWarning(MethodInfo.GetCurrentMethod(), 200312, this, "RestAPI_READ warning:" + error);
-                CYVIVEXKernel.LogWarning(MethodInfo.GetCurrentMethod(), 200312, this, $"RestAPI_READ warning:{message}, HttpStatus:{code}");
+                CYVIVEXKernel.LogWarning(MethodInfo.GetCurrentMethod(), CUILogCodes.WRN_RESTAPI_READ_REF_DOCUMENTS, this, "RestAPI_READ warning:" + error);
+                CYVIVEXKernel.LogWarning(MethodInfo.GetCurrentMethod(), CUILogCodes.WRN_RESTAPI_READ_REF_DOCUMENTS, this, $"RestAPI_READ warning:{message}, HttpStatus:{code}");
             }
 
             return default;
@@ -493,11 +493,11 @@ namespace CYVIVEX.CUI.RestAPI
 
             // The request body is logged before posting so the payload can still be inspected when
             // the call fails.
-            this.CreateDebugLog<BulkUpdateResponse[]>(MethodInfo.GetCurrentMethod(), updateContent, "BulkUpdate - POST", 200303);
+            this.CreateDebugLog<BulkUpdateResponse[]>(MethodInfo.GetCurrentMethod(), updateContent, "BulkUpdate - POST", CUILogCodes.DBG_BULK_WRITE_REQUEST);
 
             if (this.request.Post(postRequest, updateContent, out string content, out string error, MIME_JSON))
             {
-                this.CreateDebugLog(MethodInfo.GetCurrentMethod(), content, "BulkUpdate - RESPONSE", 200304);
+                this.CreateDebugLog(MethodInfo.GetCurrentMethod(), content, "BulkUpdate - RESPONSE", CUILogCodes.DBG_BULK_WRITE_RESPONSE);
 
                 if (content.TryDeSerialize<BulkUpdateReturnResponse>(out BulkUpdateReturnResponse response))
                 {
@@ -509,8 +509,8 @@ namespace CYVIVEX.CUI.RestAPI
             {
                 this.ProcessingHttpErrorMessage(error, out string message, out HttpStatusCode code);
 
-                CYVIVEXKernel.LogWarning(MethodInfo.GetCurrentMethod(), 200311, this, "RestAPI_UPDATE warning:" + error);
-                CYVIVEXKernel.LogWarning(MethodInfo.GetCurrentMethod(), 200311, this, $"RestAPI_UPDATE warning:{message}, HttpStatus:{code}");
+                CYVIVEXKernel.LogWarning(MethodInfo.GetCurrentMethod(), CUILogCodes.WRN_RESTAPI_UPDATE, this, "RestAPI_UPDATE warning:" + error);
+                CYVIVEXKernel.LogWarning(MethodInfo.GetCurrentMethod(), CUILogCodes.WRN_RESTAPI_UPDATE, this, $"RestAPI_UPDATE warning:{message}, HttpStatus:{code}");
             }
 
             return default;
@@ -643,8 +643,8 @@ namespace CYVIVEX.CUI.RestAPI
                 {
                     this.ProcessingHttpErrorMessage(error, out string message, out HttpStatusCode code);
 
-                    CYVIVEXKernel.LogWarning(MethodInfo.GetCurrentMethod(), 200320, this, "RestAPI_REVISION_READ warning:" + error);
-                    CYVIVEXKernel.LogWarning(MethodInfo.GetCurrentMethod(), 200320, this, $"RestAPI_REVISION_READ warning:{message}, HttpStatus: {code}");
+                    CYVIVEXKernel.LogWarning(MethodInfo.GetCurrentMethod(), CUILogCodes.WRN_RESTAPI_REVISION_READ, this, "RestAPI_REVISION_READ warning:" + error);
+                    CYVIVEXKernel.LogWarning(MethodInfo.GetCurrentMethod(), CUILogCodes.WRN_RESTAPI_REVISION_READ, this, $"RestAPI_REVISION_READ warning:{message}, HttpStatus: {code}");
                 }
             }
 
@@ -708,8 +708,8 @@ namespace CYVIVEX.CUI.RestAPI
                 {
                     this.ProcessingHttpErrorMessage(error, out string message, out HttpStatusCode code);
 
-                    CYVIVEXKernel.LogWarning(MethodInfo.GetCurrentMethod(), 200331, this, "RestAPI_DOCUMENT_WRITE_TO_COMOS warning:" + error);
-                    CYVIVEXKernel.LogWarning(MethodInfo.GetCurrentMethod(), 200331, this, $"RestAPI_DOCUMENT_WRITE_TO_COMOS warning:{message}, HttpStatus:{code}");
+                    CYVIVEXKernel.LogWarning(MethodInfo.GetCurrentMethod(), CUILogCodes.WRN_RESTAPI_WRITE_DOCUMENT_TO_COMOS, this, "RestAPI_DOCUMENT_WRITE_TO_COMOS warning:" + error);
+                    CYVIVEXKernel.LogWarning(MethodInfo.GetCurrentMethod(), CUILogCodes.WRN_RESTAPI_WRITE_DOCUMENT_TO_COMOS, this, $"RestAPI_DOCUMENT_WRITE_TO_COMOS warning:{message}, HttpStatus:{code}");
                 }
             }
 
@@ -746,8 +746,8 @@ namespace CYVIVEX.CUI.RestAPI
                 {
                     this.ProcessingHttpErrorMessage(error, out string message, out HttpStatusCode code);
 
-                    CYVIVEXKernel.LogWarning(MethodInfo.GetCurrentMethod(), 200330, this, "RestAPI_DOCUMENT warning:" + error);
-                    CYVIVEXKernel.LogWarning(MethodInfo.GetCurrentMethod(), 200330, this, $"RestAPI_DOCUMENT warning:{message}, HttpStatus: {code}");
+                    CYVIVEXKernel.LogWarning(MethodInfo.GetCurrentMethod(), CUILogCodes.WRN_RESTAPI_DOCUMENT, this, "RestAPI_DOCUMENT warning:" + error);
+                    CYVIVEXKernel.LogWarning(MethodInfo.GetCurrentMethod(), CUILogCodes.WRN_RESTAPI_DOCUMENT, this, $"RestAPI_DOCUMENT warning:{message}, HttpStatus: {code}");
                 }
             }
 
@@ -769,8 +769,8 @@ namespace CYVIVEX.CUI.RestAPI
             {
                 this.ProcessingHttpErrorMessage(error, out string message, out HttpStatusCode code);
 
-                CYVIVEXKernel.LogWarning(MethodInfo.GetCurrentMethod(), 200341, this, "RestAPI_GET_DOCOBJS warning:" + error);
-                CYVIVEXKernel.LogWarning(MethodInfo.GetCurrentMethod(), 200341, this, $"RestAPI_GET_DOCOBJS warning:{message}, HttpStatus:{code}");
+                CYVIVEXKernel.LogWarning(MethodInfo.GetCurrentMethod(), CUILogCodes.WRN_RESTAPI_GET_DOCOBJS, this, "RestAPI_GET_DOCOBJS warning:" + error);
+                CYVIVEXKernel.LogWarning(MethodInfo.GetCurrentMethod(), CUILogCodes.WRN_RESTAPI_GET_DOCOBJS, this, $"RestAPI_GET_DOCOBJS warning:{message}, HttpStatus:{code}");
             }
 
             return default;
