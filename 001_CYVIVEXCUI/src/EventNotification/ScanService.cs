@@ -249,7 +249,7 @@ namespace CYVIVEX.CUI.EventNotification
             {
                 m_loginCache = new Dictionary<string, ComosLogin>();
             }
-            CYVIVEXKernel.LogDebugOutput(MethodBase.GetCurrentMethod(), 200041, "Terminated.", this);
+            CYVIVEXKernel.LogDebugOutput(MethodBase.GetCurrentMethod(), CUILogCodes.DBG_SCANNER_TERMINATED, "Terminated.", this);
         }
         #endregion
 
@@ -260,7 +260,7 @@ namespace CYVIVEX.CUI.EventNotification
         /// <returns>The found items.</returns>
         protected virtual CYVIVEXClassList<EventNotification> Scan()
         {
-            CYVIVEXKernel.LogDebugOutput(MethodBase.GetCurrentMethod(), 200029, "Scanning for items.", this);
+            CYVIVEXKernel.LogDebugOutput(MethodBase.GetCurrentMethod(), CUILogCodes.DBG_SCANNER_STARTED, "Scanning for items.", this);
             CYVIVEXClassList<EventNotification> items = new CYVIVEXClassList<EventNotification>();
             try
             {
@@ -290,9 +290,9 @@ namespace CYVIVEX.CUI.EventNotification
             {
                 // A failing query is logged and yields the items gathered so far, possibly none.
                 // The scan loop keeps running instead of stopping.
-                CYVIVEXKernel.LogException(200200, this, ex);
+                CYVIVEXKernel.LogException(CUILogCodes.EXC_SCAN_NOTIFICATIONS, this, ex);
             }
-            CYVIVEXKernel.LogDebugOutput(MethodBase.GetCurrentMethod(), 200030, string.Format("Scanned {0} items.", items.Count), this);
+            CYVIVEXKernel.LogDebugOutput(MethodBase.GetCurrentMethod(), CUILogCodes.DBG_SCANNER_PROCESSING, string.Format("Scanned {0} items.", items.Count), this);
             return items;
         }
         #endregion
@@ -303,7 +303,7 @@ namespace CYVIVEX.CUI.EventNotification
         /// </summary>
         private void ProcessNoItemsFound()
         {
-            CYVIVEXKernel.LogDebugOutput(MethodBase.GetCurrentMethod(), 200036, "No items found.", this);
+            CYVIVEXKernel.LogDebugOutput(MethodBase.GetCurrentMethod(), CUILogCodes.DBG_SCANNER_PROCESS_NO_ITEMS_FOUND, "No items found.", this);
             // Idle time is measured from the last batch that contained items, or from construction
             // if none has yet.
             TimeSpan idle = DateTime.Now.Subtract(m_lastTimeItemsFound);
@@ -312,7 +312,7 @@ namespace CYVIVEX.CUI.EventNotification
             // scanner stops unless the queue is busy.
             if (idle.TotalMinutes > m_idleMinutes && !LocalOrchestratorQueue.Instance(Environment).IsBusy)
             {
-                CYVIVEXKernel.LogDebugOutput(MethodBase.GetCurrentMethod(), 200040, "Terminating the scanner.", this);
+                CYVIVEXKernel.LogDebugOutput(MethodBase.GetCurrentMethod(), CUILogCodes.DBG_SCANNER_PROCESS_NO_ITEMS_FOUND_TERMINATE, "Terminating the scanner.", this);
                 // Stop(false) lets PerformTask see IsStopping and skip re-queuing the next scan.
                 Stop(false);
             }
@@ -431,8 +431,8 @@ namespace CYVIVEX.CUI.EventNotification
                 int successProcessedNotifications = 0;
                 List<GroupedEventNotifications> groupedEventNotifications = GroupingNotifications(notifications);
                 String logString = String.Format("Notification-Scan: Processing {0} notifications, resulting in {1} groupedEventNotifications", notifications.Count, groupedEventNotifications.Count);
-                CYVIVEXKernel.LogDebugOutput(MethodBase.GetCurrentMethod(), 200037, logString, this);
-                CYVIVEXKernel.LogInformation(MethodBase.GetCurrentMethod(), 200043, logString, this);
+                CYVIVEXKernel.LogDebugOutput(MethodBase.GetCurrentMethod(), CUILogCodes.DBG_SCANNER_PROCESS_ITEMS_FOUND, logString, this);
+                CYVIVEXKernel.LogInformation(MethodBase.GetCurrentMethod(), CUILogCodes.INFO_SCAN_START, logString, this);
                 CYVIVEXClassList<EventNotification> notificationsToUpdate = new CYVIVEXClassList<EventNotification>();
                 // Any non-empty batch counts as activity, even if none of its notifications can be
                 // processed.
@@ -457,10 +457,10 @@ namespace CYVIVEX.CUI.EventNotification
 
                             List<NotificationProcessor> processors = CreateProcessors(request);
                             result = DoProcess(processors);
-                            CYVIVEXKernel.LogVerbose(MethodBase.GetCurrentMethod(), 400003, string.Format("({0}) processors result={1}", processors.Count, Enum.GetName(typeof(EventNotificationStatus), result)), this);
+                            CYVIVEXKernel.LogVerbose(MethodBase.GetCurrentMethod(), CUILogCodes.VER_SCANSERVICE_PROCESSOR_STATE, string.Format("({0}) processors result={1}", processors.Count, Enum.GetName(typeof(EventNotificationStatus), result)), this);
                             foreach (NotificationProcessor processor in processors)
                             {
-                                CYVIVEXKernel.LogVerbose(MethodBase.GetCurrentMethod(), 400004, string.Format("{0} result={1}", processor.GetType().Name, processor.Success), this);
+                                CYVIVEXKernel.LogVerbose(MethodBase.GetCurrentMethod(), CUILogCodes.VER_SCANSERVICE_PROCESSOR_RESULT, string.Format("{0} result={1}", processor.GetType().Name, processor.Success), this);
                                 if (processor.Success)
                                 {
                                     CYVIVEXClassList<Proxy> proxies = null;
@@ -529,7 +529,7 @@ namespace CYVIVEX.CUI.EventNotification
                 {
                     Stop(false);
                 }
-                CYVIVEXKernel.LogInformation(MethodBase.GetCurrentMethod(), 200044, string.Format("Notification-Scan finished: Successfully processed {0} of {1} notifications.", successProcessedNotifications, processedNotifications), this);
+                CYVIVEXKernel.LogInformation(MethodBase.GetCurrentMethod(), CUILogCodes.INFO_SCAN_FINISH, string.Format("Notification-Scan finished: Successfully processed {0} of {1} notifications.", successProcessedNotifications, processedNotifications), this);
             }
         }
 
@@ -656,7 +656,7 @@ namespace CYVIVEX.CUI.EventNotification
         /// <param name="ifAdmin">The if admin.</param>
         private void ScheduleUpdateTask(InterfaceAdminWrapper ifAdmin)
         {
-            CYVIVEXKernel.LogVerbose(MethodBase.GetCurrentMethod(), 400006, "Trying to schedule update task: IfAdmin=" + ifAdmin?.InterfaceAdministration?.Name, this);
+            CYVIVEXKernel.LogVerbose(MethodBase.GetCurrentMethod(), CUILogCodes.VER_SCANSERVICE_SCHEDULE_UPDATE, "Trying to schedule update task: IfAdmin=" + ifAdmin?.InterfaceAdministration?.Name, this);
             // A non-positive update interval disables scheduling for this administration.
             if (ifAdmin != null && ifAdmin.InterfaceAdministration.UpdateInvterval > 0)
             {
@@ -723,7 +723,7 @@ namespace CYVIVEX.CUI.EventNotification
         /// <param name="proxies">The proxies.</param>
         private void JITRead(InterfaceAdminWrapper ifAdmin, CYVIVEXClassList<Proxy> proxies)
         {
-            CYVIVEXKernel.LogVerbose(MethodBase.GetCurrentMethod(), 400005, "Trying to launch JITRead: IfAdmin=" + ifAdmin?.InterfaceAdministration?.Name + ", proxies=" + proxies?.Count, this);
+            CYVIVEXKernel.LogVerbose(MethodBase.GetCurrentMethod(), CUILogCodes.VER_SCANSERVICE_LAUNCH_JITREAD, "Trying to launch JITRead: IfAdmin=" + ifAdmin?.InterfaceAdministration?.Name + ", proxies=" + proxies?.Count, this);
             // Nothing is queued without an administration or without at least one proxy.
             if (ifAdmin != null && ifAdmin.InterfaceAdministration != null && proxies != null && proxies.Count > 0)
             {
@@ -782,7 +782,7 @@ namespace CYVIVEX.CUI.EventNotification
                                 InterfaceAdminWrapper ifw = GetInterfaceAdministration(login, body.ComosTemplateUID, body.ComosCDeviceUID, body.ComosDocTypeUID, out ComosMetaProxy metaProxy);
                                 if (ifw != null && ifw.InterfaceAdministration != null)
                                 {
-                                    CYVIVEXKernel.LogDebugOutput(MethodBase.GetCurrentMethod(), 200031, string.Format("InterfaceAdministration found. InterfaceAdministration= {0}. {1} Template:{2}. CDevice:{3}. DocumentType:{4}", ifw.InterfaceAdministration.UID, ComposeBodyLog(body, login), body.ComosTemplateUID, body.ComosCDeviceUID, body.ComosDocTypeUID), this);
+                                    CYVIVEXKernel.LogDebugOutput(MethodBase.GetCurrentMethod(), CUILogCodes.DBG_SCANNER_IF_ADMIN_FOUND, string.Format("InterfaceAdministration found. InterfaceAdministration= {0}. {1} Template:{2}. CDevice:{3}. DocumentType:{4}", ifw.InterfaceAdministration.UID, ComposeBodyLog(body, login), body.ComosTemplateUID, body.ComosCDeviceUID, body.ComosDocTypeUID), this);
                                     body.InterfaceAdministration = ifw;
                                     body.MetaProxy = metaProxy;
                                     // The result reflects the last body only. With a single body
@@ -792,23 +792,23 @@ namespace CYVIVEX.CUI.EventNotification
                                 }
                                 else
                                 {
-                                    CYVIVEXKernel.LogWarning(MethodBase.GetCurrentMethod(), 200032, this, "InterfaceAdministration not found. " + ComposeBodyLog(body, login) + ". cDevUID=" + cDevUID + ", templateUID=" + templateUID + ", docTypeUID=" + docTypeUID + ".");
+                                    CYVIVEXKernel.LogWarning(MethodBase.GetCurrentMethod(), CUILogCodes.DBG_SCANNER_IF_ADMIN_NOT_FOUND, this, "InterfaceAdministration not found. " + ComposeBodyLog(body, login) + ". cDevUID=" + cDevUID + ", templateUID=" + templateUID + ", docTypeUID=" + docTypeUID + ".");
                                 }
                             }
                             else
                             {
-                                CYVIVEXKernel.LogWarning(MethodBase.GetCurrentMethod(), 200035, this, "Template not found. " + ComposeBodyLog(body, login));
+                                CYVIVEXKernel.LogWarning(MethodBase.GetCurrentMethod(), CUILogCodes.DBG_SCANNER_TEMPLATE_NOTE_FOUND, this, "Template not found. " + ComposeBodyLog(body, login));
                             }
                         }
                         else
                         {
-                            CYVIVEXKernel.LogWarning(MethodBase.GetCurrentMethod(), 200034, this, "Login not found.");
+                            CYVIVEXKernel.LogWarning(MethodBase.GetCurrentMethod(), CUILogCodes.DBG_SCANNER_LOGIN_NOT_FOUND, this, "Login not found.");
                         }
                     }
                 }
                 catch (Exception ex)
                 {
-                    CYVIVEXKernel.LogException(200201, this, ex);
+                    CYVIVEXKernel.LogException(CUILogCodes.EXC_PREPROCESS, this, ex);
                     result = false;
                 }
             }
@@ -840,7 +840,7 @@ namespace CYVIVEX.CUI.EventNotification
         /// <param name="body">The body.</param>
         private bool TryGetCDeviceAndTemplateUID(ComosLogin login, NotificationBody body, out string templateUID, out string cDeviceUID, out string docTypeUID)
         {
-            CYVIVEXKernel.LogDebugOutput(MethodBase.GetCurrentMethod(), 200038, string.Format("TryGetCDeviceAndTemplateUID for {0}, comosLogin:{1} ", body.SystemUid, login.UID), this);
+            CYVIVEXKernel.LogDebugOutput(MethodBase.GetCurrentMethod(), CUILogCodes.DBG_FETCH_TEMPLATE_FROM_COMOS, string.Format("TryGetCDeviceAndTemplateUID for {0}, comosLogin:{1} ", body.SystemUid, login.UID), this);
             templateUID = null;
             cDeviceUID = null;
             docTypeUID = null;
@@ -913,7 +913,7 @@ namespace CYVIVEX.CUI.EventNotification
                     }
                     else
                     {
-                        CYVIVEXKernel.LogWarning(MethodBase.GetCurrentMethod(), 200038, this, "No RestAPI Data available for:" + body.SystemUid);
+                        CYVIVEXKernel.LogWarning(MethodBase.GetCurrentMethod(), CUILogCodes.DBG_FETCH_TEMPLATE_FROM_COMOS, this, "No RestAPI Data available for:" + body.SystemUid);
                     }
                 }
             }
@@ -1074,11 +1074,11 @@ namespace CYVIVEX.CUI.EventNotification
                 string loginString = login != null ? login.ID : "-";
                 if (matches == 0)
                 {
-                    CYVIVEXKernel.LogWarning(MethodBase.GetCurrentMethod(), 200042, this, "No InterfaceAdministration found (login=" + loginString + ", templateUID=" + templateUID + ", cDeviceUID =" + cDeviceUID + ").");
+                    CYVIVEXKernel.LogWarning(MethodBase.GetCurrentMethod(), CUILogCodes.DBG_SCANNER_ZERO_IF_ADMIN_FOUND, this, "No InterfaceAdministration found (login=" + loginString + ", templateUID=" + templateUID + ", cDeviceUID =" + cDeviceUID + ").");
                 }
                 else
                 {
-                    CYVIVEXKernel.LogWarning(MethodBase.GetCurrentMethod(), 200039, this, "Multiple InterfaceAdministration found:" + multipleMatches + ". (login=" + loginString + ", templateUID=" + templateUID + ", cDeviceUID =" + cDeviceUID + ").");
+                    CYVIVEXKernel.LogWarning(MethodBase.GetCurrentMethod(), CUILogCodes.DBG_SCANNER_MULTIPLE_IF_ADMIN_FOUND, this, "Multiple InterfaceAdministration found:" + multipleMatches + ". (login=" + loginString + ", templateUID=" + templateUID + ", cDeviceUID =" + cDeviceUID + ").");
                 }
                 metaProxy = null;
                 return null;
