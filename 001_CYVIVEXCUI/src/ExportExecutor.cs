@@ -128,7 +128,7 @@ namespace CYVIVEX.CUI
                                 {
                                     // A failure to assign the login is logged, and the check below
                                     // then returns the proxy to EXPORT_READY.
-                                    CYVIVEXKernel.LogException(200205, this, exc);
+                                    CYVIVEXKernel.LogException(CUILogCodes.EXC_SET_SERVICE_LOGIN_AND_PROJECT, this, exc);
                                 }
                             }
                             if(proxy.ServiceLogin == null)

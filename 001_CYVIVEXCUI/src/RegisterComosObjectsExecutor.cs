@@ -176,7 +176,7 @@ namespace CYVIVEX.CUI
                  }
                  else
                  {
-                   CYVIVEXKernel.LogWarning(null, 200100, this, "Xml file contains invalid data");
+                   CYVIVEXKernel.LogWarning(null, CUILogCodes.WRN_PROXY_REGISTRATION, this, "Xml file contains invalid data");
                    currentSuccess = false;
                  }
                }
@@ -200,7 +200,7 @@ namespace CYVIVEX.CUI
              else
              {
                var newExt = "." + guid + ".xml.error";
-               CYVIVEXKernel.LogWarning(null, 200100, this, "Xml file is not valid!");
+               CYVIVEXKernel.LogWarning(null, CUILogCodes.WRN_PROXY_REGISTRATION, this, "Xml file is not valid!");
                File.Move(file, Path.ChangeExtension(file, newExt));
              }
            }

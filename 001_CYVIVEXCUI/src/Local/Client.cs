@@ -41,7 +41,7 @@ namespace CYVIVEX.CUI.Local
             // Null-conditional access keeps the log line buildable when orchestrator or param is
             // null; the null check comes after logging.
             string msg = "Trying to add client task: Orchestrator=" + orchestrator?.GetType()?.Name + ", Parameter=" + param?.ToString();
-            CYVIVEXKernel.LogVerbose(System.Reflection.MethodBase.GetCurrentMethod(), 400007, msg, this);
+            CYVIVEXKernel.LogVerbose(System.Reflection.MethodBase.GetCurrentMethod(), CUILogCodes.VER_CLIENT_ADD_TASK, msg, this);
             if (orchestrator != null)
             {
                 // Hands the task to the process-wide queue; the queue is created for the first

@@ -84,7 +84,7 @@ namespace CYVIVEX.CUI.Local
         /// <param name="audit">An audit containing information about the task.</param>
         protected override void PerformTask(QueueItem audit)
         {
-            CYVIVEXKernel.LogVerbose(System.Reflection.MethodBase.GetCurrentMethod(), 400001, "Performing task: " + audit.ToString(), this);
+            CYVIVEXKernel.LogVerbose(System.Reflection.MethodBase.GetCurrentMethod(), CUILogCodes.VER_LOCAL_ORCHESTRATOR_QUEUE_PERFORM_TASK, "Performing task: " + audit.ToString(), this);
             // Runs with the environment stored in the item, not the queue's own Environment.
             audit.Orchestrator.ApplyService(audit.Parameter, audit.Environment);
         }
@@ -98,7 +98,7 @@ namespace CYVIVEX.CUI.Local
         public void Add(CYVIVEXEnvironment environment, Orchestrator orchestrator, ServiceParameter parameter)
         {
             string msg = "Trying to add task: Orchestrator=" + orchestrator?.GetType()?.Name + ", Parameter=" + parameter?.ToString();
-            CYVIVEXKernel.LogVerbose(System.Reflection.MethodBase.GetCurrentMethod(), 400002, msg, this);
+            CYVIVEXKernel.LogVerbose(System.Reflection.MethodBase.GetCurrentMethod(), CUILogCodes.VER_LOCAL_ORCHESTRATOR_QUEUE_ADD_TASK, msg, this);
             // Null orchestrator or parameter is logged above and then dropped without error.
             if (orchestrator != null && parameter != null)
             {

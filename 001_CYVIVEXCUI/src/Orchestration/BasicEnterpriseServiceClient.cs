@@ -32,7 +32,7 @@ namespace CYVIVEX.CUI.Orchestration
             }
             catch (Exception inner)
             {
-                CYVIVEXKernel.LogException(200107, null, inner);
+                CYVIVEXKernel.LogException(CUILogCodes.EXC_ES_SERVICE_CLIENT_CTOR, null, inner);
             }
         }
 
@@ -72,7 +72,7 @@ namespace CYVIVEX.CUI.Orchestration
             }
             catch (Exception inner)
             {
-                CYVIVEXKernel.LogException(200108, null, inner);
+                CYVIVEXKernel.LogException(CUILogCodes.EXC_ES_SERVICE_ENQUEUE, null, inner);
             }
             return false;
         }

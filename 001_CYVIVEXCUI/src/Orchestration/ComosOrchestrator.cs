@@ -60,7 +60,7 @@ namespace CYVIVEX.CUI.Orchestration
                     }
                     catch (Exception e)
                     {
-                        CYVIVEXKernel.LogException(200105, null, e);
+                        CYVIVEXKernel.LogException(CUILogCodes.EXC_POST_EXECUTIONP_ROCESSING, null, e);
                     }
                 }
             }

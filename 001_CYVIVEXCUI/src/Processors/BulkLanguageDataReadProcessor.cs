@@ -33,14 +33,14 @@ namespace CYVIVEX.CUI.Processors
             // rejected before any state is set.
             if (comosLanguageID <= 0)
             {
-                CYVIVEXKernel.LogError(300002, this, MethodBase.GetCurrentMethod(), $"Invalid Comos Language ID: {comosLanguageID}");
+                CYVIVEXKernel.LogError(CUILogCodes.ERR_INVALID_COMOS_LANGUAGE_ID_READ, this, MethodBase.GetCurrentMethod(), $"Invalid Comos Language ID: {comosLanguageID}");
                 throw new ArgumentException(nameof(comosLanguageID));
             }
 
             // Zero is a valid CYVIVEX language index, so only negative values are rejected.
             if (cyvivexLanguageIndex < 0)
             {
-                CYVIVEXKernel.LogError(300003, this, MethodBase.GetCurrentMethod(), $"Invalid CYVIVEX Language Index: {cyvivexLanguageIndex}");
+                CYVIVEXKernel.LogError(CUILogCodes.ERR_INVALID_CYVIVEX_LANGUAGE_ID_READ, this, MethodBase.GetCurrentMethod(), $"Invalid CYVIVEX Language Index: {cyvivexLanguageIndex}");
                 throw new ArgumentException(nameof(cyvivexLanguageIndex));
             }
 

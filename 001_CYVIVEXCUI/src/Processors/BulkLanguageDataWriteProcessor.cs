@@ -27,13 +27,13 @@ namespace CYVIVEX.CUI.Processors
             // greater; otherwise construction fails after the error is logged.
             if (comosLanguageID <= 0)
             {
-                CYVIVEXKernel.LogError(300004, this, MethodBase.GetCurrentMethod(), string.Format("Invalid Comos Language ID: {0}", comosLanguageID));
+                CYVIVEXKernel.LogError(CUILogCodes.ERR_INVALID_COMOS_LANGUAGE_ID_WRITE, this, MethodBase.GetCurrentMethod(), string.Format("Invalid Comos Language ID: {0}", comosLanguageID));
                 throw new ArgumentException("comosLanguageID");
             }
 
             if (cyvivexLanguageIndex < 0)
             {
-                CYVIVEXKernel.LogError(300005, this, MethodBase.GetCurrentMethod(), string.Format("Invalid CYVIVEX Language Index: {0}", cyvivexLanguageIndex));
+                CYVIVEXKernel.LogError(CUILogCodes.ERR_INVALID_CYVIVEX_LANGUAGE_ID_WRITE, this, MethodBase.GetCurrentMethod(), string.Format("Invalid CYVIVEX Language Index: {0}", cyvivexLanguageIndex));
                 throw new ArgumentException("cyvivexLanguageIndex");
             }
 

@@ -292,7 +292,7 @@ namespace CYVIVEX.CUI.Processors
                         valueString = specificationResponse.Value.Replace(",", ".");
                     result = Double.TryParse(valueString, NumberStyles.Any, CultureInfo.InvariantCulture, out value);
                     if (!result)
-                        CYVIVEXKernel.LogDebugOutput(MethodBase.GetCurrentMethod(), 200045, "Failed to convert DateTime-value to double for spec " + specificationResponse.NestedName, this);
+                        CYVIVEXKernel.LogDebugOutput(MethodBase.GetCurrentMethod(), CUILogCodes.INFO_CONVERT_DATETIME_TO_DOUBLE, "Failed to convert DateTime-value to double for spec " + specificationResponse.NestedName, this);
                 }    
             }
             else if (!String.IsNullOrEmpty(specType) && specType.Equals(SPEC_TYPE_NUMERIC))
@@ -304,7 +304,7 @@ namespace CYVIVEX.CUI.Processors
             {
                 result = Double.TryParse(specificationResponse.Value, NumberStyles.Any, CultureInfo.InvariantCulture, out value);
                 if (!result)
-                    CYVIVEXKernel.LogDebugOutput(MethodBase.GetCurrentMethod(), 200046, "Failed to convert mumeric value to double for spec "+ specificationResponse.NestedName, this);
+                    CYVIVEXKernel.LogDebugOutput(MethodBase.GetCurrentMethod(), CUILogCodes.INFO_CONVERT_NUMERIC_TO_DOUBLE, "Failed to convert mumeric value to double for spec "+ specificationResponse.NestedName, this);
             }
             return result;
         }
@@ -814,7 +814,7 @@ namespace CYVIVEX.CUI.Processors
                     }
                     catch (Exception e)
                     {
-                        CYVIVEXKernel.LogWarning(MethodInfo.GetCurrentMethod(), 200202, this, "Failed to write DateTime value to property " + propertyName +
+                        CYVIVEXKernel.LogWarning(MethodInfo.GetCurrentMethod(), CUILogCodes.EXC_WRITE_DATETIME_VALUE, this, "Failed to write DateTime value to property " + propertyName +
                             " on Proxy " + proxy.ID + ". Details: " + e.Message);
                     }
                 }

@@ -28,7 +28,7 @@ namespace CYVIVEX.CUI.Processors
             if (APIHandler.Connected)
             {
                 List<ProxyUpdateInformationBase> result = new List<ProxyUpdateInformationBase>();
-                CYVIVEXKernel.LogDebugOutput(MethodInfo.GetCurrentMethod(), 200210, "BulkRead triggered", null);
+                CYVIVEXKernel.LogDebugOutput(MethodInfo.GetCurrentMethod(), CUILogCodes.DBG_BULKREAD, "BulkRead triggered", null);
 
                 BulkDeviceResponse[] response = ReadDevices();
 
@@ -42,7 +42,7 @@ namespace CYVIVEX.CUI.Processors
 
                     if (updateContent != null && updateContent.Count > 0)
                     {
-                        CYVIVEXKernel.LogDebugOutput(MethodInfo.GetCurrentMethod(), 200211, "BulkUpdate triggered", null);
+                        CYVIVEXKernel.LogDebugOutput(MethodInfo.GetCurrentMethod(), CUILogCodes.DBG_BULKWRITE, "BulkUpdate triggered", null);
 
                         List<string> nestedNames = new List<string>();
                         // The nested-name list is only built when nested names are configured;
@@ -82,7 +82,7 @@ namespace CYVIVEX.CUI.Processors
             }
             else
             {
-                CYVIVEXKernel.LogWarning(MethodInfo.GetCurrentMethod(), 200342, "BulkRead triggered", null);
+                CYVIVEXKernel.LogWarning(MethodInfo.GetCurrentMethod(), CUILogCodes.WRN_BULK_READ, "BulkRead triggered", null);
             }
 
             return null;

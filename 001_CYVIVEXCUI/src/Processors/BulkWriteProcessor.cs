@@ -25,12 +25,12 @@ namespace CYVIVEX.CUI.Processors
 		{
 			var result = new List<ProxyUpdateInformationBase>();
 
-			CYVIVEXKernel.LogDebugOutput(MethodInfo.GetCurrentMethod(), 200211, "BulkWrite triggered");
+			CYVIVEXKernel.LogDebugOutput(MethodInfo.GetCurrentMethod(), CUILogCodes.DBG_BULKWRITE, "BulkWrite triggered");
 
 			// Convert ComosProxy into ProxyUpdate type 
 			Dictionary<string, ProxyUpdateInfo> infos = ConvertToProxyUpdateInfo(Proxies.Values);
 
-			CYVIVEXKernel.LogDebugOutput(MethodInfo.GetCurrentMethod(), 200211, "BulkRead from COMOS");
+			CYVIVEXKernel.LogDebugOutput(MethodInfo.GetCurrentMethod(), CUILogCodes.DBG_BULKWRITE, "BulkRead from COMOS");
 
 			// Get CYVIVEX Db value from Comos
 			ReadCurrentComosValues(infos);
@@ -55,7 +55,7 @@ namespace CYVIVEX.CUI.Processors
 							{
 								proxy.ExportStatus = ProxyExportStatus.FailedUpdate;
 								AddProxyToResultCollectionIfProcessed(proxy, false, result);
-								CYVIVEXKernel.LogWarning(MethodInfo.GetCurrentMethod(), 200311, this, "RestAPI_BulkWriteProcessor warning:" + error.Message);
+								CYVIVEXKernel.LogWarning(MethodInfo.GetCurrentMethod(), CUILogCodes.WRN_RESTAPI_UPDATE, this, "RestAPI_BulkWriteProcessor warning:" + error.Message);
 							}
 						};
 					}
@@ -290,7 +290,7 @@ namespace CYVIVEX.CUI.Processors
 			}
 			else
 			{
-				CYVIVEXKernel.LogWarning(MethodInfo.GetCurrentMethod(), 200343, "ProxyUpdateInfo is empty");
+				CYVIVEXKernel.LogWarning(MethodInfo.GetCurrentMethod(), CUILogCodes.WRN_BULK_READ_EMPTY, "ProxyUpdateInfo is empty");
 			}
 
 			// The read runs even when the info dictionary is empty, then with empty UID and name

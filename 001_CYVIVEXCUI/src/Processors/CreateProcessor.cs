@@ -24,7 +24,7 @@ namespace CYVIVEX.CUI.Processors
 
             if (APIHandler.Connected)
             {
-                CYVIVEXKernel.LogDebugOutput(MethodBase.GetCurrentMethod(), 200212, "Create triggered", null);
+                CYVIVEXKernel.LogDebugOutput(MethodBase.GetCurrentMethod(), CUILogCodes.DBG_CREATEINSTANCE, "Create triggered", null);
                 // Proxies still without an owner are retried in later rounds, as earlier creations
                 // may have set their owner.
                 RecursiveProcessProxies(Proxies.Values.ToList(), ref result);

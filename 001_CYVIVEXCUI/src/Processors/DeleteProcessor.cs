@@ -35,7 +35,7 @@ namespace CYVIVEX.CUI.Processors
             // When the handler is not connected nothing is deleted and an empty list is returned.
             if (this.APIHandler.Connected)
             {
-                CYVIVEXKernel.LogDebugOutput(MethodBase.GetCurrentMethod(), 200213, "Delete triggered");
+                CYVIVEXKernel.LogDebugOutput(MethodBase.GetCurrentMethod(), CUILogCodes.DBG_DELETEINSTANCE, "Delete triggered");
 
                 foreach (var proxy in this.Proxies.Values)
                 {

@@ -44,7 +44,7 @@ namespace CYVIVEX.CUI.Processors
             var responses = new List<DocumentWriteResponse>();
             var result = new List<ProxyUpdateInformationBase>();
 
-            CYVIVEXKernel.LogDebugOutput(System.Reflection.MethodBase.GetCurrentMethod(), 200215, "Write document to COMOS");
+            CYVIVEXKernel.LogDebugOutput(System.Reflection.MethodBase.GetCurrentMethod(), CUILogCodes.DBG_DOCUMENTWRITE, "Write document to COMOS");
 
             foreach (KeyValuePair<string, ComosProxy> pair in this.Proxies)
             {

@@ -47,7 +47,7 @@ namespace CYVIVEX.CUI.Processors
         {
             List<ProxyUpdateInformationBase> listResult = new List<ProxyUpdateInformationBase>();
 
-            CYVIVEXKernel.LogDebugOutput(MethodInfo.GetCurrentMethod(), 200214, "Read native document from COMOS", null);
+            CYVIVEXKernel.LogDebugOutput(MethodInfo.GetCurrentMethod(), CUILogCodes.DBG_DOCUMENTREAD, "Read native document from COMOS", null);
 
             foreach (var p in Proxies)
             {
@@ -61,23 +61,23 @@ namespace CYVIVEX.CUI.Processors
                         // logged and the rest still run.
                         try
                         {
-                            CYVIVEXKernel.LogDebugOutput(MethodInfo.GetCurrentMethod(), 200216, "Read document objs from COMOS", null);
+                            CYVIVEXKernel.LogDebugOutput(MethodInfo.GetCurrentMethod(), CUILogCodes.DBG_DOCOBJSREAD, "Read document objs from COMOS", null);
                             listResult.AddRange(ProcessDocObjResponse(documentProxy));
                         }
                         catch (Exception ex)
                         {
-                            CYVIVEXKernel.LogException(200203, this, ex);
+                            CYVIVEXKernel.LogException(CUILogCodes.EXC_READ_DOCOBJCS, this, ex);
                         }
                     }
 
                     try
                     {
-                        CYVIVEXKernel.LogDebugOutput(MethodInfo.GetCurrentMethod(), 200217, "Read document objs from COMOS", null);
+                        CYVIVEXKernel.LogDebugOutput(MethodInfo.GetCurrentMethod(), CUILogCodes.DBG_REVISIONS_READ, "Read document objs from COMOS", null);
                         listResult.AddRange(ProcessRevisionResponse(documentProxy));
                     }
                     catch (Exception ex)
                     {
-                        CYVIVEXKernel.LogException(200204, this, ex);
+                        CYVIVEXKernel.LogException(CUILogCodes.EXC_READ_REVISIONS, this, ex);
                     }
                 }
             }
@@ -107,7 +107,7 @@ namespace CYVIVEX.CUI.Processors
                     }
                     else
                     {
-                        CYVIVEXKernel.LogError(300001, this, MethodInfo.GetCurrentMethod(), "Error: failed on create docobj proxy for DocObj: " + docObj.UID);
+                        CYVIVEXKernel.LogError(CUILogCodes.ERR_DOCOBJ_PROXY_CREATION, this, MethodInfo.GetCurrentMethod(), "Error: failed on create docobj proxy for DocObj: " + docObj.UID);
                     }
                 }
 

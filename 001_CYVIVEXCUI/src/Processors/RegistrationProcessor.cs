@@ -172,7 +172,7 @@ namespace CYVIVEX.CUI.Processors
             {
                 // Any failure is logged and reported as false; the proxy may already be assigned
                 // at that point, so callers should rely on the return value.
-                CYVIVEXKernel.LogException(200005, this, exc);
+                CYVIVEXKernel.LogException(CUILogCodes.EXC_PROXY_MANAGER, this, exc);
             }
 
             return false;
