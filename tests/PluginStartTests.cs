@@ -39,6 +39,8 @@ namespace CYVIVEX.Tests
                 Assert.True(host.Get<ImportAction>(ActionContentProvider.IMPORT_EQUIPMENT_UID).IsSaved());
                 // the company icon query is part of the template context's infrastructure
                 Assert.Equal(2, template.RelatedObjects("SYSREL_INFRASTRUCTURE").OfType<Query>().Count());
+                // a login reference points at its login class
+                Assert.Equal(GuidUtility.WEB_LOGIN_UID, host.Get<Reference>(GuidUtility.REF_WEB_LOGIN_UID).TargetMetaClass?.UID);
             }
         }
     }

@@ -2070,7 +2070,7 @@ namespace CYVIVEX.DALVAVO
         {
             var reference = mc.GetOrCreateInstance(CYVIVEX.DALVAVO.SystemDefinitions.GuidUtility.REF_MOBILE_LOGIN_UID) as Reference;
             reference.Name = "REFERENCE_MOBILE_LOGIN";
-            reference.TrySetValue<Guid?>(SystemStrings.ReferenceClientClassUID, CYVIVEX.DALVAVO.SystemDefinitions.GuidUtility.REF_MOBILE_LOGIN_UID);
+            reference.TrySetValue<Guid?>(SystemStrings.ReferenceClientClassUID, CYVIVEX.DALVAVO.SystemDefinitions.GuidUtility.MOBILE_LOGIN_UID);
             reference.Save();   
         }
 
@@ -2078,7 +2078,7 @@ namespace CYVIVEX.DALVAVO
         {
             var reference = mc.GetOrCreateInstance(CYVIVEX.DALVAVO.SystemDefinitions.GuidUtility.REF_MANUAL_LOGIN_UID) as Reference;
             reference.Name = "REFERENCE_MANUAL_LOGIN";
-            reference.TrySetValue<Guid?>(SystemStrings.ReferenceClientClassUID, CYVIVEX.DALVAVO.SystemDefinitions.GuidUtility.REF_MANUAL_LOGIN_UID);
+            reference.TrySetValue<Guid?>(SystemStrings.ReferenceClientClassUID, CYVIVEX.DALVAVO.SystemDefinitions.GuidUtility.MANUAL_LOGIN_UID);
             reference.Save();
         }
 
@@ -2086,7 +2086,7 @@ namespace CYVIVEX.DALVAVO
         {
             var reference = mc.GetOrCreateInstance(CYVIVEX.DALVAVO.SystemDefinitions.GuidUtility.REF_NFC_LOGIN_UID) as Reference;
             reference.Name = "REFERENCE_NFC_LOGIN";
-            reference.TrySetValue<Guid?>(SystemStrings.ReferenceClientClassUID, CYVIVEX.DALVAVO.SystemDefinitions.GuidUtility.REF_NFC_LOGIN_UID);
+            reference.TrySetValue<Guid?>(SystemStrings.ReferenceClientClassUID, CYVIVEX.DALVAVO.SystemDefinitions.GuidUtility.NFC_LOGIN_UID);
             reference.Save(); 
         }
 
@@ -2094,7 +2094,7 @@ namespace CYVIVEX.DALVAVO
         {
             var reference = mc.GetOrCreateInstance(CYVIVEX.DALVAVO.SystemDefinitions.GuidUtility.REF_WEB_LOGIN_UID) as Reference;
             reference.Name = "REFERENCE_WEB_LOGIN";
-            reference.TrySetValue<Guid?>(SystemStrings.ReferenceClientClassUID, CYVIVEX.DALVAVO.SystemDefinitions.GuidUtility.REF_WEB_LOGIN_UID);
+            reference.TrySetValue<Guid?>(SystemStrings.ReferenceClientClassUID, CYVIVEX.DALVAVO.SystemDefinitions.GuidUtility.WEB_LOGIN_UID);
             reference.Save();
         }
 
