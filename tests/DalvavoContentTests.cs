@@ -205,6 +205,10 @@ namespace CYVIVEX.Tests
                 Assert.Equal("=> Acme", project.GetPPResolveGroup(acme).Description);
                 Assert.Equal(new[] { "MobileLogin:jdoe", "WebLogin:jdoe" }, Members(project.GetPPResolveGroup(acme)));
                 Assert.Equal(new[] { "MobileLogin:boss", "MobileLogin:jdoe", "WebLogin:boss", "WebLogin:jdoe" }, Members(project.GetPPResolveGroup(sub)));
+                // a company-restricted user joins his company's group, not its parent's
+                Save<DalvavoUser>(host, GuidUtility.DALVAVO_USER_UID, u => { u.LOGINNAME = "carl"; u.LK_PROJECT_TURNAROUND = project; u.LK_COMPANY = sub; u.USER_RIGHTS = (int)ReportingUserRights.CompanyRestrictive; });
+                Assert.Empty(Members(acme));
+                Assert.Equal(new[] { "MobileLogin:carl", "WebLogin:carl" }, Members(sub));
 
                 // a login is reused by name, renamed users get a new one, an emptied NFC id unlinks it
                 DalvavoUser other = Save<DalvavoUser>(host, GuidUtility.DALVAVO_USER_UID, u => u.LOGINNAME = "jdoe");

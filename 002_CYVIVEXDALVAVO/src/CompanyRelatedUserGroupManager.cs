@@ -158,9 +158,9 @@ namespace CYVIVEX.DALVAVO
                 }
 
                 // The company itself is passed as the group here. It receives the mobile and web
-                // logins of every project user whose USER_RIGHTS equals CompanyRestrictive,
+                // logins of its accumulated users whose USER_RIGHTS equals CompanyRestrictive,
                 // because min and max are the same value.
-                AddLoginsToGroup(company, FilterUsersByProgressRight(ReportingUserRights.CompanyRestrictive, ReportingUserRights.CompanyRestrictive),
+                AddLoginsToGroup(company, FilterUsersByProgressRight(ReportingUserRights.CompanyRestrictive, ReportingUserRights.CompanyRestrictive, users),
                     false, false, true, true);
 
                 // The resolve group is filtered from the accumulated users, not from all project

@@ -373,13 +373,13 @@ namespace CYVIVEX.DALVAVO
 
         /// <summary>
         /// An inclusive range on USER_RIGHTS. Without maxRight it keeps every user at or above
-        /// minRight.
+        /// minRight; without users it filters the project's users.
         /// </summary>
         protected virtual CYVIVEXClassList<DalvavoUser> FilterUsersByProgressRight(
-            ReportingUserRights minRight, ReportingUserRights? maxRight = null)
+            ReportingUserRights minRight, ReportingUserRights? maxRight = null, CYVIVEXClassList<DalvavoUser> users = null)
         {
             CYVIVEXClassList<DalvavoUser> result = new CYVIVEXClassList<DalvavoUser>();
-            CYVIVEXClassList<DalvavoUser> users = Project.ProjectDalvavoUsers();
+            users = users ?? Project.ProjectDalvavoUsers();
             if (users != null)
             {
                 foreach (DalvavoUser user in users)
