@@ -78,8 +78,8 @@ namespace CYVIVEX.Tests
                 scene.MetaProxy.Save();
                 Comos.ComosObject device = scene.Server.Add(new Comos.ComosObject { UID = "U:8:PUMP000001", ProjectUID = ComosScene.PROJECT, Name = "P-201", Description = "Feed pump", OwnerUID = scene.Owner.UID, CDeviceUID = scene.CDevice.UID });
                 InterfaceAdministration registration = RegistrationAdmin(scene, out string folder);
-                File.WriteAllText(Path.Combine(folder, "good.xml"), "<ComosExport><Data><TPUMP00001 comosUid=\"" + device.UID + "\" comosCDUid=\"" + scene.CDevice.UID + "\"/></Data></ComosExport>");
-                File.WriteAllText(Path.Combine(folder, "bad.xml"), "<ComosExport><Data><TPUMP00001 comosCDUid=\"" + scene.CDevice.UID + "\"/></Data></ComosExport>");
+                File.WriteAllText(Path.Combine(folder, "good.xml"), "<ComosExport><Data><TPUMP00001 comosUid=\"" + device.UID + "\" comosCDUid=\"" + scene.CDevice.UID + "\"/><TPUMP00001 comosUid=\"U:8:PUMP000003\"/></Data></ComosExport>");
+                File.WriteAllText(Path.Combine(folder, "bad.xml"), "<ComosExport><Data><TPUMP00001 comosUid=\"U:8:PUMP000004\"/><TPUMP00001 comosCDUid=\"" + scene.CDevice.UID + "\"/></Data></ComosExport>");
                 File.WriteAllText(Path.Combine(folder, "broken.xml"), "<ComosExport><Data><TPUMP00001 comosUid=\"U:8:PUMP000002\"/>");
 
                 // Run by the host as scheduled: it schedules the next registration run.
@@ -90,12 +90,14 @@ namespace CYVIVEX.Tests
                 Assert.Single(registration.ScheduledExecutions(InterfaceUpdateModes.RegisterObjectsInExternalSystem));
                 string[] files = Directory.GetFiles(folder).Select(Path.GetFileName).ToArray();
                 Assert.Single(files, f => f.StartsWith("good.") && f.EndsWith(".xml.processed"));
+                // a file with one failed element is an error
                 Assert.Single(files, f => f.StartsWith("bad.") && f.EndsWith(".xml.error"));
                 Assert.Single(files, f => f.StartsWith("broken.") && f.EndsWith(".xml.error"));
                 Assert.DoesNotContain(files, f => f.EndsWith(".xml"));
 
-                ComosProxy proxy = scene.MetaProxy.AllInstances().OfType<ComosProxy>().Single();
-                Assert.Equal(device.UID, proxy.ComosUID);
+                // an element without a CDevice registers without one
+                ComosProxy proxy = scene.MetaProxy.AllInstances().OfType<ComosProxy>().Single(p => p.ComosUID == device.UID);
+                Assert.Null(scene.MetaProxy.AllInstances().OfType<ComosProxy>().Single(p => p.ComosUID == "U:8:PUMP000003").GetComosCDevice(ComosProxy.ImportDirection.Import));
                 Assert.Equal(scene.CDevice.UID, proxy.GetComosCDevice(ComosProxy.ImportDirection.Import));
                 Assert.Equal(ProxyImportStatus.NewCreated, proxy.ImportStatus);
                 Assert.Same(execution, proxy.CreationExecution);

@@ -83,8 +83,8 @@ namespace CYVIVEX.CUI
        // Only top-level *.xml files are picked up, so files already renamed to .processed or
        // .error are not matched again.
        var files = Directory.EnumerateFiles(ImportFolder.FullName, "*.xml", SearchOption.TopDirectoryOnly);
-       // One XmlDocument is reused for all files; if a load fails, the nodes selected below come
-       // from the last file that loaded successfully.
+       // One XmlDocument is reused for all files; a load that fails leaves it empty, so that file
+       // registers nothing and is renamed as an error.
        var xmlDoc = new XmlDocument();
 
        var admin = this.Execution.MetaClass as InterfaceAdministration;
@@ -106,7 +106,8 @@ namespace CYVIVEX.CUI
            // register.
            var dataNodes = xmlDoc.SelectNodes("ComosExport/Data");
 
-           bool allSucceeded = false;
+           // Stays null while the file has no element.
+           bool? allSucceeded = null;
            string comosUid = null;
            string nestedName = null;
            string cDeviceUid = null;
@@ -145,6 +146,10 @@ namespace CYVIVEX.CUI
                {
                  cDeviceUid = node.Attributes["comosCDUid"].Value;
                }
+               else
+               {
+                 cDeviceUid = null;
+               }
                if (node.Attributes["metaGuid"] != null)
                {
                  string metaGuid = node.Attributes["metaGuid"].Value;
@@ -180,9 +185,8 @@ namespace CYVIVEX.CUI
                    currentSuccess = false;
                  }
                }
-               // Because of the OR, a single successful element is enough to mark the whole file
-               // as processed.
-               allSucceeded |= currentSuccess;
+               // A single failed element marks the whole file as an error.
+               allSucceeded = (allSucceeded ?? true) && currentSuccess;
              }
            }
            try
@@ -190,7 +194,7 @@ namespace CYVIVEX.CUI
              // The random GUID in the new name keeps two runs on files with the same name from
              // colliding on the target.
              string guid = Guid.NewGuid().ToString();
-             if (allSucceeded)
+             if (allSucceeded == true)
              {
                // Path.ChangeExtension replaces ".xml", so "a.xml" becomes
                // "a.<guid>.xml.processed".
